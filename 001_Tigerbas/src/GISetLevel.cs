@@ -1,0 +1,12 @@
+namespace Tiger.bas{
+    /// <summary>
+    /// 电平控制接口
+    /// </summary>
+    public struct GISetLevel{
+        public int Direct;
+        public int Channel;
+        public int CtrlType;
+        public int Step;
+        public byte[] Reserve;
+    }
+}

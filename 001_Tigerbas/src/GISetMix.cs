@@ -1,0 +1,9 @@
+namespace Tiger.bas{
+    /// <summary>
+    /// 声道组合状态控制
+    /// </summary>
+    public struct GISetMix{
+        public int InputChannel;
+        public int OutputChannel;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tiger.bas{
+    /// <summary>
+    /// 设置调音台静音状态
+    /// </summary>
+    public struct GISetMute{
+        public int Direct;
+        public int Channel;
+    }
+}

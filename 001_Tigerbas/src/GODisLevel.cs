@@ -1,0 +1,10 @@
+namespace Tiger.bas{
+    /// <summary>
+    /// 返回电平信息
+    /// </summary>
+    public struct GODisLevel{
+        public int Direct;
+        public int Channel;
+        public int Limit;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tiger.bas{
+    /// <summary>
+    /// 返回静音信息
+    /// </summary>
+    public struct GODisMute{
+        public int Direct;
+        public int Channel;
+    }
+}

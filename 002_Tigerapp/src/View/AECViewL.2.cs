@@ -1,0 +1,612 @@
+#region Namespaces
+
+using System.Windows.Forms;
+using Tiger.Base;
+using Tiger.Base.AudioProcess;
+using Tiger.device;
+using Tiger.gui;
+using Tiger.coder.encoder;
+using Tiger.threed;
+using Tiger.util;
+using Tiger.wideband;
+using Tiger.Base.UI;
+using Msg = Tiger.Base.UI.Msg;
+using Tiger.app.Properties;
+
+#endregion
+
+namespace Tiger.app.View
+{
+    public partial class AECViewL : BaseView
+    {
+        /// <summary>
+        /// Creates every panel control first, then the Part2 to Part5 calls continue their property
+        /// setup.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            label_Local = new System.Windows.Forms.Label();
+            checkedButton_AutoMixer = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_Ducker = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_SPL = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_0 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_1 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_2 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_3 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_4 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_5 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_6 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_7 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_8 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_9 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_10 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_11 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_12 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_13 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_14 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_InAllMixer_15 = new Tiger.gui.UserControls.MyCheckButton();
+            toolTip = new System.Windows.Forms.ToolTip(components);
+            label_Remote = new System.Windows.Forms.Label();
+            checkedButton1_AutoMixer = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton2_Ducker = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton3 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton4 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton5 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton6 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton7 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton8 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton9 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton10 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton11 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton12 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton13 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton14 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton15 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton16 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton17 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton18 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton19 = new Tiger.gui.UserControls.MyCheckButton();
+            uPanel1 = new Tiger.gui.UserControls.UPanel();
+            uPanel2 = new Tiger.gui.UserControls.UPanel();
+            label_Output = new System.Windows.Forms.Label();
+            checkedButton_OutAllMixer_0 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_1 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_2 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_3 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_14 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_4 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_13 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_5 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_12 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_6 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_11 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_7 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_10 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_8 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_9 = new Tiger.gui.UserControls.MyCheckButton();
+            checkedButton_OutAllMixer_15 = new Tiger.gui.UserControls.MyCheckButton();
+            SuspendLayout();
+            // 
+            // label_Local
+            // 
+            label_Local.BackColor = System.Drawing.Color.Transparent;
+            label_Local.Font = new System.Drawing.Font("微软雅黑", 9F);
+            label_Local.Location = new System.Drawing.Point(17, 22);
+            label_Local.Name = "label_Local";
+            label_Local.Size = new System.Drawing.Size(74, 17);
+            label_Local.TabIndex = 4;
+            label_Local.Text = "本地输入";
+            label_Local.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // checkedButton_AutoMixer
+            // 
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).AccessibleRole = System.Windows.Forms.AccessibleRole.None;
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).CheckedColor = System.Drawing.Color.FromArgb(216, 147, 158);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_AutoMixer).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_AutoMixer.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_AutoMixer.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_AutoMixer).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).IsAutoSpiltStretchGB = true;
+            checkedButton_AutoMixer.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_AutoMixer).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_AutoMixer).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_AutoMixer).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).Location = new System.Drawing.Point(17, 279);
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_AutoMixer).MyText = "AutoMixer";
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).Name = "checkedButton_AutoMixer";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).ShowPic = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).Size = new System.Drawing.Size(88, 25);
+            ((System.Windows.Forms.Control)checkedButton_AutoMixer).TabIndex = 18;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).TextVAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_AutoMixer).UnEnableText = null;
+            // 
+            // checkedButton_Ducker
+            // 
+            ((System.Windows.Forms.Control)checkedButton_Ducker).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_Ducker).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_Ducker).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_Ducker.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_Ducker.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_Ducker).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_Ducker).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_Ducker).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).IsAutoSpiltStretchGB = true;
+            checkedButton_Ducker.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_Ducker).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_Ducker).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_Ducker).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_Ducker).Location = new System.Drawing.Point(17, 306);
+            ((System.Windows.Forms.Control)checkedButton_Ducker).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_Ducker).MyText = "Ducker";
+            ((System.Windows.Forms.Control)checkedButton_Ducker).Name = "checkedButton_Ducker";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_Ducker).Size = new System.Drawing.Size(75, 22);
+            ((System.Windows.Forms.Control)checkedButton_Ducker).TabIndex = 17;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_Ducker).UnEnableText = null;
+            // 
+            // checkedButton_SPL
+            // 
+            ((System.Windows.Forms.Control)checkedButton_SPL).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_SPL).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_SPL).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_SPL.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_SPL.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_SPL).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_SPL).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_SPL).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).IsAutoSpiltStretchGB = true;
+            checkedButton_SPL.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_SPL).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_SPL).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_SPL).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_SPL).Location = new System.Drawing.Point(17, 275);
+            ((System.Windows.Forms.Control)checkedButton_SPL).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_SPL).MyText = "SPL";
+            ((System.Windows.Forms.Control)checkedButton_SPL).Name = "checkedButton_SPL";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_SPL).Size = new System.Drawing.Size(75, 22);
+            ((System.Windows.Forms.Control)checkedButton_SPL).TabIndex = 16;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_SPL).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_0
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_0).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_0.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_0.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_0).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_0.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_0).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_0).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_0).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).Location = new System.Drawing.Point(17, 43);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_0).MyText = "1";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).Name = "checkedButton_InAllMixer_0";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_0).TabIndex = 0;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_0).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_1
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_1).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_1.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_1.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_1).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_1.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_1).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_1).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_1).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).Location = new System.Drawing.Point(65, 43);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_1).MyText = "2";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).Name = "checkedButton_InAllMixer_1";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_1).TabIndex = 1;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_1).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_2
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_2).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_2.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_2.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_2).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_2.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_2).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_2).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_2).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).Location = new System.Drawing.Point(17, 72);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_2).MyText = "3";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).Name = "checkedButton_InAllMixer_2";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_2).TabIndex = 2;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_2).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_3
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_3).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_3.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_3.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_3).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_3.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_3).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_3).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_3).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).Location = new System.Drawing.Point(65, 72);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_3).MyText = "4";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).Name = "checkedButton_InAllMixer_3";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_3).TabIndex = 3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_3).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_4
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_4).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_4.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_4.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_4).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_4.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_4).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_4).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_4).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).Location = new System.Drawing.Point(17, 101);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_4).MyText = "5";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).Name = "checkedButton_InAllMixer_4";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_4).TabIndex = 4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_4).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_5
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_5).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_5.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_5.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_5).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_5.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_5).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_5).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_5).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).Location = new System.Drawing.Point(65, 101);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_5).MyText = "6";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).Name = "checkedButton_InAllMixer_5";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_5).TabIndex = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_5).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_6
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_6).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_6.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_6.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_6).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_6.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_6).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_6).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_6).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).Location = new System.Drawing.Point(17, 130);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_6).MyText = "7";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).Name = "checkedButton_InAllMixer_6";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_6).TabIndex = 6;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_6).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_7
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_7).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_7.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_7.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_7).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_7.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_7).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_7).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_7).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).Location = new System.Drawing.Point(65, 130);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_7).MyText = "8";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).Name = "checkedButton_InAllMixer_7";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_7).TabIndex = 7;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_7).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_8
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_8).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_8.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_8.EnterColor = System.Drawing.Color.Gray;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_8).FocusBorderColor = System.Drawing.Color.Black;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).ForeColor = System.Drawing.Color.Black;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).ImageLeftRightSpiltWidth = 5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).IsAutoSpiltStretchGB = true;
+            checkedButton_InAllMixer_8.IsChangeMvColor = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_8).IsExternalPaint = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_8).IsSetp = false;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_8).LinkControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).Location = new System.Drawing.Point(17, 159);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).Margin = new System.Windows.Forms.Padding(4);
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_8).MyText = "9";
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).Name = "checkedButton_InAllMixer_8";
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).ShowMytext = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).ShowPic = true;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).ShowRound = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).ShowText = true;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).Size = new System.Drawing.Size(40, 25);
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_8).TabIndex = 8;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).TextHAlign = System.Drawing.StringAlignment.Center;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).TextVAlign = System.Drawing.StringAlignment.Near;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).UnCheckedColor = System.Drawing.Color.DarkGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).UnCheckText = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).UnEnabledColor = System.Drawing.Color.DimGray;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).UnEnabledColors = null;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_8).UnEnableText = null;
+            // 
+            // checkedButton_InAllMixer_9
+            // 
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_9).BackColor = System.Drawing.Color.Transparent;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_9).Checked = false;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_9).CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_MIC5;
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_9).CheckedColor = System.Drawing.Color.FromArgb(255, 128, 128);
+            ((Tiger.gui.UserControls.MyButtonBase)checkedButton_InAllMixer_9).CheckText = null;
+            ((Tiger.gui.UserControls.ControlBase)checkedButton_InAllMixer_9).ControlID = 0;
+            ((System.Windows.Forms.Control)checkedButton_InAllMixer_9).Cursor = System.Windows.Forms.Cursors.Default;
+            checkedButton_InAllMixer_9.DefalutColor = System.Drawing.Color.Red;
+            checkedButton_InAllMixer_9.EnterColor = System.Drawing.Color.Gray;
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+        }
+    }
+}

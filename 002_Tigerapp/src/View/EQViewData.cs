@@ -1,0 +1,49 @@
+using Tiger.bas;
+using DspParams = Tiger.bas.DspParams;
+
+namespace Tiger.app.View
+{
+    /// <summary>
+    /// Per-channel parametric EQ settings.
+    /// </summary>
+    public class EQViewData : ChanViewData<EQViewData>
+    {
+        public DspParams.Equalizer_P EqParam = new DspParams.Equalizer_P();
+        /// <summary>
+        /// Paste is allowed only when both sides have the same number of filters. SetParamValue
+        /// copies filter by filter, so a mismatch is refused.
+        /// </summary>
+        public override bool CanPaste(IViewData viewData)
+        {
+            EQViewData data = viewData as EQViewData;
+            bool r = data != null
+                && data.EqParam != null
+                && data.EqParam.EQFilter.Count == this.EqParam.EQFilter.Count;
+            return r;
+
+        }
+
+        public override void Paste(IViewData viewData)
+        {
+            EQViewData data = viewData as EQViewData;
+
+            if (data != null)
+            {
+                EqParam.SetParamValue(data.EqParam);
+            }
+        }
+
+        public override object Clone()
+        {
+            EQViewData eq = new EQViewData
+            {
+                EqParam = EqParam.Clone() as DspParams.Equalizer_P,
+            };
+            // The freshly cloned parameters are then overwritten with the same values through
+            // Paste.
+            eq.Paste(this);
+            eq.ChanNumber = ChanNumber;
+            return eq;
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using Tiger.bas;
+using Tiger.bas.Configuration;
+
+namespace Tiger.app.View
+{
+    public class AECViewData : ChanViewData<AECViewData>
+    {
+        public NotifyValue<short> AECLevel = new NotifyValue<short>();
+
+        public NotifyValue<bool>[] LocalMixerValues;
+        public NotifyValue<bool>[] RemoteMixerValues;
+        public NotifyValue<bool>[] ExtBypass;
+        public NotifyValue<bool>[][] ExtMixerValues = new NotifyValue<bool>[3][];
+        public NotifyValue<short> AECNsLevel = new NotifyValue<short>();
+
+        public NotifyValue<string>[] InputChanName;
+
+
+        public NotifyValue<int> InDuckerrouter = new NotifyValue<int>();
+        public NotifyValue<int> InANCrouter = new NotifyValue<int>();
+
+        public override bool CanPaste(IViewData viewData)
+        {
+            AECViewData chanmixdata = viewData as AECViewData;
+            if (chanmixdata != null) { return true; }
+            return false;
+        }
+        public override void Paste(IViewData viewData)
+        {
+            AECViewData chanmixdata = viewData as AECViewData;
+            // Only the local and remote mixer arrays are copied; the target arrays must be filled
+            // and no longer than the source's. Levels, bypass, the extended mixer and routers are
+            // left as they are.
+            for (int i = 0; i < LocalMixerValues.Length; i++)
+            {
+                LocalMixerValues[i].Value = chanmixdata.LocalMixerValues[i].Value;
+            }
+
+            for (int i = 0; i < RemoteMixerValues.Length; i++)
+            {
+                RemoteMixerValues[i].Value = chanmixdata.RemoteMixerValues[i].Value;
+            }
+        }
+        public override object Clone()
+        {
+            AECViewData chanmixdata = new AECViewData();
+            // Fresh element arrays are made first because Paste assigns into existing elements.
+            chanmixdata.LocalMixerValues = InitCloneData<bool>(LocalMixerValues);
+            chanmixdata.RemoteMixerValues = InitCloneData<bool>(RemoteMixerValues);
+            chanmixdata.Paste(this);
+
+            return chanmixdata;
+
+
+
+        }
+    }
+    public class AECViewLData : ChanViewData<AECViewLData>
+    {
+        public NotifyValue<bool>[] LocalMixerValues;
+        public NotifyValue<bool>[] RemoteMixerValues;
+        public NotifyValue<bool>[] ExtBypass;
+        public NotifyValue<bool>[][] ExtMixerValues = new NotifyValue<bool>[3][];
+        public NotifyValue<string>[] InputChanName;
+
+
+        public override bool CanPaste(IViewData viewData)
+        {
+            AECViewLData chanmixdata = viewData as AECViewLData;
+            if (chanmixdata != null) { return true; }
+            return false;
+        }
+        public override void Paste(IViewData viewData)
+        {
+            AECViewLData chanmixdata = viewData as AECViewLData;
+            // Copies only the local and remote mixer arrays, indexing the source by this
+            // instance's lengths.
+            for (int i = 0; i < LocalMixerValues.Length; i++)
+            {
+                LocalMixerValues[i].Value = chanmixdata.LocalMixerValues[i].Value;
+            }
+
+            for (int i = 0; i < RemoteMixerValues.Length; i++)
+            {
+                RemoteMixerValues[i].Value = chanmixdata.RemoteMixerValues[i].Value;
+            }
+        }
+        public override object Clone()
+        {
+            AECViewLData chanmixdata = new AECViewLData();
+            // The arrays must exist before Paste, which writes into their elements.
+            chanmixdata.LocalMixerValues = InitCloneData<bool>(LocalMixerValues);
+            chanmixdata.RemoteMixerValues = InitCloneData<bool>(RemoteMixerValues);
+            chanmixdata.Paste(this);
+
+            return chanmixdata;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace Tiger.app.View
+{
+    partial class InputCollectionViewL
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// 设计器支持所需的方法
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // InputCollectionView
+            // 
+            this.BackColor = System.Drawing.Color.Transparent;
+            this.Name = "InputCollectionView";
+            this.Size = new System.Drawing.Size(26, 21);
+            this.ResumeLayout(false);
+        }
+    }
+}

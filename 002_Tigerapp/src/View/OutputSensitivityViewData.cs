@@ -1,0 +1,37 @@
+using Tiger.bas;
+
+namespace Tiger.app.View
+{
+    public class OutputSensitivityViewData : ChanViewData<OutputSensitivityViewData>
+    {
+        public NotifyValue<int> SensitivityValue = new NotifyValue<int>();
+        public NotifyValue<bool> MuteValue = new NotifyValue<bool>();
+        public NotifyValue<bool> TelValue = new NotifyValue<bool>();
+        public NotifyValue<bool> InvertValue = new NotifyValue<bool>();
+        public NotifyValue<bool>[] TelValues;
+
+        public override bool CanPaste(IViewData viewData)
+        {
+            OutputSensitivityViewData osViewData = viewData as OutputSensitivityViewData;
+            return osViewData != null;
+        }
+        public override void Paste(IViewData viewData)
+        {
+            OutputSensitivityViewData osViewData = viewData as OutputSensitivityViewData;
+            // Only mute and invert are copied; sensitivity and the tel values keep their current
+            // values. The source is cast without a null check.
+            this.MuteValue.Value = osViewData.MuteValue.Value;           
+            this.InvertValue.Value = osViewData.InvertValue.Value;
+        }
+        public override object Clone()
+        {
+            OutputSensitivityViewData opViewData = new OutputSensitivityViewData();
+            // The clone gets only mute and invert from this instance; the other values start at
+            // their defaults.
+            opViewData.Paste(this);
+
+            opViewData.ChanNumber = ChanNumber;
+            return opViewData;
+        }
+    }
+}

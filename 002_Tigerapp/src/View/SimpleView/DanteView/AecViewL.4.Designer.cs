@@ -1,0 +1,160 @@
+namespace Tiger.app.View.SimpleView.DanteView
+{
+    partial class AecViewL
+    {
+        private void InitializeComponentPart5()
+        {
+            this.checkedButton_OutAllMixer_8.UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            this.checkedButton_OutAllMixer_8.UnEnableText = null;
+            // 
+            // checkedButton_OutAllMixer_9
+            // 
+            this.checkedButton_OutAllMixer_9.BackColor = System.Drawing.Color.Transparent;
+            this.checkedButton_OutAllMixer_9.Checked = false;
+            this.checkedButton_OutAllMixer_9.CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_spk4;
+            this.checkedButton_OutAllMixer_9.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.checkedButton_OutAllMixer_9.CheckText = null;
+            this.checkedButton_OutAllMixer_9.ControlId = ((ushort)(0));
+            this.checkedButton_OutAllMixer_9.Cursor = System.Windows.Forms.Cursors.Default;
+            this.checkedButton_OutAllMixer_9.DefalutColor = System.Drawing.Color.Red;
+            this.checkedButton_OutAllMixer_9.EnterColor = System.Drawing.Color.Gray;
+            this.checkedButton_OutAllMixer_9.FocusBorderColor = System.Drawing.Color.Black;
+            this.checkedButton_OutAllMixer_9.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.checkedButton_OutAllMixer_9.ForeColor = System.Drawing.Color.Black;
+            this.checkedButton_OutAllMixer_9.ImageLeftRightSpiltWidth = 5;
+            this.checkedButton_OutAllMixer_9.IsAutoSpiltStretchGb = true;
+            this.checkedButton_OutAllMixer_9.IsChangeMvColor = false;
+            this.checkedButton_OutAllMixer_9.IsExternalPaint = false;
+            this.checkedButton_OutAllMixer_9.IsSetp = false;
+            this.checkedButton_OutAllMixer_9.LinkControlId = ((ushort)(0));
+            this.checkedButton_OutAllMixer_9.Location = new System.Drawing.Point(294, 159);
+            this.checkedButton_OutAllMixer_9.Margin = new System.Windows.Forms.Padding(4);
+            this.checkedButton_OutAllMixer_9.MyText = "10";
+            this.checkedButton_OutAllMixer_9.Name = "checkedButton_OutAllMixer_9";
+            this.checkedButton_OutAllMixer_9.ShowMytext = true;
+            this.checkedButton_OutAllMixer_9.ShowPic = true;
+            this.checkedButton_OutAllMixer_9.ShowRound = false;
+            this.checkedButton_OutAllMixer_9.ShowText = true;
+            this.checkedButton_OutAllMixer_9.Size = new System.Drawing.Size(40, 25);
+            this.checkedButton_OutAllMixer_9.TabIndex = 31;
+            this.checkedButton_OutAllMixer_9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.checkedButton_OutAllMixer_9.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.checkedButton_OutAllMixer_9.TextVAlign = System.Drawing.StringAlignment.Near;
+            this.checkedButton_OutAllMixer_9.UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            this.checkedButton_OutAllMixer_9.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.checkedButton_OutAllMixer_9.UnCheckText = null;
+            this.checkedButton_OutAllMixer_9.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.checkedButton_OutAllMixer_9.UnEnabledColors = null;
+            this.checkedButton_OutAllMixer_9.UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            this.checkedButton_OutAllMixer_9.UnEnableText = null;
+            this.checkedButton_OutAllMixer_15.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
+            this.checkedButton_OutAllMixer_15.BackColor = System.Drawing.Color.Transparent;
+            this.checkedButton_OutAllMixer_15.Checked = false;
+            this.checkedButton_OutAllMixer_15.CheckedBackPic = global::Tiger.app.Properties.Resources.AFC_spk4;
+            this.checkedButton_OutAllMixer_15.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.checkedButton_OutAllMixer_15.CheckText = null;
+            this.checkedButton_OutAllMixer_15.ControlId = ((ushort)(0));
+            this.checkedButton_OutAllMixer_15.Cursor = System.Windows.Forms.Cursors.Default;
+            this.checkedButton_OutAllMixer_15.DefalutColor = System.Drawing.Color.Red;
+            this.checkedButton_OutAllMixer_15.EnterColor = System.Drawing.Color.Gray;
+            this.checkedButton_OutAllMixer_15.FocusBorderColor = System.Drawing.Color.Black;
+            this.checkedButton_OutAllMixer_15.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.checkedButton_OutAllMixer_15.ForeColor = System.Drawing.Color.Black;
+            this.checkedButton_OutAllMixer_15.ImageLeftRightSpiltWidth = 5;
+            this.checkedButton_OutAllMixer_15.IsAutoSpiltStretchGb = true;
+            this.checkedButton_OutAllMixer_15.IsChangeMvColor = false;
+            this.checkedButton_OutAllMixer_15.IsExternalPaint = false;
+            this.checkedButton_OutAllMixer_15.IsSetp = false;
+            this.checkedButton_OutAllMixer_15.LinkControlId = ((ushort)(0));
+            this.checkedButton_OutAllMixer_15.Location = new System.Drawing.Point(294, 246);
+            this.checkedButton_OutAllMixer_15.Margin = new System.Windows.Forms.Padding(4);
+            this.checkedButton_OutAllMixer_15.MyText = "16";
+            this.checkedButton_OutAllMixer_15.Name = "checkedButton_OutAllMixer_15";
+            this.checkedButton_OutAllMixer_15.ShowMytext = true;
+            this.checkedButton_OutAllMixer_15.ShowPic = true;
+            this.checkedButton_OutAllMixer_15.ShowRound = false;
+            this.checkedButton_OutAllMixer_15.ShowText = true;
+            this.checkedButton_OutAllMixer_15.Size = new System.Drawing.Size(40, 25);
+            this.checkedButton_OutAllMixer_15.TabIndex = 37;
+            this.checkedButton_OutAllMixer_15.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.checkedButton_OutAllMixer_15.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.checkedButton_OutAllMixer_15.TextVAlign = System.Drawing.StringAlignment.Near;
+            this.checkedButton_OutAllMixer_15.UnCheckedBackPic = global::Tiger.app.Properties.Resources.AFC_UNSET4;
+            this.checkedButton_OutAllMixer_15.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.checkedButton_OutAllMixer_15.UnCheckText = null;
+            this.checkedButton_OutAllMixer_15.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.checkedButton_OutAllMixer_15.UnEnabledColors = null;
+            this.checkedButton_OutAllMixer_15.UnEnablePic = global::Tiger.app.Properties.Resources.AFC_MIC3;
+            this.checkedButton_OutAllMixer_15.UnEnableText = null;
+            // 
+            // AecViewL
+            // 
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(9)))), ((int)(((byte)(23)))), ((int)(((byte)(38)))));
+            this.Controls.Add(this.label_Output);
+            this.Controls.Add(this.checkedButton_OutAllMixer_0);
+            this.Controls.Add(this.checkedButton_OutAllMixer_1);
+            this.Controls.Add(this.checkedButton_OutAllMixer_2);
+            this.Controls.Add(this.checkedButton_OutAllMixer_15);
+            this.Controls.Add(this.checkedButton_OutAllMixer_3);
+            this.Controls.Add(this.checkedButton_OutAllMixer_14);
+            this.Controls.Add(this.checkedButton_OutAllMixer_4);
+            this.Controls.Add(this.checkedButton_OutAllMixer_13);
+            this.Controls.Add(this.checkedButton_OutAllMixer_5);
+            this.Controls.Add(this.checkedButton_OutAllMixer_12);
+            this.Controls.Add(this.checkedButton_OutAllMixer_6);
+            this.Controls.Add(this.checkedButton_OutAllMixer_11);
+            this.Controls.Add(this.checkedButton_OutAllMixer_7);
+            this.Controls.Add(this.checkedButton_OutAllMixer_10);
+            this.Controls.Add(this.checkedButton_OutAllMixer_8);
+            this.Controls.Add(this.checkedButton_OutAllMixer_9);
+            this.Controls.Add(this.uPanel2);
+            this.Controls.Add(this.uPanel1);
+            this.Controls.Add(this.label_Local);
+            this.Controls.Add(this.checkedButton1_AutoMixer);
+            this.Controls.Add(this.label_Remote);
+            this.Controls.Add(this.checkedButton_AutoMixer);
+            this.Controls.Add(this.checkedButton_Ducker);
+            this.Controls.Add(this.checkedButton2_Ducker);
+            this.Controls.Add(this.checkedButton_SPL);
+            this.Controls.Add(this.checkedButton3);
+            this.Controls.Add(this.checkedButton_InAllMixer_0);
+            this.Controls.Add(this.checkedButton_InAllMixer_1);
+            this.Controls.Add(this.checkedButton_InAllMixer_2);
+            this.Controls.Add(this.checkedButton4);
+            this.Controls.Add(this.checkedButton_InAllMixer_3);
+            this.Controls.Add(this.checkedButton5);
+            this.Controls.Add(this.checkedButton_InAllMixer_4);
+            this.Controls.Add(this.checkedButton_InAllMixer_5);
+            this.Controls.Add(this.checkedButton6);
+            this.Controls.Add(this.checkedButton_InAllMixer_6);
+            this.Controls.Add(this.checkedButton19);
+            this.Controls.Add(this.checkedButton_InAllMixer_7);
+            this.Controls.Add(this.checkedButton7);
+            this.Controls.Add(this.checkedButton_InAllMixer_8);
+            this.Controls.Add(this.checkedButton18);
+            this.Controls.Add(this.checkedButton_InAllMixer_9);
+            this.Controls.Add(this.checkedButton8);
+            this.Controls.Add(this.checkedButton_InAllMixer_10);
+            this.Controls.Add(this.checkedButton17);
+            this.Controls.Add(this.checkedButton_InAllMixer_11);
+            this.Controls.Add(this.checkedButton9);
+            this.Controls.Add(this.checkedButton_InAllMixer_12);
+            this.Controls.Add(this.checkedButton16);
+            this.Controls.Add(this.checkedButton_InAllMixer_13);
+            this.Controls.Add(this.checkedButton10);
+            this.Controls.Add(this.checkedButton_InAllMixer_14);
+            this.Controls.Add(this.checkedButton15);
+            this.Controls.Add(this.checkedButton_InAllMixer_15);
+            this.Controls.Add(this.checkedButton11);
+            this.Controls.Add(this.checkedButton14);
+            this.Controls.Add(this.checkedButton12);
+            this.Controls.Add(this.checkedButton13);
+            this.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.IsShowTitle = true;
+            this.Name = "AecViewL";
+            this.Size = new System.Drawing.Size(356, 365);
+            this.Title = "回音消除";
+            this.ResumeLayout(false);
+        }
+    }
+}
