@@ -1,14 +1,8 @@
 using System;
 using System.Reflection;
 using Tiger.bas.Core;
-using SubDevice;
 using Tiger.bas.DspParams;
 using System.Xml.Serialization;
-using Tiger.bas.DspParams.Banshee;
-using Tiger.bas.DspParams.Marquis;
-using Tiger.bas.DspParams.Gains;
-using Tiger.bas.DspParams.Delays;
-using Tiger.bas.Core.NotifyValues;
 
 namespace Tiger.bas
 {
@@ -80,6 +74,7 @@ namespace Tiger.bas
         }
     }
 
+#if OLD_GENERATION // second copy of NetData/NotifyValueInfo.cs, which is the one built
     /// <summary>
     /// 提供给第三方系统相应的属性
     /// </summary>
@@ -127,4 +122,5 @@ namespace Tiger.bas
             return Param.Name + "." + FieldInfo.FieldName + ":" + Value.Value.ToString();
         }
     }
+#endif
 }

@@ -5,5 +5,6 @@ namespace Tiger.bas{
     public enum CompileFiledType{
         Simple,
         Collection,
+        Int = Simple,
     }
 }

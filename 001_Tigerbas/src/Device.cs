@@ -1,12 +1,10 @@
 using System.Windows.Forms;
-using SubDevice;
 using System.Xml.Serialization;
 using Tiger.bas.Configuration;
 using Tiger.bas.Core;
 using System.Net.Sockets;
-using Util;
 
-namespace Tiger.bas
+namespace Tiger.bas.Core
 {
     /// 定义枚举类型
     //数据流统计Index
@@ -15,6 +13,7 @@ namespace Tiger.bas
         emGroup = -1,//场景数据编译类型
         emDCA = -2,//DCA缓存器 专用于存储DCA的增益
         emMixerAux = -3,
+        emHugeMixerAux = -4,
         emDevice = 0,
         emGate = 1,
         emParamEQ = 2,
@@ -46,6 +45,10 @@ namespace Tiger.bas
 
         emInvalid = 0XFFFF,
     }
+}
+
+namespace Tiger.bas
+{
     public enum SmartLogLevel {
         Log_Information,
         Log_Debug,

@@ -2,7 +2,7 @@ namespace Tiger.bas{
     /// <summary>
     /// 电平控制接口
     /// </summary>
-    public struct GISetLevel{
+    public struct GiSetLevel{
         public int Direct;
         public int Channel;
         public int CtrlType;

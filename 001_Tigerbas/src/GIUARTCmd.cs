@@ -1,5 +1,5 @@
 namespace Tiger.bas{
-    public struct GIUARTCmd{
+    public struct GiuartCmd{
         public int SerialNum;
         public int Length;
         public byte[] Cmd;

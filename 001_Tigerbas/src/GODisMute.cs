@@ -2,7 +2,7 @@ namespace Tiger.bas{
     /// <summary>
     /// 返回静音信息
     /// </summary>
-    public struct GODisMute{
+    public struct GoDisMute{
         public int Direct;
         public int Channel;
     }

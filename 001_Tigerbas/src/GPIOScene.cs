@@ -1,6 +1,6 @@
 namespace Tiger.bas{
-    public struct GPIOScene{
-        public int group;
+    public struct GpioScene{
+        public int Group;
         public int Scene;
         public int Reserve1;
         public int Reserve2;

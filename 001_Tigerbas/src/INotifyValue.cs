@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace Tiger.bas
+namespace Tiger.bas.NetData
 {
     /// <summary>
     /// 参数值操作接口，正常情况下，参数不可能去做一个接口类操作，也就是一个参数不需要是一个机遇接口的类，但是为了便于参数的管理操作，建议一个参数是基于参数接口的类。

@@ -1,3 +1,4 @@
+global using Tiger.bas.NetData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,7 +6,7 @@ using System.Reflection;
 using System.Collections;
 using System.ComponentModel;
 
-namespace Tiger.bas
+namespace Tiger.bas.NetData
 {
     [Serializable]
     public abstract class NotifyData : IDisposable

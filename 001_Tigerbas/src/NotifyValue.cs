@@ -6,7 +6,7 @@ using System.Security.Permissions;
 using System.Collections;
 using Tiger.bas.Configuration;
 
-namespace Tiger.bas
+namespace Tiger.bas.NetData
 {
     /// <summary>
     /// A value with change notification and an optional clamp to min/max.

@@ -15,7 +15,7 @@ using Tiger.bas.Manager;
 using Tiger.gui.UserControls;
 using Tiger.app.ThemeForm;
 using Tiger.app.Presenters;
-using Tiger.app.Configuration;
+using DeviceConfig = Tiger.app.Configuration.DeviceConfig;
 using Tiger.gui.Lib;
 using Tiger.app.Service;
 using static Tiger.app.Configuration.DeviceConfig;
@@ -259,7 +259,7 @@ namespace Tiger.app
 
             // Win32.IsAdmin is a shared flag. Only ADMIN users get the device, upgrade, panel and
             // scene menus enabled.
-            if (DevManager.CurrentUser.UserType == SubDevice.eUserType.ADMIN)
+            if (DevManager.CurrentUser.UserType == SubDevice.eUserType.USER_ADMIN)
             {
                 Win32.IsAdmin = true;
             }

@@ -15,16 +15,13 @@ namespace Tiger.app
 	using Tiger.app.View.SimpleView;
 	using Tiger.bas;
 	using Tiger.bas.Configuration;
-	using Tiger.bas.Core.ModEnum;
-	using Tiger.bas.Core.Protocal;
+	using static Tiger.bas.Core.Protocal;
 	using Tiger.bas.Helper;
 	using Tiger.bas.Manager;
 	using Tiger.bas.NetData;
-	using Tiger.bas.Util;
 	using Tiger.gui.Controls.Popup;
 	using Tiger.gui.Lib;
 	using Tiger.gui.UserControls;
-	using ViewType=Tiger.bas.Core.Enum.ViewType;
 
 	#endregion
 
@@ -212,9 +209,9 @@ namespace Tiger.app
 			this.panelInput.SlideEvent += PanelSlideHandle;
 			this.panelOutput.SlideEvent += PanelSlideHandle;
 			// 背景颜色
-			this.quickInputPanel.BackColor = DeviceConfig.SysConfig.InViewColor.GetColor();
-			this.quickOutputPanel.BackColor = DeviceConfig.SysConfig.OutViewColor.GetColor();
-			this.BackColor = DeviceConfig.SysConfig.MainColor.GetColor();
+			this.quickInputPanel.BackColor = ConfigHelper.GetColor(DeviceConfig.SysConfig.InViewColor);
+			this.quickOutputPanel.BackColor = ConfigHelper.GetColor(DeviceConfig.SysConfig.OutViewColor);
+			this.BackColor = ConfigHelper.GetColor(DeviceConfig.SysConfig.MainColor);
 			// The GPIO view is shown only for modules without power info.
 			SetGpioView(!BasicConfig.ModuleInfo.IsHavePower);
 			ToolStripMenuItem_FR.Visible = false;
@@ -416,7 +413,7 @@ namespace Tiger.app
 				// (1320 px), a 400 px panel and an offset of 800, the target is min(1200, 920) =
 				// 920.
 				int destOffset = this.panelInput.Width + firstNum < pintViewLenth - this.panelInput.Width ? this.panelInput.Width + firstNum : pintViewLenth - this.panelInput.Width;
-				this.panelInput.SlideMoveDistance(destOffset);
+				this.panelInput.SlideMoveDistance(destOffset, 0);
 			}
 			// The scroll buttons are re-evaluated after every move, so they reflect the new
 			// position.
@@ -434,7 +431,7 @@ namespace Tiger.app
 				int firstNum = 0 - this.panelInput.GetScrollPosition();
 				// The view moves one panel width to the left, but never past offset 0.
 				int destOffset = firstNum - this.panelInput.Width < 0 ? 0 : firstNum - this.panelInput.Width;
-				this.panelInput.SlideMoveDistance(destOffset);
+				this.panelInput.SlideMoveDistance(destOffset, 0);
 			}
 			IsQuickScrollEnable();
 		}
@@ -501,7 +498,7 @@ namespace Tiger.app
 				int firstNum = 0 - this.panelOutput.GetScrollPosition();
 				// This uses the same clamped one-page step as the input panel. See inDown_Click.
 				int destOffset = this.panelOutput.Width + firstNum < pintViewLenth - this.panelOutput.Width ? this.panelOutput.Width + firstNum : pintViewLenth - this.panelOutput.Width;
-				this.panelOutput.SlideMoveDistance(destOffset);
+				this.panelOutput.SlideMoveDistance(destOffset, 0);
 			}
 			IsQuickScrollEnable();
 		}
@@ -517,7 +514,7 @@ namespace Tiger.app
 				int firstNum = 0 - this.panelOutput.GetScrollPosition();
 				// The view moves one page to the left, but never past offset 0.
 				int destOffset = firstNum - this.panelOutput.Width < 0 ? 0 : firstNum - this.panelOutput.Width;
-				this.panelOutput.SlideMoveDistance(destOffset);
+				this.panelOutput.SlideMoveDistance(destOffset, 0);
 			}
 			IsQuickScrollEnable();
 		}

@@ -132,6 +132,14 @@ namespace Tiger.bas.Configuration
         }
 
         /// <summary>
+        ///     当前模块的拓扑键值 (ModuleInfo.TopoKey)
+        /// </summary>
+        public static uint TopoKey
+        {
+            get { return ModuleInfo.TopoKey; }
+        }
+
+        /// <summary>
         ///     保存模块配置
         /// </summary>
         public static void SaveModuleConfig()

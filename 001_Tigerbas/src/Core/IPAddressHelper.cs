@@ -14,6 +14,9 @@ namespace Tiger.bas.Core
         /// </summary>
         public static bool ClearArp()
         {
+            // cmd.exe and its arp exist only on Windows; elsewhere nothing is cleared.
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT)
+                return false;
             // Runs "arp -d" through a hidden cmd.exe so the ARP cache is cleared without showing a
             // console.
             Process proc = new Process();

@@ -328,42 +328,6 @@ namespace Tiger.bas.Core
             FI_Q_Value = 0,//DSP不用 暂时置零 
         };
 
-        public enum tagProcerType
-        {
-	        emGroup	= -1,
-	        emDCA = -2,
-            emMixerAux = -3,
-            emHugeMixerAux = -4,
-	        emGate = 1,
-            emParamEQ = 2,
-            emGraphicEQ = 3,
-            emCompressor = 4,
-	        emSingalGen	=	5,//1000~1005
-            emMixer = 6,
-            emDelay = 7,
-            emCrossor = 8,
-            emSplitter = 9,
-            emInverted = 10,
-            emFilter = 11,	
-	        emInputCtrl	= 12,
-	        emOutputCtrl = 13,
-	        emAGC = 14,
-	        emAFC = 15,
-	        emMeter	= 16,
-	        emGain = 17,
-	        emRouter = 18,
-	        emDucker = 19,
-	        emAutoMixer = 20,	
-	        emRoutewayout = 21,	//没用
-	        emRoutewayin	= 22,   //没用
-	        emExpand = 23,
-	        emLimiter = 24,	
-	        emANC	= 25,
-	        emAEC	= 26,
-            emANS = 27,
-            emInvalid = 65535
-        };
-
         public enum AECPara//cmdtype=5，修改aec的算法和参数就4个参数，改变时都要重启dsp  
         {   
             AEC_Bypass=1,//用于AEC，ANS的Bypass,val0=0(关闭)或1(打开)   

@@ -15,8 +15,6 @@ using Tiger.bas.SerialLib;
 using USBHIDControl;
 using System.Reflection;
 using System.Windows.Forms;
-using Tiger.bas.MainWindows.Topomat.TopomatCenter;
-using Tiger.bas.MainWindows.Topomat;
 using System.Collections;
 
 namespace Tiger.bas.Core
@@ -258,7 +256,7 @@ namespace Tiger.bas.Core
                 }
                 else
                 {
-                    Result = StrCode.Failure;
+                    Result = SubType == (byte)ESubType.MsgLicenceInvalid ? StrCode.ErrorLicenceInvalid : StrCode.Failure;
                 }
             }
             public CorePackData()
@@ -376,6 +374,7 @@ namespace Tiger.bas.Core
             MsgAudiostreamRes = 0x5B,/* 音频连接响应 */
 
             MsgDspTopoManageReq = 0x5C, /* manage dsp topo mat request */
+            EPresetNew = MsgDspTopoManageReq,
             MsgDspTopoManageRes = 0x5D, /* manage dsp topo mat response */
 
             MsgSetVertexReq = 0x60,/* set current mod param request */
@@ -505,6 +504,18 @@ namespace Tiger.bas.Core
             UserIsOnLine = 15,
             OffExc = 16,
             Ignore = 17,
+            ErrorLicenceInvalid = 18,
+            Start = 19,
+            NotLogin = 20,
+            ALREADYOBTAIN = 21,
+            HAVEBUSYLISTINFO = 22,
+            // names callers use for the codes above
+            OK = Success, Sc_SUCCESS = Success, SC_OK = Success, Exec_OK = Success, OPERATION_SUCCESS = Success, RET_LSUP_SUCCESS = Success,
+            FAILURE = Failure, RETURNEXCEPT = Failure,
+            Timeout = TimeOut, RECVTIMEOUT = TimeOut, ZALMETIX_DEVICE_NOEXIT = TimeOut,
+            ERRORPARAM = UserOrNameError, ZALMETIX_USEROROPERATOR_ERROR = UserOrNameError,
+            USERBEOCCUPYED = UserIsOnLine, YOURUSERBEOCCUPYED = OffForce, USERINFOERROR = OffFail, OffLine = OffExc,
+            SENDTRANCING = Continue, ErrorOutsize = Continue, ErrorInitData = Complete, NoFileOrBreak = Complete,
         }
 
         public enum EConmonSys
@@ -644,7 +655,16 @@ namespace Tiger.bas.Core
             _netDataList2 = interFaceList;
             _locker2 = locker;
 
+            if (_procThread.IsAlive)
+            {
+                return true;
+            }
             _threadEnd = false;
+            // after ProtocalEnd the finished thread cannot start again
+            if (_procThread.ThreadState != ThreadState.Unstarted)
+            {
+                _procThread = new Thread(NetDataProcThread);
+            }
             _procThread.Name = "ProcThread";
             _procThread.Start();
 
@@ -2614,6 +2634,64 @@ namespace Tiger.bas.Core
             return xele;
         }
         /// <summary>
+        /// XElement 转成结构: the reverse of StructToXEle. Fields are read in the same order;
+        /// enums (not written) and anything missing keep the value of tstruct.
+        /// </summary>
+        public static Object XEleToStruct(XElement xele, Object tstruct)
+        {
+            List<XElement> items = xele.Elements().ToList();
+            int pos = 0;
+            FieldInfo[] fis = tstruct.GetType().GetFields();
+            for (int i = 0; i < fis.Length && pos < items.Count; i++)
+            {
+                var f = fis[i];
+                Object obj = f.GetValue(tstruct);
+                if (obj is ValueType && !(obj is Enum))
+                {
+                    if (obj.GetType().IsPrimitive)
+                        f.SetValue(tstruct, Convert.ChangeType(items[pos++].Value, obj.GetType()));
+                    else
+                        f.SetValue(tstruct, XEleToStruct(items[pos++], obj));
+                }
+                Array arr = obj as Array;
+                if (arr != null && arr.Length > 0 && !(arr.GetValue(0) is Enum))
+                {
+                    if (arr.GetValue(0).GetType().IsPrimitive)
+                    {
+                        string[] values = items[pos++].Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                        for (int k = 0; k < arr.Length && k < values.Length; k++)
+                            arr.SetValue(Convert.ChangeType(values[k], arr.GetValue(k).GetType()), k);
+                    }
+                    else
+                    {
+                        for (int l = 0; l < arr.Length && pos < items.Count; l++)
+                            arr.SetValue(XEleToStruct(items[pos++], arr.GetValue(l)), l);
+                    }
+                }
+            }
+            return tstruct;
+        }
+        /// <summary>
+        /// 读取XML格式顶点文件 (written by SaveToXmlFile) into topo: one element per block of a
+        /// known type, in the order of VertexArray.
+        /// </summary>
+        public static bool LoadFromXmlFile(ref Topo_S.topoGraph_t topo, string fileDir)
+        {
+            if (topo.VertexArray == null || !File.Exists(fileDir))
+                return false;
+            List<XElement> blocks = XDocument.Load(fileDir).Root.Elements().ToList();
+            int pos = 0;
+            for (int i = 0; i < topo.VertexArray.Length && pos < blocks.Count; i++)
+            {
+                if (Manager.VertexCollection.TypeDic.ContainsKey(topo.VertexArray[i].PType))
+                {
+                    Object attr = DataPack.ToStruct(topo.VertexArray[i].ProcrAttr, Manager.VertexCollection.TypeDic[topo.VertexArray[i].PType]);
+                    topo.VertexArray[i].ProcrAttr = DataPack.ToBytes(XEleToStruct(blocks[pos++], attr));
+                }
+            }
+            return true;
+        }
+        /// <summary>
         /// 保存当前设备当前为XML格式顶点文件
         /// </summary>
         /// <param name="devIp"></param>
@@ -2712,6 +2790,26 @@ namespace Tiger.bas.Core
             return SendData(targetIp, serialPortCmd, EInfoType.MsgSerialCommandReq);
         }
         #endregion
+        #region 语音跟踪命令
+        public static bool SetVoiceTraceInfo(IPAddress targetIp, ref MeterCustomCmd cmd)
+        {
+            return SendData(targetIp, cmd, EInfoType.MsgSetTraceReq, (byte)0x00, (ushort)(cmd.chann), (ushort)0x00);
+        }
+        public static bool GetVoiceTraceInfo(IPAddress targetIp, byte traceChnn)
+        {
+            return SendData(targetIp, EInfoType.MsgGetTraceReq, traceChnn);
+        }
+        #endregion
+        #region Dante命令
+        public static bool SendDanteData(IPAddress targetIp, object data, EMsgDante eDanteType)
+        {
+            return SendData(targetIp, data, EInfoType.MsgDanteReq, (byte)eDanteType, 0, 0);
+        }
+        public static bool SendDanteData(IPAddress targetIp, object data, EMsgDante eDanteType, ushort msgNum)
+        {
+            return SendData(targetIp, data, EInfoType.MsgDanteReq, (byte)eDanteType, 0, msgNum, 1);
+        }
+        #endregion
         #region GPIO口配置命令
         public static bool GetDevGpioInfo(IPAddress targetIp)
         {
@@ -2751,7 +2849,7 @@ namespace Tiger.bas.Core
         {
             SubDevice.UserInfo_t temp = user;
             temp.Name = user.Name;
-            temp.Pwd = user.Pwd;
+            temp.pwd = user.pwd;
             SubDevice.UserSet_t sendUserInfo = new SubDevice.UserSet_t(SubDevice.UserSet_e.DEL_USER, temp, user);
             return SendData(targetIp, sendUserInfo, EInfoType.MsgSetUserReq);
         }
@@ -2813,6 +2911,22 @@ namespace Tiger.bas.Core
         {
             return SendData(targetIp, DataPack.ToBytes(playListFileDir), EInfoType.MsgUsbReadReq,0, 0, msgNum,totalNum);
         }         
+        public static bool WriteUsbPlayList(IPAddress targetIp, UsbFileItem playListFileDir)
+        {
+            return SendData(targetIp, DataPack.ToBytes(playListFileDir), EInfoType.MsgUsbWriteReq);
+        }
+        public static bool WriteUsbPlayListContent(IPAddress targetIp, byte[] bytes, ushort msgNum, ushort msgTotalNum)
+        {
+            return SendData(targetIp, bytes, EInfoType.MsgUsbWriteReq, 0, 0, msgNum, msgTotalNum);
+        }
+        public static bool PlayUsbPlayList(IPAddress targetIp, UsbPlayItem playItem)
+        {
+            return SendData(targetIp, DataPack.ToBytes(playItem), EInfoType.MsgUsbPlayReq);
+        }
+        public static bool PlayUsbPlayList2(IPAddress targetIp, UsbPlayItem2 playItem)
+        {
+            return SendData(targetIp, DataPack.ToBytes(playItem), EInfoType.MsgUsbPlayReq);
+        }
         #endregion
         #region WIFI配置请求命令
         public static bool SendWifiConfigData(IPAddress targetIp, object data,EInfoType eType)

@@ -534,7 +534,8 @@ namespace Tiger.bas.Core
         {
             ADD_USER = 0,
             MOD_USER = 1,
-            DEL_USER = 2
+            DEL_USER = 2,
+            EditUser = MOD_USER
         }
 
         public enum eDatabitNum
@@ -567,7 +568,11 @@ namespace Tiger.bas.Core
             USER_VIEWER = 4,
             USER_DPPANEL = 5,
             USER_AUTOUSER = 6,
-            USER_RCPANEL = 7
+            USER_RCPANEL = 7,
+            // names callers use for the roles above
+            ADMIN = USER_ADMIN, Admin = USER_ADMIN, Super = USER_ADMIN,
+            CommonCoder = USER_DESIGNER, CommonOperator = USER_OPERATOR, CommonMonitor = USER_VIEWER,
+            CommonUser = USER_DESIGNER, Ordinary = USER_DESIGNER, User = USER_DESIGNER
         }
 
         public enum gpioInputType_e
@@ -589,6 +594,12 @@ namespace Tiger.bas.Core
             GO_MUTE = 131,
             GO_SYSMUTE = 132,
             GO_SYSFAILURE = 133
+        }
+
+        public enum gpioDirect_e
+        {
+            GPIO_INPUT = 0,
+            GPIO_OUTPUT = 1
         }
 
         public enum gpioTrigType_e

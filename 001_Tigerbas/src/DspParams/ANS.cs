@@ -1,10 +1,6 @@
 using System;
-using Tiger.bas.DesignTime;
 using Tiger.bas.NetData;
-using Tiger.bas.Core.Biz_S;
 using Tiger.bas.Core.Topo_S;
-using Tiger.Layout.SubForms;
-using Tiger.bas.Core.Base_S;
 
 namespace Tiger.bas.DspParams
 {

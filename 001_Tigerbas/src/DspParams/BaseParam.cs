@@ -64,6 +64,31 @@ namespace Tiger.bas.DspParams
         }
 
         /// <summary>
+        /// Raised by blocks that report their own property changes (InCompress, InEQ, OutLimiter).
+        /// </summary>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void NotifyPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
+        public virtual BaseParam Copy()
+        {
+            return (BaseParam)Clone();
+        }
+
+        public virtual void Paste(BaseParam param)
+        {
+            SetParamValue(param);
+        }
+
+        public virtual void ResetParam()
+        {
+            InitParam();
+        }
+
+        /// <summary>
         /// Each collected field info is bound to this instance so it can be resolved back to its
         /// owner.
         /// </summary>

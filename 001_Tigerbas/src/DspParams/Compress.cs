@@ -1,7 +1,6 @@
 using System;
 using Tiger.bas.NetData;
 using Tiger.bas.Core.Topo_S;
-using Tiger.bas.DesignTime;
 
 namespace Tiger.bas.DspParams
 {

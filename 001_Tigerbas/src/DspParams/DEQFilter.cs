@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Tiger.bas.Core.Topo_S;
-using Tiger.bas.DesignTime;
 using Tiger.bas.NetData;
 
 namespace Tiger.bas.DspParams

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Tiger.bas.NetData;
 using Tiger.bas.Core.Topo_S;
-using Tiger.bas.DesignTime;
 
 namespace Tiger.bas.DspParams
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
 using Tiger.bas.Core.Topo_S;
-using Tiger.bas.DesignTime;
 using Tiger.bas.NetData;
 
 namespace Tiger.bas.DspParams

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Tiger.bas.DesignTime;
 using Tiger.bas.Core.Topo_S;
 using Tiger.bas.NetData;
 using BASE = Tiger.bas.NetData.NotifyData;

@@ -1,5 +1,4 @@
 using System;
-using Tiger.bas.DesignTime;
 using Tiger.bas.Core.Topo_S;
 using Tiger.bas.NetData;
 

@@ -1,5 +1,4 @@
 using Tiger.bas.Core.Topo_S;
-using Tiger.bas.DesignTime;
 using Tiger.bas.NetData;
 
 namespace Tiger.bas.DspParams

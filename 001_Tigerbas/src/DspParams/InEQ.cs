@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
 using Tiger.bas.Core.Topo_S;
-using Tiger.bas.DesignTime;
 using Tiger.bas.NetData;
 
 namespace Tiger.bas.DspParams

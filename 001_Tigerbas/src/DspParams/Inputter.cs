@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using Tiger.bas.DesignTime;
 using Tiger.bas.NetData;
 using Tiger.bas.Core.Topo_S;
 

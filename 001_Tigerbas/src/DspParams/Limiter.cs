@@ -1,6 +1,5 @@
 using System;
 using Tiger.bas.Core.Topo_S;
-using Tiger.bas.DesignTime;
 using Tiger.bas.NetData;
 
 namespace Tiger.bas.DspParams

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Tiger.bas.DesignTime;
 using Tiger.bas.Core.Topo_S;
 using Tiger.bas.NetData;
 

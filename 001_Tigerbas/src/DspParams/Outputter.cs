@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Tiger.bas.Core.Topo_S;
-using Tiger.bas.DesignTime;
 using Tiger.bas.Extensions;
 using Tiger.bas.NetData;
 

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Tiger.bas.DesignTime;
 using Tiger.bas.NetData;
-using Tiger.bas.Core.Biz_S;
 using Tiger.bas.Core.Topo_S;
-using Tiger.Layout.SubForms;
-using Tiger.bas.Core.Base_S;
 
 namespace Tiger.bas.DspParams
 {

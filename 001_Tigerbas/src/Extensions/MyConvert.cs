@@ -4,7 +4,7 @@ using System.Text;
 
 namespace Tiger.bas.Extensions
 {
-    public class MyConvert
+    public static class MyConvert
     {
         /// <summary>
         /// Enums and non-IConvertible values fall back to a direct cast, which throws if the boxed
@@ -39,7 +39,7 @@ namespace Tiger.bas.Extensions
             return result;
         }
 
-        public static uint BoolArrayToUInt(bool[] boolArr)
+        public static uint BoolArrayToUInt(this bool[] boolArr)
         {
             // Only the first 32 flags are used; index i sets bit i.
             int length = Math.Min(boolArr.Length, sizeof(int) * 0x08);
@@ -118,7 +118,7 @@ namespace Tiger.bas.Extensions
         /// </summary>
         /// <param name="value">数据</param>
         /// <param name="index">索引</param>
-        public static bool UintGetBitValue(uint value, int index)
+        public static bool UintGetBitValue(this uint value, int index)
         {
             int andValue = 31;
 

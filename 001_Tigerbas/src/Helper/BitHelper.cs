@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Tiger.bas.Helper
 {
-    public class BitHelper
+    public static class BitHelper
     {
         /// <summary>
         /// Returns 32 flags, least significant bit first: 5 gives true, false, true, then 29 false.
@@ -62,6 +62,16 @@ namespace Tiger.bas.Helper
                 return value & ~pos;
             }
             return value | pos;
+        }
+
+        public static int SetBitValue(this ushort value, ushort index, bool bitValue)
+        {
+            return SetBitValue((int)value, index, bitValue);
+        }
+
+        public static int SetBitValue(this byte value, ushort index, bool bitValue)
+        {
+            return SetBitValue((int)value, index, bitValue);
         }
     }
 }

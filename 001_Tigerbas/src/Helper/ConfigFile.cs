@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Xml.Serialization;
-using Tiger.bas.Core.SubDevice;
+using static Tiger.bas.Core.SubDevice;
 
 namespace Tiger.bas.Helper
 {

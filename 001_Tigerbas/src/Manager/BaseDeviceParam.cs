@@ -1,9 +1,9 @@
 using System.Net;
 
 using Tiger.bas.Core;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Configuration;
-using Tiger.bas.Core.SubDevice;
+using static Tiger.bas.Core.SubDevice;
 using Tiger.bas.Helper;
 namespace Tiger.bas.Manager
 {

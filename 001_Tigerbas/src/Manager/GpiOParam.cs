@@ -1,7 +1,7 @@
 using System;
 using Tiger.bas.Core;
-using Tiger.bas.Core.Protocal;
-using Tiger.bas.Core.SubDevice;
+using static Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.SubDevice;
 namespace Tiger.bas.Manager
 {
     /// <summary>

@@ -4,9 +4,10 @@ using System.Net;
 using System.Collections;
 
 using Tiger.bas.Core;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Configuration;
-using Tiger.bas.Core.SubDevice;
+using static Tiger.bas.Core.SubDevice;
+using Tiger.bas.Core.Topo_S;
 using Tiger.bas.Helper;
 
 using CoreMessageType = Tiger.bas.Core.Protocal.EInfoType;

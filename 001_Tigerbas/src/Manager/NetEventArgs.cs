@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 namespace Tiger.bas.Manager
 {
     /// <summary>

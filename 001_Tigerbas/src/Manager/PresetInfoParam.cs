@@ -1,8 +1,8 @@
 using System;
 
 using Tiger.bas.Core;
-using Tiger.bas.Core.Protocal;
-using Tiger.bas.Core.SubDevice;
+using static Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.SubDevice;
 using Tiger.bas.Core.Topo_S;
 using Tiger.bas.Helper;
 

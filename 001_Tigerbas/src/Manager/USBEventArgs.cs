@@ -1,5 +1,5 @@
 using System;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 namespace Tiger.bas.Manager
 {
     public class USBEventArgs:EventArgs

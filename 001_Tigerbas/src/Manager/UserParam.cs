@@ -2,9 +2,9 @@ namespace Tiger.bas.Manager
 {
     using System;
     using Tiger.bas.Core;
-    using Tiger.bas.Core.Protocal;
+    using static Tiger.bas.Core.Protocal;
     using Tiger.bas.Configuration;
-    using Tiger.bas.Core.SubDevice;
+    using static Tiger.bas.Core.SubDevice;
     using Tiger.bas.Helper;
 
     /*主设备Param,代表各功能模块

@@ -13,8 +13,8 @@ using Tiger.bas.NetData.Filter;
 using Tiger.bas.SerialLib;
 using Tiger.bas.Helper;
 using static Tiger.bas.Core.Protocal;
-using Tiger.bas.Core.ParmControl;
-using Tiger.bas.USBHIDControl;
+using static Tiger.bas.Core.ParmControl;
+using USBHIDControl;
 
 namespace Tiger.bas.Manager
 {
@@ -878,6 +878,24 @@ namespace Tiger.bas.Manager
             if (CanLoadLocal)
             {
                 topoGraph_t p = Protocal.OpenLocalTopomatStruct(topokey, name).TopoFileData;
+                AnalysisTop(p);
+                if (isDef)
+                    EventHelper.RaiseNetEvent(this.LoadDefaultTopoed, this, new NetEventArgs() { Obj = p });
+                else
+                    EventHelper.RaiseNetEvent(this.LoadTopoed, this, new NetEventArgs() { Obj = p });
+            }
+        }
+
+        /// <summary>
+        /// 读取XML: the block values of an XML file (SaveToXmlFile) onto the local default
+        /// topology, then shown like Load.
+        /// </summary>
+        public void LoadXml(uint topokey, string name, bool isDef)
+        {
+            if (CanLoadLocal)
+            {
+                topoGraph_t p = Protocal.OpenLocalTopomatStruct(topokey, DevManager.DefaultTopoPath).TopoFileData;
+                Protocal.LoadFromXmlFile(ref p, name);
                 AnalysisTop(p);
                 if (isDef)
                     EventHelper.RaiseNetEvent(this.LoadDefaultTopoed, this, new NetEventArgs() { Obj = p });

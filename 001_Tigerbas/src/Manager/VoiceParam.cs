@@ -1,5 +1,6 @@
 using System;
-using Tiger.bas.Core.Protocal;
+using Tiger.bas.Core;
+using static Tiger.bas.Core.Protocal;
 
 namespace Tiger.bas.Manager
 {
@@ -14,7 +15,7 @@ namespace Tiger.bas.Manager
         public void SendPtzCmd(PtzCtrlInfo ptz)
         {
             // The target is the current device's address, not this object's Ip.
-            Protocal.SendPtzCmd(Configuration.DevManager.CurrentDevice.Ip, ptz);
+            Protocal.SendPtzCmd(DevManager.CurrentDevice.Ip, ptz);
         }
         public void SendSerialPortCmd(int serialNum, int length, byte[] command)
         {

@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using Tiger.bas.Helper;
-using Tiger.bas.Core.SubDevice;
+using static Tiger.bas.Core.SubDevice;
 using Tiger.bas.Manager;
 
 

@@ -8,7 +8,7 @@ namespace Tiger.app.Service
     /// <summary>
     /// 记录当前通道页面InOrOutChannel，以便选中当前IO时使用
     /// </summary> 
-    public class CurrentIOView
+    public class CurrentIoView
     {
         public static event EventHandler InOrOutChannelChange;
 

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using Tiger.app.Configuration;
 using Tiger.app.Properties;
 using Tiger.bas.Configuration;
-using Tiger.bas.Core.Protocal;
-using Tiger.bas.Core.SubDevice;
+using static Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.SubDevice;
 using Tiger.bas.Helper;
 using Tiger.bas.Manager;
 using Tiger.gui.Lib;
@@ -40,8 +40,7 @@ namespace Tiger.app.ThemeForm
         {
             InitializeComponent();
             ipTextBox_IP.text = ip;
-            IntPtr dc = GetDC(IntPtr.Zero);
-            _dpiSize = GetDeviceCaps(dc, 90);
+            using (var g = CreateGraphics()) _dpiSize = (int)g.DpiX;
             checkBox1.Visible = false;
             ChangeFontSize(this);
         }
@@ -53,8 +52,7 @@ namespace Tiger.app.ThemeForm
             userComboBox.SelectedIndexChanged += new EventHandler(UserSelected);
             userComboBox.TextChanged += new EventHandler(UserChanged);
             ipTextBox_IP.text = _curlogdev.Ip.ToString();
-            IntPtr dc = GetDC(IntPtr.Zero);
-            _dpiSize = GetDeviceCaps(dc, 90);
+            using (var g = CreateGraphics()) _dpiSize = (int)g.DpiX;
             ChangeFontSize(this);
             RemPwd();
         }
@@ -195,7 +193,7 @@ namespace Tiger.app.ThemeForm
 
         private void SavePwd()
         {
-            LoginUserInfo remUser = new LoginUserInfo(eUserType.Ordinary, userComboBox.Text, DEScrypt.Encrypt(PwdTextBox.Text, "11111111"), true);
+            LoginUserInfo remUser = new LoginUserInfo(eUserType.USER_OPERATOR, userComboBox.Text, DEScrypt.Encrypt(PwdTextBox.Text, "11111111"), true);
             if (DeviceConfig.RememberPwd != null && _curlogdev != null)
             {
                 string key = BitConverter.ToString(_curlogdev.DevInfo.MainCtrlInfo.netcfginfo.ncMac);

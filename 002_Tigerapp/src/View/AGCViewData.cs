@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Tiger.bas;
 using Tiger.bas.DspParams;
+using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
 {

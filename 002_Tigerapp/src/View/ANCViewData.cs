@@ -1,13 +1,13 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// Editing-view data for the ANC block. Clone builds the arrays and sub-parameters first, then
     /// calls Paste to copy the values into them.
     /// </summary>
-    public class ANCViewData : ViewData<ANCViewData>
+    public class AncViewData : ViewData<AncViewData>
     {
         public DspParams.ANC AncParam = new DspParams.ANC();
         public NotifyValue<int> RouterValue = new NotifyValue<int>();
@@ -19,21 +19,21 @@ namespace Tiger.app.View
         public NotifyValue<short>[] MixerGains;
         public NotifyValue<string>[] InputChanName;
         public NotifyValue<bool>[] AllMixerValues;
-        public DspParams.Router AutoMixerSPLRouter;
+        public DspParams.Router AutoMixerSplRouter;
         public override bool CanPaste(IViewData viewData)
         {
-            ANCViewData data = viewData as ANCViewData;
+            AncViewData data = viewData as AncViewData;
             return (data != null);
         }
 
         /// <summary>
-        /// Paste dereferences data without a null check, so callers must pass an ANCViewData, which
+        /// Paste dereferences data without a null check, so callers must pass an AncViewData, which
         /// CanPaste confirms. Each loop runs over this instance's array length, so the source
         /// arrays must be at least as long.
         /// </summary>
         public override void Paste(IViewData viewData)
         {
-            ANCViewData data = viewData as ANCViewData;
+            AncViewData data = viewData as AncViewData;
 
             AncParam.SetParamValue(data.AncParam);
             RouterValue.Value = data.RouterValue.Value;
@@ -50,9 +50,9 @@ namespace Tiger.app.View
             {
                 MixerGains[i].Value = data.MixerGains[i].Value;
             }
-            for (int i = 0; i < AutoMixerSPLRouter.RouterOuterArray.Length; i++)
+            for (int i = 0; i < AutoMixerSplRouter.RouterOuterArray.Length; i++)
             {
-                AutoMixerSPLRouter.RouterOuterArray[i].Value = data.AutoMixerSPLRouter.RouterOuterArray[i].Value;
+                AutoMixerSplRouter.RouterOuterArray[i].Value = data.AutoMixerSplRouter.RouterOuterArray[i].Value;
             }
         }
 
@@ -60,11 +60,11 @@ namespace Tiger.app.View
         {
             // RouterValue, AfcValue, AnsValue and DuckerThresHold start as fresh instances here
             // and get their values from the Paste below.
-            ANCViewData ANC = new ANCViewData();
+            AncViewData ANC = new AncViewData();
             ANC.AncParam = AncParam.Clone() as DspParams.ANC;
             ANC.MixerValues = InitCloneData(MixerValues);
             ANC.MixerGains = InitCloneData(MixerGains);
-            ANC.AutoMixerSPLRouter = AutoMixerSPLRouter.Clone() as DspParams.Router;
+            ANC.AutoMixerSplRouter = AutoMixerSplRouter.Clone() as DspParams.Router;
             // Paste must run after the arrays and router are assigned, because it indexes into
             // them.
             ANC.Paste(this);

@@ -1,6 +1,8 @@
 using System;
 using Tiger.bas;
+using DspParams = Tiger.bas.DspParams;
 using Tiger.bas.Configuration;
+using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
 {
@@ -57,6 +59,10 @@ namespace Tiger.app.View
 
         }
     }
+}
+
+namespace Tiger.app.View.SimpleView
+{
 
     public class InputSourceViewData : ChanViewData<InputSourceViewData>
     {
@@ -117,6 +123,10 @@ namespace Tiger.app.View
             return _source;
         }
     }
+}
+
+namespace Tiger.app.View
+{
 
     public class DcaViewData : ChanViewData<DcaViewData>
     {

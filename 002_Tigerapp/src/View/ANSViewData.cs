@@ -1,5 +1,6 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
+using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
 {

@@ -1,7 +1,7 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// Editing-view data for the auto-mixer. Clone allocates the arrays and router, then copies the

@@ -10,14 +10,18 @@ using System.Windows.Forms;
 using Tiger.app.Lib;
 using Tiger.app.Properties;
 using Tiger.app.Service;
-using Tiger.app.UserControls;
+using Tiger.app.View.SimpleView;
 using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
 
 namespace Tiger.app.View
 {
+    /// <summary>
+    /// The old-generation base: a SimpleView.BaseView that keeps the int InOrOut and the old
+    /// member names; data, selection and current state are the base's virtual members.
+    /// </summary>
     [ToolboxItem(false)]
-    public class BaseView : UserControl ,ISelectedable,IPasteable,ICurrentView,IDragDrop,IPaintChildIts
+    public class BaseView : SimpleView.BaseView ,ISelectedable,IPasteable,ICurrentView,IDragDrop,IPaintChildIts
     {
         [DllImport("Gdi32.dll")]
         public static extern int GetDeviceCaps(IntPtr hdc, int Index);
@@ -202,6 +206,7 @@ namespace Tiger.app.View
             this.DoubleBuffered = true;
        
             this.InOrOut = inOrOut;
+            base.InOrOut = (gui.EViewType)inOrOut;
              this.colsebox = _closebox;
         }
         
@@ -239,7 +244,7 @@ namespace Tiger.app.View
             this.UpdateStyles();
         }
 
-        public virtual void Init()
+        public override void Init()
         {
             // Each call adds the handler again to every descendant, and ChangeFontSize rescales
             // fonts that were already scaled, so Init is meant to run once per panel.
@@ -277,7 +282,7 @@ namespace Tiger.app.View
         /// right click installs the copy and paste menu only while CanCopy is true, and nothing
         /// here removes it afterwards.
         /// </summary>
-        public virtual void OnControlAndChild_MouseDown(object sender, MouseEventArgs e)
+        public override void OnControlAndChild_MouseDown(object sender, MouseEventArgs e)
         {
             if (CanSelected)
             {
@@ -309,7 +314,7 @@ namespace Tiger.app.View
             }
         }
 
-        public virtual void ChangeLanguage()
+        public override void ChangeLanguage()
         {
             gui.Lib.Multilanguage.ChangeLanguage(this);
         }
@@ -504,18 +509,18 @@ namespace Tiger.app.View
         #endregion
 
         #region 释放资源
-        public virtual void ViewDispose()
+        public override void ViewDispose()
         {
         }
         #endregion
 
         #region ISelectedable
-        public bool CanSelected { get; set; }
+        public override bool CanSelected { get; set; }
         /// <summary>
         /// A change is applied only while CanSelected is true, and setting the same value does
         /// nothing. The flag passed to listeners is true when either Ctrl or Shift is held down.
         /// </summary>
-        public bool IsSelected
+        public override bool IsSelected
         {
             get { return isSelected; }
             set
@@ -536,10 +541,10 @@ namespace Tiger.app.View
                 }
             }
         }
-        public event SelectedChangedEventHandler SelectedChanged;
+        public override event SelectedChangedEventHandler SelectedChanged;
         #endregion
         #region IPasteable
-        public virtual IViewData ViewData { get; set; }
+        public override IViewData ViewData { get; set; }
         /// <summary>
         /// This does nothing when ViewData is null.
         /// </summary>
@@ -547,10 +552,10 @@ namespace Tiger.app.View
         {
             if (ViewData != null)
             {
-                ViewData.Reset(inOrOut);
+                ViewData.Reset((gui.EViewType)inOrOut);
             }
         }
-        public virtual List<IViewData> CopyViewDataList
+        public override List<IViewData> CopyViewDataList
         {
             get
             {
@@ -643,7 +648,7 @@ namespace Tiger.app.View
 
         #region ICurrentView
         private bool isShowCurrent = true;
-        public bool IsShowCurrent
+        public override bool IsShowCurrent
         {
             get { return isShowCurrent; }
             set
@@ -656,7 +661,7 @@ namespace Tiger.app.View
             }
         }
         //是否允许当选
-        public bool CanCurrent { get; set; }
+        public override bool CanCurrent { get; set; }
         //是否当前
         private bool isCurrent = false;
         /// <summary>
@@ -672,7 +677,7 @@ namespace Tiger.app.View
             ClipboardOperate.Paste();
         }
 
-        public bool IsCurrent
+        public override bool IsCurrent
         {
             get { return isCurrent; }
             set
@@ -690,7 +695,7 @@ namespace Tiger.app.View
                 }
             }
         }
-        public event System.EventHandler CurrentChanged;
+        public override event System.EventHandler CurrentChanged;
         #endregion
 
         #region IDragDrop

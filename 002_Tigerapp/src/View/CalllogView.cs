@@ -5,21 +5,17 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
-using Tiger.app.MyConnCenter;
 using Tiger.app.Mystring;
 using Tiger.bas;
 using Tiger.gui.Lib;
-using Tiger.bas.Utility;
-using Tiger.bas.Activity;
-using Tiger.bas.Activity.Message;
 using Tiger.gui;
 using System.Runtime.Remoting.Messaging;
 using Tiger.app.Properties;
-using static Tiger.bas.Protocal;
-using static Tiger.bas.DevManager;
-using static Tiger.bas.UDP;
+using static Tiger.bas.Core.Protocal;
+using static Tiger.bas.Manager.DevManager;
+using Tiger.bas.Manager;
+using static Tiger.bas.Core.UDP;
 using Tiger.gui.UserControls;
-using Tiger.app.MyConnCenter;
 using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View

@@ -1,7 +1,7 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// Per-channel compressor settings. Clone copies ComParam and ChanNumber only.

@@ -6,11 +6,11 @@ using Tiger.bas;
 using Tiger.app.Properties;
 using Tiger.app.Service;
 using Tiger.gui.UserControls;
-using Tiger.app.Configuration.DeviceConfig;
+using static Tiger.app.Configuration.DeviceConfig;
+using Tiger.bas.Manager;
+using Tiger.app.View.SimpleView;
 using System.Drawing;
 using System.Linq;
-using App.Device.Device;
-using Tiger.app.Device.ExpandDevice;
 
 namespace Tiger.app.View
 {
@@ -498,7 +498,7 @@ namespace Tiger.app.View
         /// </summary>
         public override void OnControlAndChild_MouseDown(object sender, MouseEventArgs e)
         {
-            int inNumber = CurrentIOView.CurrentInNumber;
+            int inNumber = CurrentIoView.CurrentInNumber;
             // Clicking the strip highlights its linked channels before the base handler runs.
             ChangeViewColor();
             base.OnControlAndChild_MouseDown(sender, e);

@@ -1,7 +1,7 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// Per-channel delay settings. Clone copies DelayParam and ChanNumber.

@@ -13,7 +13,10 @@ using Tiger.app.Forms;
 using Tiger.app.Lib;
 using Tiger.bas;
 using Tiger.bas.Configuration;
-using Tiger.bas.Protocal;
+using static Tiger.bas.Core.Protocal;
+using Tiger.bas.Core;
+using Tiger.bas.Manager;
+using Tiger.app.ThemeForm;
 using Tiger.gui.Controls;
 using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
@@ -21,7 +24,7 @@ using Win32 = Tiger.gui.Lib.Win32;
 
 #endregion
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// 设备选择列表
@@ -51,7 +54,7 @@ namespace Tiger.app.View
         /// Scene slot that modified parameters are saved to when the user confirms the save prompt.
         /// </summary>
         int lastSelectedIndex;
-        Tiger.bas.NetEventArgs lastNetEventArgs;
+        NetEventArgs lastNetEventArgs;
 
         public delegate void LoginingHandle(LogicDevice device);
 
@@ -95,7 +98,7 @@ namespace Tiger.app.View
             }
         }
 
-        public bool Logout_self
+        public bool LogoutSelf
         {
             get
             {
@@ -122,9 +125,8 @@ namespace Tiger.app.View
             InitializeComponent();
             // Right-click handling for the context menu is wired here, not in the designer.
             _ListView.MouseClick += new MouseEventHandler(this._ListView_Click);
-            IntPtr hdc = GetDC(IntPtr.Zero);
             // The value read here is used as the screen DPI for the font scaling below.
-            DpiSize = GetDeviceCaps(hdc, 90);
+            using (var g = CreateGraphics()) DpiSize = (int)g.DpiY;
             ChangeFontSize(this);
             var list = new ImageList();
             // The list holds no images; its 36-pixel image height is what sets each row's height.
@@ -183,12 +185,12 @@ namespace Tiger.app.View
         void RegistEvent()
         {
             ParmControl.ParamModifiedEvent += ParmControl_ParamModifiedEvent;
-            if (Program._MainForm != null)
+            if (Program.MainForm != null)
             {
                 // Removing before adding keeps a single FormClosing subscription if this runs
                 // again.
-                Program._MainForm.FormClosing -= _MainForm_FormClosing;
-                Program._MainForm.FormClosing += _MainForm_FormClosing;
+                Program.MainForm.FormClosing -= _MainForm_FormClosing;
+                Program.MainForm.FormClosing += _MainForm_FormClosing;
             }
 
             DevManager.SetMultiNetCfged += SetMultiNetCfgedRes;
@@ -205,9 +207,9 @@ namespace Tiger.app.View
             {
                 mcfgform.Close();
             }
-            if (e.Result == strCode.REP_SUCCESSFUL)
+            if (e.Result == StrCode.OK)
             {
-                var cfg = (ModNetConf)e.obj;
+                var cfg = (ModNetConf)e.Obj;
                 // A non-null sender shows the spinner and ends the search on the first timer tick.
                 BtSearch_Click(sender, e);
             }
@@ -225,7 +227,7 @@ namespace Tiger.app.View
             {
                 if (MessageBox.Show(Properties.Resources.MainForm_ParamModified, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    DevManager.currentPresetInfo.SaveAsTopo(lastSelectedIndex);
+                    DevManager.CurrentPresetInfo.SaveAsTopo(lastSelectedIndex);
                 }
             }
         }
@@ -262,7 +264,7 @@ namespace Tiger.app.View
 
         private void DevListView_Load(object sender, EventArgs e)
         {
-            DevManager.Refresh(BasicConfig.TopoKey);
+            DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey);
             ShowDeviceInfo(); //刷新设备列表
             DevManager.PresetGeted += UpdateSceneFormData;
             DevManager.DeviceLogined += DevManager_DeviceLogin;
@@ -307,7 +309,7 @@ namespace Tiger.app.View
                 item.SubItems.Clear();
                 // The IP goes in subitem 1. Link and IP change find the device by comparing this
                 // text.
-                item.SubItems.Add(t.IP.ToString());
+                item.SubItems.Add(t.Ip.ToString());
                 this._ListView.Items.Add(item);
                 // State image 2 means connected, 1 means reachable in the subnet, and 0 means
                 // neither. The context menu and double-click both branch on these values.
@@ -381,7 +383,7 @@ namespace Tiger.app.View
             // for the next search.
             if (_SearchProgress == 100)
             {
-                DevManager.Refresh(BasicConfig.TopoKey);
+                DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey);
                 timer_Search.Stop();
                 button1_AddDev.Enabled = true;
                 Bt_Search.Enabled = true;
@@ -404,7 +406,7 @@ namespace Tiger.app.View
             if (DevManager.CurrentDevice != null)
             {
                 // Only admin users may add or search for devices while logged in.
-                if (DevManager.CurrentUser.UserType == SubDevice.eUserType.Admin)
+                if (DevManager.CurrentUser.UserType == SubDevice.eUserType.USER_ADMIN)
                 {
                     button1_AddDev.Enabled = true;
                     Bt_Search.Enabled = true;
@@ -445,7 +447,7 @@ namespace Tiger.app.View
             button1_AddDev.Enabled = true;
             Bt_Search.Enabled = true;
 
-            Program._MainForm.SetLockImg(false);
+            Program.MainForm.SetLockImg(false);
         }
 
         void _ListView_Click(object sender, MouseEventArgs e)
@@ -510,7 +512,7 @@ namespace Tiger.app.View
                 {
                     if (MessageBox.Show(Properties.Resources.MainForm_ParamModified, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        DevManager.currentPresetInfo.SaveAsTopo(lastSelectedIndex);
+                        DevManager.CurrentPresetInfo.SaveAsTopo(lastSelectedIndex);
                     }
                     // Cleared whether or not the user saved, so the prompt is not repeated.
                     ParmControl.ParamModified = false;
@@ -527,7 +529,7 @@ namespace Tiger.app.View
                 return;
             var device = DevManager.AvableDevices.Find(d =>
             {
-                return d.IP.ToString().Equals(_ListView.SelectedItems[0].SubItems[1].Text);
+                return d.Ip.ToString().Equals(_ListView.SelectedItems[0].SubItems[1].Text);
             });
             if (device != null)
             {
@@ -576,7 +578,7 @@ namespace Tiger.app.View
             {
                 if (DevManager.CurrentDevice != null)
                 {
-                    DevManager.currentPresetInfo.SaveAsTopo(lastSelectedIndex);
+                    DevManager.CurrentPresetInfo.SaveAsTopo(lastSelectedIndex);
                 }
                 else
                 {
@@ -589,7 +591,7 @@ namespace Tiger.app.View
             if (current_scene != (ushort)index)
             {
                 current_scene = (ushort)index;
-                DevManager.currentPresetInfo.LoadTopo(index);
+                DevManager.CurrentPresetInfo.LoadTopo(index);
                 this.comboBox_sceneName.Enabled = false;
             }
             // The newly loaded scene starts unmodified.
@@ -669,7 +671,7 @@ namespace Tiger.app.View
         /// <summary>
         /// 更新场景界面数据
         /// </summary>
-        public void UpdateData(Tiger.bas.NetEventArgs e)
+        public void UpdateData(NetEventArgs e)
         {
             if (e == null) return;
             lastNetEventArgs = e;
@@ -678,9 +680,9 @@ namespace Tiger.app.View
             // trigger a scene switch and LoadTopo.
             comboBox_sceneName.SelectItemChanged -= comboBox_sceneName_SelectItemChanged;
             this.comboBox_sceneName.Enabled = true;
-            var preset = (GroupPresetInfo_t)e.obj;
+            var preset = (GroupPresetInfoT)e.Obj;
             // The low byte of msg_tag is the active scene, e.g. 0x0103 gives 3.
-            current_scene = (ushort)(e.msg_tag & 0xff);
+            current_scene = (ushort)(e.MsgTag & 0xff);
             DorpDownPair<string, object> item1;
             List<DorpDownPair<string, object>> data = new List<DorpDownPair<string, object>>();
             ScenManagerNumber = preset.PresetInfo.Length;
@@ -717,7 +719,7 @@ namespace Tiger.app.View
         {
             var result = e.Result;
             // A NULLSTRING reply is also treated as valid preset data.
-            if (result == strCode.REP_SUCCESSFUL || result == strCode.REP_NULLSTRING)
+            if (result == StrCode.OK || result == StrCode.Timeout)
             {
                 UpdateData(e);
             }
@@ -734,9 +736,9 @@ namespace Tiger.app.View
             if (index > 0 && index <= 8)
             {
                 this.Button_SaveSence.Enabled = false;
-                if (DevManager.currentPresetInfo != null)
+                if (DevManager.CurrentPresetInfo != null)
                 {
-                    DevManager.currentPresetInfo.SaveAsTopo(index);
+                    DevManager.CurrentPresetInfo.SaveAsTopo(index);
                 }
             }
         }
@@ -761,29 +763,29 @@ namespace Tiger.app.View
                 if (DevManager.CurrentDevice != null)
                 {
                     UnlockForm Fm = new UnlockForm();
-                    if (Fm.ShowDialog(Program._MainForm) == DialogResult.OK)
+                    if (Fm.ShowDialog(Program.MainForm) == DialogResult.OK)
                     {
                         Win32.LockControl = false;
                         Button_SaveSence.Enabled = true;
                         button1_AddDev.Enabled = true;
                         Bt_Search.Enabled = true;
-                        Program._MainForm.SetLockImg(false);
+                        Program.MainForm.SetLockImg(false);
                     }
                 }
                 else
                 {
                     IpLoginForm Fm = new IpLoginForm("...");
-                    if (Fm.ShowDialog(Program._MainForm) == DialogResult.OK)
+                    if (Fm.ShowDialog(Program.MainForm) == DialogResult.OK)
                     {
                         Win32.LockControl = false;
-                        Program._MainForm.SetLockImg(false);
+                        Program.MainForm.SetLockImg(false);
                     }
                 }
             }
             else
             {
                 Win32.LockControl = true;
-                Program._MainForm.SetLockImg(true);
+                Program.MainForm.SetLockImg(true);
                 Button_SaveSence.Enabled = false;
 
                 button1_AddDev.Enabled = false;
@@ -793,11 +795,11 @@ namespace Tiger.app.View
             {
                 // Main-form tools are enabled only when the controls are unlocked and the user is
                 // admin.
-                Program._MainForm.toolStrip_DevSet.Enabled = !Win32.LockControl && Win32.IsAdmin;
-                Program._MainForm.toolStrip_Upgrade.Enabled = !Win32.LockControl && Win32.IsAdmin;
-                Program._MainForm.toolStrip_Panel.Enabled = !Win32.LockControl && Win32.IsAdmin;
-                Program._MainForm.SceneBtn.Enabled = !Win32.LockControl && Win32.IsAdmin;
-                Program._MainForm.Button_SaveSence.Enabled = !Win32.LockControl && Win32.IsAdmin;
+                Program.MainForm.toolStrip_DevSet.Enabled = !Win32.LockControl && Win32.IsAdmin;
+                Program.MainForm.toolStrip_Upgrade.Enabled = !Win32.LockControl && Win32.IsAdmin;
+                Program.MainForm.toolStrip_Panel.Enabled = !Win32.LockControl && Win32.IsAdmin;
+                Program.MainForm.SceneBtn.Enabled = !Win32.LockControl && Win32.IsAdmin;
+                Program.MainForm.Button_SaveSence.Enabled = !Win32.LockControl && Win32.IsAdmin;
             }
         }
 
@@ -805,7 +807,7 @@ namespace Tiger.app.View
         {
             var device = DevManager.AvableDevices.Find(d =>
             {
-                return d.IP.ToString().Equals(_ListView.SelectedItems[0].SubItems[1].Text);
+                return d.Ip.ToString().Equals(_ListView.SelectedItems[0].SubItems[1].Text);
             });
             if (device != null)
             {
@@ -821,7 +823,7 @@ namespace Tiger.app.View
             {
                 if (MessageBox.Show(Properties.Resources.MainForm_ParamModified, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    DevManager.currentPresetInfo.SaveAsTopo(lastSelectedIndex);
+                    DevManager.CurrentPresetInfo.SaveAsTopo(lastSelectedIndex);
                 }
                 ParmControl.ParamModified = false;
             }

@@ -9,7 +9,10 @@ using System.Windows.Forms;
 using Tiger.bas;
 using Tiger.app.Forms;
 using Tiger.bas.Configuration;
-using Tiger.bas.Protocal;
+using static Tiger.bas.Core.Protocal;
+using Tiger.bas.Core;
+using Tiger.bas.Manager;
+using Tiger.app.ThemeForm;
 using System.Runtime.InteropServices;
 using Tiger.app.Configuration;
 using Tiger.app.Properties;
@@ -17,7 +20,7 @@ using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
 using System.IO;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     public partial class DevListViewOem : UserControl
     {
@@ -51,7 +54,7 @@ namespace Tiger.app.View
                 this.Width = _ShowList ? 132 + panel1.Width : panel1.Width;
                 this.Location = new Point(_ShowList ? this.Location.X - 132 : this.Location.X + 132, this.Location.Y);
                 // The main form re-lays out its other panes around the new width.
-                Program._MainForm.MainForm_Resize(null, null);
+                Program.MainForm.MainForm_Resize(null, null);
             }
         }
 
@@ -115,10 +118,10 @@ namespace Tiger.app.View
             }
             _ListView.MainFont = new Font("宋体", 10, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             Button_lock.BackColor = Color.Transparent;
-            IntPtr dc1 = GetDC(IntPtr.Zero);                // 获取当前整个屏幕的DC
+            // 获取当前屏幕的DPI
             // Must be read before ChangeFontSize, which divides by it; the field starts at 96 so
             // the ratio is 1 otherwise.
-            DpiSize = GetDeviceCaps(dc1, 90);                    // 90 = LOGPIXELSX
+            using (var g = CreateGraphics()) DpiSize = (int)g.DpiX;
 
             ChangeFontSize(this);
             ImageList state_imgs = new ImageList();
@@ -145,7 +148,7 @@ namespace Tiger.app.View
                 {
                     // Keeps the "IP?@alias" form, because GetIpText splits on "?@" to find the
                     // device again.
-                    _ListView.Items[Encoding.Default.GetString(DevManager.CurrentDevice.DevInfo.MainCtrlInfo.netcfginfo.ncMac)].SubItems[1].Text = DevManager.CurrentDevice.IP.ToString() + "?@" + DevManager.CurrentDevice.DevInfo.MainCtrlInfo.MainCtrlAlias;
+                    _ListView.Items[Encoding.Default.GetString(DevManager.CurrentDevice.DevInfo.MainCtrlInfo.netcfginfo.ncMac)].SubItems[1].Text = DevManager.CurrentDevice.Ip.ToString() + "?@" + DevManager.CurrentDevice.DevInfo.MainCtrlInfo.MainCtrlAlias;
                 }
             }
 
@@ -156,11 +159,11 @@ namespace Tiger.app.View
         private void RegistEvent()
         {
             ParmControl.ParamModifiedEvent += new EventHandler<EventArgs>(ParmControl_ParamModifiedEvent);
-            if (Program._MainForm != null)
+            if (Program.MainForm != null)
             {
                 // Removed before adding so calling this again leaves a single close prompt.
-                Program._MainForm.FormClosing -= new FormClosingEventHandler(_MainForm_FormClosing);
-                Program._MainForm.FormClosing += new FormClosingEventHandler(_MainForm_FormClosing);
+                Program.MainForm.FormClosing -= new FormClosingEventHandler(_MainForm_FormClosing);
+                Program.MainForm.FormClosing += new FormClosingEventHandler(_MainForm_FormClosing);
             }
             DevManager.SetMultiNetCfged += new EventHandler<NetEventArgs>(SetMultiNetCfgedRes);
         }
@@ -179,9 +182,9 @@ namespace Tiger.app.View
             {
                 mcfgform.Close();
             }
-            if (e.Result == strCode.SC_Succeed)
+            if (e.Result == StrCode.OK)
             {
-                ModNetConf m = (ModNetConf)e.obj;
+                ModNetConf m = (ModNetConf)e.Obj;
 
                 BtSearch_Click(sender, e);
             }
@@ -209,7 +212,7 @@ namespace Tiger.app.View
                     {
                         if (MessageBox.Show(Resources.MainForm_ParamModified, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            DevManager.currentPresetInfo.SaveAsTopo(lastSelectedIndex);
+                            DevManager.CurrentPresetInfo.SaveAsTopo(lastSelectedIndex);
                         }
                     }
                 }
@@ -251,7 +254,7 @@ namespace Tiger.app.View
 
         private void DevListView_Load(object sender, EventArgs e)           //!<窗体事件
         {
-            DevManager.Refresh(BasicConfig.TopoKey);
+            DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey);
             ShowDeviceInfo();
             //获得预置位处理事件
             DevManager.PresetGeted += new EventHandler<NetEventArgs>(UpdateSceneFormData);
@@ -296,7 +299,7 @@ namespace Tiger.app.View
                 {
                     ListViewItem liview = new ListViewItem();
                     liview.SubItems.Clear();
-                    liview.SubItems.Add(dev.IP.ToString() + "?@" + dev.DevInfo.MainCtrlInfo.MainCtrlAlias);
+                    liview.SubItems.Add(dev.Ip.ToString() + "?@" + dev.DevInfo.MainCtrlInfo.MainCtrlAlias);
                     liview.Name = Encoding.Default.GetString(dev.DevInfo.MainCtrlInfo.netcfginfo.ncMac);
                     _ListView.Items.Add(liview);
 
@@ -371,7 +374,7 @@ namespace Tiger.app.View
                 SearchProgressTimer.Invoke(this, null);
             if (_SearchProgress == 100)
             {
-                DevManager.Refresh(BasicConfig.TopoKey);
+                DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey);
                 timer_Search.Stop();
                 this.button1_AddDev.Enabled = true;
                 this.Bt_Search.Enabled = true;
@@ -390,7 +393,7 @@ namespace Tiger.app.View
             ShowDeviceInfo();
             if (DevManager.CurrentDevice == null) return;
             //是管理员才能添加设备
-            if (DevManager.CurrentUser.UserType == SubDevice.eUserType.ADMIN)
+            if (DevManager.CurrentUser.UserType == SubDevice.eUserType.USER_ADMIN)
             {
                 this.button1_AddDev.Enabled = true;
                 this.Bt_Search.Enabled = true;
@@ -507,7 +510,7 @@ namespace Tiger.app.View
                         if (MessageBox.Show(Resources.MainForm_ParamModified, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
 
-                            DevManager.currentPresetInfo.SaveAsTopo(lastSelectedIndex);//保存参数
+                            DevManager.CurrentPresetInfo.SaveAsTopo(lastSelectedIndex);//保存参数
                         }
                         ParmControl.ParamModified = false;
                     }
@@ -533,7 +536,7 @@ namespace Tiger.app.View
             {
                 // Matches on the IP text of the selected row, since rows store no device
                 // reference.
-                return (String.Compare(d.IP.ToString().Trim(), GetIpText(_ListView.SelectedItems[0].SubItems[1].Text)) == 0);          //查找目标设备
+                return (String.Compare(d.Ip.ToString().Trim(), GetIpText(_ListView.SelectedItems[0].SubItems[1].Text)) == 0);          //查找目标设备
             });
             if (dev != null)
             {
@@ -580,7 +583,7 @@ namespace Tiger.app.View
             {
                 if (MessageBox.Show(Resources.MainForm_ParamModified, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    Tiger.bas.DevManager.currentPresetInfo.SaveAsTopo(lastSelectedIndex);//保存参数
+                    DevManager.CurrentPresetInfo.SaveAsTopo(lastSelectedIndex);//保存参数
                 }
             }
             int selectIndex = Convert.ToInt32(comboBox_sceneName.DorpDownSelectItem.Value);
@@ -589,7 +592,7 @@ namespace Tiger.app.View
             if (current_scene != (ushort)selectIndex)
             {
                 current_scene = (ushort)selectIndex;
-                DevManager.currentPresetInfo.LoadTopo(selectIndex);
+                DevManager.CurrentPresetInfo.LoadTopo(selectIndex);
                 // Stays disabled until preset data comes back; UpdateData enables it again.
                 comboBox_sceneName.Enabled = false;
             }
@@ -634,11 +637,11 @@ namespace Tiger.app.View
             comboBox_sceneName.SelectItemChanged -= new EventHandler(comboBox_sceneName_SelectItemChanged);
             comboBox_sceneName.Enabled = true;
             //读取状态结构体
-            GroupPresetInfo_t scen = (GroupPresetInfo_t)e.obj;
+            GroupPresetInfoT scen = (GroupPresetInfoT)e.Obj;
             // The low byte of msg_tag is the active preset number. Combo entries start at preset
             // 1, so preset 3 sits at DataSource[2]. Preset 0, or a number past the list, leaves
             // the selection unset.
-            current_scene = (ushort)(e.msg_tag & 0xff);
+            current_scene = (ushort)(e.MsgTag & 0xff);
             //场景设置
             List<DorpDownPair<string, object>> comboBoxScene1Items = new List<DorpDownPair<string, object>>();
 
@@ -680,8 +683,8 @@ namespace Tiger.app.View
         /// <param name="e"></param>
         public void UpdateSceneFormData(object sender, NetEventArgs e)                 //获得预置位的处理函数
         {
-            strCode str_code = e.Result;
-            if (str_code == strCode.SC_Succeed || str_code == strCode.G_Succeed)
+            StrCode str_code = e.Result;
+            if (str_code == StrCode.OK || str_code == StrCode.Timeout)
             {
                 UpdateData(e);
             }
@@ -707,9 +710,9 @@ namespace Tiger.app.View
             if (sceneIndex > 0 && sceneIndex <= 8)
             {
                 Button_SaveSence.Enabled = false;
-                if (DevManager.currentPresetInfo != null)
+                if (DevManager.CurrentPresetInfo != null)
                 {
-                    DevManager.currentPresetInfo.SaveAsTopo(sceneIndex);
+                    DevManager.CurrentPresetInfo.SaveAsTopo(sceneIndex);
                 }
             }
         }
@@ -728,7 +731,7 @@ namespace Tiger.app.View
                 if (DevManager.CurrentDevice!=null)
                 {
                     UnlockForm ufrom = new UnlockForm();
-                    if (ufrom.ShowDialog(Program._MainForm) == DialogResult.OK)
+                    if (ufrom.ShowDialog(Program.MainForm) == DialogResult.OK)
                     {
                         Tiger.gui.Lib.Win32.LockControl = false;
                         Button_SaveSence.Enabled = true;
@@ -740,7 +743,7 @@ namespace Tiger.app.View
                 else
                 {
                     IpLoginForm dialog = new IpLoginForm("...");
-                    if (dialog.ShowDialog(Program._MainForm) == DialogResult.OK)
+                    if (dialog.ShowDialog(Program.MainForm) == DialogResult.OK)
                     {
                         Tiger.gui.Lib.Win32.LockControl = false;
                         Button_lock.BackgroundImage = Resources.unlock;
@@ -759,9 +762,9 @@ namespace Tiger.app.View
             {
                 // Device settings, upgrade and panel tools are enabled only when unlocked and the
                 // user is an admin.
-                Program._MainForm.toolStrip_DevSet.Enabled = !Win32.LockControl && Win32.IsAdmin;
-                Program._MainForm.toolStrip_Upgrade.Enabled = !Win32.LockControl && Win32.IsAdmin;
-                Program._MainForm.toolStrip_Panel.Enabled = !Win32.LockControl && Win32.IsAdmin;
+                Program.MainForm.toolStrip_DevSet.Enabled = !Win32.LockControl && Win32.IsAdmin;
+                Program.MainForm.toolStrip_Upgrade.Enabled = !Win32.LockControl && Win32.IsAdmin;
+                Program.MainForm.toolStrip_Panel.Enabled = !Win32.LockControl && Win32.IsAdmin;
             }
         }
         #endregion
@@ -776,7 +779,7 @@ namespace Tiger.app.View
         {
             LogicDevice dev = DevManager.AvableDevices.Find(delegate (LogicDevice d)
             {
-                return d.IP.ToString().Equals(GetIpText(_ListView.SelectedItems[0].SubItems[1].Text));          //查找目标设备
+                return d.Ip.ToString().Equals(GetIpText(_ListView.SelectedItems[0].SubItems[1].Text));          //查找目标设备
             });
             if (dev != null)
             {
@@ -800,7 +803,7 @@ namespace Tiger.app.View
                     if (MessageBox.Show(Resources.MainForm_ParamModified, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
 
-                        DevManager.currentPresetInfo.SaveAsTopo(lastSelectedIndex);//保存参数
+                        DevManager.CurrentPresetInfo.SaveAsTopo(lastSelectedIndex);//保存参数
                     }
                     ParmControl.ParamModified = false;
                 }

@@ -1,12 +1,12 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// Per-channel parametric EQ settings.
     /// </summary>
-    public class EQViewData : ChanViewData<EQViewData>
+    public class EqViewData : ChanViewData<EqViewData>
     {
         public DspParams.Equalizer_P EqParam = new DspParams.Equalizer_P();
         /// <summary>
@@ -15,7 +15,7 @@ namespace Tiger.app.View
         /// </summary>
         public override bool CanPaste(IViewData viewData)
         {
-            EQViewData data = viewData as EQViewData;
+            EqViewData data = viewData as EqViewData;
             bool r = data != null
                 && data.EqParam != null
                 && data.EqParam.EQFilter.Count == this.EqParam.EQFilter.Count;
@@ -25,7 +25,7 @@ namespace Tiger.app.View
 
         public override void Paste(IViewData viewData)
         {
-            EQViewData data = viewData as EQViewData;
+            EqViewData data = viewData as EqViewData;
 
             if (data != null)
             {
@@ -35,7 +35,7 @@ namespace Tiger.app.View
 
         public override object Clone()
         {
-            EQViewData eq = new EQViewData
+            EqViewData eq = new EqViewData
             {
                 EqParam = EqParam.Clone() as DspParams.Equalizer_P,
             };

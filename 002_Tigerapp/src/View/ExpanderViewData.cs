@@ -1,7 +1,7 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// Per-channel expander settings. Clone copies ExpParam and ChanNumber only.

@@ -2,22 +2,21 @@ using System.Collections.Generic;
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
-    /// The base type parameter is EQViewData, not GEQViewData. GEQFilter is not copied by Paste or
-    /// Clone.
+    /// GEQFilter is not copied by Paste or Clone.
     /// </summary>
-    public class GEQViewData : ChanViewData<EQViewData>
+    public class GeqViewData : ChanViewData<GeqViewData>
     {
         public DspParams.Equalizer_G GEqParam = new DspParams.Equalizer_G();
         public List<DspParams.Filter> GEQFilter = new List<DspParams.Filter>();
         /// <summary>
-        /// Unlike EQViewData, there is no filter-count check. Only a non-null GEqParam is required.
+        /// Unlike EqViewData, there is no filter-count check. Only a non-null GEqParam is required.
         /// </summary>
         public override bool CanPaste(IViewData viewData)
         {
-            GEQViewData data = viewData as GEQViewData;
+            GeqViewData data = viewData as GeqViewData;
             bool r = data != null
                 && data.GEqParam != null;
             return r;
@@ -26,7 +25,7 @@ namespace Tiger.app.View
 
         public override void Paste(IViewData viewData)
         {
-            GEQViewData data = viewData as GEQViewData;
+            GeqViewData data = viewData as GeqViewData;
 
             if (data != null)
             {
@@ -39,7 +38,7 @@ namespace Tiger.app.View
         /// </summary>
         public override object Clone()
         {
-            GEQViewData eq = new GEQViewData
+            GeqViewData eq = new GeqViewData
             {
                 GEqParam = GEqParam.Clone() as DspParams.Equalizer_G,
             };

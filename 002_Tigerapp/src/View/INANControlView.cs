@@ -1,9 +1,10 @@
 using Tiger.bas;
 using Tiger.bas.Configuration;
+using Tiger.app.View.SimpleView;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
-    public class AECViewData : ChanViewData<AECViewData>
+    public class AecViewData : ChanViewData<AecViewData>
     {
         public NotifyValue<short> AECLevel = new NotifyValue<short>();
 
@@ -21,13 +22,13 @@ namespace Tiger.app.View
 
         public override bool CanPaste(IViewData viewData)
         {
-            AECViewData chanmixdata = viewData as AECViewData;
+            AecViewData chanmixdata = viewData as AecViewData;
             if (chanmixdata != null) { return true; }
             return false;
         }
         public override void Paste(IViewData viewData)
         {
-            AECViewData chanmixdata = viewData as AECViewData;
+            AecViewData chanmixdata = viewData as AecViewData;
             // Only the local and remote mixer arrays are copied; the target arrays must be filled
             // and no longer than the source's. Levels, bypass, the extended mixer and routers are
             // left as they are.
@@ -43,7 +44,7 @@ namespace Tiger.app.View
         }
         public override object Clone()
         {
-            AECViewData chanmixdata = new AECViewData();
+            AecViewData chanmixdata = new AecViewData();
             // Fresh element arrays are made first because Paste assigns into existing elements.
             chanmixdata.LocalMixerValues = InitCloneData<bool>(LocalMixerValues);
             chanmixdata.RemoteMixerValues = InitCloneData<bool>(RemoteMixerValues);
@@ -55,6 +56,10 @@ namespace Tiger.app.View
 
         }
     }
+}
+
+namespace Tiger.app.View
+{
     public class AECViewLData : ChanViewData<AECViewLData>
     {
         public NotifyValue<bool>[] LocalMixerValues;

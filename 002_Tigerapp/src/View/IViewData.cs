@@ -1,6 +1,9 @@
 using System;
 using Tiger.bas;
 using Tiger.app.Service;
+using Tiger.app.View.SimpleView;
+using Tiger.gui;
+using DspParams = Tiger.bas.DspParams;
 
 
 namespace Tiger.app.View
@@ -34,6 +37,10 @@ namespace Tiger.app.View
             // Restores this instance from the stored backup of type T by pasting it over the
             // current values. The inOrOut argument is not passed on here.
             this.Paste(ViewDataService.GetBackUpViewData<T>());
+        }
+        public void Reset(EViewType inOrOut)
+        {
+            Reset((int)inOrOut);
         }
         /// <summary>
         /// 克隆自身，返回类型为object，其实应该返回自身的类型
@@ -97,6 +104,10 @@ namespace Tiger.app.View
             // selector, by pasting it over the current values.
             this.Paste(ViewDataService.GetBackUpViewData<T>(this.ChanNumber, inOrOrt));
         }
+        public void Reset(EViewType inOrOut)
+        {
+            Reset((int)inOrOut);
+        }
         public virtual object Clone()
         {
             return new ViewData<T>();
@@ -131,7 +142,10 @@ namespace Tiger.app.View
             return tempValueS;
         }
     }
+}
 
+namespace Tiger.app.View.SimpleView
+{
     public class LimiterViewData : ChanViewData<LimiterViewData>
     {
         public DspParams.Limiter LimParam = new DspParams.Limiter();

@@ -1,13 +1,13 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// Per-input AFC mixer routing. Paste and Clone carry only MixerValues plus the ducker and SPL
     /// flags.
     /// </summary>
-    public class InAFCMixerViewData : ChanViewData<InAFCMixerViewData>
+    public class InAfcMixerViewData : ChanViewData<InAfcMixerViewData>
     {
 
         public NotifyValue<bool>[] MixerValues;
@@ -30,17 +30,17 @@ namespace Tiger.app.View
 
         public override bool CanPaste(IViewData viewData)
         {
-            InAFCMixerViewData data = viewData as InAFCMixerViewData;
+            InAfcMixerViewData data = viewData as InAfcMixerViewData;
             return (data != null);
         }
 
         /// <summary>
-        /// There is no null check, so the argument must be an InAFCMixerViewData. The loop uses
+        /// There is no null check, so the argument must be an InAfcMixerViewData. The loop uses
         /// this instance's length.
         /// </summary>
         public override void Paste(IViewData viewData)
         {
-            InAFCMixerViewData data = viewData as InAFCMixerViewData;
+            InAfcMixerViewData data = viewData as InAfcMixerViewData;
 
             for (int i = 0; i < MixerValues.Length; i++)
             {
@@ -55,7 +55,7 @@ namespace Tiger.app.View
         public override object Clone()
         {
             // The clone keeps the default ChanNumber.
-            InAFCMixerViewData inputData = new InAFCMixerViewData();
+            InAfcMixerViewData inputData = new InAfcMixerViewData();
             // Must be assigned before Paste, which loops over this array.
             inputData.MixerValues = InitCloneData(MixerValues);
             inputData.Paste(this);

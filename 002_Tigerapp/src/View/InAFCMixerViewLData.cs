@@ -1,10 +1,11 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
+using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
 {
     /// <summary>
-    /// Same copy rules as InAFCMixerViewData, with its own type, and without AFCLevel.
+    /// Same copy rules as InAfcMixerViewData, with its own type, and without AFCLevel.
     /// </summary>
     public class InAFCMixerViewLData : ChanViewData<InAFCMixerViewLData>
     {

@@ -1,13 +1,13 @@
 using Tiger.bas;
 using DspParams = Tiger.bas.DspParams;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     /// <summary>
-    /// Per-input ANS mixer routing. Its paste and clone methods work on InAFCMixerViewData rather
+    /// Per-input ANS mixer routing. Its paste and clone methods work on InAfcMixerViewData rather
     /// than this type.
     /// </summary>
-    public class InANSMixerViewData : ChanViewData<InANSMixerViewData>
+    public class InAnsMixerViewData : ChanViewData<InAnsMixerViewData>
     {
         public NotifyValue<int> InDuckerrouter = new NotifyValue<int>();
         public NotifyValue<int> InANCrouter = new NotifyValue<int>();
@@ -26,23 +26,23 @@ namespace Tiger.app.View
         public NotifyValue<string>[] InputChanName;
 
         /// <summary>
-        /// This returns true only for an InAFCMixerViewData source. An InANSMixerViewData source is
+        /// This returns true only for an InAfcMixerViewData source. An InAnsMixerViewData source is
         /// refused.
         /// </summary>
         public override bool CanPaste(IViewData viewData)
         {
-            InAFCMixerViewData data = viewData as InAFCMixerViewData;
+            InAfcMixerViewData data = viewData as InAfcMixerViewData;
             return (data != null);
         }
 
         /// <summary>
-        /// This reads from an InAFCMixerViewData. Any other argument, including this type, throws
+        /// This reads from an InAfcMixerViewData. Any other argument, including this type, throws
         /// on the null data inside the loop, unless MixerValues is empty, in which case it throws
         /// at the flag copy below.
         /// </summary>
         public override void Paste(IViewData viewData)
         {
-            InAFCMixerViewData data = viewData as InAFCMixerViewData;
+            InAfcMixerViewData data = viewData as InAfcMixerViewData;
 
             for (int i = 0; i < MixerValues.Length; i++)
             {
@@ -54,12 +54,12 @@ namespace Tiger.app.View
         }
 
         /// <summary>
-        /// This returns an InAFCMixerViewData, not an InANSMixerViewData, so ANSLevel, ByPass and
+        /// This returns an InAfcMixerViewData, not an InAnsMixerViewData, so ANSLevel, ByPass and
         /// the routers are not carried over.
         /// </summary>
         public override object Clone()
         {
-            InAFCMixerViewData inputData = new InAFCMixerViewData();
+            InAfcMixerViewData inputData = new InAfcMixerViewData();
             inputData.MixerValues = InitCloneData(MixerValues);
             inputData.Paste(this);
             return inputData;

@@ -11,11 +11,12 @@ using Tiger.gui;
 using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
 using Tiger.bas.Configuration;
+using Tiger.bas.Manager;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     [ToolboxItem(false)]
-    public class InputCollectionView : BaseCollectionView
+    public class InputCollectionView : CollectionView.BaseCollectionView
     {
         private bool valMutex = false;
         private System.ComponentModel.IContainer components;
@@ -217,7 +218,7 @@ namespace Tiger.app.View
                 this.AutoSetMargin();
                 //add bindding
                 SelectedBinding.Binding("InDCAs", ViewCollection.DcaViewList[index]);
-                CurrentIOView.Binding("InDCAs", ViewCollection.DcaViewList[index]);
+                CurrentIoView.Binding("InDCAs", ViewCollection.DcaViewList[index]);
                 ViewCollection.DcaViewList[index].ViewUiChange(viewType);
                 base.AddView(ViewCollection.DcaViewList[index]);
                 this.ViewLayOut(index);
@@ -234,7 +235,7 @@ namespace Tiger.app.View
                 dcav.Margin = new Padding(2, 0, 2, 0);
                 this.AutoSetMargin();
                 SelectedBinding.UnBinding("InDCAs", dcav);
-                CurrentIOView.UnBinding("InDCAs", dcav);
+                CurrentIoView.UnBinding("InDCAs", dcav);
                 base.RemoveView(dcav);
                 this.ViewLayOut(gId);
             }
@@ -271,13 +272,13 @@ namespace Tiger.app.View
             SelectedBinding.SelectedChanged += this.SelectedBinding_SelectedChanged2;
             // 输入通道
             SelectedBinding.Binding("Inputs", viewAllList.Where(info => info != null && info is InputView).ToArray());
-            CurrentIOView.Binding("Inputs", viewAllList.Where(info => info != null && info is InputView).ToArray());
+            CurrentIoView.Binding("Inputs", viewAllList.Where(info => info != null && info is InputView).ToArray());
             //play话筒
             SelectedBinding.Binding("Inputs", viewAllList.Where(info => info != null && info is PlayView).ToArray());
-            CurrentIOView.Binding("Inputs", viewAllList.Where(info => info != null && info is PlayView).ToArray());
+            CurrentIoView.Binding("Inputs", viewAllList.Where(info => info != null && info is PlayView).ToArray());
             // DCA通道
             SelectedBinding.Binding("InDCAs", viewAllList.Where(info => info != null && info is DcaView).ToArray());
-            CurrentIOView.Binding("InDCAs", viewAllList.Where(info => info != null && info is DcaView).ToArray());
+            CurrentIoView.Binding("InDCAs", viewAllList.Where(info => info != null && info is DcaView).ToArray());
         }
 
         private void UnBinding()
@@ -285,13 +286,13 @@ namespace Tiger.app.View
             SelectedBinding.SelectedChanged -= this.SelectedBinding_SelectedChanged2;
             // 输入通道
             SelectedBinding.UnBinding("Inputs", viewAllList.Where(info => info != null && info is InputView).ToArray());
-            CurrentIOView.UnBinding("Inputs", viewAllList.Where(info => info != null && info is InputView).ToArray());
+            CurrentIoView.UnBinding("Inputs", viewAllList.Where(info => info != null && info is InputView).ToArray());
             //play话筒
             SelectedBinding.UnBinding("Inputs", viewAllList.Where(info => info != null && info is PlayView).ToArray());
-            CurrentIOView.UnBinding("Inputs", viewAllList.Where(info => info != null && info is PlayView).ToArray());
+            CurrentIoView.UnBinding("Inputs", viewAllList.Where(info => info != null && info is PlayView).ToArray());
             // DCA通道
             SelectedBinding.UnBinding("InDCAs", viewAllList.Where(info => info != null && info is DcaView).ToArray());
-            CurrentIOView.UnBinding("InDCAs", viewAllList.Where(info => info != null && info is DcaView).ToArray());
+            CurrentIoView.UnBinding("InDCAs", viewAllList.Where(info => info != null && info is DcaView).ToArray());
         }
 
         private void DevManager_DeviceLogined(object sender, NetEventArgs e)

@@ -12,6 +12,8 @@ using System.Reflection;
 using Tiger.app.Configuration;
 using System.ComponentModel;
 using System.IO;
+using Tiger.bas.Manager;
+using Tiger.app.View.SimpleView;
 
 
 
@@ -32,7 +34,7 @@ namespace Tiger.app.View
         public InputView()
         {
             InitializeComponent();
-            Service.CurrentIOView.InOrOutChannelChange += new EventHandler(UpdateAllMixerData);
+            Service.CurrentIoView.InOrOutChannelChange += new EventHandler(UpdateAllMixerData);
 
             DevManager.DeviceLogined+=new EventHandler<NetEventArgs>(DevLoginedHandle);
             DevManager.DeviceLogoff += DevLogoffedHandle;
@@ -363,7 +365,7 @@ namespace Tiger.app.View
         /// </summary>
         public void UpdateAllMixerData(object sender,EventArgs e)
         {
-            radioCheckButton6.Value = inpViewData.Mix[Service.CurrentIOView.CurrentOutNumber];
+            radioCheckButton6.Value = inpViewData.Mix[Service.CurrentIoView.CurrentOutNumber];
         }
 
         public override void Init()
@@ -425,7 +427,7 @@ namespace Tiger.app.View
                 radioCheckButton3.Value = inpViewData.Equalizer_bypass;
                 radioCheckButton4.Value = inpViewData.Commpress_bypass;
                 radioCheckButton5.Value = inpViewData.Agc_bypass;
-                radioCheckButton6.Value = inpViewData.Mix[Service.CurrentIOView.CurrentOutNumber];
+                radioCheckButton6.Value = inpViewData.Mix[Service.CurrentIoView.CurrentOutNumber];
                 radioCheckButton_M.Value = inpViewData.Mute;
 
                 panel_levelTipBg.Visible = inpViewData.ShowTip.Value;
@@ -530,9 +532,9 @@ namespace Tiger.app.View
 
              // The previous input number is read before it is overwritten. When it was 16, the
              // input form is reopened.
-             int oldInIdx=Service.CurrentIOView.CurrentInNumber;
+             int oldInIdx=Service.CurrentIoView.CurrentInNumber;
 
-            Service.CurrentIOView.CurrentInNumber = inpViewData.ChanNumber;
+            Service.CurrentIoView.CurrentInNumber = inpViewData.ChanNumber;
             foreach (BaseView childview in Service.ViewCollection.MainViewDic[0])
             {
                 Service.ViewCollection.UpdateViewData(childview.GetType(), inpViewData.ChanNumber, 0, 0);
@@ -554,20 +556,20 @@ namespace Tiger.app.View
 
             // The Dante channel number is the input number minus 7. DanteDevChanged below is given
             // the input number minus 8.
-            inputSourceForm.CurDanteChnNum=Service.CurrentIOView.CurrentInNumber - 7;
+            inputSourceForm.CurDanteChnNum=Service.CurrentIoView.CurrentInNumber - 7;
             if (BasicConfig.ModuleInfo.IsHaveDante)
             {
 
                 // With a Dante module, inputs 0 to 7 show the local source view, and inputs 8 and
                 // above show the Dante source view.
-                if (Service.CurrentIOView.CurrentInNumber<8)//没有Dante
+                if (Service.CurrentIoView.CurrentInNumber<8)//没有Dante
                 {
                     inputSourceForm.ChangeView(false);
                 }
                 else
                 {
                     inputSourceForm.ChangeView(true);//选择Dante
-                    inputSourceForm.DanteDevChanged((int)(Service.CurrentIOView.CurrentInNumber - 8));
+                    inputSourceForm.DanteDevChanged((int)(Service.CurrentIoView.CurrentInNumber - 8));
                 }
                
             }

@@ -6,13 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Tiger.gui.UserControls;
-using Tiger.app.ViewData;
 using Tiger.bas;
-using Tiger.SVFormat.SpcFormat;
-using Tiger.Lang;
 using Tiger.app.Configuration;
-using Tiger.app.Configuration.DeviceConfig;
-using xTiger.LangResource;
+using static Tiger.app.Configuration.DeviceConfig;
+using Tiger.bas.Manager;
+using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
 {
@@ -46,7 +44,7 @@ namespace Tiger.app.View
         public InputViewL()
         {
             InitializeComponent();
-            Tiger.app.Service.CurrentIOView.InOrOutChannelChange += UpdateAllMixerData;
+            Tiger.app.Service.CurrentIoView.InOrOutChannelChange += UpdateAllMixerData;
             initUI();
         }
 
@@ -336,7 +334,7 @@ namespace Tiger.app.View
         {
             // The mixer button reflects only the output currently selected elsewhere. This handler
             // runs whenever the input or output selection changes.
-            this.radioCheckButton6.Value = this.inpViewData.Mix[Tiger.app.Service.CurrentIOView.CurrentOutNumber];
+            this.radioCheckButton6.Value = this.inpViewData.Mix[Tiger.app.Service.CurrentIoView.CurrentOutNumber];
         }
         #endregion
 
@@ -417,7 +415,7 @@ namespace Tiger.app.View
 
                 // The Mix entry is picked by the current output number, so this must be refreshed
                 // when the output selection changes; UpdateAllMixerData does that.
-                this.radioCheckButton6.Value = inpViewData.Mix[Service.CurrentIOView.CurrentOutNumber];
+                this.radioCheckButton6.Value = inpViewData.Mix[Service.CurrentIoView.CurrentOutNumber];
                 this.radioCheckButton_M.Value = inpViewData.Mute;
                 this.panel_levelTipBg.Visible = inpViewData.ShowTip.Value;
                 // Removing the handler before adding it keeps one subscription when the same data
@@ -518,17 +516,17 @@ namespace Tiger.app.View
             {
                 return;
             }        
-            int befor = Tiger.app.Service.CurrentIOView.CurrentInNumber;
+            int befor = Tiger.app.Service.CurrentIoView.CurrentInNumber;
 
-            Tiger.app.Service.CurrentIOView.CurrentInNumber = inpViewData.ChanNumber;
-            Console.WriteLine("curr int num====="+ Tiger.app.Service.CurrentIOView.CurrentInNumber);
+            Tiger.app.Service.CurrentIoView.CurrentInNumber = inpViewData.ChanNumber;
+            Console.WriteLine("curr int num====="+ Tiger.app.Service.CurrentIoView.CurrentInNumber);
             MainView mainView = Tiger.app.Service.ViewCollection.GetView<MainView>();
             InputSourceViewL inputSrr = Service.ViewCollection.GetView<InputSourceViewL>();
 
             // Channels 0-15 load all processing views. Higher channels load only the source view,
             // and button 1 on the main view is disabled for them. updateView disables the same
             // bypass buttons at the same limit.
-            if (Tiger.app.Service.CurrentIOView.CurrentInNumber < 16)
+            if (Tiger.app.Service.CurrentIoView.CurrentInNumber < 16)
             {
                 Tiger.app.Service.ViewCollection.UpdateViewData(typeof(InputSourceViewL), inpViewData.ChanNumber);
                 Tiger.app.Service.ViewCollection.UpdateViewData(typeof(ExpanderView), inpViewData.ChanNumber);
@@ -552,7 +550,7 @@ namespace Tiger.app.View
             // works on the new selection.
             inputSrr.ChangeGenView();
             this.IsSelected = true;
-            inputSrr.DanteDevChanged(Tiger.app.Service.CurrentIOView.CurrentInNumber);
+            inputSrr.DanteDevChanged(Tiger.app.Service.CurrentIoView.CurrentInNumber);
 
             base.OnControlAndChild_MouseDown(sender, e);
         }

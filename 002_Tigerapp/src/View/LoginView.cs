@@ -8,15 +8,17 @@ using System.Windows.Forms;
 using Tiger.bas;
 using Tiger.bas.Configuration;
 using Tiger.bas.Core;
-using Tiger.bas.SubDevice;
-using Tiger.bas.SubDevice.Controller.Firmware.FWCtrlInfo;
+using static Tiger.bas.Core.SubDevice;
+using static Tiger.bas.Core.Protocal;
+using Tiger.bas.Helper;
+using Tiger.bas.Manager;
 using Tiger.app.Configuration;
 using Tiger.gui.Controls;
 using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
 using Tiger.app.Properties;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     public class LoginView : UserControl
     {
@@ -67,7 +69,7 @@ namespace Tiger.app.View
             {
                 foreach (LogicDevice dev in DevManager.AvableDevices)
                 {
-                    ipTextBox_IP.Items.Add(dev.DevInfo.MainCtrlInfo.netcfginfo.IP.ToString());                   
+                    ipTextBox_IP.Items.Add(dev.DevInfo.MainCtrlInfo.netcfginfo.Ip.ToString());                   
                 }
             }
         }
@@ -80,7 +82,7 @@ namespace Tiger.app.View
             checkBox1.Checked = false;
             if (DevManager.AvableDevices != null)
             {
-                var dev = DevManager.AvableDevices.Find(d => d.IP.ToString() == ipAddr);
+                var dev = DevManager.AvableDevices.Find(d => d.Ip.ToString() == ipAddr);
 
                 if (dev != null)
                 {
@@ -172,8 +174,8 @@ namespace Tiger.app.View
             this.Visible = true;
             this.curlogdev = device;
             this.userComboBox.Text = string.Empty;
-            ipTextBox_IP.Text = this.curlogdev.IP.ToString();
-            UpdateUserList(this.curlogdev.IP.ToString());
+            ipTextBox_IP.Text = this.curlogdev.Ip.ToString();
+            UpdateUserList(this.curlogdev.Ip.ToString());
             PwdTextBox.WVisible = true;
         }
 
@@ -190,8 +192,8 @@ namespace Tiger.app.View
             {
                 this.Visible = true;
                 this.userComboBox.Text = string.Empty;
-                ipTextBox_IP.Text = this.curlogdev.IP.ToString();
-                UpdateUserList(this.curlogdev.IP.ToString());
+                ipTextBox_IP.Text = device.Ip.ToString();
+                UpdateUserList(device.Ip.ToString());
                 PwdTextBox.WVisible = true;
             }
         }
@@ -251,7 +253,7 @@ namespace Tiger.app.View
 
         private void DevManager_DeviceLogining(object sender, NetEventArgs e)
         {
-            if (e.Result == Protocal.strCode.STRCODE_OPER_SUCCEED && dev != null)
+            if (e.Result == StrCode.OPERATION_SUCCESS && dev != null)
             {
                 BasicConfig.ModuleInfo = this.dev.ModuleInfo;
             }
@@ -269,15 +271,15 @@ namespace Tiger.app.View
         {
             if (isLogining)
             {
-                if (e.Result == Protocal.strCode.STRCODE_ASC_RES_TIMEROVER)
+                if (e.Result == StrCode.ZALMETIX_DEVICE_NOEXIT)
                 {
                     MsgBoxEx.Error(Resources.DeviceLink_TimeOut);
                     btnOK.Enabled = true;
                     return;
                 }
                 DevManager.LoginOff();
-                DevManager.Refresh(BasicConfig.TopoKey);
-                dev = DevManager.AvableDevices.Find(d => d.IP.ToString() == ipTextBox_IP.Text);
+                DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey);
+                dev = DevManager.AvableDevices.Find(d => d.Ip.ToString() == ipTextBox_IP.Text);
                 if (dev != null)
                 {
                     DevManager.LoginOn(dev, userComboBox.Text, PwdTextBox.Text);
@@ -308,7 +310,7 @@ namespace Tiger.app.View
 
         private void savePwd()
         {
-            var remUser = new LoginUserInfo(eUserType.ADMIN, userComboBox.Text, DEScrypt.Encrypt(this.PwdTextBox.Text, "11111111"), true);
+            var remUser = new LoginUserInfo(eUserType.USER_ADMIN, userComboBox.Text, DEScrypt.Encrypt(this.PwdTextBox.Text, "11111111"), true);
             var remUsers = new List<LoginUserInfo>();
             if (DeviceConfig.RememberPwd != null && this.curlogdev != null)
             {

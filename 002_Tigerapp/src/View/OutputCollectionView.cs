@@ -5,16 +5,17 @@ using System.Windows.Forms;
 using Tiger.gui;
 using Tiger.gui.Lib;
 using Tiger.bas;
-using Tiger.bas.zBasicConfiguration;
+using Tiger.bas.Manager;
+using Tiger.bas.Configuration;
 using Tiger.app.Service;
 using System.ComponentModel;
 using Tiger.gui.UserControls;
 using System.Drawing;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     [ToolboxItem(false)]
-    public class OutputCollectionView : BaseCollectionView
+    public class OutputCollectionView : CollectionView.BaseCollectionView
     {
         #region 变量
         private List<BaseView> dcaviewList = new List<BaseView>();
@@ -57,19 +58,19 @@ namespace Tiger.app.View
         {
             //绑定计量台
             SelectedBinding.Binding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is OutputView).ToArray());
-            Service.CurrentIOView.Binding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
+            Service.CurrentIoView.Binding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
             //绑定USB计量台
             SelectedBinding.Binding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is USBView).ToArray());
-            Service.CurrentIOView.Binding("Outputs", viewAllList.Where((info) => info is USBView).ToArray());
+            Service.CurrentIoView.Binding("Outputs", viewAllList.Where((info) => info is USBView).ToArray());
         }
         private void UnBinding()
         {
             //绑定计量台
             SelectedBinding.UnBinding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is OutputView).ToArray());
-            Service.CurrentIOView.UnBinding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
+            Service.CurrentIoView.UnBinding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
             //绑定USB计量台
             SelectedBinding.UnBinding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is USBView).ToArray());
-            Service.CurrentIOView.UnBinding("Outputs", viewAllList.Where((info) => info is USBView).ToArray());
+            Service.CurrentIoView.UnBinding("Outputs", viewAllList.Where((info) => info is USBView).ToArray());
         }
         #region 公有方法
         public override void Init()
@@ -170,7 +171,7 @@ namespace Tiger.app.View
                 Service.ViewCollection.DcaViewList[index].Margin = new Padding(2, 0, 2, 0);
                 AutoSetMargin();
                 Tiger.gui.Lib.SelectedBinding.Binding("OutDCAs", Service.ViewCollection.DcaViewList[index]);
-                Tiger.app.Service.CurrentIOView.Binding("OutDCAs", Service.ViewCollection.DcaViewList[index]);
+                Tiger.app.Service.CurrentIoView.Binding("OutDCAs", Service.ViewCollection.DcaViewList[index]);
                 Service.ViewCollection.DcaViewList[index].ViewUiChange(viewType);
                 base.AddView(Service.ViewCollection.DcaViewList[index]);
                 ViewLayOut(index);
@@ -192,7 +193,7 @@ namespace Tiger.app.View
                 dcaView.Margin = new Padding(2, 0, 2, 0);
                 AutoSetMargin();
                 SelectedBinding.UnBinding("OutDCAs", dcaView);
-                Service.CurrentIOView.UnBinding("OutDCAs", dcaView);
+                Service.CurrentIoView.UnBinding("OutDCAs", dcaView);
                 base.RemoveView(dcaView);
                 ViewLayOut(gId);
             }

@@ -1,6 +1,6 @@
 using Tiger.bas;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     public class OutputSensitivityViewData : ChanViewData<OutputSensitivityViewData>
     {

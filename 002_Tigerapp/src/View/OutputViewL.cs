@@ -10,6 +10,8 @@ using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
 using Tiger.app.Properties;
 using Tiger.app.Configuration;
+using Tiger.bas.Manager;
+using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
 {
@@ -29,7 +31,7 @@ namespace Tiger.app.View
         {
             InitializeComponent();
 
-            Service.CurrentIOView.InOrOutChannelChange += new EventHandler(UpdateAllMixerData);
+            Service.CurrentIoView.InOrOutChannelChange += new EventHandler(UpdateAllMixerData);
 
             radioCheckButton6.Visible = DeviceConfig.SysConfig.IsShowOutputMixer;
 
@@ -402,9 +404,9 @@ namespace Tiger.app.View
         public void UpdateAllMixerData(Object sender, EventArgs e)
         {
             // Mix holds 16 entries, so input numbers of 16 or more leave the MIX button unchanged.
-            if (Service.CurrentIOView.CurrentInNumber < 16)
+            if (Service.CurrentIoView.CurrentInNumber < 16)
             {
-                radioCheckButton6.Value = outpViewData.Mix[Service.CurrentIOView.CurrentInNumber];
+                radioCheckButton6.Value = outpViewData.Mix[Service.CurrentIoView.CurrentInNumber];
             }
         }
 
@@ -513,7 +515,7 @@ namespace Tiger.app.View
                 radioCheckButton5.Value = outpViewData.Limit_bypass;
                 // CurrentInNumber is used as an index into Mix without a bound check here, unlike
                 // UpdateAllMixerData.
-                radioCheckButton6.Value = outpViewData.Mix[Service.CurrentIOView.CurrentInNumber];
+                radioCheckButton6.Value = outpViewData.Mix[Service.CurrentIoView.CurrentInNumber];
 
 
                 panel_levelTipBg.Visible = outpViewData.ShowTip.Value;
@@ -585,14 +587,14 @@ namespace Tiger.app.View
                 return;
 
 
-            int curOutNum = Service.CurrentIOView.CurrentOutNumber;
-            Service.CurrentIOView.CurrentOutNumber = OutpViewData.ChanNumber;
+            int curOutNum = Service.CurrentIoView.CurrentOutNumber;
+            Service.CurrentIoView.CurrentOutNumber = OutpViewData.ChanNumber;
 
             //使能  
             MainView mainView = Service.ViewCollection.GetView<MainView>();
             // Only output channels below 16 have limiter, delay, crossover, EQ and sensitivity
             // pages. Main view buttons 2 and 3 are enabled or disabled to match.
-            if (Service.CurrentIOView.CurrentOutNumber < 16)
+            if (Service.CurrentIoView.CurrentOutNumber < 16)
             {
                 Service.ViewCollection.UpdateViewData(typeof(LimiterView), OutpViewData.ChanNumber);
                 Service.ViewCollection.UpdateViewData(typeof(DelayView), OutpViewData.ChanNumber);

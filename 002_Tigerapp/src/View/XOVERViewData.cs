@@ -1,4 +1,5 @@
 using Tiger.bas.DspParams;
+using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
 {

@@ -50,6 +50,16 @@ namespace Tiger.gui.Lib
         Right,
         /// <summary>Bottom - bottom</summary>
         Bottom,
+        /// <summary>Left and right</summary>
+        Both,
+        /// <summary>Centred</summary>
+        Center,
+        // Other spellings the forms use for the sides above.
+        Up = Top,
+        Down = Bottom,
+        left = Left,
+        right = Right,
+        Alignment_Right = Right,
     }
 
     /// <summary>

@@ -540,7 +540,7 @@ namespace Tiger.gui.Lib
                 // This runs after BindEvent and outside the isChanging guard. If this write raises
                 // PropertyChanged, Source_ChangedEvent immediately applies sourceToTargetFunc to
                 // the target as well.
-                source.Value = targetToSourceFunc(target.Value.ConvertTo<T1>(), source.Value.ConvertTo<T2>());
+                source.Value = targetToSourceFunc(MyConvert.ConvertTo<T1>(target.Value), MyConvert.ConvertTo<T2>(source.Value));
             }
             public INotifyValue Target { get; set; }
             public INotifyValue Source { get; set; }

@@ -22,11 +22,11 @@ namespace Tiger.gui.UserControls
         /// <summary>
         /// 门限值小数点偏移
         /// </summary>
-        int cThresHoldDecimalOffset = 2;
+        int cThresHoldDecimalOffset = 1;
         /// <summary>
         /// 比率小数点偏移
         /// </summary>
-        int cRatioDecimalOffset = 2;
+        int cRatioDecimalOffset = 1;
 
         public CompDiagram()
         {
@@ -127,8 +127,8 @@ namespace Tiger.gui.UserControls
                 else
                 {
                     // This is integer arithmetic throughout, so the result is truncated before
-                    // Convert; for example 100 pixels across times 100, divided by a 25-pixel
-                    // rise, gives 400, which is ratio 4.00.
+                    // Convert; for example 100 pixels across times 10, divided by a 25-pixel
+                    // rise, gives 40, which is ratio 4.0.
                     compParam.CRatio.Value = Convert.ToInt32((GridRect.Right - LinePoints[1].X) * GetMultiple(cRatioDecimalOffset) / (LinePoints[1].Y - point.Y));
                 }
             }

@@ -14,6 +14,15 @@ namespace Tiger.gui.UserControls
         /// </summary>
         Butterworth,
         Bessel,
-        Linkwitz_Riley
+        Linkwitz_Riley,
+        /// <summary>No filter</summary>
+        NONETYPE,
+        /// <summary>High shelf</summary>
+        HSFTYPE,
+        /// <summary>Special (Linkwitz-Riley like) filter</summary>
+        SPECIALTYPE,
+        // Other spellings the views use.
+        ButterWorth = Butterworth,
+        Linkwitz = Linkwitz_Riley,
     }
 }

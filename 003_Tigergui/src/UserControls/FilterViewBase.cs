@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using Tiger.gui.UserControls.Diagram;
+using ZalbeNix.Mathlib;
+using Tiger.bas.DspParams;
 namespace Tiger.gui.UserControls
 {
     public partial class FilterViewBase : UserControl

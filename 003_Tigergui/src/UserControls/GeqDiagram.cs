@@ -6,7 +6,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Tiger.bas;
+using Tiger.bas.NetData;
 using Tiger.bas.DspParams;
+using Topo_S = Tiger.bas.Core.Topo_S;
 using Tiger.gui.Lib;
 
 namespace Tiger.gui.UserControls

@@ -77,10 +77,10 @@ namespace Tiger.gui.UserControls
         }
 
         /// <summary>
-        /// The threshold is stored times 100 when GetMultiple(2) is 100; a stored value of -1200
-        /// would be drawn at -12.
+        /// The threshold is stored in tenths of a dB (Limiter.LThresHold, shown by the views with
+        /// DecimalOffset 1); a stored value of -120 is drawn at -12.
         /// </summary>
-        int lThresHoldDecimalOffset = 2;
+        int lThresHoldDecimalOffset = 1;
         protected override void UpdateLineAndPoint()
         {
             Rectangle rect = GridValueRect;
@@ -103,7 +103,7 @@ namespace Tiger.gui.UserControls
             {
                 // The threshold is read from the horizontal position only, so vertical dragging is
                 // ignored.
-                limitParam.LThresHold.Value = Convert.ToInt32(
+                limitParam.LThresHold.Value = Convert.ToInt16(
                     GetFreqByHorizontalPoint(point.X) * GetMultiple(lThresHoldDecimalOffset));
             }
         }

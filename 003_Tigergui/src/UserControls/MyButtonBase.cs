@@ -428,6 +428,26 @@ namespace Tiger.gui.UserControls
         }
 
         /// <summary>
+        /// Same value as IsAutoSpiltStretchGB (designer code sets both spellings).
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public bool IsAutoSpiltStretchGb
+        {
+            get { return IsAutoSpiltStretchGB; }
+            set { IsAutoSpiltStretchGB = value; }
+        }
+
+        private bool showCheckedPic = true;
+        /// <summary>
+        /// When false the unchecked picture is drawn in both states.
+        /// </summary>
+        public bool ShowCheckedPic
+        {
+            get { return showCheckedPic; }
+            set { showCheckedPic = value; Invalidate(); }
+        }
+
+        /// <summary>
         /// 按钮文字垂直对齐方式
         /// </summary>
         public StringAlignment TextVAlign
@@ -619,7 +639,7 @@ namespace Tiger.gui.UserControls
             }
             else
             {
-                if (Checked)
+                if (Checked && showCheckedPic)
                     srcImage = realCheckedPic;
                 else
                     srcImage = realUnCheckedPic;

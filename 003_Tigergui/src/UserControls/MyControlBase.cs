@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Tiger.bas;
+using Tiger.bas.NetData;
 using Tiger.gui.Lib;
 
 namespace Tiger.gui.UserControls
@@ -124,6 +125,15 @@ namespace Tiger.gui.UserControls
         public ushort ControlID { get; set; }
 
         public ushort LinkControlID { get; set; }
+
+        /// <summary>
+        /// Same value as ControlID / LinkControlID (designer code sets both spellings).
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ushort ControlId { get { return ControlID; } set { ControlID = value; } }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ushort LinkControlId { get { return LinkControlID; } set { LinkControlID = value; } }
         #endregion
 
         #region * 方法 *
@@ -370,5 +380,17 @@ namespace Tiger.gui.UserControls
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// The names the other controls and the app use for MyControlBase (its designer name is
+    /// ControlBase); one chain, so a control is castable to all three.
+    /// </summary>
+    public class UserControlBase : MyControlBase
+    {
+    }
+
+    public class ControlBase : UserControlBase
+    {
     }
 }

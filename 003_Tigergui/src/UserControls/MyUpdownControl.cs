@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Drawing;
-using Tiger.bas.SystemCore;
 using Tiger.gui.Lib;
 using Tiger.bas.NetData;
 
@@ -286,7 +285,18 @@ namespace Tiger.gui.UserControls
         public enum ShowType
         {
             ShowStepAvg = 1,
-            ShowDef = 3
+            ShowDef = 3,
+            Int,
+            Int32_Isinvert,
+            ToDouble
+        }
+
+        /// <summary>
+        /// Selects a range of the shown text (MyTextBox.SelectionStart/SelectionLength).
+        /// </summary>
+        protected void SelectText(int start, int length)
+        {
+            uText.Select(start, length);
         }
 
         #region 组件生成的代码
@@ -305,8 +315,8 @@ namespace Tiger.gui.UserControls
         {
             this.components = new System.ComponentModel.Container();
             this.contextMenuStrip_Text = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem_Copy = new Tiger.gui.Lib.uToolStripMenuItem();
-            this.toolStripMenuItem_Paste = new Tiger.gui.Lib.uToolStripMenuItem();
+            this.toolStripMenuItem_Copy = new Tiger.gui.UserControls.uToolStripMenuItem();
+            this.toolStripMenuItem_Paste = new Tiger.gui.UserControls.uToolStripMenuItem();
             this.uText = new Tiger.gui.UserControls.NumericUpDownEx();
             this.contextMenuStrip_Text.SuspendLayout();
             this.SuspendLayout();

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Tiger.bas;
+using Tiger.bas.NetData;
 using Tiger.bas.DspParams;
 using Tiger.gui.Lib;
 using System.ComponentModel;

@@ -71,4 +71,26 @@ namespace Tiger.gui.UserControls
             this.components = new System.ComponentModel.Container();
         }
     }
+
+    /// <summary>
+    /// The capitalised name the app uses for uToolStripMenuItem.
+    /// </summary>
+    public class UToolStripMenuItem : uToolStripMenuItem
+    {
+        public UToolStripMenuItem() : base()
+        {
+        }
+
+        public UToolStripMenuItem(string text) : base(text)
+        {
+        }
+
+        public UToolStripMenuItem(string text, System.Drawing.Image image, System.EventHandler onClick) : base(text, image, onClick)
+        {
+        }
+
+        public UToolStripMenuItem(string text, System.Drawing.Image image, params System.Windows.Forms.ToolStripItem[] dropDownItems) : base(text, image, dropDownItems)
+        {
+        }
+    }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Tiger.bas;
 using Tiger.bas.DspParams;
+using Topo_S = Tiger.bas.Core.Topo_S;
 using Tiger.gui.Lib;
 
 namespace Tiger.gui.UserControls

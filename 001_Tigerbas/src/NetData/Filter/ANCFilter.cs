@@ -1,4 +1,4 @@
-using Tiger.bas.Core.ParmControl;
+using static Tiger.bas.Core.ParmControl;
 using Tiger.bas.DspParams;
 using Tiger.bas.Manager;
 

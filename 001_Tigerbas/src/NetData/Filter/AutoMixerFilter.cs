@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Tiger.bas.Core.ParmControl;
+using static Tiger.bas.Core.ParmControl;
 using Tiger.bas.DspParams;
 using Tiger.bas.Manager;
 

@@ -1,5 +1,5 @@
 using System;
-using Tiger.bas.Core.ParmControl;
+using static Tiger.bas.Core.ParmControl;
 using Tiger.bas.DspParams;
 using Tiger.bas.Manager;
 

@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Tiger.app.Configuration.Codec.Files;
-using Tiger.app.Configuration.DeviceConfig;
+using Tiger.app.Configuration;
 using Tiger.app.Properties;
 using Tiger.bas.Helper;
 using Tiger.gui;

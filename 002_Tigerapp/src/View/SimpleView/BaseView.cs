@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -58,6 +59,11 @@ namespace Tiger.app.View.SimpleView
         private bool _isCurrent;
 
         public bool CanCopy = true;
+
+        /// <summary>
+        /// Count of loaded view items; LoadingForm sets it back to 0 after an import.
+        /// </summary>
+        public static int TotalCount;
 
         #endregion
 
@@ -524,9 +530,9 @@ namespace Tiger.app.View.SimpleView
 
         #region 子类重写部分
 
-        public bool CanSelected { get; set; }
+        public virtual bool CanSelected { get; set; }
 
-        public bool IsSelected
+        public virtual bool IsSelected
         {
             get
             {
@@ -549,7 +555,7 @@ namespace Tiger.app.View.SimpleView
                 }
             }
         }
-        public event SelectedChangedEventHandler SelectedChanged;
+        public virtual event SelectedChangedEventHandler SelectedChanged;
 
         /// <summary>
         /// 获取数据
@@ -660,7 +666,7 @@ namespace Tiger.app.View.SimpleView
         /// </summary>
 
         private bool _isShowCurrent = true;
-        public bool IsShowCurrent
+        public virtual bool IsShowCurrent
         {
             get
             {
@@ -676,9 +682,9 @@ namespace Tiger.app.View.SimpleView
             }
         }
 
-        public bool CanCurrent { get; set; }
+        public virtual bool CanCurrent { get; set; }
 
-        public bool IsCurrent
+        public virtual bool IsCurrent
         {
             get
             {
@@ -700,7 +706,7 @@ namespace Tiger.app.View.SimpleView
             }
         }
 
-        public event EventHandler CurrentChanged;
+        public virtual event EventHandler CurrentChanged;
         #endregion
 
         #region IDragDrop 接口实现

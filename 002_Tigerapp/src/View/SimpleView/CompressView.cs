@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Tiger.app.Properties;
-using Tiger.bas.Collection;
 using Tiger.bas.Helper;
 using Tiger.bas.NetData;
 using Tiger.gui;

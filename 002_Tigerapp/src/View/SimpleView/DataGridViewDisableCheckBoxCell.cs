@@ -79,7 +79,7 @@ namespace Tiger.app.View.SimpleView
             }
 
             // 计算CheckBox应该绘制的状态
-            RadioButtonState state = value != null && ((SelectedStatus) value == SelectedStatus.不可用)
+            RadioButtonState state = value != null && ((SelectedStatus) value == SelectedStatus.Selected)
                 ? RadioButtonState.CheckedNormal
                 : RadioButtonState.UncheckedNormal;
 
@@ -92,7 +92,7 @@ namespace Tiger.app.View.SimpleView
             glyphLocation.Y += (cellBounds.Height - glyphSize.Height)/2;
 
             // The state can only be CheckedNormal or UncheckedNormal, so the image is drawn only
-            // when the value equals SelectedStatus.不可用; any other value leaves the cell blank.
+            // when the value equals SelectedStatus.Selected; any other value leaves the cell blank.
             switch (state)
             {
                 case RadioButtonState.CheckedHot:

@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Tiger.app.Configuration.DeviceConfig;
+using Tiger.app.Configuration;
 using Tiger.app.Properties;
 using Tiger.bas.DspParams;
 using Tiger.bas.Helper;

@@ -11,7 +11,7 @@ using Tiger.gui.UserControls;
 using Tiger.app.View;
 using Tiger.app.Properties;
 using Tiger.app.Configuration;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.bas.Configuration;
 using Tiger.gui.Controls;
@@ -295,10 +295,10 @@ namespace Tiger.app.View.SimpleView
         {
             switch ((EMsgDante)e.MsgSub)
             {
-                case EMsgDante.GetRxChn:
+                case EMsgDante.DtGetRxChannelsRes:
                     DanteGetRxHandle(e);
                     break;
-                case EMsgDante.SetRoute:
+                case EMsgDante.DtDevSetRoutingRes:
                     DanteSetRouteResHandle(e);
                     break;
             }

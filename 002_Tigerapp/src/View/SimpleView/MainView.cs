@@ -240,9 +240,9 @@ namespace Tiger.app.View.SimpleView
 
         private void ProcTimertick(object sender, EventArgs e)
         {
-            // GetCursorPos returns screen coordinates, so they are converted to client coordinates
-            // before testing against the bands.
-            GetCursorPos(out Point poi);
+            // Cursor.Position (screen coordinates, as GetCursorPos, without user32) is converted to
+            // client coordinates before testing against the bands.
+            Point poi = Cursor.Position;
             poi = PointToClient(poi);
             var leftRectangle = new Rectangle(0, 0, Width / 3, Height);
             var rightRectangle = new Rectangle(Width * 2 / 3, 0, Width / 3, Height);

@@ -9,7 +9,7 @@ using Tiger.app.Configuration;
 using Tiger.app.Properties;
 using Tiger.app.Service;
 using Tiger.bas.Configuration;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.bas.NetData;
 using Timer = System.Timers.Timer;

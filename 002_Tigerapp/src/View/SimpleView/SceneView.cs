@@ -8,7 +8,8 @@ using System.Text;
 using System.Windows.Forms;
 using Tiger.app.Service;
 using Tiger.bas.Configuration;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
+using Tiger.bas.Core;
 using Tiger.bas.Manager;
 using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
@@ -109,7 +110,7 @@ namespace Tiger.app.View.SimpleView
             {
                 return;
             }
-            var PresetInfo = (PresetInfo)e.Obj;
+            var PresetInfo = (Protocal.PresetInfo)e.Obj;
 
             //截取传来的场景Pid和名字，并且把得到的名字赋值给 scenList 中相应的Pid
             var ch = PresetInfo.PresetIndex;

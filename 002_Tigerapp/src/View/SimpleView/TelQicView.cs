@@ -7,7 +7,7 @@ using Tiger.app.Service;
 using Tiger.app.View.SimpleView.CollectionView;
 using Tiger.bas;
 using Tiger.bas.Configuration;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.bas.NetData;
 using Tiger.gui.UserControls;

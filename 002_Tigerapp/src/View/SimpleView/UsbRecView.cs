@@ -4,16 +4,11 @@ using System.Windows.Forms;
 using Tiger.app.View.SimpleView;
 using Tiger.bas.NetData;
 using Tiger.bas.Helper;
-using Tiger.bas.Core.Protocal;
-using Tiger.bas.Entity.DeviceManager;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.gui;
-using Tiger.bas.Entity.GuiView;
 using Tiger.app.Service;
 using Tiger.bas.Core;
-using Tiger.bas.Helper.Net;
-using Tiger.bas.Helper.Log;
-using Tiger.app.Helper.Do;
 
 namespace Tiger.app.View.SimpleView
 {

@@ -36,6 +36,15 @@ namespace Tiger.gui.UserControls.Diagram
             }
         }
 
+        /// <summary>
+        /// Same as AGCParam (the simple views use this spelling).
+        /// </summary>
+        public Tiger.bas.DspParams.AGC AgcParam
+        {
+            get { return AGCParam; }
+            set { AGCParam = value; }
+        }
+
         // 解绑
         private void UnBindToParam()
         {

@@ -80,7 +80,7 @@ namespace Tiger.gui.UserControls.Diagram
         {
             if (compParam == null) return;
             Rectangle gridRect = GridValueRect;
-            float ratio = (float)compParam.CRatio.Value / GetMultiple(cRatioDecimalOffset);// 换算到0--1的范围
+            float ratio = (float)compParam.CRatio.Value / GetMultiple(cRatioDecimalOffset);// 比率, 存储值为十倍
             float threshold = (float)compParam.CThresHold.Value / GetMultiple(cThresHoldDecimalOffset);
             LinePoints[0] = new Point(gridRect.Left, gridRect.Bottom);
             LinePoints[1] = GetPointByFreqGain(threshold, threshold);
@@ -113,8 +113,8 @@ namespace Tiger.gui.UserControls.Diagram
         }
 
 
-        int cThresHoldDecimalOffset = 2;
-        int cRatioDecimalOffset = 2;
+        int cThresHoldDecimalOffset = 1;
+        int cRatioDecimalOffset = 1;
        
         /// <summary>
         /// InitializeComponent

@@ -127,7 +127,7 @@ namespace Tiger.gui.UserControls.Diagram
         /// <summary>
         /// EQ的实例地址
         /// </summary>
-        int EqAdress = 0;
+        protected int EqAdress = 0;
 
         /// <summary>
         /// IIR求取点的精度 1为按20Hz画一个点,精度按2次幂进行增加，必须大于等于
@@ -146,7 +146,7 @@ namespace Tiger.gui.UserControls.Diagram
         /// <summary>
         /// 参考频率
         /// </summary>
-        private int referenceFre = 200;
+        protected int referenceFre = 200;
 
         /// <summary>
         /// 标识鼠标是否是按下状态
@@ -246,7 +246,7 @@ namespace Tiger.gui.UserControls.Diagram
         /// <param name="gain"></param>
         /// <param name="byPass"></param>
         /// <param name="BgColor"></param>
-        private void DrawRegionFullBand(Graphics g, int gain, bool byPass, Color BgColor)
+        protected void DrawRegionFullBand(Graphics g, int gain, bool byPass, Color BgColor)
         {
             // A bypassed full-band filter collapses onto the 0 dB line, leaving an empty
             // rectangle.
@@ -310,7 +310,7 @@ namespace Tiger.gui.UserControls.Diagram
         /// <param name="g"></param>
         /// <param name="pointsCur"></param>
         /// <param name="penColor"></param>
-        private void RefreshGraph(Graphics g, ArrayList pointsCur, Color penColor)
+        protected void RefreshGraph(Graphics g, ArrayList pointsCur, Color penColor)
         {
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             Pen bdash = new Pen(Color.YellowGreen);
@@ -451,12 +451,12 @@ namespace Tiger.gui.UserControls.Diagram
                 DEQFilter.DEQMode eqMode = (DEQFilter.DEQMode)FilterParamList[i].Mode.Value;
                 // Cut modes store a positive level, so the sign is flipped to draw the curve below
                 // 0 dB.
-                if (eqMode == DEQFilter.DEQMode.Cut || eqMode == DEQFilter.DEQMode.CutAway)
+                if (eqMode == DEQFilter.DEQMode.CutAbove || eqMode == DEQFilter.DEQMode.CutBelow)
                 {
                     gain *= -1;
                 }
                 fType = (DEQFilter.DEQFilterType)(FilterParamList[i].Filter.Value);
-                if (fType == DEQFilter.DEQFilterType.Peaking || fType == DEQFilter.DEQFilterType.Bandpass)
+                if (fType == DEQFilter.DEQFilterType.parametric || fType == DEQFilter.DEQFilterType.fullBandwd)
                 {
                     //Q=频率值/频带宽度
                     SetInitPoints(referenceFre, gain, this.TransferValueToRealValue(FilterParamList[i].QValue.Value, qValueDecimalOffset), FilterParamList[i].ByPass.Value, ref pointsCur);
@@ -484,11 +484,11 @@ namespace Tiger.gui.UserControls.Diagram
                 }
                 // This uses the raw stored level, with no decimal scaling, unlike GetCtrlPoints.
                 int gains = FilterParamList[i].Max_Effect.Value;
-                if (FilterParamList[i].Mode.Value == (int)DEQFilter.DEQMode.Cut || FilterParamList[i].Mode.Value == (int)DEQFilter.DEQMode.CutAway)
+                if (FilterParamList[i].Mode.Value == (int)DEQFilter.DEQMode.CutAbove || FilterParamList[i].Mode.Value == (int)DEQFilter.DEQMode.CutBelow)
                 {
                     gains *= -1;
                 }
-                if (FilterParamList[i].Filter.Value == (int)DEQFilter.DEQFilterType.Bandpass)
+                if (FilterParamList[i].Filter.Value == (int)DEQFilter.DEQFilterType.fullBandwd)
                 {
                     DrawRegionFullBand(g, gains, FilterParamList[i].ByPass.Value, EQColorList[i]);
 
@@ -501,19 +501,19 @@ namespace Tiger.gui.UserControls.Diagram
                 }
             }
             int gain1 = FilterParamList[gdCurrentEQIndex].Max_Effect.Value;
-            if (FilterParamList[gdCurrentEQIndex].Mode.Value == (int)DEQFilter.DEQMode.Cut || FilterParamList[gdCurrentEQIndex].Mode.Value == (int)DEQFilter.DEQMode.CutAway)
+            if (FilterParamList[gdCurrentEQIndex].Mode.Value == (int)DEQFilter.DEQMode.CutAbove || FilterParamList[gdCurrentEQIndex].Mode.Value == (int)DEQFilter.DEQMode.CutBelow)
             {
                 gain1 *= -1;
             }
             //绘制最上层的曲线图形
-            if (FilterParamList[gdCurrentEQIndex].Filter.Value == (int)DEQFilter.DEQFilterType.Bandpass)
+            if (FilterParamList[gdCurrentEQIndex].Filter.Value == (int)DEQFilter.DEQFilterType.fullBandwd)
             {
-                // Bandpass, notch and lowpass selections hide the width handles. This flag also
+                // Full-band and shelf selections hide the width handles. This flag also
                 // gates side-point hit tests and the cursor.
                 IsShowSubCtrlPoint = false;
                 DrawRegionFullBand(g, gain1, FilterParamList[gdCurrentEQIndex].ByPass.Value, EQColorList[gdCurrentEQIndex]);
             }
-            else if (FilterParamList[gdCurrentEQIndex].Filter.Value == (int)DEQFilter.DEQFilterType.Notch || FilterParamList[gdCurrentEQIndex].Filter.Value == (int)DEQFilter.DEQFilterType.Lowpass)
+            else if (FilterParamList[gdCurrentEQIndex].Filter.Value == (int)DEQFilter.DEQFilterType.lowShelf || FilterParamList[gdCurrentEQIndex].Filter.Value == (int)DEQFilter.DEQFilterType.highShelf)
             {
                 IsShowSubCtrlPoint = false;
                 DrawRegion(g, listSegment[gdCurrentEQIndex], EQColorList[gdCurrentEQIndex]);
@@ -536,7 +536,7 @@ namespace Tiger.gui.UserControls.Diagram
         /// <param name="byPass"></param>
         /// <param name="pts"></param>
 
-        private void SetInitPoints(int initFre, float initGain, float initQValue, bool byPass, ref ArrayList pts)
+        protected void SetInitPoints(int initFre, float initGain, float initQValue, bool byPass, ref ArrayList pts)
         {
             int eqAddress = 0;
             // Each call creates a separate native EQ instance whose handle is local to the call,
@@ -665,7 +665,7 @@ namespace Tiger.gui.UserControls.Diagram
         /// <param name="fre"></param>
         /// <param name="pts"></param>
         /// <param name="index"></param>
-        private void MoveToTrueFre(float fre, ref ArrayList pts, int index)
+        protected void MoveToTrueFre(float fre, ref ArrayList pts, int index)
         {
             int pos = (int)GetX(fre);
             // The shape was built around the fixed reference frequency. The shift is therefore the
@@ -744,7 +744,7 @@ namespace Tiger.gui.UserControls.Diagram
             ParameterP[0] = currentPoint;
             // For shelf and pass types, the filter kind is sent first using control code 5, before
             // frequency, gain and Q.
-            ParameterP[1] = filterType;//切的类型 0 表示低切 1 表示高切
+            ParameterP[1] = filterType;//切的类型 1 表示低架(lowShelf) 2 表示高架(highShelf), 同 DEQFilterType/EqFilterType
             Win32.eq_control(eqAddress, 5, ParameterP); //参数为 低切或者高切
 
             ParameterP[1] = fre; //参数频率
@@ -886,7 +886,7 @@ namespace Tiger.gui.UserControls.Diagram
             // The level is scaled by levelDecimalOffset and flipped for cut modes, so the main
             // point sits on the curve's peak.
             float level = TransferValueToRealValue(filterParam.Max_Effect.Value, levelDecimalOffset);
-            if (filterParam.Mode.Value == (int)DEQFilter.DEQMode.Cut || filterParam.Mode.Value == (int)DEQFilter.DEQMode.CutAway)
+            if (filterParam.Mode.Value == (int)DEQFilter.DEQMode.CutAbove || filterParam.Mode.Value == (int)DEQFilter.DEQMode.CutBelow)
             {
                 level *= -1;
             }
@@ -938,7 +938,7 @@ namespace Tiger.gui.UserControls.Diagram
         /// </summary>
         /// <param name="p"></param>
         /// <param name="isOnlySetCurrentMidEQ"></param>
-        private void UpdateCurrentMidEQAndMouseEQ(Point p, bool isOnlySetCurrentMidEQ)
+        protected void UpdateCurrentMidEQAndMouseEQ(Point p, bool isOnlySetCurrentMidEQ)
         {
             if (EQCircularPointList != null)
             {

@@ -367,8 +367,8 @@ namespace Tiger.gui.UserControls.Diagram
                     rect.Top - (int)(System.Math.Abs(dTHratio - MaxScale) * num));
             switch (DEQMode_place)
             {
-                case DEQFilter.DEQMode.Gate:
-                    // In gate mode the level is negated so the floor is drawn below 0 dB.
+                case DEQFilter.DEQMode.CutBelow:
+                    // In gate (cut below) mode the level is negated so the floor is drawn below 0 dB.
                     dEQRegulatorLevel *= -1;
                     Point levelPoint = GetPointByFreqGain(0, dEQRegulatorLevel);
                     // This is the slope of the ratio line measured from the 45 degree unity line.
@@ -395,7 +395,7 @@ namespace Tiger.gui.UserControls.Diagram
                     }
                     Point_D = new Point(Point3.X, Point1.Y);
                     break;
-                case DEQFilter.DEQMode.UpComp:
+                case DEQFilter.DEQMode.BoostBelow:
                     // The 2 * num shift moves A two dB further along the diagonal.
                     Point_A = new Point(GetPointByFreqGain(20 - dEQRegulatorLevel, 20).X + 2 * num,
                      GetPointByFreqGain(20 - dEQRegulatorLevel, 20).Y - 2 * num);
@@ -419,7 +419,7 @@ namespace Tiger.gui.UserControls.Diagram
                         Point_B = new Point((int)(Point_C.X + d), (int)(Point_C.Y - c));
                     }
                     break;
-                case DEQFilter.DEQMode.DownComp:
+                case DEQFilter.DEQMode.CutAbove:
                     // The 12 * num shift moves A twelve dB further along the diagonal towards the
                     // lower left.
                     Point_A = new Point(GetPointByFreqGain(-20, dEQRegulatorLevel - 20).X - 12 * num,
@@ -444,7 +444,7 @@ namespace Tiger.gui.UserControls.Diagram
                         Point_B = new Point((int)(Point_C.X - d1), (int)(Point_C.Y + c1));
                     }
                     break;
-                case DEQFilter.DEQMode.Expander:
+                case DEQFilter.DEQMode.BoostAbove:
                     // A is placed from the level measured downward from the top-right corner, then
                     // shifted two dB along the diagonal.
                     Point_A = new Point(GetPointByFreqGain(20, 20 - dEQRegulatorLevel).X + 2 * num,

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using ZalbeNix.Mathlib;
+using Tiger.bas.DspParams;
 using Tiger.gui.Properties;
 
 namespace Tiger.gui.UserControls.Diagram
@@ -36,7 +37,7 @@ namespace Tiger.gui.UserControls.Diagram
         private const int LINKWITZ_RILEY = 2;
         private const float MAX_DB = 15f;
 
-        private class BiquadParam
+        protected class BiquadParam
         {
             public double gain;
             public double q;
@@ -90,7 +91,7 @@ namespace Tiger.gui.UserControls.Diagram
         private Padding gridPadding = new Padding(0, 0, 0, 0);
 
         private Point[] m_ptCurve = new Point[2];
-        private BiquadParam[] m_bpFilter = new BiquadParam[5];
+        protected BiquadParam[] m_bpFilter = new BiquadParam[5];
         private string m_sFilter = "";
         private int m_filterNum = 5; // num for order of filter
         private int m_activedFilter = 0;
@@ -915,7 +916,7 @@ namespace Tiger.gui.UserControls.Diagram
                 }
 
                 double[] ret;
-                ret = Filters2.iirfreqz(DAccr, FAccr, nband, w, ay);
+                ret = Filters2.iirfreqz(DAccr, FAccr, (int)nband, w, ay);
             }
             else
             for (i = 0; i < ax.Length; i++)

@@ -4,7 +4,7 @@ using System.Drawing;
 using Tiger.bas.DspParams;
 using Tiger.gui;
 
-namespace Tiger.gui.UserControls.Diagram
+namespace Tiger.gui.UserControls
 {
     [Serializable]
     public class ExpanderDiagram : DynamicDiagram

@@ -8,8 +8,6 @@ using System.Linq;
 using Tiger.bas;
 using Tiger.bas.DspParams;
 using Tiger.bas.NetData;
-using Tiger.gui.ModuleProp;
-using Tiger.bas.DspParams.TopoParam;
 using Tiger.gui;
 
 namespace Tiger.gui.UserControls.Diagram

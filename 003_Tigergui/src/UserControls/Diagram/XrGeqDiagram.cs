@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using Tiger.bas.DspParams;
+using Topo_S = Tiger.bas.Core.Topo_S;
 using Tiger.bas.Core;
 using System.Windows.Forms;
 using Tiger.bas.NetData;

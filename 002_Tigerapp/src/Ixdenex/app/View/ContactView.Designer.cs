@@ -1,4 +1,4 @@
-namespace Ixdenex.app.View
+namespace Tiger.app.View
 {
     partial class ContactView
     {
@@ -14,12 +14,12 @@ namespace Ixdenex.app.View
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.checkedButton1 = new Ixdenex.gui.UserControls.CheckedButton();
-            this.dataGridView12 = new Ixdenex.gui.UserControls.DataGridViewEx();
+            this.checkedButton1 = new Tiger.gui.UserControls.CheckedButton();
+            this.dataGridView12 = new Tiger.gui.UserControls.DataGridViewEx();
             this.UnqId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Contact = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Number = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.textSearchBox1 = new Ixdenex.gui.UserControls.TextSearchBox();
+            this.textSearchBox1 = new Tiger.gui.UserControls.TextSearchBox();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView12)).BeginInit();
             this.SuspendLayout();
@@ -28,7 +28,7 @@ namespace Ixdenex.app.View
             // 
             this.checkedButton1.BackColor = System.Drawing.Color.FromArgb(0, 13, 26);
             this.checkedButton1.Checked = false;
-            this.checkedButton1.CheckedBackPic = global::Ixdenex.app.Properties.Resources.TEL_ADD;
+            this.checkedButton1.CheckedBackPic = global::Tiger.app.Properties.Resources.TEL_ADD;
             this.checkedButton1.CheckedColor = System.Drawing.Color.Transparent;
             this.checkedButton1.CheckText = null;
             this.checkedButton1.ControlID = ((ushort)(0));
@@ -54,7 +54,7 @@ namespace Ixdenex.app.View
             this.checkedButton1.Size = new System.Drawing.Size(342, 40);
             this.checkedButton1.TabIndex = 15;
             this.checkedButton1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton1.UnCheckedBackPic = global::Ixdenex.app.Properties.Resources.TEL_ADD;
+            this.checkedButton1.UnCheckedBackPic = global::Tiger.app.Properties.Resources.TEL_ADD;
             this.checkedButton1.UnCheckedColor = System.Drawing.Color.Transparent;
             this.checkedButton1.UnCheckText = null;
             this.checkedButton1.UnEnabledColor = System.Drawing.Color.FromArgb(0, 13, 26);
@@ -149,8 +149,8 @@ namespace Ixdenex.app.View
             // 
             this.textSearchBox1.BackColor = System.Drawing.Color.Transparent;
             this.textSearchBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textSearchBox1.BtnHotImg = global::Ixdenex.app.Properties.Resources.search_hot;
-            this.textSearchBox1.BtnImg = global::Ixdenex.app.Properties.Resources.search_hot;
+            this.textSearchBox1.BtnHotImg = global::Tiger.app.Properties.Resources.search_hot;
+            this.textSearchBox1.BtnImg = global::Tiger.app.Properties.Resources.search_hot;
             this.textSearchBox1.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.textSearchBox1.Location = new System.Drawing.Point(8, 8);
             this.textSearchBox1.Name = "textSearchBox1";
@@ -172,9 +172,9 @@ namespace Ixdenex.app.View
             this.ResumeLayout(false);
         }
 
-        private Ixdenex.gui.UserControls.TextSearchBox textSearchBox1;
-        private Ixdenex.gui.UserControls.DataGridViewEx dataGridView12;
-        private Ixdenex.gui.UserControls.CheckedButton checkedButton1;
+        private Tiger.gui.UserControls.TextSearchBox textSearchBox1;
+        private Tiger.gui.UserControls.DataGridViewEx dataGridView12;
+        private Tiger.gui.UserControls.CheckedButton checkedButton1;
         private System.Windows.Forms.BindingSource bindingSource1;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.DataGridViewTextBoxColumn UnqId;

@@ -4,16 +4,19 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Ixdenex.bas;
-using Ixdenex.gui;
-using Ixdenex.gui.Lib;
-using Ixdenex.gui.UserControls;
-using Ixdenex.app.Mystring;
-using Ixdenex.bas.UDP;
-using Ixdenex.app.Forms;
-using Ixdenex.app.View.SimpleView;
+using Tiger.bas;
+using Tiger.gui;
+using Tiger.gui.Lib;
+using Tiger.gui.UserControls;
+using Tiger.app.Mystring;
+using static Tiger.bas.Core.UDP;
+using static Tiger.bas.Core.Protocal;
+using Tiger.bas.Manager;
+using Tiger.bas.Core;
+using Tiger.app.Forms;
+using Tiger.app.View.SimpleView;
 
-namespace Ixdenex.app.View
+namespace Tiger.app.View
 {
     public partial class ContactView : BaseView
     {
@@ -21,7 +24,7 @@ namespace Ixdenex.app.View
         /// Static, so every ContactView shares one table, and the static events below are likewise
         /// shared.
         /// </summary>
-        public static DataTable mytablel = new DataTable();
+        public static DataTable Mytablel = new DataTable();
 
         #region 自定义事件                                                                  
         public delegate int BtnClick(object sender, DataGridViewCellMouseEventArgs e);
@@ -112,7 +115,7 @@ namespace Ixdenex.app.View
         void DevManager_DeviceLogoff(object sender, NetEventArgs e)
         {
             // Clear raises TableCleared, which also empties the autocomplete list.
-            mytablel.Clear();
+            Mytablel.Clear();
         }
 
         void dataGridView1_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
@@ -141,7 +144,7 @@ namespace Ixdenex.app.View
             // Single quotes are doubled so the text can sit inside the filter's quoted literal;
             // only an exact name match is found.
             string Search = string.Format("Contact='{0}'", this.textSearchBox1.Text.Replace("'", "''"));
-            DataRow[] dr = mytablel.Select(Search);
+            DataRow[] dr = Mytablel.Select(Search);
             if (dr == null)
             {
                 toolTip1.Show(Properties.Resources.TEL_Tip2, this, textSearchBox1.Location.X, textSearchBox1.Location.Y + textSearchBox1.Height, 2500);
@@ -155,8 +158,8 @@ namespace Ixdenex.app.View
                 else
                 {
                     // The grid row index is taken to equal the table row index, which holds while
-                    // the grid is bound to mytablel in its own order.
-                    int index = mytablel.Rows.IndexOf(dr[0]); 
+                    // the grid is bound to Mytablel in its own order.
+                    int index = Mytablel.Rows.IndexOf(dr[0]); 
                     // Scrolls the first match into view and makes it the only selected row.
                     this.dataGridView12.FirstDisplayedScrollingRowIndex = index;
                     dataGridView12.SelectedRows[0].Selected = false;
@@ -169,17 +172,17 @@ namespace Ixdenex.app.View
         private void UiInit()
         {
             this.dataGridView12.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            bindingSource1.DataSource = mytablel;
+            bindingSource1.DataSource = Mytablel;
 
             this.dataGridView12.AutoGenerateColumns = false;
             dataGridView12.Columns[0].HeaderText = Properties.Resources.TEL_Contact;
             dataGridView12.Columns[1].HeaderText = Properties.Resources.TEL_Num;
 
-            mytablel.Columns.Add("Contact");
-            mytablel.Columns.Add("Number"); 
-            mytablel.Columns.Add("UnqId");
+            Mytablel.Columns.Add("Contact");
+            Mytablel.Columns.Add("Number"); 
+            Mytablel.Columns.Add("UnqId");
             // UnqId as primary key makes Rows.Find look rows up by id and rejects duplicate ids.
-            mytablel.PrimaryKey = new DataColumn[]{mytablel.Columns[2]};
+            Mytablel.PrimaryKey = new DataColumn[]{Mytablel.Columns[2]};
 
             dataGridView12.DataSource = bindingSource1;
 
@@ -193,8 +196,8 @@ namespace Ixdenex.app.View
             this.textSearchBox1.WaterText = Properties.Resources.TEL_SER;
             this.textSearchBox1.BtnImg = Properties.Resources.search_button;
 
-            mytablel.RowChanged+=new DataRowChangeEventHandler(mytableRowsChange);
-            mytablel.TableCleared +=new DataTableClearEventHandler(mytableRowsClear);
+            Mytablel.RowChanged+=new DataRowChangeEventHandler(mytableRowsChange);
+            Mytablel.TableCleared +=new DataTableClearEventHandler(mytableRowsClear);
         }
 
         private void mytableRowsClear(object sender, DataTableClearEventArgs e)
@@ -214,7 +217,7 @@ namespace Ixdenex.app.View
                 case DataRowAction.Change://添加修改行回调
                     // The autocomplete list is kept in the same order as the table rows, so a
                     // changed row's index also locates its name in the list.
-                    textSearchBox1.AutoCmpClo[mytablel.Rows.IndexOf(e.Row)] = e.Row[0].ToString();
+                    textSearchBox1.AutoCmpClo[Mytablel.Rows.IndexOf(e.Row)] = e.Row[0].ToString();
                     break;
                 case DataRowAction.Add://添加修改行回调
                     textSearchBox1.AutoCmpClo.Add(e.Row[0].ToString());
@@ -260,7 +263,7 @@ namespace Ixdenex.app.View
                    // dropped before the first page is added.
                    if (e.msg_num == 0) //第一次回复 清空联系人
                    {
-                      mytablel.Clear();
+                      Mytablel.Clear();
                    }
 
                    // The next page is requested before this page's rows are added, and requests
@@ -277,7 +280,7 @@ namespace Ixdenex.app.View
 
                    foreach (Protocal.AddrElement ele in addr_ele)
                    {
-                       DataRow dr = mytablel.NewRow();
+                       DataRow dr = Mytablel.NewRow();
                        dr[0] = Encoding.UTF8.GetString(ele.name);
                        dr[1] = Encoding.UTF8.GetString(ele.number);
                        dr[2] = ele.uniqueId.ToString();
@@ -285,14 +288,14 @@ namespace Ixdenex.app.View
                        // UnqId is the primary key, so adding a row whose id is already present
                        // would throw a ConstraintException. Such a row is reported and skipped,
                        // and the loop goes on.
-                       DataRow seldr = mytablel.Rows.Find(dr[2]);
+                       DataRow seldr = Mytablel.Rows.Find(dr[2]);
                        if (seldr != null)
                        {
                            MessageBox.Show(MyResources.TelString[1]);
                        }
                        else
                        {
-                           mytablel.Rows.Add(dr);
+                           Mytablel.Rows.Add(dr);
                        }
                    }
                }
@@ -308,11 +311,11 @@ namespace Ixdenex.app.View
             if (e.Result == Protocal.strCode.OK)
             {
                 Protocal.AddrElement ele = (Protocal.AddrElement) e.obj;
-                DataRow dr = mytablel.NewRow();
+                DataRow dr = Mytablel.NewRow();
                 dr[0] = Encoding.UTF8.GetString(ele.name);
                 dr[1] = Encoding.UTF8.GetString(ele.number);
                 dr[2] = ele.uniqueId.ToString();
-                mytablel.Rows.Add(dr);
+                Mytablel.Rows.Add(dr);
             }
             else
             {
@@ -334,19 +337,19 @@ namespace Ixdenex.app.View
                 // looked up.
                 if (e.msg_num == 255)
                 {
-                    mytablel.Clear();
+                    Mytablel.Clear();
                     this.textSearchBox1.AutoCmpClo.Clear();
                     return;
                 }
                 // A removal reply for an id that is not in the table is reported as a failure, and
                 // nothing is removed.
-                DataRow seldr = mytablel.Rows.Find(ele.uniqueId.ToString());
+                DataRow seldr = Mytablel.Rows.Find(ele.uniqueId.ToString());
                 if(seldr==null)
                 {
                     MessageBox.Show(MyResources.TelString[3]); //操作失败
                     return;
                 }
-                mytablel.Rows.Remove(seldr);
+                Mytablel.Rows.Remove(seldr);
             }
             else
             {
@@ -358,13 +361,13 @@ namespace Ixdenex.app.View
             if (e.Result == Protocal.strCode.OK)
             {
                 Protocal.AddrElement ele = (Protocal.AddrElement)e.obj;
-                DataRow dr = mytablel.NewRow();
+                DataRow dr = Mytablel.NewRow();
                 dr[0] = Encoding.UTF8.GetString(ele.name);
                 dr[1] = Encoding.UTF8.GetString(ele.number);
                 dr[2] = ele.uniqueId.ToString();
 
                 string modify = string.Format("UnqId='{0}'", ele.uniqueId);
-                DataRow[] fdr = mytablel.Select(modify);
+                DataRow[] fdr = Mytablel.Select(modify);
                 if (fdr == null)
                 {
                     MessageBox.Show(MyResources.TelString[0]); //操作失败
@@ -455,7 +458,7 @@ namespace Ixdenex.app.View
                 default:
                     if (e.RowIndex >= 0 && e.ColumnIndex <= 1)
                     {
-                        TelDialEvent(mytablel.Rows[e.RowIndex][1].ToString()); //下发呼叫请求
+                        TelDialEvent(Mytablel.Rows[e.RowIndex][1].ToString()); //下发呼叫请求
                     }
                     break;
             }
@@ -478,7 +481,7 @@ namespace Ixdenex.app.View
                     }
                     // Column 0 of the grid is the UnqId column, so its value is the primary key
                     // for Find.
-                    DataRow dialdr = mytablel.Rows.Find(this.dataGridView12.Rows[e.RowIndex].Cells[0].Value);
+                    DataRow dialdr = Mytablel.Rows.Find(this.dataGridView12.Rows[e.RowIndex].Cells[0].Value);
                     if (dialdr == null)
                     {
                         MessageBox.Show(MyResources.TelString[3]); //操作失败
@@ -491,7 +494,7 @@ namespace Ixdenex.app.View
                     {
                         return;
                     }
-                    DataRow myeselctdr = mytablel.Rows.Find(this.dataGridView12.Rows[e.RowIndex].Cells[0].Value);
+                    DataRow myeselctdr = Mytablel.Rows.Find(this.dataGridView12.Rows[e.RowIndex].Cells[0].Value);
                          if (myeselctdr == null)
                          {
                              MessageBox.Show(MyResources.TelString[3]); //操作失败
@@ -532,7 +535,7 @@ namespace Ixdenex.app.View
                     {
                         return;
                     }
-                    DataRow delconfirmdr = mytablel.Rows.Find(this.dataGridView12.Rows[e.RowIndex].Cells[0].Value);
+                    DataRow delconfirmdr = Mytablel.Rows.Find(this.dataGridView12.Rows[e.RowIndex].Cells[0].Value);
                     if (delconfirmdr == null)
                      {
                          MessageBox.Show(MyResources.TelString[3]); //操作失败

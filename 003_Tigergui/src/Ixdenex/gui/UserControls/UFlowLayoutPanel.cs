@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Ixdenex.gui.Lib;
-using Ixdenex.gui.Properties;
+using Tiger.gui.Lib;
+using Tiger.gui.Properties;
 
-namespace Ixdenex.gui.UserControls
+namespace Tiger.gui.UserControls
 {
     /// <summary>
     /// Panel that positions its children itself along OrientationHV and scrolls through
@@ -60,6 +60,12 @@ namespace Ixdenex.gui.UserControls
                     UpdatePanelStatus();
                 }
             }
+        }
+
+        public Orientation OrientationHv
+        {
+            get { return OrientationHV; }
+            set { OrientationHV = value; }
         }
 
         public new Size Size

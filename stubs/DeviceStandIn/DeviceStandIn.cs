@@ -1,0 +1,660 @@
+// Stand-in for the DSP device: the networked audio processor that Tiger.app controls over UDP.
+// No device is on these machines. This console program (run under Mono) listens on a loopback address other than
+// 127.0.0.1 (127.0.0.1 is the program's offline "local device") on the device port, and on the search multicast
+// group, and answers with Tiger.bas's own message structs: search, login/logout, keep-alive, topology download,
+// parameter writes, presets, users, net config, serial, GPIO, licence, system mute and meter reports.
+// It keeps what it is sent and computes every answer from what it holds.
+// Usage: mono Tiger.DeviceStandIn.exe [--ip 127.0.0.2] [--port 5061] [--group 230.0.0.11] [--group-port 5061]
+//   [--topokey N] [--topo file.dat] [--features 0x51] [--alias NAME] [--in 8] [--out 8] [--admin-password admin]
+//   [--user-password user] [--licence 0|1|2] [--parent PID]
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using Tiger.bas.Configuration;
+using Tiger.bas.Core;
+using Tiger.bas.Core.Topo_S;
+using Tiger.bas.DspParams;
+using Tiger.bas.Manager;
+using static Tiger.bas.Core.ParmControl;
+using static Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.SubDevice;
+
+namespace Tiger.DeviceStandIn
+{
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            var opt = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i + 1 < args.Length; i += 2)
+                opt[args[i].TrimStart('-')] = args[i + 1];
+            var dev = new Device(opt);
+            dev.Start();
+            int parent = opt.ContainsKey("parent") ? int.Parse(opt["parent"]) : 0;
+            while (true)
+            {
+                Thread.Sleep(1000);
+                if (parent != 0 && !Alive(parent))
+                    return 0;
+            }
+        }
+
+        private static bool Alive(int pid)
+        {
+            try { return !Process.GetProcessById(pid).HasExited; }
+            catch (ArgumentException) { return false; }
+        }
+    }
+
+    internal sealed class Session
+    {
+        public IPEndPoint Ep;
+        public tagUserInfo User;
+        public DateTime Seen;
+        public byte[] Down;      // topology blob being downloaded by this client
+        public uint Cookie;
+    }
+
+    internal sealed class Preset
+    {
+        public string Name;
+        public byte[] Topo;      // topomatStruct_t.ToBytes()
+        public bool Default;
+    }
+
+    internal sealed class Device
+    {
+        private const int SessionTimeoutSeconds = 6;
+        private readonly object gate = new object();
+        private readonly IPAddress ip;
+        private readonly uint src;
+        private readonly byte[] mac;
+        private readonly UdpClient sock;
+        private readonly Dictionary<string, string> opt;
+        private readonly Dictionary<string, Session> sessions = new Dictionary<string, Session>();
+        private readonly Dictionary<int, Preset> presets = new Dictionary<int, Preset>();   // key (group<<4)+preset
+        private readonly List<UserInfo_t> users = new List<UserInfo_t>();
+        private readonly SerialInfo[] serials = new SerialInfo[3];
+        private gpioinfo_t gpio;
+        private NetCfgInfo netCfg;
+        private topomatStruct_t topo;
+        private byte[] factory;
+        private string alias;
+        private uint topokey, features, sysMute, cookies;
+        private ushort inCount, outCount;
+        private byte licence;
+        private int scene;
+
+        public Device(Dictionary<string, string> o)
+        {
+            opt = o;
+            ip = IPAddress.Parse(Get("ip", "127.0.0.2"));
+            src = BitConverter.ToUInt32(ip.GetAddressBytes(), 0);
+            mac = new byte[] { 0x02, 0x00 }.Concat(ip.GetAddressBytes()).ToArray();
+            alias = Get("alias", "Tiger StandIn");
+            topokey = Get("topokey", null) != null ? Num(Get("topokey", null)) : BasicConfig.ModuleInfo.TopoKey;
+            var mod = BasicConfig.ModuleInfo;
+            inCount = (ushort)Num(Get("in", mod.InChnnNum.ToString()));
+            outCount = (ushort)Num(Get("out", mod.OutChnnNum.ToString()));
+            features = Get("features", null) != null ? Num(Get("features", null)) : FeaturesOf(mod);
+            licence = (byte)Num(Get("licence", "0"));
+            users.Add(new UserInfo_t(eUserType.USER_ADMIN, "admin", Get("admin-password", "admin")));
+            users.Add(new UserInfo_t(eUserType.USER_OPERATOR, "user", Get("user-password", "user")));
+            for (int i = 0; i < serials.Length; i++)
+                serials[i] = new SerialInfo((uint)i + 1, 9600, 0, 8, 1);
+            gpio = new gpioinfo_t { MutexMask = new uint[16], GpioChan = new gpiochan_t[16] };
+            for (int i = 0; i < 16; i++)
+                gpio.GpioChan[i] = new gpiochan_t { Index = (uint)i, On = 1, Direct = i < 8 ? 0u : 1u, Trigger = gpioTrigType_e.RISING_EDGE, Buff = new byte[72] };
+            netCfg = new NetCfgInfo(Ascii(ip.ToString()), Ascii("255.0.0.0"), Ascii("0.0.0.0"));
+            Array.Copy(mac, netCfg.ncMac, mac.Length);
+
+            string file = Get("topo", null);
+            topo = file != null ? FileTopoConvert.FiletoTopomatStruct(file) : BuildTopology(topokey);
+            if (file != null && !opt.ContainsKey("topokey"))
+                topokey = topo.Topokey;
+            factory = topo.ToBytes();
+            presets[0] = new Preset { Name = "Default", Topo = factory, Default = true };
+
+            sock = new UdpClient(new IPEndPoint(ip, (int)Num(Get("port", "5061"))));
+        }
+
+        public void Start()
+        {
+            StartReceiver(sock);
+            try
+            {
+                var group = IPAddress.Parse(Get("group", "230.0.0.11"));
+                var g = new UdpClient();
+                g.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                g.Client.Bind(new IPEndPoint(group, (int)Num(Get("group-port", "5061"))));
+                g.JoinMulticastGroup(group, ip);
+                StartReceiver(g);
+                Log("search group " + g.Client.LocalEndPoint);
+            }
+            catch (Exception e)
+            {
+                Log("search group not available (" + e.Message + "); unicast search only");
+            }
+            new Thread(Tick) { IsBackground = true }.Start();
+            Log(string.Format("ready {0} topokey {1} blocks {2} in {3} out {4} features 0x{5:X}", sock.Client.LocalEndPoint, topokey,
+                topo.TopoFileData.VertexArray == null ? 0 : topo.TopoFileData.VertexArray.Length, inCount, outCount, features));
+        }
+
+        private void StartReceiver(UdpClient c)
+        {
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    var ep = new IPEndPoint(IPAddress.Any, 0);
+                    byte[] d;
+                    try { d = c.Receive(ref ep); }
+                    catch (SocketException) { continue; }
+                    try { lock (gate) Handle(d, ep); }
+                    catch (Exception e) { Log("error handling message 0x" + (d.Length > 16 ? d[16] : 0).ToString("X2") + " from " + ep + ": " + e); }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        // Keep-alive about once a second and meter reports to every logged-in client; clients gone silent are dropped.
+        private void Tick()
+        {
+            while (true)
+            {
+                Thread.Sleep(1000);
+                lock (gate)
+                {
+                    foreach (var s in sessions.Values.ToList())
+                    {
+                        if ((DateTime.Now - s.Seen).TotalSeconds > SessionTimeoutSeconds)
+                        {
+                            sessions.Remove(s.Ep.ToString());
+                            Log("session of " + s.User.Name + " at " + s.Ep + " expired");
+                            continue;
+                        }
+                        Send(s.Ep, EInfoType.MsgKeepReq, 0, 0, DataPack.ToBytes(s.User));
+                        SendMeters(s.Ep);
+                    }
+                }
+            }
+        }
+
+        private void Handle(byte[] d, IPEndPoint ep)
+        {
+            if (d.Length < Marshal.SizeOf(typeof(TagNetMsg.Header)))
+                return;
+            var m = new TagNetMsg();
+            int pos = 0;
+            m.FromBytes(d, ref pos);
+            var type = (EInfoType)m.MsgType;
+            Session s;
+            sessions.TryGetValue(ep.ToString(), out s);
+            if (s != null)
+                s.Seen = DateTime.Now;
+            if (s == null && type != EInfoType.MsgGetDevReq && type != EInfoType.MsgLoginReq)
+            {
+                // not logged in: only search and login are answered
+                if (type != EInfoType.MsgSetVertexReq && type != EInfoType.MsgKeepRes && type != EInfoType.MsgLogoutReq)
+                    Send(ep, type + 1, (byte)ESubType.MsgUserInvalid, m.MsgTag, null);
+                return;
+            }
+            int tag = m.MsgTag, slot = tag & 0xff;
+            switch (type)
+            {
+                case EInfoType.MsgGetDevReq:
+                    Send(ep, EInfoType.MsgGetDevRes, 0, m.MsgTag, DataPack.ToBytes(DevInfo()));
+                    break;
+                case EInfoType.MsgLoginReq:
+                    Login(ep, m);
+                    break;
+                case EInfoType.MsgLogoutReq:
+                    sessions.Remove(ep.ToString());
+                    Log("logout " + s.User.Name + " at " + ep);
+                    Send(ep, EInfoType.MsgLogoutRes, 0, m.MsgTag, DataPack.ToBytes(s.User));
+                    break;
+                case EInfoType.MsgKeepRes:
+                    break;
+                case EInfoType.MsgPcTopoDownReq:
+                    Download(s, m);
+                    break;
+                case EInfoType.MsgSetVertexReq:
+                    SetVertex(s, m);
+                    break;
+                case EInfoType.MsgGetPresetReq:
+                    Send(ep, EInfoType.MsgGetPresetRes, 0, m.MsgTag, DataPack.ToBytes(GroupInfo(tag)));
+                    break;
+                case EInfoType.MsgSetPresetNameReq:
+                    {
+                        var p = (PresetInfoT)DataPack.ToStruct(m.msg_data, typeof(PresetInfoT));
+                        Preset pr;
+                        bool ok = presets.TryGetValue((p.GroupIndex << 4) + p.PresetIndex, out pr);
+                        if (ok)
+                            pr.Name = Str(p.PresetHeader.PresetName);
+                        Send(ep, EInfoType.MsgSetPresetNameRes, ok ? (byte)0 : (byte)1, m.MsgTag, m.msg_data);
+                        break;
+                    }
+                case EInfoType.MsgDspTopoManageReq:
+                    TopoManage(ep, m);
+                    break;
+                case EInfoType.MsgPcTopoLoadReq:
+                    {
+                        Preset pr;
+                        bool ok = presets.TryGetValue(slot, out pr);
+                        if (ok)
+                        {
+                            topo = FromBytes(pr.Topo);
+                            scene = slot & 0x0f;
+                        }
+                        Send(ep, EInfoType.MsgPcTopoLoadRes, ok ? (byte)0 : (byte)1, m.MsgTag, null);
+                        break;
+                    }
+                case EInfoType.MsgPcTopoSaveReq:
+                    {
+                        Preset pr;
+                        if (!presets.TryGetValue(slot, out pr))
+                            presets[slot] = pr = new Preset { Name = "Preset " + (slot & 0x0f) };
+                        pr.Topo = topo.ToBytes();
+                        scene = slot & 0x0f;
+                        Send(ep, EInfoType.MsgPcTopoSaveRes, 0, m.MsgTag, null);
+                        break;
+                    }
+                case EInfoType.MsgPcTopoRecoverReq:
+                    {
+                        Preset pr;
+                        bool ok = presets.TryGetValue(slot, out pr);
+                        if (ok)
+                        {
+                            pr.Topo = factory;
+                            if ((slot & 0x0f) == scene)
+                                topo = FromBytes(factory);
+                        }
+                        Send(ep, EInfoType.MsgPcTopoRecoverRes, ok ? (byte)0 : (byte)1, m.MsgTag, null);
+                        break;
+                    }
+                case EInfoType.MsgPcTopoRecoverAllReq:
+                    foreach (var pr in presets.Values)
+                        pr.Topo = factory;
+                    topo = FromBytes(factory);
+                    Send(ep, EInfoType.MsgPcTopoRecoverAllRes, 0, m.MsgTag, null);
+                    break;
+                case EInfoType.MsgGetUserReq:
+                    Send(ep, EInfoType.MsgGetUserRes, 0, m.MsgTag, Concat(users.Select(u => DataPack.ToBytes(u))));
+                    break;
+                case EInfoType.MsgSetUserReq:
+                    SetUser(s, m);
+                    break;
+                case EInfoType.MsgGetNetcfgReq:
+                    Send(ep, EInfoType.MsgGetNetcfgRes, 0, m.MsgTag, DataPack.ToBytes(netCfg));
+                    break;
+                case EInfoType.MsgSetNetcfgReq:
+                    netCfg = (NetCfgInfo)DataPack.ToStruct(m.msg_data, typeof(NetCfgInfo));
+                    Send(ep, EInfoType.MsgSetNetcfgRes, 0, m.MsgTag, DataPack.ToBytes(netCfg));
+                    break;
+                case EInfoType.MsgSetAliasReq:
+                    alias = Str(m.msg_data);
+                    Send(ep, EInfoType.MsgSetAliasRes, 0, m.MsgTag, m.msg_data);
+                    break;
+                case EInfoType.MsgGetSerialReq:
+                    Send(ep, EInfoType.MsgGetSerialRes, 0, m.MsgTag, Concat(serials.Select(x => DataPack.ToBytes(x))));
+                    break;
+                case EInfoType.MsgSetSerialReq:
+                    {
+                        var x = (SerialInfo)DataPack.ToStruct(m.msg_data, typeof(SerialInfo));
+                        bool ok = x.SerialNum >= 1 && x.SerialNum <= serials.Length;
+                        if (ok)
+                            serials[x.SerialNum - 1] = x;
+                        Send(ep, EInfoType.MsgSetSerialRes, ok ? (byte)0 : (byte)1, m.MsgTag, null);
+                        break;
+                    }
+                case EInfoType.MsgGetGpioReq:
+                    Send(ep, EInfoType.MsgGetGpioRes, 0, m.MsgTag, DataPack.ToBytes(gpio));
+                    break;
+                case EInfoType.MsgSetGpiochnReq:
+                    {
+                        var c = (gpiochan_t)DataPack.ToStruct(m.msg_data, typeof(gpiochan_t));
+                        bool ok = c.Index < gpio.GpioChan.Length;
+                        if (ok)
+                            gpio.GpioChan[c.Index] = c;
+                        Send(ep, EInfoType.MsgSetGpiochnRes, ok ? (byte)0 : (byte)1, m.MsgTag, m.msg_data);
+                        break;
+                    }
+                case EInfoType.MsgRepGpioReq:
+                    {
+                        var levels = new byte[8];
+                        for (int i = 0; i < levels.Length; i++)
+                        {
+                            var c = gpio.GpioChan[i];
+                            levels[i] = c.On == 0 ? (byte)0 : c.Direct == 1 ? (byte)c.OutLevel : (byte)((gpio.NewStatus >> i) & 1);
+                        }
+                        Send(ep, EInfoType.MsgRepGpioRes, 0, m.MsgTag, levels);
+                        break;
+                    }
+                case EInfoType.MsgGetLicenceReq:
+                    Send(ep, EInfoType.MsgGetLicenceRes, 0, m.MsgTag, DataPack.ToBytes(new LicenceInfo(licence, 0)));
+                    break;
+                case EInfoType.MsgSetLicenceReq:
+                    // this stand-in holds no licence keys: every key is refused
+                    Send(ep, EInfoType.MsgSetLicenceRes, (byte)ESubType.MsgLicenceInvalid, m.MsgTag, null);
+                    break;
+                case EInfoType.MsgSysmuteGetReq:
+                    Send(ep, EInfoType.MsgSysmuteGetRes, 0, m.MsgTag, null, sysMute);
+                    break;
+                case EInfoType.MsgSysmuteSetReq:
+                    sysMute = (uint)(m.MsgTag & 0xff);
+                    Send(ep, EInfoType.MsgSysmuteSetRes, 0, m.MsgTag, null, sysMute);
+                    break;
+                default:
+                    Log("unhandled message 0x" + m.MsgType.ToString("X2") + " from " + ep);
+                    break;
+            }
+        }
+
+        private void Login(IPEndPoint ep, TagNetMsg m)
+        {
+            var req = (tagUserInfo)DataPack.ToStruct(m.msg_data, typeof(tagUserInfo));
+            string name = req.Name, pwd = req.pwd;
+            int i = users.FindIndex(u => u.Name == name);
+            byte sub;
+            if (i < 0)
+                sub = (byte)ESubType.MsgUserInvalid;
+            else if (users[i].pwd != pwd)
+                sub = (byte)ESubType.LinuxFileFail;
+            else if (sessions.Values.Any(x => x.User.Name == name && !x.Ep.Equals(ep)))
+                sub = (byte)ESubType.LinuxSysBusy;
+            else
+                sub = 0;
+            Log("login " + name + " from " + ep + ": " + (sub == 0 ? "ok" : "refused " + sub));
+            if (sub != 0)
+            {
+                Send(ep, EInfoType.MsgLoginRes, sub, m.MsgTag, null);
+                return;
+            }
+            var user = new tagUserInfo(users[i].UserType, users[i].UserName, users[i].Password, req.ClientAddr) { IsOnLine = 1 };
+            sessions[ep.ToString()] = new Session { Ep = ep, User = user, Seen = DateTime.Now };
+            Send(ep, EInfoType.MsgLoginRes, 0, m.MsgTag, DataPack.ToBytes(user));
+        }
+
+        // Topology download (bas.md 3.5): header packet 0, then packet k for each ack k, MsgAck = cookie of this transfer.
+        private void Download(Session s, TagNetMsg m)
+        {
+            if (m.MsgNum == 0)
+            {
+                s.Down = topo.ToBytes();
+                s.Cookie = ++cookies;
+                Send(s.Ep, EInfoType.MsgPcTopoDownRes, 0, (ushort)scene, null, s.Cookie, 0, Packets(s.Down.Length), (uint)s.Down.Length);
+                return;
+            }
+            if (s.Down == null || m.MsgAck != s.Cookie)
+            {
+                Send(s.Ep, EInfoType.MsgPcTopoDownRes, (byte)ESubType.LinuxFileFail, m.MsgTag, null);
+                return;
+            }
+            ushort total = Packets(s.Down.Length);
+            if (m.MsgNum > total)
+            {
+                s.Down = null;      // last ack: transfer done
+                return;
+            }
+            int off = (m.MsgNum - 1) * MsgDataLen;
+            var chunk = new byte[Math.Min(MsgDataLen, s.Down.Length - off)];
+            Array.Copy(s.Down, off, chunk, 0, chunk.Length);
+            Send(s.Ep, EInfoType.MsgPcTopoDownRes, 0, (ushort)scene, chunk, s.Cookie, m.MsgNum, total, (uint)s.Down.Length);
+        }
+
+        private static ushort Packets(int len)
+        {
+            return (ushort)((len + MsgDataLen - 1) / MsgDataLen);
+        }
+
+        // Applies cmd_data to the held topology; other logged-in clients get the change as 0x61 (MsgSrc = the writer).
+        private void SetVertex(Session s, TagNetMsg m)
+        {
+            var cmd = new cmd_data();
+            int pos = 0;
+            cmd.FromBytes(m.msg_data, ref pos);
+            bool ok = m.MsgAck == topo.Topokey && ParmControl.SetVertexResProc(ref topo.TopoFileData, ip, cmd);
+            Log(string.Format("set block {0} item {1} = [{2}]: {3}", cmd.index, cmd.item, string.Join(",", cmd.value), ok ? "applied" : "refused"));
+            if (!ok)
+            {
+                Send(s.Ep, EInfoType.MsgSetVertexRes, (byte)ESubType.LinuxFileFail, m.MsgTag, m.msg_data);
+                return;
+            }
+            foreach (var o in sessions.Values.Where(x => x != s))
+                Send(o.Ep, EInfoType.MsgSetVertexRes, 0, m.MsgTag, m.msg_data, 0, 0, 0, 0, m.MsgSrc);
+        }
+
+        private void TopoManage(IPEndPoint ep, TagNetMsg m)
+        {
+            var action = (EDSPTopoAction)m.MsgSub;
+            if (action == EDSPTopoAction.DSP_TOPO_GET)
+            {
+                var list = presets.OrderBy(p => p.Key).Select(p => DataPack.ToBytes(Info(p.Key, p.Value)));
+                Send(ep, EInfoType.MsgDspTopoManageRes, m.MsgSub, m.MsgTag, Concat(list), 0, 1, 1);
+                return;
+            }
+            var req = (PresetInfo)DataPack.ToStruct(m.msg_data, typeof(PresetInfo));
+            int key = (req.GroupIndex << 4) + req.PresetIndex;
+            Preset pr;
+            bool ok = presets.TryGetValue(key, out pr);
+            switch (action)
+            {
+                case EDSPTopoAction.DSP_TOPO_ADD:
+                    ok = !ok;
+                    if (ok)
+                        presets[key] = pr = new Preset { Name = Str(req.PresetName), Topo = topo.ToBytes() };
+                    break;
+                case EDSPTopoAction.DSP_TOPO_DELETE:
+                    ok = ok && key != (scene & 0x0f);
+                    if (ok)
+                        presets.Remove(key);
+                    break;
+                case EDSPTopoAction.DSP_TOPO_SET_PRESET_NAME:
+                    if (ok)
+                    {
+                        pr.Name = Str(req.PresetName);
+                        if (req.DefaultStartUp != 0)
+                            foreach (var x in presets.Values)
+                                x.Default = x == pr;
+                    }
+                    break;
+            }
+            Send(ep, EInfoType.MsgDspTopoManageRes, ok ? m.MsgSub : (byte)1, m.MsgTag, ok && pr != null ? DataPack.ToBytes(Info(key, pr)) : m.msg_data, 0, 1, 1);
+        }
+
+        private void SetUser(Session s, TagNetMsg m)
+        {
+            var us = (UserSet_t)DataPack.ToStruct(m.msg_data, typeof(UserSet_t));
+            string oldName = us.OldUser.Name, newName = us.NewUser.Name;
+            int i = users.FindIndex(u => u.Name == oldName);
+            bool ok = s.User.UserType == eUserType.USER_ADMIN;
+            switch (us.Type)
+            {
+                case UserSet_e.ADD_USER:
+                    ok = ok && newName.Length > 0 && users.All(u => u.Name != newName) && users.Count < 10;
+                    if (ok)
+                        users.Add(us.NewUser);
+                    break;
+                case UserSet_e.MOD_USER:
+                    ok = ok && i >= 0 && (newName == oldName || users.All(u => u.Name != newName));
+                    if (ok)
+                        users[i] = us.NewUser;
+                    break;
+                case UserSet_e.DEL_USER:
+                    ok = ok && i >= 0 && users[i].UserType != eUserType.USER_ADMIN;
+                    if (ok)
+                        users.RemoveAt(i);
+                    break;
+            }
+            Send(s.Ep, EInfoType.MsgSetUserRes, ok ? (byte)0 : (byte)ESubType.MsgUserInvalid, m.MsgTag, m.msg_data);
+        }
+
+        // One 0x65 report per meter block (MsgTag = its block index): level of each metered input, in 0.01 dB, from
+        // the held input gains (floor -86 dB when muted or absent).
+        private void SendMeters(IPEndPoint ep)
+        {
+            var verts = topo.TopoFileData.VertexArray;
+            if (verts == null)
+                return;
+            var inputs = verts.Where(v => v.PType == tagProcerType.emInputCtrl).OrderBy(v => v.PIndex)
+                .Select(v => (InputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(InputCtrl_t))).ToList();
+            foreach (var v in verts.Where(v => v.PType == tagProcerType.emMeter))
+            {
+                var meter = (Meter_t)DataPack.ToStruct(v.ProcrAttr, typeof(Meter_t));
+                var levels = new byte[(meter.InputNum != 0 ? meter.InputNum : inputs.Count) * 2];
+                for (int i = 0; i < levels.Length / 2; i++)
+                {
+                    short level = -8600;
+                    if (i < inputs.Count && inputs[i].Mute == 0)
+                        level = (short)Math.Max(-8600, Math.Min(300, inputs[i].ChanGain));
+                    BitConverter.GetBytes(level).CopyTo(levels, i * 2);
+                }
+                Send(ep, EInfoType.MsgLevelReportRes, 0, v.PIndex, levels);
+            }
+        }
+
+        private AudDev_t DevInfo()
+        {
+            var none = new nc_info_t { ncName = new byte[12], ncMac = new byte[6], ncIP = new byte[16] };
+            var card = new nc_info_t { ncName = Fixed("eth0", 12), ncStatus = 1, ncMac = mac, ncIP = Fixed(ip.ToString(), 16) };
+            var ser = new Serial_t[3];
+            for (int i = 0; i < 3; i++)
+                ser[i] = new Serial_t((int)serials[i].SerialNum, (int)serials[i].Band, serials[i].Parity, serials[i].Data, serials[i].Stop);
+            ser[0].BaudRate = (int)features;     // the program reads Serial[0].BaudRate as the feature bit mask
+            return new AudDev_t
+            {
+                MCSoftVer = Fixed(Get("version", "V2.0.0"), 16),
+                AudioProc = new[] { inCount, outCount },
+                NetCardArray = new[] { card, none },
+                netcfginfo = netCfg,
+                topokey = topokey,
+                Serial = ser,
+                MCAlias = Fixed(alias, 16),
+                SerialNo = Fixed("SN" + BitConverter.ToString(mac).Replace("-", ""), 32),
+                DanteChannNum = new short[2],
+                NetChannNum = new short[2],
+            };
+        }
+
+        private GroupPresetInfoT GroupInfo(int group)
+        {
+            var g = new GroupPresetInfoT { GroupIndex = (byte)group, Reserve = new byte[3], GroupName = Fixed("Group " + group, 16), PresetInfo = new PresetInfoT[9] };
+            for (int i = 0; i < 9; i++)
+            {
+                Preset pr;
+                bool has = presets.TryGetValue((group << 4) + i, out pr);
+                g.PresetInfo[i] = new PresetInfoT((byte)group, (byte)i, has ? (byte)1 : (byte)0, has && pr.Default ? (byte)1 : (byte)0,
+                    new TopoMatHdrT(has ? topokey : 0, Encoding.UTF8.GetBytes(has ? pr.Name : "")));
+            }
+            return g;
+        }
+
+        private PresetInfo Info(int key, Preset pr)
+        {
+            return new PresetInfo((ushort)(key >> 4), (ushort)(key & 0x0f), 1, pr.Default ? (ushort)1 : (ushort)0, topokey, Encoding.UTF8.GetBytes(pr.Name), 0);
+        }
+
+        // The default (factory) topology: one vertex per DSP block of the program's config (Tiger.dsp.xml), built as the
+        // program builds its local blocks (VertexCollection), each filled with its block struct (VertexCollection.TypeDic).
+        private static topomatStruct_t BuildTopology(uint key)
+        {
+            var blocks = new VertexCollection(false);
+            var verts = new List<AudProcr_t>();
+            foreach (BaseParam p in blocks.DspParamList)
+            {
+                Type st;
+                var pt = (tagProcerType)p.CompileType;
+                if (!VertexCollection.TypeDic.TryGetValue(pt, out st) || verts.Any(v => v.PIndex == p.CompileIndex))
+                    continue;
+                object block = p.FillAudioStruct();
+                var vertex = new AudProcr_t { PIndex = (ushort)p.CompileIndex, PType = pt };
+                vertex.SetAttribute(block != null && block.GetType() == st ? block : Activator.CreateInstance(st, 0));
+                verts.Add(vertex);
+            }
+            // no wiring is known for the blocks: an all-zero link matrix (vertex count squared)
+            var graph = new topoGraph_t { VertexArray = verts.ToArray(), TopoMatrix = new byte[verts.Count * verts.Count] };
+            return new topomatStruct_t { Topokey = key, TopoFileData = graph };
+        }
+
+        private void Send(IPEndPoint to, EInfoType type, byte sub, ushort tag, byte[] data, uint ack = 0, ushort num = 0, ushort total = 0, uint totalLen = 0, uint from = 0)
+        {
+            var m = new TagNetMsg { msg_data = data ?? new byte[0] };
+            m.MsgLen = (uint)(Marshal.SizeOf(typeof(TagNetMsg.Header)) + m.msg_data.Length);
+            m.MsgBuflen = (uint)m.msg_data.Length;
+            m.MsgTotallen = totalLen;
+            m.MsgSrc = from != 0 ? from : src;
+            m.MsgType = (byte)type;
+            m.MsgSub = sub;
+            m.MsgTag = tag;
+            m.MsgNum = num;
+            m.MsgTotalnum = total;
+            m.MsgAck = ack;
+            m.MsgCrc = 0;
+            m.MsgCrc = DataPack.CalCrc32(m.ToBytes(), m.MsgLen);
+            byte[] bytes = m.ToBytes();
+            sock.Send(bytes, bytes.Length, to);
+        }
+
+        private static topomatStruct_t FromBytes(byte[] b)
+        {
+            var t = new topomatStruct_t();
+            int pos = 0;
+            t.FromBytes(b, ref pos);
+            return t;
+        }
+
+        private static uint FeaturesOf(VersionModuleInfo m)
+        {
+            bool[] bits = { m.IsHaveAFC, m.IsHaveANS, m.IsHaveAEC, false, m.IsHaveDuck, m.IsHaveSPL, m.IsHaveAutoMixer };
+            uint f = 0;
+            for (int i = 0; i < bits.Length; i++)
+                f |= bits[i] ? 1u << i : 0;
+            return f | (m.IsHaveUSB ? 1u << 16 : 0) | (m.IsHaveTEL ? 1u << 18 : 0) | (m.IsHaveDante ? 1u << 19 : 0) | (m.IsHaveDoubleDsp ? 1u << 21 : 0);
+        }
+
+        private string Get(string key, string def)
+        {
+            string v;
+            return opt.TryGetValue(key, out v) ? v : def;
+        }
+
+        private static uint Num(string s)
+        {
+            return s.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToUInt32(s.Substring(2), 16) : uint.Parse(s);
+        }
+
+        private static byte[] Ascii(string s)
+        {
+            return Encoding.ASCII.GetBytes(s);
+        }
+
+        private static byte[] Fixed(string s, int len)
+        {
+            var b = new byte[len];
+            byte[] v = Encoding.UTF8.GetBytes(s);
+            Array.Copy(v, b, Math.Min(v.Length, len - 1));
+            return b;
+        }
+
+        private static string Str(byte[] b)
+        {
+            return b == null ? "" : Encoding.UTF8.GetString(b).Split('\0')[0];
+        }
+
+        private static byte[] Concat(IEnumerable<byte[]> parts)
+        {
+            return parts.SelectMany(p => p).ToArray();
+        }
+
+        private static void Log(string s)
+        {
+            Console.WriteLine("standin: " + s);
+            Console.Out.Flush();
+        }
+    }
+}

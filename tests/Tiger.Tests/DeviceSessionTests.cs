@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using Tiger.bas.Configuration;
+using Tiger.bas.Core;
+using Tiger.bas.Core.Topo_S;
+using Tiger.bas.DspParams;
+using Tiger.bas.Manager;
+using Xunit;
+using static Tiger.bas.Core.Protocal;
+
+namespace Tiger.Tests
+{
+    /// <summary>
+    /// Starts the device stand-in (stubs/DeviceStandIn, copied next to the tests) as a child process on a loopback
+    /// address, and DevManager the way the program does: Instance.Start with a form whose thread runs the messages.
+    /// </summary>
+    public sealed class DeviceStandInFixture : IDisposable
+    {
+        public const string DeviceIp = "127.0.0.42";
+        public readonly List<string> Log = new List<string>();
+        private readonly List<Process> devices = new List<Process>();
+        public Form Form;
+
+        public DeviceStandInFixture()
+        {
+            StartDevice(DeviceIp);
+            var shown = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                Form = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(shown.Wait(20000), "form shown");
+            DevManager.Instance.Start(Form);
+        }
+
+        public Process StartDevice(string ip)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
+            var p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --alias \"Bench DSP\" --in 8 --out 8 --parent {2}",
+                exe, ip, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
+            var ready = new ManualResetEventSlim();
+            p.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
+            p.BeginOutputReadLine();
+            devices.Add(p);
+            Assert.True(ready.Wait(20000), "stand-in ready on " + ip);
+            return p;
+        }
+
+        public void Ui(Action a)
+        {
+            Form.Invoke(a);
+        }
+
+        public void Dispose()
+        {
+            Ui(DevManager.LoginOff);
+            DevManager.Instance.Stop();
+            foreach (var p in devices.Where(p => !p.HasExited))
+                p.Kill();
+            Form.BeginInvoke(new Action(Form.Close));
+        }
+    }
+
+    [Collection("Device session")]
+    public class DeviceSessionTests : IClassFixture<DeviceStandInFixture>
+    {
+        private readonly DeviceStandInFixture fx;
+
+        public DeviceSessionTests(DeviceStandInFixture fixture)
+        {
+            fx = fixture;
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logged off before the test");
+        }
+
+        private static void Until(Func<bool> done, string what, int ms = 10000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting: " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        private LogicDevice Search(string ip)
+        {
+            LogicDevice dev = null;
+            var sw = Stopwatch.StartNew();
+            while (dev == null && sw.ElapsedMilliseconds < 10000)
+            {
+                fx.Ui(DevManager.SearchDevice);
+                Thread.Sleep(300);
+                fx.Ui(() => DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey));
+                dev = DevManager.AvableDevices.FirstOrDefault(d => d.Ip.Equals(IPAddress.Parse(ip)));
+            }
+            Assert.NotNull(dev);
+            return dev;
+        }
+
+        // Logs in as admin and returns the topology the program downloaded right after the login.
+        private topomatStruct_t Login(string ip)
+        {
+            var dev = Search(ip);
+            topomatStruct_t? topo = null;
+            EventHandler<NetEventArgs> loaded = (s, e) => topo = (topomatStruct_t)e.Obj;
+            DevManager.TopoDownLoaded += loaded;
+            try
+            {
+                fx.Ui(() => DevManager.LoginOn(dev, "admin", "admin"));
+                Until(() => topo != null, "topology download after login");
+            }
+            finally
+            {
+                DevManager.TopoDownLoaded -= loaded;
+            }
+            return topo.Value;
+        }
+
+        [Fact]
+        public void SearchFindsDeviceWithAliasAndChannelCounts()
+        {
+            var dev = Search(DeviceStandInFixture.DeviceIp);
+            Assert.Equal("Bench DSP", dev.DeviceName);
+            Assert.Equal(new ushort[] { 8, 8 }, dev.DevInfo.MainCtrlInfo.AudioProc);
+        }
+
+        [Fact]
+        public void WrongPasswordFailsWithUserOrNameError()
+        {
+            var dev = Search(DeviceStandInFixture.DeviceIp);
+            StrCode? result = null;
+            EventHandler<NetEventArgs> replied = (s, e) => result = e.Result;
+            DevManager.DeviceLogining += replied;
+            try
+            {
+                fx.Ui(() => DevManager.LoginOn(dev, "admin", "wrong"));
+                Until(() => result != null, "login reply");
+            }
+            finally
+            {
+                DevManager.DeviceLogining -= replied;
+            }
+            Assert.Equal(StrCode.UserOrNameError, result);
+            Assert.Null(DevManager.CurrentDevice);
+        }
+
+        [Fact]
+        public void RightPasswordMakesItCurrentAndDownloadsTopology()
+        {
+            var topo = Login(DeviceStandInFixture.DeviceIp);
+            Assert.Equal(IPAddress.Parse(DeviceStandInFixture.DeviceIp), DevManager.CurrentDevice.Ip);
+            Assert.Equal(BasicConfig.ModuleInfo.TopoKey, topo.Topokey);
+            Assert.Equal(BasicConfig.DspConfigs.Sum(c => c.CompileIndex.Length), topo.TopoFileData.VertexArray.Length);
+        }
+
+        [Fact]
+        public void ChangedInputGainComesBackOnNextDownload()
+        {
+            var first = Login(DeviceStandInFixture.DeviceIp);
+            var input = first.TopoFileData.VertexArray.First(v => v.PType == tagProcerType.emInputCtrl);
+            var param = (Inputter)DevManager.CurrentVertex.IndexToParamDic[input.PIndex];
+            int gain = param.ChanGain.Value == -1500 ? -1200 : -1500;
+            fx.Ui(() => param.ChanGain.Value = gain);
+            Thread.Sleep(500);
+
+            topomatStruct_t? again = null;
+            EventHandler<NetEventArgs> loaded = (s, e) => again = (topomatStruct_t)e.Obj;
+            DevManager.TopoDownLoaded += loaded;
+            try
+            {
+                fx.Ui(() => DevManager.CurrentPresetInfo.Download(0xff, 0xff, ""));
+                Until(() => again != null, "second download");
+            }
+            finally
+            {
+                DevManager.TopoDownLoaded -= loaded;
+            }
+            var back = again.Value.TopoFileData.VertexArray.First(v => v.PIndex == input.PIndex);
+            Assert.Equal(gain, ((InputCtrl_t)DataPack.ToStruct(back.ProcrAttr, typeof(InputCtrl_t))).ChanGain);
+        }
+
+        [Fact]
+        public void LogoutEndsSession()
+        {
+            Login(DeviceStandInFixture.DeviceIp);
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logoff");
+            Assert.False(SubDevice.IsDevOnLine(IPAddress.Parse(DeviceStandInFixture.DeviceIp)));
+            Until(() => { lock (fx.Log) return fx.Log.Any(l => l != null && l.StartsWith("standin: logout admin")); }, "device ends the session");
+        }
+
+        [Fact]
+        public void DeviceThatStopsKeepAliveIsMarkedOffline()
+        {
+            const string ip = "127.0.0.43";
+            var device = fx.StartDevice(ip);
+            Login(ip);
+            StrCode? result = null;
+            EventHandler<NetEventArgs> off = (s, e) => result = e.Result;
+            DevManager.DeviceLogoff += off;
+            try
+            {
+                device.Kill();
+                Until(() => result != null, "device marked offline");
+            }
+            finally
+            {
+                DevManager.DeviceLogoff -= off;
+                DevManager.RecTimer.Stop();
+                DevManager.IsReconnect = false;
+            }
+            Assert.Equal(StrCode.OffExc, result);
+            Assert.False(SubDevice.IsDevOnLine(IPAddress.Parse(ip)));
+            Assert.Null(DevManager.CurrentDevice);
+        }
+    }
+}

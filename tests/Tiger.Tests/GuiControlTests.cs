@@ -1,0 +1,94 @@
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using Tiger.bas.NetData;
+using Tiger.gui.Lib;
+using Tiger.gui.UserControls;
+using Xunit;
+
+namespace Tiger.Tests
+{
+    [Collection("Win32 flags")]
+    public class GuiControlTests
+    {
+        private static readonly MouseEventArgs LeftAt55 = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+
+        private class PressButton : CheckedButton
+        {
+            public void Press() { OnMouseDown(LeftAt55); }
+        }
+
+        private class PressRadio : RadioCheckButton
+        {
+            public void Press() { OnMouseDown(LeftAt55); }
+        }
+
+        private class DragTrack : LevelTrackBar
+        {
+            public void Down(int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 8, y, 0)); }
+            public void Move(int y) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 8, y, 0)); }
+        }
+
+        [Fact]
+        public void CheckedButtonPressTogglesAndWritesBoundValue()
+        {
+            Win32.LockControl = false;
+            Win32.IsAdmin = true;
+            var value = new NotifyValue<bool>(false);
+            var button = new PressButton { Value = value };
+            int changed = 0;
+            button.CheckedChanged += (s, e) => changed++;
+
+            button.Press();
+            Assert.True(button.Checked);
+            Assert.True(value.Value);
+            button.Press();
+            Assert.False(value.Value);
+            Assert.Equal(2, changed);
+
+            // A locked panel ignores the press.
+            Win32.LockControl = true;
+            button.Press();
+            Win32.LockControl = false;
+            Assert.False(value.Value);
+        }
+
+        [Fact]
+        public void RadioGroupPressSelectsDesiredValueAndCannotUncheck()
+        {
+            Win32.LockControl = false;
+            Win32.IsAdmin = true;
+            var target = new NotifyValue<int>(0, 10, 1);
+            var one = new PressRadio { DesiredValue = 1 };
+            var two = new PressRadio { DesiredValue = 2 };
+            NotifyValueBinding.BindingRadio(target, one, two);
+            Assert.True(one.Checked);
+
+            two.Press();
+            Assert.Equal(2, target.Value);
+            Assert.False(one.Checked);
+            // Pressing the checked radio again leaves it checked.
+            two.Press();
+            Assert.True(two.Checked);
+            Assert.Equal(2, target.Value);
+            NotifyValueBinding.UnBindingRadio(target, one, two);
+        }
+
+        [Fact]
+        public void LevelTrackBarDragPastTopClampsToMax()
+        {
+            Win32.LockControl = false;
+            Win32.IsAdmin = true;
+            var value = new NotifyValue<int>(-100, 100, 0);
+            var track = new DragTrack { ButtonImage = new Bitmap(12, 20), Size = new Size(16, 170) };
+            track.Value = value;
+            Rectangle knob = track.GetButtonRect();
+
+            track.Down(knob.Top + knob.Height / 2);
+            Thread.Sleep(20);
+            track.Move(-300);
+            Assert.Equal(100, track.CurrentValue);
+            Assert.Equal(100, value.Value);
+        }
+    }
+}
