@@ -34,7 +34,7 @@ namespace Tiger.app
             this.btnClear = new System.Windows.Forms.Button();
             this.LatencyBox = new Tiger.gui.Controls.MyGroupBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.cmblatency = new Tiger.gui.Controls.MyDropDownList();
+            this.cmblatency = new Tiger.gui.Controls.MyDropDownList.MyDropDownList();
             this.labelCur = new System.Windows.Forms.Label();
             this.labellatency = new System.Windows.Forms.Label();
             this.labelCurV = new System.Windows.Forms.Label();
@@ -46,11 +46,11 @@ namespace Tiger.app
             this.btnApply4 = new System.Windows.Forms.Button();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.labelEncoding = new System.Windows.Forms.Label();
-            this.customCombBox3 = new Tiger.gui.Controls.MyDropDownList();
+            this.customCombBox3 = new Tiger.gui.Controls.MyDropDownList.MyDropDownList();
             this.lablePdown = new System.Windows.Forms.Label();
             this.labelSrate = new System.Windows.Forms.Label();
-            this.combSrate = new Tiger.gui.Controls.MyDropDownList();
-            this.combPdown = new Tiger.gui.Controls.MyDropDownList();
+            this.combSrate = new Tiger.gui.Controls.MyDropDownList.MyDropDownList();
+            this.combPdown = new Tiger.gui.Controls.MyDropDownList.MyDropDownList();
             this.timerSet = new System.Windows.Forms.Timer(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.ResetBox.SuspendLayout();
@@ -339,10 +339,10 @@ namespace Tiger.app
         private System.Windows.Forms.TextBox dNameBox;
         private System.Windows.Forms.Button btnApply4;
         private gui.Controls.MyGroupBox sRateBox;
-        private gui.Controls.MyDropDownList combSrate;
-        private gui.Controls.MyDropDownList combPdown;
+        private Tiger.gui.Controls.MyDropDownList.MyDropDownList combSrate;
+        private Tiger.gui.Controls.MyDropDownList.MyDropDownList combPdown;
         private gui.Controls.MyGroupBox EncBox;
-        private gui.Controls.MyDropDownList customCombBox3;
+        private Tiger.gui.Controls.MyDropDownList.MyDropDownList customCombBox3;
         private gui.Controls.MyGroupBox LatencyBox;
         private gui.Controls.MyGroupBox ResetBox;
         private System.Windows.Forms.Button btnReboot;
@@ -352,7 +352,7 @@ namespace Tiger.app
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label labelCur;
         private System.Windows.Forms.Label labelCurV;
-        public gui.Controls.MyDropDownList cmblatency;
+        public Tiger.gui.Controls.MyDropDownList.MyDropDownList cmblatency;
         private System.Windows.Forms.Label labellatency;
         private System.Windows.Forms.Button btnClear;
         private System.Windows.Forms.Button btnApply3;

@@ -5,9 +5,11 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Tiger.bas;
-using Tiger.bas.Protocal;
+using static Tiger.bas.Core.Protocal;
+using Tiger.bas.Core;
+using Tiger.bas.Manager;
+using Tiger.app.Presenters;
 using Tiger.gui.Controls;
-using Tiger.view;
 
 namespace Tiger.app
 {
@@ -121,35 +123,31 @@ namespace Tiger.app
         {
             // Only the listed replies update this panel. The other message kinds are received and
             // ignored.
-            switch ((eMSG_DANTE)(e.msg_sub))
+            switch ((EMsgDante)(e.MsgSub))
             {
-                case (eMSG_DANTE.DANTE_SETTING_TXNAME_ACK):
-                case (eMSG_DANTE.DANTE_SETTING_GET_INFOR_ACK):
+                case (EMsgDante.DtDevTxchannelRenameRes):
+                case (EMsgDante.DtDevGetLocalRes):
                     DanteGetInfoHandle(e);
                     break;
-                case (eMSG_DANTE.DANTE_SETTING_RXLCY_ACK):
+                case (EMsgDante.DtGetRxLatencyRes):
                     DanteLcyGetHandle(e);
                     break;
-                case (eMSG_DANTE.DANTE_SETTING_GET_ACK):
+                case (EMsgDante.DtGetDeviceNameRes):
                     DanteGetDevName(e);
                     break;
-                case (eMSG_DANTE.DANTE_SETTING_DSETRXLCY_ACK):
+                case (EMsgDante.DtSetRxLatencyRes):
                     DanteSetRLcyHandle(e);
                     break;
-                case (eMSG_DANTE.DANTE_SETTING_TXNAME_DEV_ACK):
+                case (EMsgDante.DtDevSetDeviceNameRes):
                     DanteSetDevName(e);
                     break;
-                case (eMSG_DANTE.DANTE_SYS_REBOOT):
-                case (eMSG_DANTE.DANTE_SETTING_SAMPLERATE_ACK):
-                case (eMSG_DANTE.DANTE_SETTING_GETSAMPLERATE_ACK):
-                case (eMSG_DANTE.DANTE_SETTING_GETENCODING_ACK):
-                case (eMSG_DANTE.DANTE_SETTING_ENCODING_ACK):
-                case (eMSG_DANTE.DANTE_SETTING_DEVICLOCK_ACK):
-                case (eMSG_DANTE.DANTE_PRO_USV):
-                case (eMSG_DANTE.DANTE_SYSCLKSTATUS_ACK):
-                case (eMSG_DANTE.DANTE_CLKSTATUS_ACK):
-                case (eMSG_DANTE.DANTE_PTPSTATUS_ACK):
-                case (eMSG_DANTE.DANTE_BLUECAT_LINKLOSTINFO_ACK):
+                case (EMsgDante.DtSysResetRes):
+                case (EMsgDante.DtSrateControlRes):
+                case (EMsgDante.DtSrateStatusRes):
+                case (EMsgDante.DtEncStatusRes):
+                case (EMsgDante.DtEncControlRes):
+                case (EMsgDante.DtClockingControlRes):
+                case (EMsgDante.DtClockingStatusRes):
                 default:
                     break;
             }
@@ -165,9 +163,9 @@ namespace Tiger.app
 
         void DanteGetDevName(NetEventArgs e)
         {
-            if (e.Result == strCode.SetSucc)
+            if (e.Result == StrCode.Success)
             {
-                byte[] bState = (byte[])e.obj;
+                byte[] bState = (byte[])e.Obj;
                 // The name read back goes through GetValBytes before UTF-8 decoding, while the
                 // rename reply in DanteSetDevName is decoded whole.
                 dNameBox.Text = Encoding.UTF8.GetString(DantePresenters.GetValBytes(bState));
@@ -177,15 +175,15 @@ namespace Tiger.app
 
         void DanteGetInfoHandle(NetEventArgs e)
         {
-            strCode res = e.Result;
+            StrCode res = e.Result;
         }
         void DanteLcyGetHandle(NetEventArgs danteResArgs)
         {
-            strCode res = danteResArgs.Result;
+            StrCode res = danteResArgs.Result;
             switch (res)
             {
-                case (strCode.SetSucc):
-                    DanteRxLatency mResult = (DanteRxLatency)danteResArgs.obj;
+                case (StrCode.Success):
+                    DanteRxLatency mResult = (DanteRxLatency)danteResArgs.Obj;
                     // Latency is in microseconds, for example 1000 is shown as "1" plus the
                     // millisecond unit. Any other value leaves the selection and the current-value
                     // label unchanged.
@@ -215,7 +213,7 @@ namespace Tiger.app
                             break;
                     }
                     break;
-                case (strCode.SetFail):
+                case (StrCode.Failure):
                     break;
                 default:
                     break;
@@ -225,9 +223,9 @@ namespace Tiger.app
 
         void DanteSetDevName(NetEventArgs danteResArgs)
         {
-            if (danteResArgs.Result == strCode.SetSucc)
+            if (danteResArgs.Result == StrCode.Success)
             {
-                byte[] bState = (byte[])danteResArgs.obj;
+                byte[] bState = (byte[])danteResArgs.Obj;
                 dNameBox.Text = Encoding.UTF8.GetString(bState);
             }
             // The rename reply re-enables Apply whether or not it reports success.

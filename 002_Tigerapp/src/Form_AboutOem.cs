@@ -8,10 +8,11 @@ namespace Tiger.app
     using System.Windows.Forms;
 
     using Tiger.bas;
+    using Tiger.bas.Manager;
     using Tiger.app.Configuration;
 
 
-    public class Form_AboutOem : Form
+    public class FormAboutOem : Form
     {
         private IContainer components;
         private Label Label_CompanyName;
@@ -24,7 +25,7 @@ namespace Tiger.app
         private LinkLabel Label_Website;
         private TextBox serial_no;
 
-        public Form_AboutOem()
+        public FormAboutOem()
         {
             this.InitializeComponent();
             if (!DeviceConfig.SysConfig.IsHideSoftwareName)

@@ -2,7 +2,9 @@ using System;
 using System.Windows.Forms;
 using Tiger.bas;
 using Tiger.bas.Configuration;
-using Tiger.bas.Protocal;
+using static Tiger.bas.Core.Protocal;
+using Tiger.bas.Core;
+using Tiger.bas.Manager;
 using Tiger.gui.Lib;
 
 namespace Tiger.app
@@ -187,25 +189,26 @@ namespace Tiger.app
             ShowVoiceTraceInfo();
         }
 
-        private ePTZCMDType GetButtonCmdType(string buttonName)
+        private EPtzcmdType GetButtonCmdType(string buttonName)
         {
             int sepIndex = buttonName.IndexOf('_');
             // The command name is everything after the first underscore of the button name, e.g.
-            // "button_PTZ_DIR_UP" gives "PTZ_DIR_UP". Enum.Parse ignores case. Renaming a PTZ
+            // "button_PTZ_DIR_UP" gives "PTZ_DIR_UP", and without its underscores "PTZDIRUP", the
+            // enum's PtzDirUp. Enum.Parse ignores case. Renaming a PTZ
             // button away from this pattern makes Enum.Parse throw on the first click.
-            string targetStr = buttonName.Substring(sepIndex + 1, buttonName.Length - sepIndex - 1);
-            ePTZCMDType cmdType = (ePTZCMDType)Enum.Parse(typeof(ePTZCMDType), targetStr, true);
+            string targetStr = buttonName.Substring(sepIndex + 1, buttonName.Length - sepIndex - 1).Replace("_", "");
+            EPtzcmdType cmdType = (EPtzcmdType)Enum.Parse(typeof(EPtzcmdType), targetStr, true);
 
             return cmdType;
         }
 
-        private void SendPTZCmd(ePTZCMDType cmdType, int param)
+        private void SendPTZCmd(EPtzcmdType cmdType, int param)
         {
             if (DevManager.ConnState == false) return;
 
             // The combo indices are sent as zero-based values. Camera address item "1" is sent as
             // 0, and the protocol is sent as 0..2 in list order.
-            PTZCtrlInfo ptzCtrlInfo = new PTZCtrlInfo(
+            PtzCtrlInfo ptzCtrlInfo = new PtzCtrlInfo(
                 (byte)CamSerialComboBox.SelectedIndex,
                 (byte)CamAddrComboBox.SelectedIndex,
                 (byte)ProTypeComboBox.SelectedIndex,
@@ -217,7 +220,7 @@ namespace Tiger.app
         private void PTZ_MouseDown(object sender, MouseEventArgs e)
         {
             // PTZ左右上下，根据转速发送命令
-            ePTZCMDType cmdType = GetButtonCmdType((sender as Button).Name);
+            EPtzcmdType cmdType = GetButtonCmdType((sender as Button).Name);
             // Speed index 0..11 maps to 10..120 in steps of 10. The default index 4 gives 50.
             int around = (SpeedcomboBox.SelectedIndex + 1) * 10;
 
@@ -226,38 +229,38 @@ namespace Tiger.app
 
         private void PTZ_MouseuUp(object sender, MouseEventArgs e)
         {
-            ePTZCMDType buttonCmdType = GetButtonCmdType((sender as Button).Name);
+            EPtzcmdType buttonCmdType = GetButtonCmdType((sender as Button).Name);
             int proType = ProTypeComboBox.SelectedIndex;
-            ePTZCMDType cmdType = buttonCmdType;
+            EPtzcmdType cmdType = buttonCmdType;
 
             // Protocol indices 0 and 1 are the two PELCO entries, which share a single stop
             // command. VISCA, index 2, needs a stop that matches the kind of motion that was
             // started.
             if (proType == 0 || proType == 1)
             {
-                cmdType = ePTZCMDType.PTZ_CMDPELCO_STOP;
+                cmdType = EPtzcmdType.PtzStopAction;
             }
             else
             {
                 switch (buttonCmdType)
                 {
-                    case ePTZCMDType.PTZ_DIR_UP:
-                    case ePTZCMDType.PTZ_DIR_DOWN:
-                    case ePTZCMDType.PTZ_DIR_LEFT:
-                    case ePTZCMDType.PTZ_DIR_RIGHT:
-                        cmdType = ePTZCMDType.PTZ_CMDVISCASTOP;
+                    case EPtzcmdType.PtzDirUp:
+                    case EPtzcmdType.PtzDirDown:
+                    case EPtzcmdType.PtzDirLeft:
+                    case EPtzcmdType.PtzDirRight:
+                        cmdType = EPtzcmdType.PtzStopDir;
                         break;
-                    case ePTZCMDType.PTZ_ZOOM_OUT:
-                    case ePTZCMDType.PTZ_ZOOM_IN:
-                        cmdType = ePTZCMDType.PTZ_CMDVISCAZOOMSTOP;
+                    case EPtzcmdType.PtzZoomOut:
+                    case EPtzcmdType.PtzZoomIn:
+                        cmdType = EPtzcmdType.PtzStopZoom;
                         break;
-                    case ePTZCMDType.PTZ_FOCUS_FAR:
-                    case ePTZCMDType.PTZ_FOCUS_NEAR:
-                        cmdType = ePTZCMDType.PTZ_CMDVISCAFOCUSSTOP;
+                    case EPtzcmdType.PtzFocusFar:
+                    case EPtzcmdType.PtzFocusNear:
+                        cmdType = EPtzcmdType.PtzStopFocus;
                         break;
-                    case ePTZCMDType.PTZ_APER_BIG:
-                    case ePTZCMDType.PTZ_APER_SMALL:
-                        cmdType = ePTZCMDType.PTZ_CMDVISCASTOP;
+                    case EPtzcmdType.PtzAperBig:
+                    case EPtzcmdType.PtzAperSmall:
+                        cmdType = EPtzcmdType.PtzStopDir;
                         break;
                     default:
                         break;
@@ -271,17 +274,17 @@ namespace Tiger.app
         private void CallBt_Click(object sender, EventArgs e)
         {
             // 预置点号
-            SendPTZCmd(ePTZCMDType.PTZ_CMDPRESET_CALL, PreNumComboBox.SelectedIndex);
+            SendPTZCmd(EPtzcmdType.PtzPresetLoad, PreNumComboBox.SelectedIndex);
         }
 
         private void PTZSaveBt_Click(object sender, EventArgs e)
         {
-            SendPTZCmd(ePTZCMDType.PTZ_CMDPRESET_SET, PreNumComboBox.SelectedIndex);
+            SendPTZCmd(EPtzcmdType.PtzPresetConf, PreNumComboBox.SelectedIndex);
         }
 
         private void ClearBt_Click(object sender, EventArgs e)
         {
-            SendPTZCmd(ePTZCMDType.PTZ_CMDPRESET_CLEAR, PreNumComboBox.SelectedIndex);
+            SendPTZCmd(EPtzcmdType.PtzPresetRemove, PreNumComboBox.SelectedIndex);
         }
 
         private void VoiceForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -116,11 +116,17 @@ namespace Tiger.DeviceStandIn
 
             string file = Get("topo", null);
             topo = file != null ? FileTopoConvert.FiletoTopomatStruct(file) : BuildTopology(topokey);
-            if (file != null && !opt.ContainsKey("topokey"))
+            if (!DataPack.CheckTopoValid(topo.TopoFileData))
+                throw new ArgumentException("no valid topology in " + file);
+            if (opt.ContainsKey("topokey"))
+                topo.Topokey = topokey;
+            else
                 topokey = topo.Topokey;
             factory = topo.ToBytes();
             presets[0] = new Preset { Name = "Default", Topo = factory, Default = true };
 
+            // the device's own entry in Tiger.bas's device list, which ParmControl.SetVertexResProc reads
+            SubDevice.AddNetDevToList(DevInfo(), ip);
             sock = new UdpClient(new IPEndPoint(ip, (int)Num(Get("port", "5061"))));
         }
 

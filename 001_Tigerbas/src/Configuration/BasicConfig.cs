@@ -102,7 +102,7 @@ namespace Tiger.bas.Configuration
         {
             get
             {
-                    return Path.Combine(Application.StartupPath, @"config\Tiger.mod.xml");
+                    return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.mod.xml");
             }
         }
 
@@ -113,7 +113,7 @@ namespace Tiger.bas.Configuration
         {
             get
             {
-                    return Path.Combine(Application.StartupPath, @"config\Tiger.dsp.xml");
+                    return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.dsp.xml");
             }
         }
 

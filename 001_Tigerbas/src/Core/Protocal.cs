@@ -1296,9 +1296,9 @@ namespace Tiger.bas.Core
             AddRecordtoSndlist(snd);
 
             byte[] sndData = DataPack.ToBytes(netmsg);
-            UDP.UdpSend(targetIp, ref sndData, (int)netmsg.MsgLen);
             snd.Timer.Enabled = true;
             snd.Timer.Start();
+            UDP.UdpSend(targetIp, ref sndData, (int)netmsg.MsgLen);
             return true;
         }
 
@@ -1404,9 +1404,9 @@ namespace Tiger.bas.Core
             AddRecordtoSndlist(snd);
 
             byte[] sndData = DataPack.ToBytes(netmsg);
-            UDP.UdpSend(targetIp, ref sndData, (int)netmsg.MsgLen);
             snd.Timer.Enabled = true;
             snd.Timer.Start();
+            UDP.UdpSend(targetIp, ref sndData, (int)netmsg.MsgLen);
             return true;
         }
 
@@ -1451,9 +1451,9 @@ namespace Tiger.bas.Core
             snd.Timer.ParamString = targetIp;
             AddRecordtoSndlist(snd);
             byte[] sndData = DataPack.ToBytes(netmsg);
-            UDP.UdpSend(targetIp, ref sndData, (int)netmsg.MsgLen);
             snd.Timer.Enabled = true;
             snd.Timer.Start();
+            UDP.UdpSend(targetIp, ref sndData, (int)netmsg.MsgLen);
 
             return true;
         }

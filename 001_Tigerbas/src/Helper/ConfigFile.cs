@@ -16,6 +16,7 @@ namespace Tiger.bas.Helper
         /// <param name="filePath"></param>
         public static void SaveConfig(object file, string filePath)
         {
+            filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
             XmlSerializer x = new XmlSerializer(file.GetType());
             using (FileStream tw = new FileStream(filePath, FileMode.Create))
             {
@@ -25,6 +26,7 @@ namespace Tiger.bas.Helper
 
         public static void SaveRemConfig(object file, string filePath)
         {
+            filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
             XmlSerializer x = new XmlSerializer(file.GetType(), "User");
             using (FileStream tw = new FileStream(filePath, FileMode.Create))
             {
@@ -34,6 +36,7 @@ namespace Tiger.bas.Helper
 
         public static SerializableDictionary<string, List<LoginUserInfo>> ReadRemPwdConfig(string filePath)
         {
+            filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
             using (FileStream aFile = new FileStream(filePath, FileMode.OpenOrCreate))
             {
                 XmlSerializer a = new XmlSerializer(typeof(SerializableDictionary<string, List<LoginUserInfo>>), "User");
@@ -49,6 +52,7 @@ namespace Tiger.bas.Helper
         /// <returns></returns>
         public static T ReadConfig<T>(string filePath) where T : class
         {
+            filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
             T obj;
             {
                 if (File.Exists(filePath))

@@ -2,6 +2,9 @@ using System;
 using System.Windows.Forms;
 using Tiger.gui.Controls;
 using Tiger.bas;
+using Tiger.bas.Core;
+using Tiger.bas.Manager;
+using static Tiger.bas.Core.Protocal;
 using Tiger.app.Properties;
 
 namespace Tiger.app.Forms
@@ -74,13 +77,13 @@ namespace Tiger.app.Forms
         /// </summary>
         private void TelResPross(object sender, NetEventArgs e)
         {
-            Protocal.eMSG_TEL SubType = (Protocal.eMSG_TEL)e.msg_sub;
+            EMsgTel SubType = (EMsgTel)e.MsgSub;
             switch (SubType)
             {
-                case Protocal.eMSG_TEL.eMSGTelSetRsl:
+                case EMsgTel.MsgTelConfSetRes:
                     RaiseTelResEvent(TelSetResEvent, e);
                     break;
-                case Protocal.eMSG_TEL.eMSGTelGetRsl:
+                case EMsgTel.MsgTelConfGetRes:
                     RaiseTelResEvent(TelGetResEvent, e);
                     break;
             }
@@ -91,9 +94,9 @@ namespace Tiger.app.Forms
         /// </summary>
         private void TelGetResHandle(NetEventArgs e)//获取电话配置
         {
-            if (e.Result == Protocal.strCode.NET_SUCCESS)
+            if (e.Result == StrCode.Success)
             {
-                Protocal.TelConf telcf = (Protocal.TelConf)e.obj;
+                TelConf telcf = (TelConf)e.Obj;
                 rbLseOpen.Checked = telcf.AutoHangup == 1 ? true : false;
                 // The paired button is set explicitly so each group always shows exactly one
                 // choice.
@@ -106,7 +109,7 @@ namespace Tiger.app.Forms
         }
         private void TelSetResHandle(NetEventArgs e)//设置电话配置
         {
-            Protocal.strCode result = e.Result;//操作结果
+            StrCode result = e.Result;//操作结果
         }
         #endregion
         private void rrbAutoROpenChanged(object sender, EventArgs e)
@@ -126,7 +129,7 @@ namespace Tiger.app.Forms
         #region 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            Protocal.TelConf telcf = new Protocal.TelConf();
+            TelConf telcf = new TelConf();
             // Each on/off group is sent as 1 for on and 0 for off, the same encoding
             // TelGetResHandle reads back.
             telcf.AutoHangup = rbLseOpen.Checked ? 1 : 0;//开启
@@ -134,19 +137,19 @@ namespace Tiger.app.Forms
             telcf.OffhookMute = rbMute.Checked ? 1 : 0;
             TelConfSet(telcf);
         }
-        private void TelConfSet(Protocal.TelConf telconf)
+        private void TelConfSet(TelConf telconf)
         {
             // With no current device the request is skipped without telling the user.
             if (DevManager.CurrentDevice == null)
                 return;
-            Protocal.SendTelConf(DevManager.CurrentDevice.IP, telconf, Protocal.eMSG_TEL.eMSGTelSet); 
+            Protocal.SendData(DevManager.CurrentDevice.IP, telconf, EInfoType.MsgTelReq, (byte)EMsgTel.MsgTelConfSetReq, 0, 0, 0);
         }
         private void TelConfGet()
         {
             if (DevManager.CurrentDevice == null)
                 return;
             // The get request carries no payload, so 0 is passed as the data argument.
-            Protocal.SendTelData(DevManager.CurrentDevice.IP, 0, Protocal.eMSG_TEL.eMSGTelGet);
+            Protocal.SendData(DevManager.CurrentDevice.IP, 0, EInfoType.MsgTelReq, (byte)EMsgTel.MsgTelConfGetReq, 0, 0, 0);
         }
 
 

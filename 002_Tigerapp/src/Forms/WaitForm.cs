@@ -10,6 +10,11 @@ namespace Tiger.app.Forms
     /// </summary>
     public class WaitForm : Form
     {
+        /// <summary>
+        /// Mono's libgdiplus crashes when two UI threads draw text at once, so under Mono the splash
+        /// is made by the first ShowMessageImp on the thread that reports progress instead.
+        /// </summary>
+        private static readonly bool OwnThread = Type.GetType("Mono.Runtime") == null;
         private static readonly object Locker = new object();
         private static WaitForm _instance;
         private static bool _closed;
@@ -41,7 +46,7 @@ namespace Tiger.app.Forms
         {
             lock (Locker)
             {
-                if (_closed)
+                if (_closed || !OwnThread)
                 {
                     return;
                 }
@@ -67,6 +72,11 @@ namespace Tiger.app.Forms
                 {
                     _message = message;
                 }
+                if (!OwnThread)
+                {
+                    ShowHere();
+                    return;
+                }
                 Post(f => f.UpdateUi());
             }
         }
@@ -76,6 +86,11 @@ namespace Tiger.app.Forms
             lock (Locker)
             {
                 _closed = true;
+                if (!OwnThread)
+                {
+                    _instance?.Close();
+                    return;
+                }
                 Post(f => f.Close());
             }
         }
@@ -94,6 +109,22 @@ namespace Tiger.app.Forms
         {
             _progressBar.Value = Math.Max(0, Math.Min(100, _progress));
             _label.Text = _message;
+        }
+
+        private static void ShowHere()
+        {
+            if (_closed)
+            {
+                return;
+            }
+            if (_instance == null)
+            {
+                _instance = new WaitForm();
+                _instance.Show();
+            }
+            _instance.UpdateUi();
+            // The caller keeps this thread busy, so the splash is painted now.
+            _instance.Refresh();
         }
 
         private static void Post(Action<WaitForm> action)

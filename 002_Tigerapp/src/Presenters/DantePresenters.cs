@@ -57,14 +57,14 @@ namespace Tiger.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_DINFO, num);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtNetGetDeviceReq, num);
             }
         }
         static public void DanteGetinfo(ushort num)
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_INFO, num);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtDevGetLocalReq, num);
             }
         }
         static public void DanteSetDevName(string devName)
@@ -77,7 +77,7 @@ namespace Tiger.app.Presenters
                 byte[] tmpBytes = new byte[32];
                 byte[] convBytes = System.Text.Encoding.UTF8.GetBytes(devName);
                 Array.Copy(convBytes, tmpBytes, convBytes.Length > 32 ? 32 : convBytes.Length);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, tmpBytes, EMsgDante.SET_DEVNAME);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, tmpBytes, EMsgDante.DtDevSetDeviceNameReq);
             }
         }
         static public void DanteSetDevIp(DanteLocalAddr danteLocalAddr)
@@ -85,7 +85,7 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(danteLocalAddr);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_DEVIP);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtDevSetDeviceIpReq);
             }
         }
         static public void DanteSetRoute(DanteRxChannel danteRxChn)
@@ -93,7 +93,7 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(danteRxChn);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_ROUTE);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtDevSetRoutingReq);
             }
         }
         static public void DanteSetTxName(DanteTxChannel danteTxChn)
@@ -101,7 +101,7 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(danteTxChn);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_TXNAME);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtDevTxchannelRenameReq);
             }
         }
         static public void DanteSetRxName(DanteRxChannel danteRxChn)
@@ -109,7 +109,7 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(danteRxChn);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_RXNAME);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtDevRxchannelRenameReq);
             }
         }
 
@@ -117,14 +117,14 @@ namespace Tiger.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_INTERFACES);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtInterfaceStatusReq);
             }
         }
         static public void DanteGetManu()
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_MANUID);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtManfVersionsStatusReq);
             }
         }
 
@@ -132,7 +132,7 @@ namespace Tiger.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_SRATE);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtSrateStatusReq);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(dSrate);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_SRATE);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtSrateControlReq);
 
             }
         }
@@ -149,7 +149,7 @@ namespace Tiger.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_ENCODING);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtEncStatusReq);
             }
         }
         static public void DanteSetEncoding(DanteEnc dEnc)
@@ -158,14 +158,14 @@ namespace Tiger.app.Presenters
             {
                 byte[] bytes = DataPack.ToBytes(dEnc);
                 // This sends the GET_ENCODING message id together with the encoding payload.
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.GET_ENCODING);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtEncControlReq);
             }
         }
         static public void DanteGetLatency()
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_LATENCY);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtGetRxLatencyReq);
             }
         }
         static public void DanteSetLatency(DanteRxLatency dLatency)
@@ -173,7 +173,7 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(dLatency);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_LATENCY);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtSetRxLatencyReq);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Tiger.app.Presenters
                 // The mode is packed with DataPack.ToBytes as an int, so its byte layout follows
                 // that packer.
                 byte[] bytes = DataPack.ToBytes(mode);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_DEV_REDUN);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtDevSetDeviceRedundancyReq);
             }
         }
 
@@ -192,7 +192,7 @@ namespace Tiger.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_INTERF);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtIfstatsStatusReq);
             }
         }
         static public void DanteReset(DanteSysReset dReset)
@@ -200,7 +200,7 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(dReset);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_SYSRESET);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtSysResetReq);
             }
         }
         static public void DanteClearConf(DanteClearConf dClear)
@@ -208,14 +208,14 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(dClear);
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.SET_CLEARCONF);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtClearConfigReq);
             }
         }
         static public void DanteGetVersions()
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_VERSIONS);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtVersionsStatusReq);
             }
         }
         static public void DanteGetRxChn(UInt16 num)
@@ -225,7 +225,7 @@ namespace Tiger.app.Presenters
                 // The num argument selects which receive channel the device reports.
                 Protocal.SendDanteData(DevManager.CurrentDevice.Ip,
                                        0,
-                                       EMsgDante.GET_RXCONFIG,
+                                       EMsgDante.DtGetRxChannelsReq,
                                        (UInt16)num);
             }
         }       
@@ -233,7 +233,7 @@ namespace Tiger.app.Presenters
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.GET_DEVNAME);
+                Protocal.SendDanteData(DevManager.CurrentDevice.Ip, 0, EMsgDante.DtGetDeviceNameReq);
             }
         }
         #region About the device information

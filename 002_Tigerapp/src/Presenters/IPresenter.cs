@@ -18,4 +18,11 @@ namespace Tiger.app.Presenters
         T Model { get; set; }
         void BindingData(T model);
     }
+    /// <summary>
+    /// Presenter over a view of T; the presenter binds the view's model when it is built.
+    /// </summary>
+    public interface IPresention<T>
+        where T : class
+    {
+    }
 }

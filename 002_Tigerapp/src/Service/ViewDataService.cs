@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Tiger.app.View.SimpleView;
 using Tiger.bas;
+using Tiger.bas.NetData;
 using Tiger.bas.Configuration;
 using Tiger.bas.DspParams;
 using Tiger.bas.Manager;

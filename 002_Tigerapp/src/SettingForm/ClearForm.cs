@@ -1,6 +1,6 @@
 using Tiger.app.Presenters;
 using Tiger.app.Properties;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.gui.Controls;
 using System;
 using System.ComponentModel;

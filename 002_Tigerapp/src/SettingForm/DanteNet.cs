@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using System.Windows.Forms;
 using Tiger.app.Presenters;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 
 namespace Tiger.app.SettingForm
@@ -366,19 +366,19 @@ namespace Tiger.app.SettingForm
         private void DResHandle(object sender, NetEventArgs e)
         {
             // Reply subtypes not listed here are ignored.
-            switch (e.MsgSub)
+            switch ((EMsgDante)e.MsgSub)
             {
-                    case EMsgDante.MSG_DANTE_GET_NETINFO_RES:
+                    case EMsgDante.DtNetGetDeviceRes:
                     DanteGetNetInfoHandle(e);
                     break;
-                    case EMsgDante.MSG_DANTE_GET_LOCATLINFO_RES:
+                    case EMsgDante.DtDevGetLocalRes:
                     DanteGetLocalInfoHandle(e);
                     break;
-                    case EMsgDante.MSG_DANTE_PATCH_GET_INTEFACES_RES:
+                    case EMsgDante.DtInterfaceStatusRes:
                     DanteGetInterface(e);
                     break;
 
-                case EMsgDante.MSG_DANTE_SET_DEV_IP_RES:
+                case EMsgDante.DtDevSetDeviceIpRes:
                         DanteSetDevIpHandle(e);
                         break;
             }

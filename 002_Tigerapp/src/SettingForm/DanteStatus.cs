@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.app.Presenters;
 
@@ -239,16 +239,16 @@ namespace Tiger.app.SettingForm
         {
             switch ((EMsgDante)e.MsgSub)
             {
-                case EMsgDante.MSG_DANTE_GET_LOCAL:
+                case EMsgDante.DtDevGetLocalRes:
                     DanteGetLocal(e);
                     break;
-                case EMsgDante.MSG_DANTE_GET_INTERFACE:
+                case EMsgDante.DtInterfaceStatusRes:
                     DanteGetInterface(e);
                     break;
-                case EMsgDante.MSG_DANTE_GET_MANU_VERSIONS:   
+                case EMsgDante.DtManfVersionsStatusRes:   
                     DanteManfGetHandle(e);
                     break;
-                case EMsgDante.MSG_DANTE_GET_OEM_VERSIONS:  
+                case EMsgDante.DtVersionsStatusRes:  
                     DanteVersionsHandle(e);
                     break;
             }

@@ -6,9 +6,8 @@ using System.Data;
 using System.Windows.Forms;
 using Tiger.gui.Lib;
 using Tiger.bas.Configuration;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
-using Tiger.bas.Service;
 using Tiger.app.Properties;
 
 namespace Tiger.app.SettingForm
@@ -134,7 +133,7 @@ namespace Tiger.app.SettingForm
             {
                 var msg = (EMsgDante)e.MsgSub;
             
-            if ((msg == EMsgDante.DanteScan))
+            if ((msg == EMsgDante.DtNetGetDeviceRes))
             {
                 this.Close(); 
             }
@@ -231,8 +230,8 @@ namespace Tiger.app.SettingForm
                                 var th = Convert.ToInt16(str);
                                 if (th >= 1 && th <= 8)
                                 {
-                                    // GpioForm takes a zero-based index, so "GPIO-3" becomes 2.
-                                    var gf = new GpioForm((th - 1));
+                                    // GpioDForm takes a zero-based index, so "GPIO-3" becomes 2.
+                                    var gf = new GpioDForm((th - 1));
                                     AddTagToTree(gf, tn);
                                 }
                                 else
@@ -300,9 +299,9 @@ namespace Tiger.app.SettingForm
                 }
             }
             var tf = tn.Tag as Form;
-            if (tf is GpioForm)
+            if (tf is GpioDForm)
             {
-                var gf = tf as GpioForm;
+                var gf = tf as GpioDForm;
                 // GPIO pages are reloaded on every selection, not just when first built.
                 gf.LoadData();
             }

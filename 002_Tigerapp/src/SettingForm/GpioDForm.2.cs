@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Tiger.bas.Manager;
 using Tiger.bas.Configuration;
-using Tiger.app.AudioMixForm;
 
 namespace Tiger.app.SettingForm
 {

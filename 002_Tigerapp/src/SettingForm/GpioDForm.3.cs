@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Tiger.bas.Manager;
-using Net = Tiger.bas.NetProtocol;
 using Tiger.bas;
 using Tiger.gui.Lib;
 

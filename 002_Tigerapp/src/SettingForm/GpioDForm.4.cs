@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Tiger.bas;
-using Tiger.bas.Const;
-using Tiger.bas.Schemes;
 using Tiger.app;
-using Tiger.gui.Helper;
-using Tiger.gui.Schemes;
 
 namespace Tiger.app.SettingForm
 {

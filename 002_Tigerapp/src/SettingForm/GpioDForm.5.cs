@@ -1,6 +1,5 @@
 namespace Tiger.app.SettingForm
 {
-    using SignalControl;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using Tiger.bas;

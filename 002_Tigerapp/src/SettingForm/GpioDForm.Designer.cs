@@ -6,7 +6,7 @@ namespace Tiger.app.SettingForm
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
-            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::Tiger.app.SettingForm.GpioForm));
+            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::Tiger.app.SettingForm.GpioDForm));
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();

@@ -2,10 +2,7 @@ using System;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using Tiger.app.UserForm;
 using Tiger.bas;
-using Tiger.bas.Command;
-using Tiger.bas.Common;
 using Tiger.bas.Manager;
 using Tiger.gui.Controls.MyDropDownList;
 

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using Tiger.app.Presenters;
 using Tiger.app.ThemeForm;
 using Tiger.bas.Configuration;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.gui.Lib;
 

@@ -1,5 +1,6 @@
 using System;
 using Tiger.bas;
+using Tiger.bas.NetData;
 using DspParams = Tiger.bas.DspParams;
 using Tiger.bas.Configuration;
 using Tiger.app.View.SimpleView;

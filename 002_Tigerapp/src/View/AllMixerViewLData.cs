@@ -1,4 +1,5 @@
 using Tiger.bas;
+using Tiger.bas.NetData;
 using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View

@@ -183,14 +183,14 @@ namespace Tiger.app.View
             {
                 if (dcaViewData.DCAerParam.ChanType.Value == (int)ChannelType.Input || dcaViewData.DCAerParam.ChanType.Value == (int)ChannelType.InputGroup)
                 {
-                    // Collections are passed GroupID minus 21 here. RemoveDcaView below gets the
-                    // raw GroupID. For example, GroupID 21 gives 0 here and shows as
+                    // Collections are passed GroupId minus 21 here. RemoveDcaView below gets the
+                    // raw GroupId. For example, GroupId 21 gives 0 here and shows as
                     // "DCA1"/"GROUP1" in ViewUiChange.
-                    inView.AddDcaView(GroupID - 21, chantype);
+                    inView.AddDcaView(GroupId - 21, chantype);
                 }
                 else
                 {
-                    outView.AddDcaView(GroupID - 21, chantype);
+                    outView.AddDcaView(GroupId - 21, chantype);
                 }
             }
             else
@@ -199,11 +199,11 @@ namespace Tiger.app.View
                 // touch a collection this strip never joined.
                 if (inView.ViewList.Contains(this))
                 {
-                    inView.RemoveDcaView(GroupID);
+                    inView.RemoveDcaView(GroupId);
                 }
                 if (outView.ViewList.Contains(this))
                 {
-                    outView.RemoveDcaView(GroupID);
+                    outView.RemoveDcaView(GroupId);
                 }
             }
         }
@@ -302,11 +302,11 @@ namespace Tiger.app.View
             // otherwise the output one.
             if (dcaViewData.DCAerParam.ChanType.Value == (int)ChannelType.Input || dcaViewData.DCAerParam.ChanType.Value == (int)ChannelType.InputGroup)
             {
-                inCollection.RemoveDcaView(GroupID);
+                inCollection.RemoveDcaView(GroupId);
             }
             else
             {
-                outCollection.RemoveDcaView(GroupID);
+                outCollection.RemoveDcaView(GroupId);
             }
         }
         #region  绑定事件
@@ -440,8 +440,8 @@ namespace Tiger.app.View
                 myTextBox_Gain.DecimalOffset = 0;
                 this.levelTrackBar_Gain.DividedPoints = new Int32[] { 0, 10, 20, 30, 50, 60, 80, 100 };
                 BackColor = DcaBackColor;
-                // The label number is GroupID minus 20, so GroupID 21 shows as "DCA1".
-                labelType.Text = "DCA" + (GroupID - 20);
+                // The label number is GroupId minus 20, so GroupId 21 shows as "DCA1".
+                labelType.Text = "DCA" + (GroupId - 20);
             }
             else
             {
@@ -451,7 +451,7 @@ namespace Tiger.app.View
                 myTextBox_Gain.DecimalOffset = 1;
                 this.levelTrackBar_Gain.DividedPoints = new Int32[] { -8400, -7200, -6000, -4800, -3600, -2400, -1200, 0 };
                 BackColor = GroupBackColor;
-                labelType.Text = "GROUP" + (GroupID - 20);
+                labelType.Text = "GROUP" + (GroupId - 20);
             }
         }
 
@@ -505,5 +505,15 @@ namespace Tiger.app.View
         }
 
 
+    }
+    /// <summary>
+    /// What a DCA/group fader (DCAer.ChanType) controls: 0 input DCA, 1 output DCA, 2 input group, 3 output group.
+    /// </summary>
+    public enum ChannelType
+    {
+        Input = 0,
+        Output = 1,
+        InputGroup = 2,
+        OutputGroup = 3,
     }
 }

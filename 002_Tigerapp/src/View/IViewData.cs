@@ -1,5 +1,6 @@
 using System;
 using Tiger.bas;
+using Tiger.bas.NetData;
 using Tiger.app.Service;
 using Tiger.app.View.SimpleView;
 using Tiger.gui;

@@ -1,4 +1,5 @@
 using Tiger.bas;
+using Tiger.bas.NetData;
 using DspParams = Tiger.bas.DspParams;
 
 namespace Tiger.app.View.SimpleView

@@ -37,13 +37,13 @@ namespace Tiger.app.View.SimpleView
 
         public NotifyValue<bool> ShowTip = new NotifyValue<bool>(false);
 
-        public NotifyValue<bool> Agc_bypass = new NotifyValue<bool>(true);
+        public NotifyValue<bool> AgcBypass = new NotifyValue<bool>(true);
 
-        public NotifyValue<bool> Expander_bypass = new NotifyValue<bool>(true);
+        public NotifyValue<bool> ExpanderBypass = new NotifyValue<bool>(true);
 
-        public NotifyValue<bool> Commpress_bypass = new NotifyValue<bool>(true);
+        public NotifyValue<bool> CommpressBypass = new NotifyValue<bool>(true);
 
-        public NotifyValue<bool> Equalizer_bypass = new NotifyValue<bool>(true);
+        public NotifyValue<bool> EqualizerBypass = new NotifyValue<bool>(true);
 
         //菜单和数据状态的快速控制字典
         private NotifyValue<bool>[] checkFalse = new NotifyValue<bool>[2];
@@ -107,7 +107,7 @@ namespace Tiger.app.View.SimpleView
             for (int i = 0; i < 16; i++)
             {
                 InputView view = ViewCollection.GetView<InputView>("InputView" + i.ToString());
-                view.GroupID = i;
+                view.GroupId = i;
                 view.IsAllowDrop = false;
                 this.viewAllList.Add(view);
                 view.Margin = new Padding(2, 0, 2, 0);
@@ -118,21 +118,21 @@ namespace Tiger.app.View.SimpleView
 
             ////PLAY--1
             PlayView playView = ViewCollection.GetView<PlayView>("PlayView");
-            // The play strip takes GroupID 16, so it sits at viewList index 16. UpdateQuickDic and
+            // The play strip takes GroupId 16, so it sits at viewList index 16. UpdateQuickDic and
             // SetViewBackColor depend on that index.
-            playView.GroupID = 16;
+            playView.GroupId = 16;
             playView.IsAllowDrop = true;
             this.viewAllList.Add(playView);
             playView.Margin = new Padding(2, 0, 2, 0);
-            playView.ViewData = ViewDataService.GetViewData(typeof(PLAYViewData), 16);
+            playView.ViewData = ViewDataService.GetViewData(typeof(PlayViewData), 16);
             this.viewList.Add(playView);
 
             for (int i = 0; i < 8; i++)
             {
                 DcaView dcaview = ViewCollection.GetView<DcaView>("DcaView" + i.ToString());
                 // DCA GroupIDs start at 21 while their data index starts at 0. RemoveDcaView looks
-                // strips up by GroupID, so it needs the 21-based value.
-                dcaview.GroupID = 21 + i;
+                // strips up by GroupId, so it needs the 21-based value.
+                dcaview.GroupId = 21 + i;
                 dcaview.ViewData = ViewDataService.GetViewData(typeof(DcaViewData), i);
                 // This appends to the shared DcaViewList on every Init. UpdateDcaViewData and
                 // AddDcaView read indexes 0 to 7.
@@ -161,7 +161,7 @@ namespace Tiger.app.View.SimpleView
             this.AutoSetMargin();
 
             this.PageFlowLayoutPanelResumeLayout();
-            this.pageFlowLayoutPanel.UpdatePanelStatus();
+            this.PageFlowLayoutPanel.UpdatePanelStatus();
             this.ResumeLayout(false);
         }
 
@@ -227,7 +227,7 @@ namespace Tiger.app.View.SimpleView
 
         public void RemoveDcaView(int gId)
         {
-            var dcav = ViewCollection.DcaViewList.Find(d => d.GroupID == gId);
+            var dcav = ViewCollection.DcaViewList.Find(d => d.GroupId == gId);
             if (this.viewList.Contains(dcav))
             {
                 this.dcaviewList.Remove(dcav);
@@ -259,8 +259,8 @@ namespace Tiger.app.View.SimpleView
 
         void AutoSetMargin()
         {
-            this.pageFlowLayoutPanel.Padding = new Padding(2, 0, 2, 0);
-            this.pageFlowLayoutPanel.IsAutoMargin = false;
+            this.PageFlowLayoutPanel.Padding = new Padding(2, 0, 2, 0);
+            this.PageFlowLayoutPanel.IsAutoMargin = false;
         }
 
         public InputCollectionView()
@@ -353,7 +353,7 @@ namespace Tiger.app.View.SimpleView
         public void Insert(int atGroupID, int groupID)
         {
             this.AutoSetMargin();
-            BaseView input = this.viewAllList.FirstOrDefault(input_ => input_.GroupID == groupID);
+            BaseView input = this.viewAllList.FirstOrDefault(input_ => input_.GroupId == groupID);
             if (input != null)
             {
                 InsertView(atGroupID,input);
@@ -448,11 +448,11 @@ namespace Tiger.app.View.SimpleView
 
             foreach (BaseView view in this.viewList)
             {
-                // A view is shown only when its GroupID is below the configured input count. This
-                // covers the play view (GroupID 16) and any DCA views already in viewList. For
+                // A view is shown only when its GroupId is below the configured input count. This
+                // covers the play view (GroupId 16) and any DCA views already in viewList. For
                 // example, with InChnnNum = 8, strips 0 to 7 stay visible and everything from 8 up
                 // is hidden.
-                view.Visible = view.GroupID < Tiger.bas.Configuration.BasicConfig.ModuleInfo.InChnnNum;
+                view.Visible = view.GroupId < Tiger.bas.Configuration.BasicConfig.ModuleInfo.InChnnNum;
             }
 
             var data = ViewDataService.GetViewData(typeof(MeterViewData)) as MeterViewData;
@@ -465,9 +465,9 @@ namespace Tiger.app.View.SimpleView
 
             ctrlDic.Clear();
             ctrlDic.Add(this.ShowTip, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.ShowTip).ToList());
-            ctrlDic.Add(this.Agc_bypass, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Agc_bypass).ToList());
-            ctrlDic.Add(this.Expander_bypass, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Expander_bypass).ToList());
-            ctrlDic.Add(this.Commpress_bypass, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Commpress_bypass).ToList());
+            ctrlDic.Add(this.AgcBypass, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Agc_bypass).ToList());
+            ctrlDic.Add(this.ExpanderBypass, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Expander_bypass).ToList());
+            ctrlDic.Add(this.CommpressBypass, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Commpress_bypass).ToList());
             if (BasicConfig.ModuleConfig.ModuleInfo.IsHaveDante)
             {
                 // With Dante present, phantom power is tied only to the visible views among the
@@ -478,7 +478,7 @@ namespace Tiger.app.View.SimpleView
             {
                 ctrlDic.Add(this.Phant, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Phant).ToList());
             }
-            ctrlDic.Add(this.Equalizer_bypass, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Equalizer_bypass).ToList());
+            ctrlDic.Add(this.EqualizerBypass, viewList.Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Equalizer_bypass).ToList());
 
             // The play view is shown again once the maps are built. The mute list below reads only
             // the first 16 views, so it never includes the play view.
@@ -489,9 +489,9 @@ namespace Tiger.app.View.SimpleView
             // The mute group covers the visible input strips plus the TelQicView input mute. The
             // TelQicView's ViewData is set to record 17 before it is read.
             chanlMute = viewList.GetRange(0, 16).Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Mute).ToList();
-            TelQicView view = ViewCollection.GetView<TelQicView>("TelQicView");
-            view.ViewData = ViewDataService.GetViewData(typeof(TelQicViewData), 17);
-            chanlMute.Add((view.TelQViewData as TelQicViewData).InMute);
+            TelQicView telView = ViewCollection.GetView<TelQicView>("TelQicView");
+            telView.ViewData = ViewDataService.GetViewData(typeof(TelQicViewData), 17);
+            chanlMute.Add((telView.TelQViewData as TelQicViewData).InMute);
             ctrlDic.Add(this.Mute, chanlMute);
             //更新快键控制
             foreach (var ctrl in ctrlDic)

@@ -65,14 +65,14 @@ namespace Tiger.app.View
 
 
         /// <summary>
-        /// Inputs with GroupID 8 or higher are Dante channels when the module has Dante. They show
+        /// Inputs with GroupId 8 or higher are Dante channels when the module has Dante. They show
         /// the logo and disable the P button; lower inputs hide the logo and enable it.
         /// </summary>
         public void DisDanteView()
         {
             if (BasicConfig.ModuleInfo.IsHaveDante)
             {
-                if (GroupID >= 8)
+                if (GroupId >= 8)
                 {
                     dantePic.Visible = true;
 
@@ -253,8 +253,8 @@ namespace Tiger.app.View
             {
                 // The Tag of each submenu item is 21 plus the zero-based fader index, so 21 is
                 // subtracted here. Every selected strip is unbound from that fader, keyed by its
-                // GroupID.
-                Service.ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[selectcontrol.GroupID].Value = false;
+                // GroupId.
+                Service.ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[selectcontrol.GroupId].Value = false;
             }
         }
 
@@ -265,7 +265,7 @@ namespace Tiger.app.View
 
             foreach (BaseView selectcontrol in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Service.ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[selectcontrol.GroupID].Value = false;
+                Service.ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[selectcontrol.GroupId].Value = false;
             }
 
         }
@@ -281,7 +281,7 @@ namespace Tiger.app.View
             //设置DCA通道和输入通道绑定
             foreach (BaseView selectcontrol in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Service.ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[selectcontrol.GroupID].Value = true;
+                Service.ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[selectcontrol.GroupId].Value = true;
             }
         }
 
@@ -296,7 +296,7 @@ namespace Tiger.app.View
             //设置DCA通道和输入通道绑定
             foreach (BaseView selectcontrol in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Service.ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[selectcontrol.GroupID].Value = true;
+                Service.ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[selectcontrol.GroupId].Value = true;
             }
         }
 
@@ -322,15 +322,15 @@ namespace Tiger.app.View
 
             for (int i = 0; i < 8; i++)
             {
-                bool vv = ((Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupID].Value == false && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)EDCAType.DCA) || Service.ViewCollection.DcaViewList[i].IsDcaUse() == false);
-                bool bb = (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupID].Value == true) &&  (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)EDCAType.DCA);
+                bool vv = ((Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupId].Value == false && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)ChannelType.Input) || Service.ViewCollection.DcaViewList[i].IsDcaUse() == false);
+                bool bb = (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupId].Value == true) &&  (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)ChannelType.Input);
                 (rightMenu.Items[("AddToDcaInput")] as uToolStripMenuItem).DropDownItems[((i + 21)).ToString()].Visible = vv;
                 (rightMenu.Items[("DelFromDcaInput")] as uToolStripMenuItem).DropDownItems[((i + 21)).ToString()].Visible = bb;
 
 
-                vv = ((Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupID].Value == false && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)EDCAType.Group)||Service.ViewCollection.DcaViewList[i].IsDcaUse()==false);
-                bb = (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupID].Value == true) &&
-                    (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)EDCAType.Group);
+                vv = ((Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupId].Value == false && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)ChannelType.InputGroup)||Service.ViewCollection.DcaViewList[i].IsDcaUse()==false);
+                bb = (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupId].Value == true) &&
+                    (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)ChannelType.InputGroup);
                 (rightMenu.Items[("AddToGroupInput")] as uToolStripMenuItem).DropDownItems[((i + 21)).ToString()].Visible = vv;
                 (rightMenu.Items[("DelFromGroupInput")] as uToolStripMenuItem).DropDownItems[((i + 21)).ToString()].Visible = bb;
             }
@@ -446,7 +446,7 @@ namespace Tiger.app.View
                     levelDisplay_Meter.Value = inpViewData.MeterValue;
 
 
-                GroupID = inpViewData.ChanNumber;
+                GroupId = inpViewData.ChanNumber;
 
                 //通道数值不能动的
                 levelTrackBar_Gain.IgnoreLock = true;
@@ -544,14 +544,11 @@ namespace Tiger.app.View
 
                if (oldInIdx==16)
                {
-                   mainview.OpenInputForm(sender, e);
+                   mainview.OpenInputForm();
                }
 
-            mainview.IsEnableBtn(0, true);
-            mainview.IsEnableBtn(1, true);
-            mainview.CloseView("TelView");
-            mainview.CloseView("USBRecView");
-            mainview.CloseView("PlayListView");
+            mainview.SetBtnPanel("Input", true);
+            mainview.CloseViews();
             InputSourceView inputSourceForm = Service.ViewCollection.GetView<InputSourceView>();
 
             // The Dante channel number is the input number minus 7. DanteDevChanged below is given

@@ -11,6 +11,7 @@ using Tiger.app.Configuration;
 using static Tiger.app.Configuration.DeviceConfig;
 using Tiger.bas.Manager;
 using Tiger.app.View.SimpleView;
+using Tiger.app.View.SimpleView.DanteView;
 
 namespace Tiger.app.View
 {
@@ -65,10 +66,10 @@ namespace Tiger.app.View
             radioCheckButton1.Visible = false;
             // Bypass buttons are usable only on channels below 16. The phantom button is always
             // hidden.
-            radioCheckButton2.Enabled = GroupID<16;
-            radioCheckButton3.Enabled = GroupID < 16;
-            radioCheckButton4.Enabled = GroupID < 16;
-            radioCheckButton5.Enabled = GroupID < 16;
+            radioCheckButton2.Enabled = GroupId<16;
+            radioCheckButton3.Enabled = GroupId < 16;
+            radioCheckButton4.Enabled = GroupId < 16;
+            radioCheckButton5.Enabled = GroupId < 16;
         }
         /// <summary>
         /// 网络登陆成功触发函数
@@ -233,8 +234,8 @@ namespace Tiger.app.View
             foreach (var view in Tiger.gui.Lib.SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
                 // Clears this entry for every selected view, not just this one, using each view's
-                // GroupID as the index into ChanValueList.
-                Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanValueList[view.GroupID].Value = false;
+                // GroupId as the index into ChanValueList.
+                Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanValueList[view.GroupId].Value = false;
             }
         }
 
@@ -247,7 +248,7 @@ namespace Tiger.app.View
             int i = (int)(sender as uToolStripMenuItem).Tag;
             foreach (var view in Tiger.gui.Lib.SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanValueList[view.GroupID].Value = false;
+                Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanValueList[view.GroupId].Value = false;
             }
         }
 
@@ -257,10 +258,10 @@ namespace Tiger.app.View
             int i = (int)(sender as uToolStripMenuItem).Tag;
             // Setting ChanType to GroupDCA happens before the channels are added, so the target is
             // switched to group mode even if it was a DCA before.
-            Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanType.Value = (int)DCA_TYPE.GroupDCA;
+            Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanType.Value = (int)ChannelType.InputGroup;
             foreach (var view in Tiger.gui.Lib.SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanValueList[view.GroupID].Value = true;
+                Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanValueList[view.GroupId].Value = true;
             }
 
         }
@@ -270,10 +271,10 @@ namespace Tiger.app.View
             uToolStripMenuItem tool = sender as uToolStripMenuItem;
             int i = (int)(sender as uToolStripMenuItem).Tag;
             // Same as GroupInadd_Click, but it switches the target to plain DCA mode.
-            Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanType.Value = (int)DCA_TYPE.DCA;
+            Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanType.Value = (int)ChannelType.Input;
             foreach (var view in Tiger.gui.Lib.SelectedBinding.SelectedList.Cast<BaseView> ().ToList())
             {
-                Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanValueList[view.GroupID].Value = true;
+                Tiger.app.Service.ViewCollection.DcaViewList[i - 21].DViewData.DCAerParam.ChanValueList[view.GroupId].Value = true;
             }
         }
 
@@ -291,13 +292,13 @@ namespace Tiger.app.View
             // therefore offers "add" under both DCA and group.
             for (int i = 0; i < 8; i++)
             {
-                bool a = !Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupID].Value && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)DCA_TYPE.DCA || !Service.ViewCollection.DcaViewList[i].IsDcaUse();
-                bool b = Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupID].Value && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)DCA_TYPE.DCA;
+                bool a = !Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupId].Value && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)ChannelType.Input || !Service.ViewCollection.DcaViewList[i].IsDcaUse();
+                bool b = Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupId].Value && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)ChannelType.Input;
                 (rightMenu.Items["AddToDcaInput"] as uToolStripMenuItem).DropDownItems[(i + 21).ToString()].Visible = a;
                 (rightMenu.Items["DelFromDcaInput"] as uToolStripMenuItem).DropDownItems[(i + 21).ToString()].Visible = b;
 
-                a = !Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupID].Value && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)DCA_TYPE.GroupDCA || !Service.ViewCollection.DcaViewList[i].IsDcaUse();
-                b = Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupID].Value && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)DCA_TYPE.GroupDCA;
+                a = !Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupId].Value && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)ChannelType.InputGroup || !Service.ViewCollection.DcaViewList[i].IsDcaUse();
+                b = Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[GroupId].Value && Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == (int)ChannelType.InputGroup;
                 (rightMenu.Items["AddToGroupInput"] as uToolStripMenuItem).DropDownItems[(i + 21).ToString()].Visible = a;
                 (rightMenu.Items["DelFromGroupInput"] as uToolStripMenuItem).DropDownItems[(i + 21).ToString()].Visible = b;
 
@@ -431,9 +432,9 @@ namespace Tiger.app.View
 
                 this.levelDisplay_Meter.Value = inpViewData.MeterValue;
 
-                // GroupID is set from the channel number before ReBindGroupAndDCA, because the
-                // menu and button logic index by GroupID.
-                this.GroupID = inpViewData.ChanNumber;
+                // GroupId is set from the channel number before ReBindGroupAndDCA, because the
+                // menu and button logic index by GroupId.
+                this.GroupId = inpViewData.ChanNumber;
 
 
 
@@ -524,26 +525,22 @@ namespace Tiger.app.View
             InputSourceViewL inputSrr = Service.ViewCollection.GetView<InputSourceViewL>();
 
             // Channels 0-15 load all processing views. Higher channels load only the source view,
-            // and button 1 on the main view is disabled for them. updateView disables the same
+            // and the main view's input buttons are disabled for them. updateView disables the same
             // bypass buttons at the same limit.
             if (Tiger.app.Service.CurrentIoView.CurrentInNumber < 16)
             {
                 Tiger.app.Service.ViewCollection.UpdateViewData(typeof(InputSourceViewL), inpViewData.ChanNumber);
                 Tiger.app.Service.ViewCollection.UpdateViewData(typeof(ExpanderView), inpViewData.ChanNumber);
-                Tiger.app.Service.ViewCollection.UpdateViewData(typeof(EQView), inpViewData.ChanNumber);
+                Tiger.app.Service.ViewCollection.UpdateViewData(typeof(EqView), inpViewData.ChanNumber);
                 Tiger.app.Service.ViewCollection.UpdateViewData(typeof(CompressView), inpViewData.ChanNumber);
-                Tiger.app.Service.ViewCollection.UpdateViewData(typeof(AGCView), inpViewData.ChanNumber);
+                Tiger.app.Service.ViewCollection.UpdateViewData(typeof(AgcView), inpViewData.ChanNumber);
 
-                mainView.IsEnableBtn(0, true);
-                mainView.IsEnableBtn(1, true);
+                mainView.SetBtnPanel("Input", true);
             }
             else
             {
                 Tiger.app.Service.ViewCollection.UpdateViewData(typeof(InputSourceViewL), inpViewData.ChanNumber);
-                for (int i = 1; i < 2; i++)
-                {
-                    mainView.IsEnableBtn(i, false);
-                }
+                mainView.SetBtnPanel("Input", false);
 
             }
             // Runs after the views are reloaded for the new channel number, so the source view
@@ -590,9 +587,9 @@ namespace Tiger.app.View
                     {
                         this.copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(InputSourceViewLData), this.inpViewData.ChanNumber));
                         this.copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(ExpanderViewData), this.inpViewData.ChanNumber));
-                        this.copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(EQViewData), this.inpViewData.ChanNumber));
+                        this.copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(EqViewData), this.inpViewData.ChanNumber));
                         this.copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(CompressViewData), this.inpViewData.ChanNumber));
-                        this.copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(AGCViewData), this.inpViewData.ChanNumber));
+                        this.copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(AgcViewData), this.inpViewData.ChanNumber));
                     }
                 }
 
@@ -690,7 +687,7 @@ namespace Tiger.app.View
         #endregion 
         private void initUI()
         {
-            this.labelType.Text = (GroupID + 1).ToString();
+            this.labelType.Text = (GroupId + 1).ToString();
             this.radioCheckButton6.Visible = Tiger.app.Configuration.DeviceConfig.SysConfig.IsShowInputMixer;
             // When neither mixer row is shown, every child moves down 3 pixels to take up the
             // freed space.
@@ -704,7 +701,7 @@ namespace Tiger.app.View
             this.panel_levelTipBg.Visible = false;
         }
         public void ViewInit() {
-            this.labelType.Text = (GroupID + 1).ToString();
+            this.labelType.Text = (GroupId + 1).ToString();
             updateView();
         }
 

@@ -28,11 +28,11 @@ namespace Tiger.app.View.SimpleView
         }
         public NotifyValue<bool> Mute = new NotifyValue<bool>(false);
         public NotifyValue<bool> ShowTip = new NotifyValue<bool>(false);
-        public NotifyValue<bool> Delay_bypass = new NotifyValue<bool>(true);
-        public NotifyValue<bool> Xover_bypass = new NotifyValue<bool>(true);
-        public NotifyValue<bool> Equalizer_bypass = new NotifyValue<bool>(true);
-        public NotifyValue<bool> Invert_disable = new NotifyValue<bool>(false);
-        public NotifyValue<bool> Limit_bypass = new NotifyValue<bool>(true);
+        public NotifyValue<bool> DelayBypass = new NotifyValue<bool>(true);
+        public NotifyValue<bool> XoverBypass = new NotifyValue<bool>(true);
+        public NotifyValue<bool> EqualizerBypass = new NotifyValue<bool>(true);
+        public NotifyValue<bool> InvertDisable = new NotifyValue<bool>(false);
+        public NotifyValue<bool> LimitBypass = new NotifyValue<bool>(true);
         NotifyValue<bool>[] checkFalse = new NotifyValue<bool>[2];
         private bool valMutex;
         Dictionary<NotifyValue<bool>, List<NotifyValue<bool>>> ctrlDic
@@ -60,8 +60,8 @@ namespace Tiger.app.View.SimpleView
             SelectedBinding.Binding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is OutputView).ToArray());
             Service.CurrentIoView.Binding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
             //绑定USB计量台
-            SelectedBinding.Binding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is USBView).ToArray());
-            Service.CurrentIoView.Binding("Outputs", viewAllList.Where((info) => info is USBView).ToArray());
+            SelectedBinding.Binding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is UsbView).ToArray());
+            Service.CurrentIoView.Binding("Outputs", viewAllList.Where((info) => info is UsbView).ToArray());
         }
         private void UnBinding()
         {
@@ -69,8 +69,8 @@ namespace Tiger.app.View.SimpleView
             SelectedBinding.UnBinding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is OutputView).ToArray());
             Service.CurrentIoView.UnBinding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
             //绑定USB计量台
-            SelectedBinding.UnBinding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is USBView).ToArray());
-            Service.CurrentIoView.UnBinding("Outputs", viewAllList.Where((info) => info is USBView).ToArray());
+            SelectedBinding.UnBinding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is UsbView).ToArray());
+            Service.CurrentIoView.UnBinding("Outputs", viewAllList.Where((info) => info is UsbView).ToArray());
         }
         #region 公有方法
         public override void Init()
@@ -88,7 +88,7 @@ namespace Tiger.app.View.SimpleView
             for (int i = 0; i < 16; i++)
             {
                 OutputView output = Service.ViewCollection.GetView<OutputView>("OutputView" + i.ToString());
-                output.GroupID = i;
+                output.GroupId = i;
                 output.IsAllowDrop = true;
                 output.Margin = new Padding(2, 0, 2, 0);
                 this.viewAllList.Add(output);
@@ -99,20 +99,20 @@ namespace Tiger.app.View.SimpleView
             }
 
             //USB
-            USBView usb = Service.ViewCollection.GetView<USBView>("USBView");
-            // GroupID 16 puts the USB strip right after the 16 output strips (0–15).
+            UsbView usb = Service.ViewCollection.GetView<UsbView>("UsbView");
+            // GroupId 16 puts the USB strip right after the 16 output strips (0–15).
             // UpdateQuickDic addresses it as viewList[16].
-            usb.GroupID = 16;
+            usb.GroupId = 16;
             usb.IsAllowDrop = true;
             usb.Margin = new Padding(2, 0, 2, 0);
             this.viewAllList.Add(usb);
-            usb.ViewData = Service.ViewDataService.GetViewData(typeof(USBViewData), 16);
+            usb.ViewData = Service.ViewDataService.GetViewData(typeof(UsbViewData), 16);
             viewList.Add(usb);
 
             // Masters listed here use "any channel set" logic. All other masters use "all channels
             // set".
             checkFalse[0] = Mute;
-            checkFalse[1] = Invert_disable;
+            checkFalse[1] = InvertDisable;
             UpdateQuickDic();
             
             // These handlers are added on every Init. Calling Init twice makes each device event
@@ -130,7 +130,7 @@ namespace Tiger.app.View.SimpleView
             Binding();
 
             AutoSetMargin();
-            pageFlowLayoutPanel.UpdatePanelStatus();
+            PageFlowLayoutPanel.UpdatePanelStatus();
             ResumeLayout(false);
         }
 
@@ -181,9 +181,9 @@ namespace Tiger.app.View.SimpleView
 
         public void RemoveDcaView(int gId)
         {
-            // Find returns null when no group strip has this GroupID. Contains then fails and
+            // Find returns null when no group strip has this GroupId. Contains then fails and
             // nothing is removed.
-            DcaView dcaView = Service.ViewCollection.DcaViewList.Find((d) => d.GroupID == gId);
+            DcaView dcaView = Service.ViewCollection.DcaViewList.Find((d) => d.GroupId == gId);
             
             if (viewList.Contains(dcaView))
             {
@@ -202,8 +202,8 @@ namespace Tiger.app.View.SimpleView
 
         private void AutoSetMargin()
         {
-            pageFlowLayoutPanel.Padding = new Padding(2, 0, 2, 0);
-            pageFlowLayoutPanel.IsAutoMargin = false;
+            PageFlowLayoutPanel.Padding = new Padding(2, 0, 2, 0);
+            PageFlowLayoutPanel.IsAutoMargin = false;
         }
 
         void DevManager_DeviceLogined(object sender, NetEventArgs e)
@@ -306,7 +306,7 @@ namespace Tiger.app.View.SimpleView
         {
             // Looks in viewAllList, so a strip can be inserted again after it was removed from
             // viewList. An unknown groupID is ignored.
-            BaseView view = viewAllList.FirstOrDefault((output) => output.GroupID == groupID);
+            BaseView view = viewAllList.FirstOrDefault((output) => output.GroupId == groupID);
             if (view != null)
             {
                 this.InsertView(atGroupID, view);
@@ -381,7 +381,7 @@ namespace Tiger.app.View.SimpleView
             {
                 if (item.Value.Contains(dest))
                 {
-                    // A master in checkFalse (Mute, Invert_disable) is true when any channel is
+                    // A master in checkFalse (Mute, InvertDisable) is true when any channel is
                     // true; every other master is true only when all channels are true. An empty
                     // list gives false for checkFalse masters and true for the rest.
                     item.Key.Value = checkFalse.Contains(item.Key) ?
@@ -407,9 +407,9 @@ namespace Tiger.app.View.SimpleView
 
             foreach (BaseView view in viewList)
             {
-                // Only channels with GroupID below OutChnnNum stay visible, so the master groups
+                // Only channels with GroupId below OutChnnNum stay visible, so the master groups
                 // below cover just the channels this module has.
-                view.Visible = view.GroupID < Configuration.BasicConfig.ModuleInfo.OutChnnNum;
+                view.Visible = view.GroupId < BasicConfig.ModuleInfo.OutChnnNum;
             }
 
 
@@ -425,11 +425,11 @@ namespace Tiger.app.View.SimpleView
             // Each list holds the matching NotifyValue of every visible output strip. Its master
             // is the dictionary key.
             ctrlDic.Add(this.ShowTip, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.ShowTip).ToList());
-            ctrlDic.Add(this.Xover_bypass, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.Xover_bypass).ToList());
-            ctrlDic.Add(this.Delay_bypass, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.Delay_bypass).ToList());
-            ctrlDic.Add(this.Invert_disable, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.Invert_disable).ToList());
-            ctrlDic.Add(this.Limit_bypass, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.Limit_bypass).ToList());
-            ctrlDic.Add(this.Equalizer_bypass, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.Equalizer_bypass).ToList());
+            ctrlDic.Add(this.XoverBypass, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.XoverBypass).ToList());
+            ctrlDic.Add(this.DelayBypass, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.DelayBypass).ToList());
+            ctrlDic.Add(this.InvertDisable, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.InvertDisable).ToList());
+            ctrlDic.Add(this.LimitBypass, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.LimitBypass).ToList());
+            ctrlDic.Add(this.EqualizerBypass, this.viewList.Where((d) => d.Visible).Select((d) => (d as OutputView).OutpViewData.EqualizerBypass).ToList());
             //使能USB
             viewList[16].Visible = true;
 

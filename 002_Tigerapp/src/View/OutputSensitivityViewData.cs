@@ -1,4 +1,5 @@
 using Tiger.bas;
+using Tiger.bas.NetData;
 
 namespace Tiger.app.View.SimpleView
 {

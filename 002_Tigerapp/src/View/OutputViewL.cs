@@ -11,6 +11,7 @@ using Tiger.gui.UserControls;
 using Tiger.app.Properties;
 using Tiger.app.Configuration;
 using Tiger.bas.Manager;
+using Tiger.bas.Core;
 using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
@@ -64,7 +65,7 @@ namespace Tiger.app.View
             {
 
                 // The logo shows only for channels 8 and above on modules that have Dante.
-                if (GroupID >= 8)
+                if (GroupId >= 8)
                 {
                     dantePic.Visible = true;
                 }
@@ -257,7 +258,7 @@ namespace Tiger.app.View
             // ToList takes a snapshot, so the selection can change while flags are being cleared.
             foreach (BaseView bv in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanValueList[bv.GroupID].Value = false;
+                Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanValueList[bv.GroupId].Value = false;
             }
         }
 
@@ -269,7 +270,7 @@ namespace Tiger.app.View
 
             foreach (BaseView bv in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanValueList[bv.GroupID].Value = false;
+                Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanValueList[bv.GroupId].Value = false;
             }
         }
 
@@ -288,7 +289,7 @@ namespace Tiger.app.View
 
             foreach (BaseView bv in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanValueList[bv.GroupID].Value = true;
+                Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanValueList[bv.GroupId].Value = true;
             }
         }
 
@@ -303,11 +304,11 @@ namespace Tiger.app.View
             // branch of ChanGain_PropertyChanged.
             Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanType.Value = 1;
 
-            // Every selected view is added, not just this one. GroupID is used as the index into
+            // Every selected view is added, not just this one. GroupId is used as the index into
             // ChanValueList.
             foreach (BaseView bv in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanValueList[bv.GroupID].Value = true;
+                Service.ViewCollection.DcaViewList[row - 21].DViewData.DCAerParam.ChanValueList[bv.GroupId].Value = true;
             }
         }
         private void RightMenuDis()
@@ -324,12 +325,12 @@ namespace Tiger.app.View
             {
                 // The Add item shows when this channel is not yet in a DCA of type 1, or when that
                 // DCA is unused. The unused case covers a DCA the CPU may have reset.
-                bool visibleEnd = (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupID].Value == false &&
+                bool visibleEnd = (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value == false &&
                     Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 1) ||//去掉绑定在这个组的DCA,因为可能DCA被CPU复位
                     !Service.ViewCollection.DcaViewList[i].IsDcaUse();
 
                 // The Remove item shows only when the channel is already bound to a DCA of type 1.
-                bool visibleDisEnd = Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupID].Value == true &&
+                bool visibleDisEnd = Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value == true &&
                     Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 1;
 
                 // The lookup key i + 21 has to match the Name given in RightMenuInit, otherwise
@@ -342,9 +343,9 @@ namespace Tiger.app.View
 
                 // Same rule for groups, which are the DCA entries with ChanType 3, as set by
                 // GroupInadd_Click.
-                visibleEnd = (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupID].Value == false &&
+                visibleEnd = (Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value == false &&
                   Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 3) || !Service.ViewCollection.DcaViewList[i].IsDcaUse();
-                visibleDisEnd = Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupID].Value == true &&
+                visibleDisEnd = Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value == true &&
                   Service.ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 3;
 
                 ToolStripItem groupItem = ((rightMenu.Items["AddToGroupInput"] as uToolStripMenuItem)).DropDownItems[(i + 21).ToString()];
@@ -507,7 +508,7 @@ namespace Tiger.app.View
                 radioCheckButton_M.Value = outpViewData.Mute;
                 levelDisplay_Meter.Value = outpViewData.MeterValue;
                 myTextBox_Gain.Value = outpViewData.ChanGain;
-                GroupID = outpViewData.ChanNumber;
+                GroupId = outpViewData.ChanNumber;
                 radioCheckButton1.Value = outpViewData.Delay_bypass;
                 radioCheckButton2.Value = outpViewData.Xover_bypass;
                 radioCheckButton3.Value = outpViewData.Equalizer_bypass;
@@ -563,7 +564,7 @@ namespace Tiger.app.View
             // Without a device there is no user, so admin state is left as it was.
             if (DevManager.CurrentDevice == null)
                 return;
-            if (DevManager.CurrentUser.UserType == SubDevice.eUserType.Administrator)
+            if (DevManager.CurrentUser.UserType == SubDevice.eUserType.Admin)
             {
                 Win32.IsAdmin = true;
             }
@@ -593,26 +594,20 @@ namespace Tiger.app.View
             //使能  
             MainView mainView = Service.ViewCollection.GetView<MainView>();
             // Only output channels below 16 have limiter, delay, crossover, EQ and sensitivity
-            // pages. Main view buttons 2 and 3 are enabled or disabled to match.
+            // pages. The main view's output buttons are enabled or disabled to match.
             if (Service.CurrentIoView.CurrentOutNumber < 16)
             {
                 Service.ViewCollection.UpdateViewData(typeof(LimiterView), OutpViewData.ChanNumber);
                 Service.ViewCollection.UpdateViewData(typeof(DelayView), OutpViewData.ChanNumber);
-                Service.ViewCollection.UpdateViewData(typeof(XOVERView), OutpViewData.ChanNumber);
-                Service.ViewCollection.UpdateViewData(typeof(GEQView), OutpViewData.ChanNumber);
+                Service.ViewCollection.UpdateViewData(typeof(XoverView), OutpViewData.ChanNumber);
+                Service.ViewCollection.UpdateViewData(typeof(GeqView), OutpViewData.ChanNumber);
                 Service.ViewCollection.UpdateViewData(typeof(OutputSensitivityView), OutpViewData.ChanNumber);
 
-                for (int i = 2; i < 4; i++)
-                {
-                    mainView.IsEnableBtn(i, true);
-                }
+                mainView.SetBtnPanel("Output", true);
             }
             else
             {
-                for (int i = 2; i < 4; i++)
-                {
-                    mainView.IsEnableBtn(i, false);
-                }
+                mainView.SetBtnPanel("Output", false);
             }
 
             base.OnControlAndChild_MouseDown(sender, e);
@@ -643,8 +638,8 @@ namespace Tiger.app.View
                     {
                         copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(LimiterViewData), outpViewData.ChanNumber));
                         copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(DelayViewData), outpViewData.ChanNumber));
-                        copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(XOVERViewData), outpViewData.ChanNumber));
-                        copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(GEQViewData), outpViewData.ChanNumber));
+                        copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(XoverViewData), outpViewData.ChanNumber));
+                        copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(GeqViewData), outpViewData.ChanNumber));
                         copyViewDataListlist.Add(Service.ViewDataService.GetViewData(typeof(OutputSensitivityViewData), outpViewData.ChanNumber));
                     }
                 }
@@ -735,17 +730,17 @@ namespace Tiger.app.View
         {
             // Bypass and invert buttons stay active only for channels below 16, matching the DSP
             // pages loaded on click.
-            radioCheckButton1.Enabled = (this.GroupID < 16);
-            radioCheckButton2.Enabled = (this.GroupID < 16);
-            radioCheckButton3.Enabled = (this.GroupID < 16);
-            radioCheckButton4.Enabled = (this.GroupID < 16);
-            radioCheckButton5.Enabled = (this.GroupID < 16);
+            radioCheckButton1.Enabled = (this.GroupId < 16);
+            radioCheckButton2.Enabled = (this.GroupId < 16);
+            radioCheckButton3.Enabled = (this.GroupId < 16);
+            radioCheckButton4.Enabled = (this.GroupId < 16);
+            radioCheckButton5.Enabled = (this.GroupId < 16);
         }
 
         public void ViewInit()
         {
-            // The label shows a 1-based number, while GroupID is 0-based.
-            labelType.Text = (GroupID + 1).ToString();
+            // The label shows a 1-based number, while GroupId is 0-based.
+            labelType.Text = (GroupId + 1).ToString();
             updateView();
         }
         #endregion

@@ -50,6 +50,8 @@ namespace Tiger.app.View.SimpleView {
         /// </summary>
         public override void SetView(EViewType inOrOut)
         {
+            base.SetView(inOrOut);
+            fastChannels1.InOrOut = inOrOut;
             BackColor = ConfigHelper.GetColor(DeviceConfig.SysConfig.InViewColor);
         }
 

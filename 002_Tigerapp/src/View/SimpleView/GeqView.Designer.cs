@@ -101,6 +101,8 @@ namespace Tiger.app.View.SimpleView
             this.turnKnob_Gain.StepCount = 60;
             this.turnKnob_Gain.TabIndex = 5;
             this.turnKnob_Gain.TabStop = false;
+            this.turnKnob_Gain.TurnKnobBackGroundImage = global::Tiger.app.Properties.Resources.Knob_Small_BG;
+            this.turnKnob_Gain.TurnKnobImage = global::Tiger.app.Properties.Resources.Knob_Small;
             // 
             // myTextBox_Gain
             // 
@@ -138,6 +140,8 @@ namespace Tiger.app.View.SimpleView
             this.turnKnob_Bandwidth.StepCount = 40;
             this.turnKnob_Bandwidth.TabIndex = 8;
             this.turnKnob_Bandwidth.TabStop = false;
+            this.turnKnob_Bandwidth.TurnKnobBackGroundImage = global::Tiger.app.Properties.Resources.Knob_Small_BG;
+            this.turnKnob_Bandwidth.TurnKnobImage = global::Tiger.app.Properties.Resources.Knob_Small;
             // 
             // myTextBox_Bandwidth
             // 

@@ -266,7 +266,7 @@ namespace Tiger.app.View.SimpleView
             mainView.CloseViews();
             RightMenuDis();
             OutputCollectionView iov = ViewCollection.GetView<OutputCollectionView>();
-            iov.SetAllViewColor();
+            iov.SetViewBackColor();
             base.OnControlAndChild_MouseDown(sender, e);
         }
         #endregion
@@ -369,11 +369,11 @@ namespace Tiger.app.View.SimpleView
         {
             for (int i = 0; i < OutputDcaViewList.Count; i++)
             {
-                _outputDcaViewList[i].DViewData.DcAerParam.Gain.PropertyChanged -= ChanGain_PropertyChanged;
+                _outputDcaViewList[i].DViewData.DCAerParam.Gain.PropertyChanged -= ChanGain_PropertyChanged;
             }
             for (int i = 0; i < OutputDcaViewList.Count; i++)
             {
-                _outputDcaViewList[i].DViewData.DcAerParam.Gain.PropertyChanged += ChanGain_PropertyChanged;
+                _outputDcaViewList[i].DViewData.DCAerParam.Gain.PropertyChanged += ChanGain_PropertyChanged;
             }
             if (OutputDcaViewList.Count > 0)
             {
@@ -497,7 +497,7 @@ namespace Tiger.app.View.SimpleView
             int index = (int)(sender as UToolStripMenuItem).Tag;
             foreach (BaseView view in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                ViewCollection.DcaViewList[index - 21].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = false;
+                ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[view.GroupId].Value = false;
             }
 
         }
@@ -508,7 +508,7 @@ namespace Tiger.app.View.SimpleView
             int index = (int)(sender as UToolStripMenuItem).Tag;
             foreach (BaseView view in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                ViewCollection.DcaViewList[index - 21].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = false;
+                ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[view.GroupId].Value = false;
             }
 
         }
@@ -520,13 +520,13 @@ namespace Tiger.app.View.SimpleView
             OutputCollectionView ovp = ViewCollection.GetView<OutputCollectionView>();
 
             // Setting ChanType to 3 here is what makes RightMenuDis treat this master as a group.
-            ViewCollection.DcaViewList[index - 21].DViewData.DcAerParam.ChanType.Value = 3;
+            ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanType.Value = 3;
             // This applies to every selected view, each indexed by its own GroupId. Iterating a
             // copy of the selection keeps the loop valid if value-change handlers alter the
             // selection.
             foreach (BaseView view in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                ViewCollection.DcaViewList[index - 21].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = true;
+                ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[view.GroupId].Value = true;
             }
 
         }
@@ -537,10 +537,10 @@ namespace Tiger.app.View.SimpleView
             int index = (int)(sender as UToolStripMenuItem).Tag;
             OutputCollectionView ovp = ViewCollection.GetView<OutputCollectionView>();
             // Setting ChanType here is what makes RightMenuDis treat this master as a DCA.
-            ViewCollection.DcaViewList[index - 21].DViewData.DcAerParam.ChanType.Value = 1;
+            ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanType.Value = 1;
             foreach (BaseView view in SelectedBinding.SelectedList.Cast<BaseView>().ToList())
             {
-                ViewCollection.DcaViewList[index - 21].DViewData.DcAerParam.ChanValueList[view.GroupId].Value = true;
+                ViewCollection.DcaViewList[index - 21].DViewData.DCAerParam.ChanValueList[view.GroupId].Value = true;
             }
 
         }
@@ -565,16 +565,16 @@ namespace Tiger.app.View.SimpleView
                 bool flag;
                 // The add entry shows when this channel is not yet a member of a DCA-type master,
                 // or when the master is unused.
-                ischeck = (!ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 1))
+                ischeck = (!ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 1))
                                         || (!ViewCollection.DcaViewList[i].IsDcaUse());
                 // The remove entry shows only for an existing membership whose type matches.
-                flag = (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value) && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 1);
+                flag = (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value) && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 1);
 
                 (((RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = ischeck;
                 (((RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = flag;
-                ischeck = (!ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 3))
+                ischeck = (!ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 3))
                       || (!ViewCollection.DcaViewList[i].IsDcaUse());
-                flag = (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanValueList[this.GroupId].Value) && (ViewCollection.DcaViewList[i].DViewData.DcAerParam.ChanType.Value == 3);
+                flag = (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value) && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 3);
 
                 (((RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = ischeck;
                 (((RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = flag;
@@ -594,15 +594,15 @@ namespace Tiger.app.View.SimpleView
             int prsvaluve = 100;
             for (int i = 0; i < OutputDcaViewList.Count; i++)
             {
-                if (OutputDcaViewList[i].DViewData.DcAerParam.ChanType.Value <= 1)
+                if (OutputDcaViewList[i].DViewData.DCAerParam.ChanType.Value <= 1)
                 {
                     // The integer division truncates at each master, so two masters at 50 give 25
                     // and three at 33 give 3.
-                    prsvaluve = prsvaluve * OutputDcaViewList[i].DViewData.DcAerParam.Gain.Value / 100;
+                    prsvaluve = prsvaluve * OutputDcaViewList[i].DViewData.DCAerParam.Gain.Value / 100;
                 }
                 else
                 {
-                    sumvalue = sumvalue + OutputDcaViewList[i].DViewData.DcAerParam.Gain.Value;
+                    sumvalue = sumvalue + OutputDcaViewList[i].DViewData.DCAerParam.Gain.Value;
                 }
             }
             int gain = _outpViewData.chanGain.Value - (int)_outpViewData.chanGain.Min;

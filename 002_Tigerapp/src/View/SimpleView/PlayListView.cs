@@ -1372,4 +1372,24 @@ namespace Tiger.app.View.SimpleView
         }
 
     }
+
+    /// <summary>
+    /// The USB player's command codes in UsbPlayItem2.cmd, as the old PlayListView sends and reads
+    /// them (1 play, 2 continue, 3 stop, 4 next, 5 previous, 6 seek, 64 move, 65 remove, 226 USB
+    /// status). Append and list-changed appear in no older copy; 66 and 67 are taken for them.
+    /// </summary>
+    public static class EMMusic
+    {
+        public const uint UF_PLAY = 1;
+        public const uint UF_CONTINUE = 2;
+        public const uint UF_STOP = 3;
+        public const uint UF_NEXT = 4;
+        public const uint UF_PREV = 5;
+        public const uint UF_SEEK = 6;
+        public const uint UF_DELETE = 64;
+        public const uint UF_SPLITE = 65;
+        public const uint UF_APPEND = 66;
+        public const uint UF_LIST_CHANGED = 67;
+        public const uint UF_USB_STATUS = 226;
+    }
 }

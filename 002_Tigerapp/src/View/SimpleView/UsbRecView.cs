@@ -435,4 +435,38 @@ namespace Tiger.app.View.SimpleView
             view.checkedButton4_Click(sender, e);
         }
     }
+
+    /// <summary>
+    /// UsbPlayItem2.cmd values of the recorder's replies, as the old USBRecView reads them.
+    /// </summary>
+    public enum EusbCmd : uint
+    {
+        PLAY_GET_FILES_LIST = 1,
+        PLAY_GET_FILE_INFO = 2,
+        PLAY_PLAY = 3,
+        PLAY_PAUSE = 4,
+        PLAY_STOP = 5,
+        PLAY_SEEK = 6,
+        PLAY_INFO = 0x81,
+        DOMAIN_USB_MSG = 0x82,
+        DOMAIN_USB_DEL_OK = 0x83,
+    }
+
+    /// <summary>
+    /// Message tags of a PLAY_INFO reply (the old USBRecView's 0x20, 0x21, 0x22).
+    /// </summary>
+    public enum ESysMessage
+    {
+        SELECT_FILE_IS_RECING = 0x20,
+        SELECT_FILE_IS_RECING2 = 0x21,
+        MSG_SELECT_PALY_DISK = 0x22,
+    }
+
+    /// <summary>
+    /// lpos of a DOMAIN_USB_MSG reply: 3 means recording stopped and the disk is ready again.
+    /// </summary>
+    public enum USB_DAIL_STATUS : uint
+    {
+        USB_DAIL_CONNECT_ENABLE = 3,
+    }
 }

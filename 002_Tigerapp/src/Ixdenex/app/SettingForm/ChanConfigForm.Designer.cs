@@ -1,4 +1,4 @@
-namespace Ixdenex.app.SettingForm {
+namespace Tiger.app.SettingForm {
 	partial class ChanConfigForm {
 		private System.ComponentModel.IContainer components = null;
 
@@ -13,13 +13,13 @@ namespace Ixdenex.app.SettingForm {
 
 		private void InitializeComponent() {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.myGroupBox1 = new Ixdenex.gui.Controls.MyGroupBox();
+            this.myGroupBox1 = new Tiger.gui.Controls.MyGroupBox();
             this.dataGridView_Output = new System.Windows.Forms.DataGridView();
-            this.groupBox1 = new Ixdenex.gui.Controls.MyGroupBox();
+            this.groupBox1 = new Tiger.gui.Controls.MyGroupBox();
             this.dataGridView_Input = new System.Windows.Forms.DataGridView();
             this.btnApply_Output = new System.Windows.Forms.Button();
             this.btnApply_Input = new System.Windows.Forms.Button();
-            this._uPanel1 = new Ixdenex.gui.UserControls.UPanel();
+            this._uPanel1 = new Tiger.gui.UserControls.UPanel();
             this.button_SetDefault = new System.Windows.Forms.Button();
             this.myGroupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_Output)).BeginInit();
@@ -181,7 +181,7 @@ namespace Ixdenex.app.SettingForm {
 
 		#endregion
 
-		private Ixdenex.gui.Controls.MyGroupBox groupBox1;
+		private Tiger.gui.Controls.MyGroupBox groupBox1;
 		private System.Windows.Forms.DataGridView dataGridView_Input;
         private gui.Controls.MyGroupBox myGroupBox1;
         private System.Windows.Forms.DataGridView dataGridView_Output;

@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixdenex.app.Service;
-using Ixdenex.app.View.SimpleView.CollectionView;
-using Ixdenex.bas.Configuration;
+using Tiger.app.Service;
+using Tiger.app.View.SimpleView;
+using Tiger.bas.Configuration;
 
-namespace Ixdenex.app.SettingForm {
+namespace Tiger.app.SettingForm {
 	using gui.Controls;
 
 	public partial class ChanConfigForm :Form {

@@ -436,20 +436,20 @@ namespace Tiger.app.View.SimpleView.DanteView
                 .Select(d => (d as InputViewL).InpViewData.ShowTip)
                 .ToList());
             _ctrlDic.Add(AgcBypass, ViewList.Where(d => d.Visible)
-                .Select(d => (d as InputViewL).InpViewData.AgcBypass)
+                .Select(d => (d as InputViewL).InpViewData.Agc_bypass)
                 .ToList());
             _ctrlDic.Add(ExpanderBypass, ViewList.Where(d => d.Visible)
-                .Select(d => (d as InputViewL).InpViewData.ExpanderBypass)
+                .Select(d => (d as InputViewL).InpViewData.Expander_bypass)
                 .ToList());
             _ctrlDic.Add(CommpressBypass, ViewList.Where(d => d.Visible)
-                .Select(d => (d as InputViewL).InpViewData.CommpressBypass)
+                .Select(d => (d as InputViewL).InpViewData.Commpress_bypass)
                 .ToList());
             _ctrlDic.Add(Phant, ViewList.Where(d => d.Visible)
                 .Select(d => (d as InputViewL).InpViewData.Phant)
                 .ToList());
             // The EQ master covers only the first 16 strips.
             _ctrlDic.Add(EqualizerBypass, ViewList.GetRange(0, 16).Where(d => d.Visible)
-                .Select(d => (d as InputViewL).InpViewData.EqualizerBypass)
+                .Select(d => (d as InputViewL).InpViewData.Equalizer_bypass)
                 .ToList());
 
             List<NotifyValue<bool>> mutes = new List<NotifyValue<bool>>();

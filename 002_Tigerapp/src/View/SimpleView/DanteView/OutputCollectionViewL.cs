@@ -248,21 +248,21 @@ namespace Tiger.app.View.SimpleView.DanteView
                 {
                     // Only channel types 1 and 3 get a control-group strip: type 1 uses layout 0
                     // and type 3 uses layout 1. Other types are skipped.
-                    if (dcaView.DViewData.DcAerParam.ChanType.Value == 1 || dcaView.DViewData.DcAerParam.ChanType.Value == 3)
+                    if (dcaView.DViewData.DCAerParam.ChanType.Value == 1 || dcaView.DViewData.DCAerParam.ChanType.Value == 3)
                     {
-                        if (dcaView.DViewData.DcAerParam.ChanType.Value == 1)
+                        if (dcaView.DViewData.DCAerParam.ChanType.Value == 1)
                         {
                             this.AddDcaView(i, 0);
                         }
-                        else if (dcaView.DViewData.DcAerParam.ChanType.Value == 3)
+                        else if (dcaView.DViewData.DCAerParam.ChanType.Value == 3)
                         {
                             this.AddDcaView(i, 1);
                         }
                         // Flag j in ChanValueList refers to the channel strip at ViewList index j,
                         // and each true flag binds that channel to the control group.
-                        for (int j = 0; j < dcaView.DViewData.DcAerParam.ChanValueList.Count; j++)
+                        for (int j = 0; j < dcaView.DViewData.DCAerParam.ChanValueList.Count; j++)
                         {
-                            if (dcaView.DViewData.DcAerParam.ChanValueList[j].Value == true)
+                            if (dcaView.DViewData.DCAerParam.ChanValueList[j].Value == true)
                             {
                                 (this.ViewList[j] as OutputViewL).BindDcaView(dcaView);
                             }
