@@ -178,7 +178,7 @@ namespace Tiger.app
 
         private void VoiceManager_SetAutoTraced(object sender, NetEventArgs e)
         {
-            if (e.Result == strCode.KO)
+            if (e.Result == StrCode.Failure)
             {
                 MsgBoxEx.Error(Properties.Resources.VoiceForm_SaveCustomCmdFailed);
             }

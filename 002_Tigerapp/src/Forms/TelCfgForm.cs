@@ -142,14 +142,14 @@ namespace Tiger.app.Forms
             // With no current device the request is skipped without telling the user.
             if (DevManager.CurrentDevice == null)
                 return;
-            Protocal.SendData(DevManager.CurrentDevice.IP, telconf, EInfoType.MsgTelReq, (byte)EMsgTel.MsgTelConfSetReq, 0, 0, 0);
+            Protocal.SendData(DevManager.CurrentDevice.Ip, telconf, EInfoType.MsgTelReq, (byte)EMsgTel.MsgTelConfSetReq, 0, 0, 0);
         }
         private void TelConfGet()
         {
             if (DevManager.CurrentDevice == null)
                 return;
             // The get request carries no payload, so 0 is passed as the data argument.
-            Protocal.SendData(DevManager.CurrentDevice.IP, 0, EInfoType.MsgTelReq, (byte)EMsgTel.MsgTelConfGetReq, 0, 0, 0);
+            Protocal.SendData(DevManager.CurrentDevice.Ip, 0, EInfoType.MsgTelReq, (byte)EMsgTel.MsgTelConfGetReq, 0, 0, 0);
         }
 
 

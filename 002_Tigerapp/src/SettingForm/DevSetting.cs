@@ -58,7 +58,7 @@ namespace Tiger.app.SettingForm
         {
             if (DevManager.CurrentDevice != null)
             {
-                Protocal.SendData(DevManager.CurrentDevice.Ip, 0, Protocal.EInfoType.DevReboot, 0);
+                Protocal.SendData(DevManager.CurrentDevice.Ip, 0, Protocal.EInfoType.MsgDevRebootReq, 0);
             }
 
         }

@@ -9,6 +9,7 @@ using Tiger.bas.Configuration;
 using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.app.Properties;
+using Tiger.app.Forms;
 
 namespace Tiger.app.SettingForm
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Tiger.bas;
 using Tiger.app;
+using Manager = Tiger.bas.Manager;
 
 namespace Tiger.app.SettingForm
 {
@@ -26,13 +27,13 @@ namespace Tiger.app.SettingForm
                 {
                     // Output event codes are offset by 129 from the combo index, so index 0 gives
                     // 129 and index 3 gives 132. The combo order must follow the order of the
-                    // output values in Control_Event.
+                    // output values in EventType.
                     ActiveGpioType = (uint)(cmbEventType.SelectedIndex + 129);
                 }
                 else
                 {
                     // Input event codes are the combo index plus 1, so index 0 gives 1. The combo
-                    // order must follow the order of the input values in Control_Event.
+                    // order must follow the order of the input values in EventType.
                     ActiveGpioType = (uint)(cmbEventType.SelectedIndex + 1);
                 }
                 // This compares the stored ControlType with SelectedIndex + 1, the input-range
@@ -46,29 +47,29 @@ namespace Tiger.app.SettingForm
                 // must match this mapping.
                 switch (ActiveGpioType)
                 {
-                    case (uint)Control_Event.ET_SCE_IN:
+                    case (uint)EventType.Scene:
                         this.myTabSet.SelectedIndex = 0;
                         // Defaults are written only when the chosen event differs from the stored
                         // one, so reopening the stored event keeps the values already loaded into
                         // the page.
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_SCE_IN)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.Scene)
                         {
                             rbSetSceneR.Checked = true;
                             cmbSetScene.SelectedIndex = 0;
                         }
                         break;
-                    case (uint)Control_Event.ET_MIX_IN:
+                    case (uint)EventType.Mixing:
                         this.myTabSet.SelectedIndex = 1;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_MIX_IN)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.Mixing)
                         {
                             rdoSetMixR.Checked = true;
                             cmbSetMixIn.SelectedIndex = 0;
                             cmbSetMixOut.SelectedIndex = 0;
                         }
                         break;
-                    case (uint)Control_Event.ET_VOL_IN:
+                    case (uint)EventType.VolumeSet:
                         this.myTabSet.SelectedIndex = 2;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_VOL_IN)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.VolumeSet)
                         {
                             rdoSetLevelR.Checked = true;
                             rdoSetLevelIn.Checked = true;
@@ -79,40 +80,40 @@ namespace Tiger.app.SettingForm
                             rdoSetLevelUp.Checked = true;
                         }
                         break;
-                    case (uint)Control_Event.ET_MUTE_IN:
+                    case (uint)EventType.Mute:
                         this.myTabSet.SelectedIndex = 3;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_MUTE_IN)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.Mute)
                         {
                             rdoSetMuteR.Checked = true;
                             rdoSetMuteIn.Checked = true;
                         }
                         break;
-                    case (uint)Control_Event.ET_SYSMUTE_IN:
+                    case (uint)EventType.SysMute:
                         this.myTabSet.SelectedIndex = 4;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_SYSMUTE_IN)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.SysMute)
                         {
                             rdoSysMuteR.Checked = true;
                         }
                         break;
-                    case (uint)Control_Event.ET_COM_IN:
+                    case (uint)EventType.UartCmd:
                         this.myTabSet.SelectedIndex = 5;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_COM_IN)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.UartCmd)
                         {
                             rdoSetCmdR.Checked = true;
                             this.txtSetCmd.Text = "";
                         }
                         break;
-                    case (uint)Control_Event.ET_SCE_OUT:
+                    case (uint)EventType.SceneDisplay:
                         this.myTabSet.SelectedIndex = 6;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_SCE_OUT)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.SceneDisplay)
                         {
                             rdoDisSceneLH.Checked = true;
                             this.cmbDisScene.SelectedIndex = 0;
                         }
                         break;
-                    case (uint)Control_Event.ET_VOL_OUT:
+                    case (uint)EventType.LevelDisplay:
                         this.myTabSet.SelectedIndex = 7;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_VOL_OUT)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.LevelDisplay)
                         {
                             this.rdoDisLevelLH.Checked = true;
                             this.rdoDisLevelIn.Checked = true;
@@ -122,24 +123,24 @@ namespace Tiger.app.SettingForm
                             this.trackDisLevel.Value = -20;
                         }
                         break;
-                    case (uint)Control_Event.ET_MUTE_OUT:
+                    case (uint)EventType.MuteDisplay:
                         this.myTabSet.SelectedIndex = 8;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_MUTE_OUT)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.MuteDisplay)
                         {
                             this.rdoDisMuteLH.Checked = true;
                             this.rdoDisMuteIn.Checked = true;
                             this.cmbDisMuteChn.SelectedIndex = 0;
                         }
                         break;
-                    case (uint)Control_Event.ET_SYSMUTE_OUT:
+                    case (uint)EventType.SysMuteDisplay:
                         this.myTabSet.SelectedIndex = 9;
-                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)Control_Event.ET_SYSMUTE_OUT)
+                        if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (uint)EventType.SysMuteDisplay)
                         {
                             this.rdoDisSysMuteLH.Checked = true;
                         }
                         break;
                     // This tab has no defaults to load.
-                    case (uint)Control_Event.ET_COM_OUT:
+                    case (uint)EventType.SysFailure:
                         this.myTabSet.SelectedIndex = 10;
                         break;
                     // An index that maps to no known event leaves the tab selection unchanged.
@@ -167,18 +168,18 @@ namespace Tiger.app.SettingForm
                 // type.
                 switch (ActiveGpioType)
                 {
-                    case (uint)Control_Event.ET_SCE_IN:
+                    case (uint)EventType.Scene:
                         this.myTabSet.SelectedIndex = 0;
                         this.rbSetSceneR.Checked = true;
                         this.cmbSetScene.SelectedIndex = 0;
                         break;
-                    case (uint)Control_Event.ET_MIX_IN:
+                    case (uint)EventType.Mixing:
                         this.myTabSet.SelectedIndex = 1;
                         this.rdoSetMixR.Checked = true;
                         this.cmbSetMixIn.SelectedIndex = 0;
                         this.cmbSetMixOut.SelectedIndex = 0;
                         break;
-                    case (uint)Control_Event.ET_VOL_IN:
+                    case (uint)EventType.VolumeSet:
                         this.myTabSet.SelectedIndex = 2;
                         this.rdoSetLevelR.Checked = true;
                         this.rdoSetLevelIn.Checked = true;
@@ -186,43 +187,43 @@ namespace Tiger.app.SettingForm
                         this.trackLevelStep.Value = 5;
                         this.rdoSetLevelUp.Checked = true;
                         break;
-                    case (uint)Control_Event.ET_MUTE_IN:
+                    case (uint)EventType.Mute:
                         this.myTabSet.SelectedIndex = 3;
                         this.rdoSetMuteR.Checked = true;
                         this.rdoSetMuteIn.Checked = true;
                         break;
-                    case (uint)Control_Event.ET_SYSMUTE_IN:
+                    case (uint)EventType.SysMute:
                         this.myTabSet.SelectedIndex = 4;
                         this.rdoSysMuteR.Checked = true;
                         break;
-                    case (uint)Control_Event.ET_COM_IN:
+                    case (uint)EventType.UartCmd:
                         this.myTabSet.SelectedIndex = 5;
                         this.rdoSetCmdR.Checked = true;
                         this.txtSetCmd.Text = "";
                         break;
-                    case (uint)Control_Event.ET_SCE_OUT:
+                    case (uint)EventType.SceneDisplay:
                         this.myTabSet.SelectedIndex = 6;
                         this.rdoDisSceneLH.Checked = true;
                         this.cmbDisScene.SelectedIndex = 0;
                         break;
-                    case (uint)Control_Event.ET_VOL_OUT:
+                    case (uint)EventType.LevelDisplay:
                         this.myTabSet.SelectedIndex = 7;
                         this.rdoDisLevelLH.Checked = true;
                         this.rdoDisLevelIn.Checked = true;
                         this.cmbDisLevelChn.SelectedIndex = 0;
                         this.trackDisLevel.Value = -20;
                         break;
-                    case (uint)Control_Event.ET_MUTE_OUT:
+                    case (uint)EventType.MuteDisplay:
                         this.myTabSet.SelectedIndex = 8;
                         this.rdoDisMuteLH.Checked = true;
                         this.rdoDisMuteIn.Checked = true;
                         this.cmbDisMuteChn.SelectedIndex = 0;
                         break;
-                    case (uint)Control_Event.ET_SYSMUTE_OUT:
+                    case (uint)EventType.SysMuteDisplay:
                         this.myTabSet.SelectedIndex = 9;
                         this.rdoDisSysMuteLH.Checked = true;
                         break;
-                    case (uint)Control_Event.ET_COM_OUT:
+                    case (uint)EventType.SysFailure:
                         this.myTabSet.SelectedIndex = 10;
                         break;
                     default:

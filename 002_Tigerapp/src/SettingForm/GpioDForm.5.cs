@@ -26,5 +26,16 @@ namespace Tiger.app.SettingForm
             SysMuteDisplay = 0x84,
             SysFailure = 0x85
         }
+
+        /// <summary>
+        /// The edge a GPIO input reacts to, as stored in GpiOparam.Trigger.
+        /// </summary>
+        public enum TriggerType
+        {
+            Rise = 1,
+            Fall = 2,
+            RiseFall = 3,
+            FallRise = 4
+        }
     }
 }

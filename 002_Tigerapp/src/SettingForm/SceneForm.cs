@@ -1027,7 +1027,7 @@ namespace Tiger.app.SettingForm
                 if (selectedIndex >= 0)
                 {
                     PresetInfo info = new PresetInfo() { PresetIndex = (ushort)selectedIndex };
-                    Tiger.bas.Core.Protocal.SendData(DevManager.Ip, info, EInfoType.EPresetNew, (byte)(EnumPresetNewSub.PresetDel), 0, 0, 1);
+                    Tiger.bas.Core.Protocal.SendData(DevManager.Ip, info, EInfoType.EPresetNew, (byte)(EDSPTopoAction.DSP_TOPO_DELETE), 0, 0, 1);
                 }
             }
         }
@@ -1058,9 +1058,9 @@ namespace Tiger.app.SettingForm
                 selectedIndex = Convert.ToInt32(listView_Scenes.FocusedItem.SubItems[0].Text);
                 if (selectedIndex >= 0)
                 {
-                    // Asks the device to restore this one preset through the newer protocol.
-                    PresetInfo info = new PresetInfo() { PresetIndex = (ushort)selectedIndex };
-                    Tiger.bas.Core.Protocal.SendData(DevManager.Ip, info, EInfoType.EPresetNew, (byte)(EnumPresetNewSub.PresetRecoverOne), 0, 0, 1);
+                    // Asks the device to restore this one preset. The newer preset protocol
+                    // (EDSPTopoAction) has no restore action, so the restore request is sent.
+                    DevManager.RecoverTopo(DevManager.Ip, 0, 0, (uint)selectedIndex);
                 }
             }
         }
@@ -1263,7 +1263,7 @@ namespace Tiger.app.SettingForm
             this.listView_Scenes.TabIndex = 0;
             this.listView_Scenes.TileSize = new Size(100, 80);
             this.listView_Scenes.UseCompatibleStateImageBehavior = false;
-            this.listView_Scenes.View = View.Details;
+            this.listView_Scenes.View = System.Windows.Forms.View.Details;
             this.listView_Scenes.VirtualListSize = 11;
             this.listView_Scenes.ColumnWidthChanging += new ColumnWidthChangingEventHandler(this.listView_Scenes_ColumnWidthChanging);
             this.listView_Scenes.SelectedIndexChanged += new EventHandler(this.SceneListView_SelectedIndexChanged);

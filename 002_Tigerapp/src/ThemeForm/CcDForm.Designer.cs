@@ -1,6 +1,6 @@
 namespace Tiger.app.ThemeForm
 {
-    partial class CcDForm
+    partial class CcForm
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -338,7 +338,7 @@ namespace Tiger.app.ThemeForm
             this.m_cbCommand.Visible = false;
             this.m_cbCommand.SelectedIndexChanged += new System.EventHandler(this.OnCombo1SelChange);
             // 
-            // CcDForm
+            // CcForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(174)))), ((int)(((byte)(184)))), ((int)(((byte)(190)))));
@@ -349,7 +349,7 @@ namespace Tiger.app.ThemeForm
             this.Controls.Add(this.button1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MinimizeBox = false;
-            this.Name = "CcDForm";
+            this.Name = "CcForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;

@@ -8,7 +8,7 @@ using Tiger.bas.Manager;
 
 namespace Tiger.app.ThemeForm
 {
-    public partial class CcDForm : Form
+    public partial class CcForm : Form
     {
         private void ChangeFontSize(Control.ControlCollection parent)
         {
@@ -68,7 +68,7 @@ namespace Tiger.app.ThemeForm
         readonly string _pattern = "^[+-]?\\d+\\.?\\d*$|-";
         readonly int inputNum = 64;
         readonly int outputNum = 64;
-        public CcDForm()
+        public CcForm()
         {
             InitializeComponent();
             myThemeLabel2.Text = Resources.CCForm_Type;

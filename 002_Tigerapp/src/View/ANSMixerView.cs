@@ -124,10 +124,6 @@ namespace Tiger.app.View.SimpleView
             return _source;
         }
     }
-}
-
-namespace Tiger.app.View
-{
 
     public class DcaViewData : ChanViewData<DcaViewData>
     {
@@ -162,6 +158,10 @@ namespace Tiger.app.View
             }
         }
     }
+}
+
+namespace Tiger.app.View
+{
 
     public class InputSourceViewLData : ChanViewData<InputSourceViewLData>
     {

@@ -1,4 +1,4 @@
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     partial class AutoMixerView
     {

@@ -10,10 +10,10 @@ using Tiger.app.Service;
 using Tiger.app.UserControls;
 using Tiger.bas.Configuration;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     [ToolboxItem(false)]
-    public partial class AutoMixerView : BaseView
+    public partial class AutoMixerView : Tiger.app.View.BaseView
     {
         List<MyCheckButton> CheckedOutButtonList;
 

@@ -249,12 +249,14 @@ namespace Tiger.app.View
             // Each call adds the handler again to every descendant, and ChangeFontSize rescales
             // fonts that were already scaled, so Init is meant to run once per panel.
             InitChildMouseDown(this);
-            var hdc = GetDC(IntPtr.Zero);
-            // The value read here replaces the default of 96 and becomes the divisor in
-            // ChangeFontSize. Call Init only after all child controls have been added, because
-            // both the mouse hookup and the font scaling reach only the controls present at that
-            // moment.
-            DpiSize = GetDeviceCaps(hdc, 90);
+            // The value read here (the vertical DPI, as GetDeviceCaps LOGPIXELSY, without user32)
+            // replaces the default of 96 and becomes the divisor in ChangeFontSize. Call Init only
+            // after all child controls have been added, because both the mouse hookup and the font
+            // scaling reach only the controls present at that moment.
+            using (var g = CreateGraphics())
+            {
+                DpiSize = (int)g.DpiY;
+            }
             ChangeFontSize(this);
         }
 

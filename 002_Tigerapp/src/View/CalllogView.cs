@@ -14,6 +14,7 @@ using Tiger.app.Properties;
 using static Tiger.bas.Core.Protocal;
 using static Tiger.bas.Manager.DevManager;
 using Tiger.bas.Manager;
+using Tiger.bas.Core;
 using static Tiger.bas.Core.UDP;
 using Tiger.gui.UserControls;
 using Tiger.app.View.SimpleView;
@@ -160,21 +161,21 @@ namespace Tiger.app.View
 
         private void TelLogGetHandle(NetEventArgs e)
         {
-            if (e.Result == strCode.STR_SUCCESS)
+            if (e.Result == StrCode.Success)
             {
                 // Only replies whose msg_src matches this host's local address are applied.
                 // Replies addressed to other hosts are ignored.
-                if (e.msg_src == BitConverter.ToUInt32(LocalIP.GetAddressBytes(), 0))
+                if (e.MsgSrc == BitConverter.ToUInt32(LocalIP.GetAddressBytes(), 0))
                 {
-                    Protocal.CallRcd[] redData = (Protocal.CallRcd[])e.obj;
+                    Protocal.CallRcd[] redData = (Protocal.CallRcd[])e.Obj;
 
                     // A total of zero means the device has no records, so the table is left as it
                     // is and no further page is requested.
-                    if (e.msg_totalnum != 0)
+                    if (e.MsgTotalnum != 0)
                     {
                         // Page 0 starts a fresh listing, so the table is emptied before its rows
                         // are merged. Later pages only add to it.
-                        if (e.msg_num == 0)
+                        if (e.MsgNum == 0)
                         {
                             mytablel.Clear();
                         }
@@ -182,11 +183,11 @@ namespace Tiger.app.View
                         // Paging is driven by replies: each successful page asks for the next page
                         // number until msg_num + 1 equals msg_totalnum. Example: with msg_totalnum
                         // 3, pages 0 and 1 request pages 1 and 2, and page 2 stops.
-                        if ((e.msg_num + 1) != e.msg_totalnum)
+                        if ((e.MsgNum + 1) != e.MsgTotalnum)
                         {
                             if (TelLogGetEvent != null)
                             {
-                                TelLogGetEvent((UInt16)(e.msg_num + 1));
+                                TelLogGetEvent((UInt16)(e.MsgNum + 1));
                             }
                         }
 
@@ -240,9 +241,9 @@ namespace Tiger.app.View
 
         private void TelLogSetHandle(NetEventArgs e)
         {
-            if (e.Result == strCode.STR_SUCCESS)
+            if (e.Result == StrCode.Success)
             {
-                Protocal.CallRcd p = (Protocal.CallRcd)e.obj;
+                Protocal.CallRcd p = (Protocal.CallRcd)e.Obj;
                 DataRow row = mytablel.NewRow();
 
                 row[0] = (p.remoteName[0] == 0) ? "Unknown" : Encoding.UTF8.GetString(p.remoteName).TrimEnd('\0');
@@ -282,12 +283,12 @@ namespace Tiger.app.View
 
         private void TelLogCleanHandle(NetEventArgs e)
         {
-            if (e.Result == strCode.STR_SUCCESS)
+            if (e.Result == StrCode.Success)
             {
-                uint uniqueid = e.msg_num;
+                uint uniqueid = e.MsgNum;
                 // msg_num 255 is the value for which the whole table is cleared. Any other value
                 // is treated as the unique id of a single row to remove.
-                if (e.msg_num == 255)
+                if (e.MsgNum == 255)
                 {
                     mytablel.Clear();
                 }

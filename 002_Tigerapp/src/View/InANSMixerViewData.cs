@@ -20,6 +20,8 @@ namespace Tiger.app.View.SimpleView
         public NotifyValue<bool>[] InDuckerMixerValues;
         public NotifyValue<bool>[] InANCMixerValues;
         public NotifyValue<bool>[] InAutoMixerValues;
+        public NotifyValue<bool>[] DanteMixerValues;
+        public NotifyValue<bool>[] DanteInAutoMixerValues;
 
         public NotifyValue<bool> DuckerMixerValues = new NotifyValue<bool>();
         public NotifyValue<bool> SPLMixerValues = new NotifyValue<bool>();

@@ -1,10 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Tiger.app.Ctrl;
-using Tiger.app.Logic;
-using Tiger.app.ServiceClient;
-using Tiger.app.Util;
-using Tiger.gui.PropertyForm;
 using Tiger.gui.UserControls;
 
 namespace Tiger.app.View.SimpleView

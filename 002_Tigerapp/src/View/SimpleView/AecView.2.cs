@@ -1,26 +1,9 @@
-using Tiger.app.Base;
-using Tiger.common.Compare;
-using Tiger.gui.Classify;
 using Tiger.gui.UserControls;
-using Tiger.bas.Config.Converter;
-using Tiger.bas.Config.Parameter;
-using Tiger.bas.Config.Parameter.Bases;
-using Tiger.bas.Config.Parameter.Config;
-using Tiger.bas.Config.Parameter.Enums;
-using Tiger.bas.Config.Parameter.Params;
-using Tiger.bas.Config.Parameter.Transfer;
-using Tiger.bas.Config.Parameter.ValueRange;
 using Tiger.app.Properties;
 using Tiger.app.View.SimpleView;
-using Tiger.bas.CSSys;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Tiger.bas.Config.BaseFactory.Mixers;
-using Tiger.bas.Config.BaseFactory;
-using Tiger.bas.Communicates;
-using Tiger.bas.Config.BaseFactory.HostAssembly;
-using Tiger.bas.Config.BaseFactory.Base;
 
 namespace Tiger.app.View.SimpleView
 {

@@ -1,11 +1,6 @@
 #region
 using System.Drawing;
 using Tiger.bas;
-using Tiger.bas.Command;
-using Tiger.bas.PacketUnit;
-using Tiger.bas.UsePakcet;
-using Tiger.bas.UseTools;
-using Tiger.bas.XmlInfo.UI;
 using Tiger.gui.UserControls;
 #endregion
 namespace Tiger.app.View.SimpleView

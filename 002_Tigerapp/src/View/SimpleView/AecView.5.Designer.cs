@@ -3,6 +3,7 @@ using Tiger.gui.UserControls;
 
 namespace Tiger.app.View.SimpleView {
     partial class AecView {
+#if false // repeats components, Dispose (AecView.Designer.cs, AecView.cs) and InitializeComponent (AecView.Designer.cs)
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
@@ -18,9 +19,11 @@ namespace Tiger.app.View.SimpleView {
             }
             base.Dispose(disposing);
         }
+#endif
 
         #region 组件设计器生成的代码
 
+#if false // repeats components, Dispose (AecView.Designer.cs, AecView.cs) and InitializeComponent (AecView.Designer.cs)
         /// <summary> 
         /// 设计器支持所需的方法 - 不要
         /// 使用代码编辑器修改此方法的内容。
@@ -42,6 +45,7 @@ namespace Tiger.app.View.SimpleView {
             InitializeComponentPart14(); //填放组件初始化代码结果
             InitializeComponentPart15(); //填放组件初始化代码结果
         }
+#endif
 
         private void InitializeComponentPart8() {
             this.checkedButtonRmtIn12.UnEnabledColors = null;

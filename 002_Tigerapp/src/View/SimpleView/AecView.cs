@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Tiger.app.Properties;
-using Tiger.bas.DataDefine;
 using Tiger.bas.NetData;
 using Tiger.gui.UserControls;
 using Tiger.bas;
@@ -208,7 +207,7 @@ namespace Tiger.app.View.SimpleView
                  // one input and is not bypassed, or whenever InAnCrouter is below 255.
                  checkedButton_SPL.Enabled = Array.Exists(_localAecMixerData.ExtMixerValues[2], (d) => d.Value)
                      && !_localAecMixerData.ExtBypass[2].Value
-                     || _localAecMixerData.InAnCrouter.Value < 255;
+                     || _localAecMixerData.InANCrouter.Value < 255;
             }
             IsMyCheckButtonApEnable();
             IsOutButtonEnabledd();

@@ -1,13 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Tiger.app.Control.Simple;
 using Tiger.app.Properties;
 using Tiger.bas.Configuration;
-using Tiger.bas.Enum.Telnet.Basic;
 using Tiger.bas.Helper;
 using Tiger.bas.Manager;
-using Tiger.bas.Protocol.Data.Basic;
 using Tiger.gui;
 using Tiger.gui.Lib;
 using Tiger.app.Configuration;
@@ -15,7 +12,7 @@ using Tiger.app.Configuration;
 namespace Tiger.app.View.SimpleView
 {
     [ToolboxItem(false)]
-    public class DuckerView : BaseView
+    public partial class DuckerView : BaseView
     {
         private DuckerViewData _duckViewData;
 
@@ -180,5 +177,15 @@ namespace Tiger.app.View.SimpleView
             ancMixerView.Dispose();
             Dispose();
         }
+    }
+
+    /// <summary>
+    /// Router output sources of the auto-mixer/ducker router (the values the old DuckerView wrote
+    /// as 2 and 3).
+    /// </summary>
+    internal enum ERouterOuter
+    {
+        Duck1 = 2,
+        Duck2 = 3
     }
 }

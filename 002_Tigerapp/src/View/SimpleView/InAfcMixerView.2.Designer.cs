@@ -1,6 +1,6 @@
 namespace Tiger.app.View.SimpleView
 {
-    public partial class InAfcMixerView : Tiger.app.View.BaseView
+    public partial class InAfcMixerView : BaseView
     {
         private void InitializeComponentPart3()
         {

@@ -1,21 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Tiger.gui.UserControls;
-using Tiger.bas.SkinSwitch;
-using Tiger.app.Model.Config;
-using Tiger.app.Util;
-using Tiger.bas.global;
-using Tiger.app.Interface.Config.AFC;
-using Tiger.app.Part;
-using Tiger.app.Config;
-using Tiger.app.Interface.AFC;
-using Tiger.app.Part.AFC;
-using Tiger.app.Interface.Config;
-using Tiger.app.Receive.Config.AFC;
-using Tiger.app.Receive.Config;
-using Tiger.app.Interface.Config.Conference;
-using Tiger.app.Util.AFC;
-using Tiger.app.Util.Collection.Debug;
 
 namespace Tiger.app.View.SimpleView
 {

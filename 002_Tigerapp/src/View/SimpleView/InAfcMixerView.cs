@@ -1,16 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Tiger.app.Control;
-using Tiger.app.Control.Data.DataInfo;
-using Tiger.app.Control.Data.DataLink.Nature;
-using Tiger.app.Control.Data.DeviceModel.MemoryCopy;
-using Tiger.app.Control.Prompt;
-using Tiger.app.Data;
-using Tiger.app.Data.MemoryData;
-using Tiger.app.Extand;
-using Tiger.app.Util;
-using Tiger.app.View.SimpleView.GeneralView.MemoryCopyTools;
 using Tiger.gui.Controls;
 using Tiger.gui.UserControls;
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Tiger.bas.Configuration;
-using Tiger.bas.EnumValue;
 using Tiger.bas.NetData;
 
 namespace Tiger.app.View.SimpleView
@@ -45,16 +44,16 @@ namespace Tiger.app.View.SimpleView
         /// </summary>
         private void SPLMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (_ansMixerViewData != null && _ansMixerViewData.SplMixerValues.Value)
+            if (_ansMixerViewData != null && _ansMixerViewData.SPLMixerValues.Value)
             {
                 for (var i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
                 {
-                    if (_ansMixerViewData.InAncMixerValues[i].Value)
+                    if (_ansMixerViewData.InANCMixerValues[i].Value)
                     {
                         _ansMixerViewData.MixerValues[i].Value = false;
                     }
                 }
-                var splRouter = _ansMixerViewData.InAnCrouter.Value;
+                var splRouter = _ansMixerViewData.InANCrouter.Value;
                 // 255 means no noise-control router input. Values below it index MixerValues.
                 if (splRouter < 255)
                 {
@@ -97,7 +96,7 @@ namespace Tiger.app.View.SimpleView
         private void IsMyCheckButtonApEnable()
         {
             //控制模式优先权 先SPl 后ADC  ADC中先自动混音 再DUCK 
-            if (_ansMixerViewData != null && (_ansMixerViewData.DuckerMixerValues.Value || _ansMixerViewData.SplMixerValues.Value))
+            if (_ansMixerViewData != null && (_ansMixerViewData.DuckerMixerValues.Value || _ansMixerViewData.SPLMixerValues.Value))
             {
                 // An input is locked when ducking, noise control or automatic mixing claims it.
                 // Locking clears its routing button and disables it.
@@ -105,7 +104,7 @@ namespace Tiger.app.View.SimpleView
                 {
                     var myBoolImgSwitch = _myCheckButtonList[i].Enabled;
                     var duck = _ansMixerViewData.DuckerMixerValues.Value && _ansMixerViewData.InDuckerMixerValues[i].Value;
-                    var spl = _ansMixerViewData.SplMixerValues.Value && _ansMixerViewData.InAncMixerValues[i].Value;
+                    var spl = _ansMixerViewData.SPLMixerValues.Value && _ansMixerViewData.InANCMixerValues[i].Value;
                     var auto = BasicConfig.ModuleInfo.IsHaveAutoMixer && _ansMixerViewData.DuckerMixerValues.Value && _ansMixerViewData.InAutoMixerValues[i].Value;
                     if (duck || spl || auto)
                     {
@@ -149,13 +148,13 @@ namespace Tiger.app.View.SimpleView
             }
             // Network-audio buttons follow the same save, lock and restore rules as the analog
             // buttons above.
-            if (_ansMixerViewData != null && (_ansMixerViewData.DuckerMixerValues.Value || _ansMixerViewData.SplMixerValues.Value))
+            if (_ansMixerViewData != null && (_ansMixerViewData.DuckerMixerValues.Value || _ansMixerViewData.SPLMixerValues.Value))
             {
                 for (var i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                 {
                     var myBoolImgSwitch = _danteInBtnList[i].Enabled;
                     var duck = _ansMixerViewData.DuckerMixerValues.Value && _ansMixerViewData.InDuckerMixerValues[i].Value;
-                    var spl = _ansMixerViewData.SplMixerValues.Value && _ansMixerViewData.InAncMixerValues[i].Value;
+                    var spl = _ansMixerViewData.SPLMixerValues.Value && _ansMixerViewData.InANCMixerValues[i].Value;
                     var auto = BasicConfig.ModuleInfo.IsHaveAutoMixer && _ansMixerViewData.DuckerMixerValues.Value && _ansMixerViewData.DanteInAutoMixerValues[i].Value;
                     if (duck || spl || auto)
                     {
@@ -201,7 +200,7 @@ namespace Tiger.app.View.SimpleView
             {
                 // Noise control counts as in use when any input is ticked or a router input is set
                 // (value below 255).
-                if (_ansMixerViewData != null) IsAncEnable = (_ansMixerViewData.InAncMixerValues.Any(v => v.Value) || _ansMixerViewData.InAnCrouter.Value < 255);
+                if (_ansMixerViewData != null) IsAncEnable = (_ansMixerViewData.InANCMixerValues.Any(v => v.Value) || _ansMixerViewData.InANCrouter.Value < 255);
                 // Null arguments are passed here because the handler reads neither sender nor e.
                 // It only re-runs the clearing and locking pass.
                 SPLMixerValues_PropertyChanged(null, null);

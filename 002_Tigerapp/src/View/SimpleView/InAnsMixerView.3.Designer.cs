@@ -1,8 +1,5 @@
 using System.Drawing;
 using Tiger.app.Properties;
-using Tiger.app.View.InAnsMixerCtrl;
-using Tiger.app.View.KtInAnsMixerCtrl;
-using Tiger.app.View.TelInAnsMixerCtrl;
 using Tiger.gui.UserControls;
 
 namespace Tiger.app.View.SimpleView

@@ -12,7 +12,7 @@ using Tiger.app.Service;
 using Tiger.app.Configuration;
 using Tiger.gui;
 using Tiger.bas.Core;
-using Tiger.bas.Core.Protocal;
+using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.bas.Configuration;
 using Tiger.bas.NetData;
@@ -289,7 +289,7 @@ namespace Tiger.app.View.SimpleView
             EMsgDante type = (EMsgDante)e.MsgSub;
             switch (type)
             {
-                case EMsgDante.DanteGetRoute://获取 Dante 路由
+                case EMsgDante.DtGetRxChannelsRes://获取 Dante 路由
                     DanteGetRxHandle(e);
                     break;
                 default:
@@ -799,5 +799,14 @@ namespace Tiger.app.View.SimpleView
             UpdateMixerStatus();
         }
 
+    }
+
+    /// <summary>
+    /// Status of a Dante receive channel route (DanteRxChannel.Status) in a set-route request.
+    /// </summary>
+    internal enum EChnConnect
+    {
+        Disconnect = 0,
+        Connected = 1
     }
 }

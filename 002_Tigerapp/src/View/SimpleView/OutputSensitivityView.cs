@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Tiger.app.Configuration.DeviceConfig;
+using Tiger.app.Configuration;
 using Tiger.app.Properties;
 using Tiger.bas.Helper;
 using Tiger.gui;

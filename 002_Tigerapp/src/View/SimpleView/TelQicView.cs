@@ -137,20 +137,17 @@ namespace Tiger.app.View.SimpleView
                 TelView.TelCallState = _curCallinfo.callState;
                 switch (_curCallinfo.callState)
                 {
-                    // A connected call leaves the buttons and the icon as they were.
-                    case CallState.BH_CALL_CONNECTED:
-                        break;
-                    case CallState.BH_CALL_IDLE:
+                    case CallState.CallStateIdle:
                         checkedButton2.Enabled = false;
                         checkedButton3.Enabled = false;
                         gifBox1.Image = Properties.Resources.ring;
                         break;
-                    case CallState.BH_CALL_ONHOOK:
+                    case CallState.CallStateRing:
                         checkedButton2.Enabled = true;
                         checkedButton3.Enabled = true;
                         gifBox1.Image = Properties.Resources.ring2;
                         break;
-                    case CallState.BH_CALL_OFFHOOK:
+                    case CallState.CallStateTalking:
                         checkedButton2.Enabled = false;
                         checkedButton3.Enabled = true;
                         gifBox1.Image = Properties.Resources.ring3;
@@ -172,21 +169,17 @@ namespace Tiger.app.View.SimpleView
                 TelView.TelCallState = callInfo.callState;
                 switch (callInfo.callState)
                 {
-                    case CallState.BH_CALL_CONNECTED:
-                        break;
-                    case CallState.BH_CALL_WAIT_DIAL:
-                        break;
-                    case CallState.BH_CALL_IDLE:
+                    case CallState.CallStateIdle:
                         checkedButton2.Enabled = false;
                         checkedButton3.Enabled = false;
                         gifBox1.Image = Properties.Resources.ring;
                         break;
-                    case CallState.BH_CALL_ONHOOK:
+                    case CallState.CallStateRing:
                         checkedButton2.Enabled = true;
                         checkedButton3.Enabled = true;
                         gifBox1.Image = Properties.Resources.ring2;
                         break;
-                    case CallState.BH_CALL_OFFHOOK:
+                    case CallState.CallStateTalking:
                         checkedButton2.Enabled = false;
                         checkedButton3.Enabled = true;
                         gifBox1.Image = Properties.Resources.ring3;
@@ -206,7 +199,7 @@ namespace Tiger.app.View.SimpleView
                 gifBox1.Image = Properties.Resources.ring;
                 // On success the line is set to idle locally, without waiting for a status
                 // notification.
-                TelView.TelCallState = CallState.BH_CALL_IDLE;
+                TelView.TelCallState = CallState.CallStateIdle;
             }
         }
 
@@ -217,7 +210,7 @@ namespace Tiger.app.View.SimpleView
                 checkedButton2.Enabled = false;
                 checkedButton3.Enabled = false;
                 gifBox1.Image = Properties.Resources.ring;
-                TelView.TelCallState = CallState.BH_CALL_IDLE;
+                TelView.TelCallState = CallState.CallStateIdle;
             }
         }
 
@@ -328,12 +321,12 @@ namespace Tiger.app.View.SimpleView
         {
             // Only the ringing state rejects and only the off-hook state hangs up; in any other
             // state this button sends nothing. _curCallinfo is assigned only in TelStatusHandle.
-            if (_curCallinfo.callState == CallState.BH_CALL_ONHOOK)
+            if (_curCallinfo.callState == CallState.CallStateRing)
             {
                 // The cast to ushort keeps only the low 16 bits of sessionId.
                 TelRejectEvent?.Invoke((ushort)_curCallinfo.sessionId);
             }
-            else if (_curCallinfo.callState == CallState.BH_CALL_OFFHOOK)
+            else if (_curCallinfo.callState == CallState.CallStateTalking)
             {
                 TelHandupEvent?.Invoke((ushort)_curCallinfo.sessionId);
             }

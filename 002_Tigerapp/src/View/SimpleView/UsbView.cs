@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Tiger.app.Properties;
 using Tiger.app.ThemeForm;
+using Tiger.app.Forms;
 using Tiger.bas.Configuration;
 using Tiger.bas.Core;
 using Tiger.bas.Manager;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Tiger.app.UserControls.Component;
 using Tiger.bas.Core;
+using Topo_S = Tiger.bas.Core.Topo_S;
 using Tiger.gui.Lib;
 using Tiger.bas.Helper;
 using Tiger.app.Configuration;

@@ -14,6 +14,7 @@ using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.bas.Core;
 using Tiger.app.Forms;
+using Tiger.app.ThemeForm;
 using Tiger.app.View.SimpleView;
 
 namespace Tiger.app.View
@@ -251,17 +252,17 @@ namespace Tiger.app.View
 
         private void TelPbGetHandle(NetEventArgs e)
         {
-            if (e.Result == Protocal.strCode.OK)
+            if (e.Result == StrCode.OK)
             {
-               Protocal.AddrElement[] addr_ele = (Protocal.AddrElement[]) e.obj; 
+               Protocal.AddrElement[] addr_ele = (Protocal.AddrElement[]) e.Obj; 
                // Only replies addressed to this host are used: msg_src must equal LocalIP's bytes
                // read as a UInt32. A reply with msg_totalnum 0 adds nothing and requests no
                // further page.
-               if (e.msg_src == BitConverter.ToUInt32(LocalIP.GetAddressBytes(), 0) && e.msg_totalnum != 0)
+               if (e.MsgSrc == BitConverter.ToUInt32(LocalIP.GetAddressBytes(), 0) && e.MsgTotalnum != 0)
                {
                    // Page 0 starts a fresh load, so rows left over from an earlier load are
                    // dropped before the first page is added.
-                   if (e.msg_num == 0) //第一次回复 清空联系人
+                   if (e.MsgNum == 0) //第一次回复 清空联系人
                    {
                       Mytablel.Clear();
                    }
@@ -269,9 +270,9 @@ namespace Tiger.app.View
                    // The next page is requested before this page's rows are added, and requests
                    // stop at the last page. For example, with msg_totalnum 3 the pages are 0, 1
                    // and 2, and page 2 requests nothing.
-                   if ((e.msg_num + 1) != e.msg_totalnum)
+                   if ((e.MsgNum + 1) != e.MsgTotalnum)
                    {
-                       UInt16 nextnum = (UInt16)(e.msg_num + 1);
+                       UInt16 nextnum = (UInt16)(e.MsgNum + 1);
                        if (TelPbGetEvent != null)
                        {
                            TelPbGetEvent(nextnum);
@@ -308,9 +309,9 @@ namespace Tiger.app.View
 
         private void TelPbSetHandle(NetEventArgs e)
         {
-            if (e.Result == Protocal.strCode.OK)
+            if (e.Result == StrCode.OK)
             {
-                Protocal.AddrElement ele = (Protocal.AddrElement) e.obj;
+                Protocal.AddrElement ele = (Protocal.AddrElement) e.Obj;
                 DataRow dr = Mytablel.NewRow();
                 dr[0] = Encoding.UTF8.GetString(ele.name);
                 dr[1] = Encoding.UTF8.GetString(ele.number);
@@ -321,7 +322,7 @@ namespace Tiger.app.View
             {
                 // On failure obj holds an error code; only code 15 shows a message, and other
                 // codes give no feedback.
-                UInt32 err = (UInt32) e.obj;
+                UInt32 err = (UInt32) e.Obj;
                 if (err == 15)
                 {
                     MessageBox.Show(MyResources.TelString[6]); //通讯录已满
@@ -330,12 +331,12 @@ namespace Tiger.app.View
         }
         private void TelPbCleanHandle(NetEventArgs e)
         {
-            if (e.Result == Protocal.strCode.OK)
+            if (e.Result == StrCode.OK)
             {
-                Protocal.AddrElement ele = (Protocal.AddrElement)e.obj;
+                Protocal.AddrElement ele = (Protocal.AddrElement)e.Obj;
                 // msg_num 255 means the whole phone book was cleared, not one entry, so ele is not
                 // looked up.
-                if (e.msg_num == 255)
+                if (e.MsgNum == 255)
                 {
                     Mytablel.Clear();
                     this.textSearchBox1.AutoCmpClo.Clear();
@@ -358,9 +359,9 @@ namespace Tiger.app.View
         }
         private void TelPbModifyHandle(NetEventArgs e)
         {
-            if (e.Result == Protocal.strCode.OK)
+            if (e.Result == StrCode.OK)
             {
-                Protocal.AddrElement ele = (Protocal.AddrElement)e.obj;
+                Protocal.AddrElement ele = (Protocal.AddrElement)e.Obj;
                 DataRow dr = Mytablel.NewRow();
                 dr[0] = Encoding.UTF8.GetString(ele.name);
                 dr[1] = Encoding.UTF8.GetString(ele.number);

@@ -62,7 +62,7 @@ namespace Tiger.app.View.SimpleView.DanteView
             this.label_Freq = new System.Windows.Forms.Label();
             this.turnKnob_Freq = new Tiger.gui.UserControls.TurnKnob();
             this.label_TestSign = new System.Windows.Forms.Label();
-            this.fastChannels1 = new Tiger.app.Fun.FastChannels();
+            this.fastChannels1 = new FastChannels();
             this.panel_Input.SuspendLayout();
             this.dantePanel.SuspendLayout();
             this.panel_Gen.SuspendLayout();
@@ -806,7 +806,7 @@ namespace Tiger.app.View.SimpleView.DanteView
         private Label label1;
         private Label label2;
         private Label label3;
-        private Fun.FastChannels fastChannels1;
+        private FastChannels fastChannels1;
         private UPanel dantePanel;
         private Label labelcDev;
         private Tiger.gui.Controls.ComboBoxTree danteBox;

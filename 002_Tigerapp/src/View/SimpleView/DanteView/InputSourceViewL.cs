@@ -45,7 +45,7 @@ namespace Tiger.app.View.SimpleView.DanteView
             danteBox.Nodes.Clear();
             danteBox.Nodes.Add(_noselectnode);
             danteBox.Text = _noselectnode.Text;
-            if (Configuration.BasicConfig.ModuleInfo.IsDante64)
+            if (Bas.Configuration.BasicConfig.ModuleInfo.IsDante64)
             {
                 if (Manager.DevManager.CurrentDevice != null)
                 {
@@ -360,10 +360,10 @@ namespace Tiger.app.View.SimpleView.DanteView
             // ignored.
             switch ((Core.Protocal.EMsgDante)e.MsgSub)
             {
-                case Core.Protocal.EMsgDante.GetRxChannelRs:
+                case Core.Protocal.EMsgDante.DtGetRxChannelsRes:
                     DanteGetRxHandle(e);
                     break;
-                case Core.Protocal.EMsgDante.SetRouteRs:
+                case Core.Protocal.EMsgDante.DtDevSetRoutingRes:
                     DanteSetRouteResHandle(e);
                     break;
                 default:
@@ -403,7 +403,7 @@ namespace Tiger.app.View.SimpleView.DanteView
         private void DevLoginedHandle(object sender, Manager.NetEventArgs e)
         {
             // Only IsDante64 modules request device info on login and switch to the Dante panel.
-            if (Configuration.BasicConfig.ModuleInfo.IsDante64)
+            if (Bas.Configuration.BasicConfig.ModuleInfo.IsDante64)
             {
                 Presenters.DantePresenters.DanteGetDinfo(0);
                 ChangeView(true);
@@ -432,7 +432,7 @@ namespace Tiger.app.View.SimpleView.DanteView
             // The test signal maps to a router value: on gives ChanNumber, off gives ChanNumber +
             // MaxChannelCount. For example, with ChanNumber 3 and MaxChannelCount 16, on is 3 and
             // off is 19. _inputSViewData is read when the lambda runs, not when it is created.
-            _testSignalToOutputRouterFunc = (i, b) => _inputSViewData.ChanNumber + (b ? 0 : Configuration.BasicConfig.MaxChannelCount);
+            _testSignalToOutputRouterFunc = (i, b) => _inputSViewData.ChanNumber + (b ? 0 : Bas.Configuration.BasicConfig.MaxChannelCount);
             // Gives true only when the router value equals this channel's own number. Any other
             // value reads as off.
             _outputRouterToTestSignalFunc = (i, b) => i == _inputSViewData.ChanNumber;

@@ -1,0 +1,149 @@
+using System;
+using System.Linq;
+using Tiger.bas.DspParams;
+using Tiger.bas.Manager;
+using Tiger.bas.NetData;
+
+namespace Tiger.app.View.SimpleView
+{
+    /// <summary>
+    /// Data of MatrixMixerView: the whole matrix (MixMatrixValues, MixMatrixGain) of MatrixSize
+    /// inputs by MatrixSize outputs, rows and columns 16 to 19 being the view's effect/send buses,
+    /// and the 16 x 16 page that MatrixMixerView.CurMatrixParm selects (MixerValues, Gain and the
+    /// channel numbers shown beside them). The cells the device's mixer block has are that block's
+    /// own values, so a change goes to the device through the topology; the other cells stay
+    /// local.
+    /// </summary>
+    public class MatrixMixerViewData : ViewData<MatrixMixerViewData>
+    {
+        private const int PageSize = 16;
+        private const int MatrixSize = PageSize + 4;
+
+        public NotifyValue<bool>[,] MixMatrixValues = new NotifyValue<bool>[MatrixSize, MatrixSize];
+        public NotifyValue<short>[,] MixMatrixGain = new NotifyValue<short>[MatrixSize, MatrixSize];
+
+        public NotifyValue<int> InputNum = new NotifyValue<int>(MatrixSize);
+        public NotifyValue<int> OutputNum = new NotifyValue<int>(MatrixSize);
+
+        public NotifyValue<string>[] InputChanName = new NotifyValue<string>[PageSize];
+        public NotifyValue<string>[] OutputChanName = new NotifyValue<string>[PageSize];
+        public NotifyValue<string>[] DanteInChanName = new NotifyValue<string>[PageSize];
+
+        /// <summary>
+        /// The four effect buses (rows 16 to 19): on/off, and per input which feed the bus.
+        /// </summary>
+        public NotifyValue<bool>[] ExtBypass = new NotifyValue<bool>[4];
+        public NotifyValue<bool>[][] ExtMixer = new NotifyValue<bool>[4][];
+
+        private int _pageIn = -1;
+        private int _pageOut = -1;
+        private NotifyValue<bool>[][] _mixerValues;
+        private NotifyValue<short>[][] _gain;
+        private NotifyValue<string>[] _visiInIndexs;
+        private NotifyValue<string>[] _visiOutIndexs;
+
+        public MatrixMixerViewData()
+        {
+            Mixer mixer = null;
+            Inputter[] inputs = new Inputter[0];
+            Outputter[] outputs = new Outputter[0];
+            var vertex = DevManager.CurrentVertex;
+            if (vertex != null && vertex.DspParamDic != null)
+            {
+                var blocks = vertex.DspParamDic.Values.SelectMany(l => l).ToList();
+                mixer = blocks.OfType<Mixer>().FirstOrDefault(m => m.Type.Value == eMixerType.AllMixer)
+                        ?? blocks.OfType<Mixer>().FirstOrDefault();
+                inputs = blocks.OfType<Inputter>().ToArray();
+                outputs = blocks.OfType<Outputter>().ToArray();
+            }
+            for (int i = 0; i < MatrixSize; i++)
+            {
+                for (int j = 0; j < MatrixSize; j++)
+                {
+                    bool onDevice = mixer != null && mixer.MixMatrix != null
+                                    && i < mixer.MixMatrix.GetLength(0) && j < mixer.MixMatrix.GetLength(1);
+                    MixMatrixValues[i, j] = onDevice ? mixer.MixMatrix[i, j] : new NotifyValue<bool>();
+                    MixMatrixGain[i, j] = onDevice ? mixer.InputGain[i, j] : new NotifyValue<short>(-7200, 1200, 0);
+                }
+            }
+            for (int i = 0; i < PageSize; i++)
+            {
+                InputChanName[i] = i < inputs.Length ? inputs[i].Alias : new NotifyValue<string>((i + 1).ToString());
+                OutputChanName[i] = i < outputs.Length ? outputs[i].Alias : new NotifyValue<string>((i + 1).ToString());
+                DanteInChanName[i] = new NotifyValue<string>("");
+            }
+            for (int k = 0; k < ExtMixer.Length; k++)
+            {
+                ExtBypass[k] = new NotifyValue<bool>();
+                ExtMixer[k] = new NotifyValue<bool>[MatrixSize];
+                for (int i = 0; i < MatrixSize; i++)
+                {
+                    ExtMixer[k][i] = new NotifyValue<bool>();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The page's on/off cells, [input row][output column].
+        /// </summary>
+        public NotifyValue<bool>[][] MixerValues
+        {
+            get { UpdatePage(); return _mixerValues; }
+        }
+
+        public NotifyValue<short>[][] Gain
+        {
+            get { UpdatePage(); return _gain; }
+        }
+
+        /// <summary>
+        /// The 1-based input and output numbers of the page's rows and columns.
+        /// </summary>
+        public NotifyValue<string>[] VisiInIndexs
+        {
+            get { UpdatePage(); return _visiInIndexs; }
+        }
+
+        public NotifyValue<string>[] VisiOutIndexs
+        {
+            get { UpdatePage(); return _visiOutIndexs; }
+        }
+
+        /// <summary>
+        /// A page starts at index * 16; the last page ends at the matrix end, the way
+        /// MatrixMixerView counts its cells.
+        /// </summary>
+        private static int PageStart(int index)
+        {
+            return Math.Max(0, Math.Min(index * PageSize, MatrixSize - PageSize));
+        }
+
+        private void UpdatePage()
+        {
+            int pageIn = PageStart(MatrixMixerView.CurMatrixParm.CurInIndex);
+            int pageOut = PageStart(MatrixMixerView.CurMatrixParm.CurOutIndex);
+            if (pageIn == _pageIn && pageOut == _pageOut)
+            {
+                return;
+            }
+            _pageIn = pageIn;
+            _pageOut = pageOut;
+            _mixerValues = new NotifyValue<bool>[PageSize][];
+            _gain = new NotifyValue<short>[PageSize][];
+            _visiInIndexs = new NotifyValue<string>[PageSize];
+            _visiOutIndexs = new NotifyValue<string>[PageSize];
+            for (int i = 0; i < PageSize; i++)
+            {
+                _mixerValues[i] = new NotifyValue<bool>[PageSize];
+                _gain[i] = new NotifyValue<short>[PageSize];
+                for (int j = 0; j < PageSize; j++)
+                {
+                    _mixerValues[i][j] = MixMatrixValues[pageIn + i, pageOut + j];
+                    _gain[i][j] = MixMatrixGain[pageIn + i, pageOut + j];
+                }
+                _visiInIndexs[i] = new NotifyValue<string>((pageIn + i + 1).ToString());
+                _visiOutIndexs[i] = new NotifyValue<string>((pageOut + i + 1).ToString());
+            }
+        }
+    }
+}
