@@ -501,6 +501,12 @@ namespace Tiger.bas.Configuration
         public bool IsDante64 { get; set; }
 
         /// <summary>
+        /// 输入/输出 4-7 不用的模块
+        /// </summary>
+        [XmlAttribute]
+        public bool IsUnNormal { get; set; }
+
+        /// <summary>
         /// Gets or sets the name of the topo.
         /// </summary>
         /// <value>

@@ -3005,6 +3005,16 @@ namespace Tiger.bas.Core
             DtClearConfigRes = 0xf3,
             DtUpgradeControlReq = 0xf4,
             DtUpgradeControlRes = 0xf5,
+            // the names MainForm's Dante dispatch uses for the replies it handles
+            DanteAck = 0x0,
+            GetDInfo = DtNetGetDeviceRes,
+            NetChange = DtNetNodeChangeRes,
+            GetRxChn = DtGetRxChannelsRes,
+            DanteChange = DtCheckChangedRes,
+        }
+        public enum EDanteGetType
+        {
+            inGetTxCh,
         }
         public enum EMsgDtChange
         {

@@ -25,6 +25,11 @@ namespace Tiger.bas.DspParams
         public NotifyValue<short> Temperature = new NotifyValue<short>();
         public NotifyValue<float> Meter = new NotifyValue<float>();
         public NotifyValue<float> TotalMeter = new NotifyValue<float>();
+        /// <summary>
+        /// The whole delay in 10 us steps (MSec * 100 + USec / 10), and TotalMeter the same delay as
+        /// distance in 0.1 mm at 340 m/s (34 per step); the delay view edits these two.
+        /// </summary>
+        public NotifyValue<int> TotalUSec = new NotifyValue<int>();
         public Delay()
         {
 
@@ -46,6 +51,8 @@ namespace Tiger.bas.DspParams
             Temperature.Value = 20;
             TotalMeter.Min = 0;
             TotalMeter.Max = 68000000;
+            TotalUSec.Min = 0;
+            TotalUSec.Max = 1800000;
 
             // Handlers are removed before being added so that calling InitParam again does not
             // attach them twice.
@@ -67,11 +74,18 @@ namespace Tiger.bas.DspParams
             USec.PropertyChanged += USec_Changed;
             MSec.PropertyChanged += MSec_Changed;
 
+            TotalMeter.PropertyChanged -= TotalMeter_Changed;
+            TotalUSec.PropertyChanged -= TotalUSec_Changed;
             TotalMeter.PropertyChanged += TotalMeter_Changed;
+            TotalUSec.PropertyChanged += TotalUSec_Changed;
         }
 
+        /// <summary>
+        /// isChange stops the totals and MSec/USec from updating each other in a loop.
+        /// </summary>
         private void USec_Changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            MSec_Changed(sender, e);
         }
 
         private void MSec_Changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -79,12 +93,32 @@ namespace Tiger.bas.DspParams
             if (!isChange)
             {
                 Console.WriteLine("USec.Value====="+USec.Value);
+                isChange = true;
+                TotalUSec.Value = MSec.Value * 100 + USec.Value / 10;
+                TotalMeter.Value = TotalUSec.Value * 34;
+                isChange = false;
             }
             
         }
 
+        private void TotalUSec_Changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (!isChange)
+            {
+                isChange = true;
+                MSec.Value = (ushort)(TotalUSec.Value / 100);
+                USec.Value = (ushort)(TotalUSec.Value % 100 * 10);
+                TotalMeter.Value = TotalUSec.Value * 34;
+                isChange = false;
+            }
+        }
+
         private void TotalMeter_Changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            if (!isChange)
+            {
+                TotalUSec.Value = (int)(TotalMeter.Value / 34);
+            }
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace Tiger.app.Lib
             else if (SelectedBinding.SelectedList.Count > 1)
             {
                 if (
-                    !SelectedBinding.SelectedList.Exists(vb => (vb) is InputView))
+                    !SelectedBinding.SelectedList.Exists(vb => (vb) is View.InputView))
                 {
                     if (
                         !SelectedBinding.SelectedList.Exists(vb => (vb) is OutputView))

@@ -30,7 +30,9 @@ namespace Tiger.gui
 {
     /// <summary>
     /// Members up to AmAncDucker are numbered 0 to 7. New members added before None continue from 8
-    /// and stay clear of 255.
+    /// and stay clear of 255. MainView's flow string gives each group a number: 0 input, 1 output,
+    /// 3 the AM and AFC groups (Mixer: no channel, enabled with the inputs), 4 the matrix (Four:
+    /// read by matrix page; Matrix: left enabled by SetBtnPanel("All")).
     /// </summary>
     public enum EViewType
     {
@@ -38,27 +40,22 @@ namespace Tiger.gui
         Out,
         NotInAndOut,
         CustType1,
-        Mixer,
+        Four,
         MatrixMixer,
         AfcAesAns,
         AmAncDucker,
         Simple,
-        Matrix,
-        MixerMatrix,
         AllMixer,
         AutoMixerView,
         ChannelScaleSet,
-        DuckView,
         EMainControlView,
         Expander,
-        Four,
         One,
         Other,
         HaveNothing,
         InAnc,
         MixConsoleEditView,
         OutMixView,
-        S,
         VT_Console,
 
         // Other spellings the views use for input and output.
@@ -72,7 +69,15 @@ namespace Tiger.gui
         OUTVIEW = Out,
         OUT_VIEW = Out,
         输出 = Out,
+
+        // Group names; AncView and DuckerView keep their constructor type, so S and DuckView name
+        // the AM group too.
+        Mixer = CustType1,
         MIXER = Mixer,
+        S = Mixer,
+        DuckView = Mixer,
+        Matrix = Four,
+        MixerMatrix = Four,
 
         None = 255
     }

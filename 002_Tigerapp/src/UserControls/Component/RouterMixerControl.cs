@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Tiger.bas.Configuration;
 using Tiger.bas.NetData;
 using Tiger.gui.UserControls;
 
@@ -129,7 +130,8 @@ namespace Tiger.app.UserControls.Component
                 int count = 0;
                 if (_mixer != null) count = Math.Max(count, _mixer.Length);
                 if (_names != null) count = Math.Max(count, _names.Length);
-                return count;
+                // Only the device's input channels are listed.
+                return BasicConfig.ModuleInfo.InChnnNum > 0 ? Math.Min(count, (int)BasicConfig.ModuleInfo.InChnnNum) : count;
             }
         }
 

@@ -84,7 +84,7 @@ namespace Tiger.app.View.SimpleView
         }
 
         /// <summary>
-        /// The page's on/off cells, [input row][output column].
+        /// The page's on/off cells as MatrixMixerView lays them out: [output row][input column].
         /// </summary>
         public NotifyValue<bool>[][] MixerValues
         {
@@ -138,8 +138,8 @@ namespace Tiger.app.View.SimpleView
                 _gain[i] = new NotifyValue<short>[PageSize];
                 for (int j = 0; j < PageSize; j++)
                 {
-                    _mixerValues[i][j] = MixMatrixValues[pageIn + i, pageOut + j];
-                    _gain[i][j] = MixMatrixGain[pageIn + i, pageOut + j];
+                    _mixerValues[i][j] = MixMatrixValues[pageIn + j, pageOut + i];
+                    _gain[i][j] = MixMatrixGain[pageIn + j, pageOut + i];
                 }
                 _visiInIndexs[i] = new NotifyValue<string>((pageIn + i + 1).ToString());
                 _visiOutIndexs[i] = new NotifyValue<string>((pageOut + i + 1).ToString());
