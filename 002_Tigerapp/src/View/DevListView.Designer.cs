@@ -86,6 +86,8 @@ namespace Tiger.app.View.SimpleView
             // 
             this._StateImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("_StateImageList.ImageStream")));
             this._StateImageList.TransparentColor = System.Drawing.Color.Transparent;
+            // The resources hold no image stream for the state icons: blank placeholders stand in for them.
+            while (this._StateImageList.Images.Count < 3) this._StateImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this._StateImageList.Images.SetKeyName(0, "Dev_No.png");
             this._StateImageList.Images.SetKeyName(1, "Dev_Off.png");
             this._StateImageList.Images.SetKeyName(2, "Dev_On.png");

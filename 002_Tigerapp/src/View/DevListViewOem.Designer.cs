@@ -46,6 +46,8 @@ namespace Tiger.app.View.SimpleView
             // 
             _StateImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("_StateImageList.ImageStream")));
             _StateImageList.TransparentColor = System.Drawing.Color.Transparent;
+            // The resources hold no image stream for the state icons: blank placeholders stand in for them.
+            while (_StateImageList.Images.Count < 3) _StateImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             _StateImageList.Images.SetKeyName(0, "Dev_No.png");
             _StateImageList.Images.SetKeyName(1, "Dev_Off.png");
             _StateImageList.Images.SetKeyName(2, "Dev_On.png");

@@ -308,6 +308,37 @@ namespace Tiger.app.View.SimpleView
         {
         }
         /// <summary>
+        /// Applies the channel page's settings (ChanConfigForm): table "Config" holds one row per
+        /// channel in channel order, with ChnIndex, Color and the display flag.
+        /// </summary>
+        public void ReflashView(DataSet data)
+        {
+            ApplyChanConfig(data, this.viewAllList, (int)BasicConfig.ModuleInfo.InChnnNum);
+        }
+
+        /// <summary>
+        /// Row i gives strip i its colour (hex ARGB or a colour name, as ChanConfigForm reads it)
+        /// and shows it when its display flag is set; strips past the device's channel count
+        /// stay hidden.
+        /// </summary>
+        internal static void ApplyChanConfig(DataSet data, List<BaseView> views, int chnnNum)
+        {
+            DataTable table = data.Tables["Config"];
+            if (table == null)
+            {
+                return;
+            }
+            for (int i = 0; i < table.Rows.Count && i < views.Count && i < 16; i++)
+            {
+                string color = table.Rows[i][1].ToString();
+                views[i].BackColor = int.TryParse(color, System.Globalization.NumberStyles.HexNumber, null, out int rgb)
+                    ? Color.FromArgb(rgb) : Color.FromName(color);
+                bool.TryParse(table.Rows[i][2].ToString(), out bool shown);
+                views[i].Visible = shown && i < chnnNum;
+            }
+        }
+
+        /// <summary>
         /// Set channels background color
         /// </summary>
         public void SetViewBackColor()

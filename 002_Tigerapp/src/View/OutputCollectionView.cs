@@ -244,6 +244,14 @@ namespace Tiger.app.View.SimpleView
         }
 
         /// <summary>
+        /// Applies the channel page's output settings, as InputCollectionView.ReflashView.
+        /// </summary>
+        public void ReflashView(System.Data.DataSet data)
+        {
+            InputCollectionView.ApplyChanConfig(data, this.viewAllList, (int)BasicConfig.ModuleInfo.OutChnnNum);
+        }
+
+        /// <summary>
         /// 设置ViewList渐变色
         /// </summary>
         public void SetViewBackColor()

@@ -44,7 +44,6 @@ namespace Tiger.gui
         MatrixMixer,
         AfcAesAns,
         AmAncDucker,
-        Simple,
         AllMixer,
         AutoMixerView,
         ChannelScaleSet,
@@ -68,6 +67,7 @@ namespace Tiger.gui
         OutputView = Out,
         OUTVIEW = Out,
         OUT_VIEW = Out,
+        Simple = Out,
         输出 = Out,
 
         // Group names; AncView and DuckerView keep their constructor type, so S and DuckView name

@@ -15,13 +15,11 @@ namespace Tiger.gui.UserControls
         Butterworth,
         Bessel,
         Linkwitz_Riley,
-        /// <summary>No filter</summary>
-        NONETYPE,
-        /// <summary>High shelf</summary>
-        HSFTYPE,
-        /// <summary>Special (Linkwitz-Riley like) filter</summary>
-        SPECIALTYPE,
-        // Other spellings the views use.
+        // Other spellings the views use: the crossover view names the families 0, 1, 2 by the
+        // FilterType_e codes NONE_FILTER, HSF, SPECIAL_FILTER.
+        NONETYPE = Butterworth,
+        HSFTYPE = Bessel,
+        SPECIALTYPE = Linkwitz_Riley,
         ButterWorth = Butterworth,
         Linkwitz = Linkwitz_Riley,
     }

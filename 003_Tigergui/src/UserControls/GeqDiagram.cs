@@ -136,6 +136,8 @@ namespace Tiger.gui.UserControls
         {
             IsShowSubCtrlPoint = false;
             qValueDecimalOffset = 0;
+            // Band gains (GEQGain) are hundredths of a dB, as OnLeftMouseMove writes them.
+            levelDecimalOffset = 2;
             // Thirty-one bands are drawn, and no control points appear between bands because the
             // sub points are hidden.
             SegmentNumber = 31;

@@ -70,7 +70,8 @@ namespace Tiger.gui.UserControls
 
         public PeqDiagram()
         {
-            
+            // Filter.Gain is in tenths of a dB (range -150..150).
+            levelDecimalOffset = 1;
         }
 
         public Equalizer_P PeqParam

@@ -17,7 +17,8 @@ namespace Tiger.app.View.SimpleView
     /// The code of the AEC panel (fields, constructor, data binding, level combos), taken from the
     /// complete old-generation View/AECView, which has the same control names; the
     /// checkedButtonIn/RmtIn buttons of this design are the network (Dante) local and remote
-    /// inputs. The designer parts lay out the controls, AecView.cs holds the routing handlers.
+    /// inputs. The designer parts lay out the controls (View/AECView's Uiinit, made for its own
+    /// layout, is not taken), AecView.cs holds the routing handlers.
     /// </summary>
     public partial class AecView
     {
@@ -161,7 +162,7 @@ namespace Tiger.app.View.SimpleView
         Dictionary<int, string> _levelNsDic = new Dictionary<int, string>();
 
         public AecView()
-            : base(EViewType.EMainControlView, true)
+            : base(EViewType.Mixer, true)
         {
             InitializeComponent();
             // Index layout used throughout: 0-15 are local input channels, 16 is AutoMixer, 17 is
@@ -185,7 +186,6 @@ namespace Tiger.app.View.SimpleView
             // The network (Dante) local and remote inputs of this design, in channel order.
             _danteInBtnList = new List<CheckedButton> { checkedButtonIn1, checkedButtonIn2, checkedButtonIn3, checkedButtonIn4, checkedButtonIn5, checkedButtonIn6, checkedButtonIn7, checkedButtonIn8, checkedButtonIn9, checkedButtonIn10, checkedButtonIn11, checkedButtonIn12, checkedButtonIn13, checkedButtonIn14, checkedButtonIn15, checkedButtonIn16 };
             _danteRtmInBtnList = new List<CheckedButton> { checkedButtonRmtIn1, checkedButtonRmtIn2, checkedButtonRmtIn3, checkedButtonRmtIn4, checkedButtonRmtIn5, checkedButtonRmtIn6, checkedButtonRmtIn7, checkedButtonRmtIn8, checkedButtonRmtIn9, checkedButtonRmtIn10, checkedButtonRmtIn11, checkedButtonRmtIn12, checkedButtonRmtIn13, checkedButtonRmtIn14, checkedButtonRmtIn15, checkedButtonRmtIn16 };
-            Uiinit();
 
 
             List<DorpDownPair<string, object>> lists = new List<DorpDownPair<string, object>>();
@@ -213,87 +213,6 @@ namespace Tiger.app.View.SimpleView
             comboBox_ns_level.DataSource = lists2;
         }
 
-        void Uiinit()
-        {
-            // Buttons sit in two columns 42 px apart, with a 31 px row pitch starting at y = 43.
-            int left = 15, left2 = 57, top = 43; ;
-            for (int index = 0; index < 16; index++)
-            {
-                _checkedButtonList[index].Top += 3;
-                _checkedButtonList[index].Padding = new Padding(1, 0, 0, 0);
-                _checkedButtonList[index].ShowPic = false;
-                _checkedButtonList[index].Size = new System.Drawing.Size(32, 25);
-                // Even indexes go in the left column and odd ones in the right. The row advances
-                // only after an odd index, so index 5 lands at (57, 105).
-                if (index % 2 == 0)
-                {
-                    _checkedButtonList[index].Location = new System.Drawing.Point(left, top);
-                }
-                else
-                {
-                    _checkedButtonList[index].Location = new System.Drawing.Point(left2, top);
-                    top += 31;
-                }
-
-            }
-            // After 8 rows top is 43 + 8 * 31 = 291. AutoMixer and SPL share one slot, which works
-            // only because UpdateUI never shows SPL when AutoMixer is present.
-            _checkedButtonList[16].Location = new System.Drawing.Point(left, top);
-            _checkedButtonList[18].Location = new System.Drawing.Point(left, top);
-            _checkedButtonList[17].Location = new System.Drawing.Point(left, top + 31);
-
-            // The remote columns are the local columns shifted 100 px right.
-            left = 15 + 100;
-            left2 = 57 + 100;
-            top = 43;
-
-            for (int index = 0; index < _remoteCheckedList.Count; index++)
-            {
-                _remoteCheckedList[index].Top += 3;
-                _remoteCheckedList[index].Padding = new Padding(1, 0, 0, 0);
-                _remoteCheckedList[index].ShowPic = false;
-                _remoteCheckedList[index].Size = new System.Drawing.Size(32, 25);
-                if (index % 2 == 0)
-                {
-                    _remoteCheckedList[index].Location = new System.Drawing.Point(left, top);
-                }
-                else
-                {
-                    _remoteCheckedList[index].Location = new System.Drawing.Point(left2, top);
-                    top += 31;
-                }
-
-            }
-
-            // The output columns are shifted a further 100 px right.
-            left = 115 + 100;
-            left2 = 157 + 100;
-            top = 43;
-
-            for (int index = 0; index < _checkedOutButtonList.Count; index++)
-            {
-                _checkedOutButtonList[index].Top += 3;
-                _checkedOutButtonList[index].Padding = new Padding(1, 0, 0, 0);
-                _checkedOutButtonList[index].ShowPic = false;
-                _checkedOutButtonList[index].Size = new System.Drawing.Size(32, 25);
-                if (index % 2 == 0)
-                {
-                    _checkedOutButtonList[index].Location = new System.Drawing.Point(left, top);
-                }
-                else
-                {
-                    _checkedOutButtonList[index].Location = new System.Drawing.Point(left2, top);
-                    top += 31;
-                }
-
-            }
-
-            // USB and TEL stack in the left output column below the last output row.
-            checkedButton_USB.Location = new System.Drawing.Point(left, top);
-            top += 31;
-            checkedButton_TEL.Location = new System.Drawing.Point(left, top);
-
-        }
         public override IViewData ViewData
         {
             set
@@ -333,6 +252,14 @@ namespace Tiger.app.View.SimpleView
                         }
                         _localAecMixerData.InDuckerrouter.PropertyChanged -= InDuckerMixerView_PropertyChanged;
                         _localAecMixerData.InANCrouter.PropertyChanged -= InANCMixerView_PropertyChanged;
+                        foreach (var item in _localAecMixerData.DanteMixerValues)
+                        {
+                            item.PropertyChanged -= DanteMixerValues_PropertyChanged;
+                        }
+                        foreach (var item in _localAecMixerData.InAutoMixerValues)
+                        {
+                            item.PropertyChanged -= InAutoMixerView_PropertyChanged;
+                        }
                     }
                     // A value that is not an AecViewData leaves the view unbound (null). Only the
                     // output section then refreshes.
@@ -366,6 +293,32 @@ namespace Tiger.app.View.SimpleView
 
                         _localAecMixerData.InDuckerrouter.PropertyChanged += InDuckerMixerView_PropertyChanged;
                         _localAecMixerData.InANCrouter.PropertyChanged += InANCMixerView_PropertyChanged;
+                        foreach (var item in _localAecMixerData.DanteMixerValues)
+                        {
+                            item.PropertyChanged += DanteMixerValues_PropertyChanged;
+                        }
+                        foreach (var item in _localAecMixerData.InAutoMixerValues)
+                        {
+                            item.PropertyChanged += InAutoMixerView_PropertyChanged;
+                        }
+
+                        // The network (Dante) local and remote inputs and the outputs, as many as
+                        // the device has.
+                        var danteOutBtnList = new List<CheckedButton> { checkedButtonOut1, checkedButtonOut2, checkedButtonOut3, checkedButtonOut4, checkedButtonOut5, checkedButtonOut6, checkedButtonOut7, checkedButtonOut8, checkedButtonOut9, checkedButtonOut10, checkedButtonOut11, checkedButtonOut12, checkedButtonOut13, checkedButtonOut14, checkedButtonOut15, checkedButtonOut16 };
+                        for (int index = 0; index < _danteInBtnList.Count; index++)
+                        {
+                            bool hasInput = index < BasicConfig.ModuleInfo.InDigitChnNum;
+                            _danteInBtnList[index].Visible = hasInput;
+                            _danteRtmInBtnList[index].Visible = hasInput;
+                            if (hasInput)
+                            {
+                                _danteInBtnList[index].Value = _localAecMixerData.DanteMixerValues[index];
+                                _danteRtmInBtnList[index].Value = _localAecMixerData.DanteRemoteMixerValues[index];
+                            }
+                            danteOutBtnList[index].Visible = index < BasicConfig.ModuleInfo.OutDigitChnNum;
+                        }
+                        label_DanteInput.Visible = label_DanteRInput.Visible = BasicConfig.ModuleInfo.InDigitChnNum > 0;
+                        label_DanteOutput.Visible = BasicConfig.ModuleInfo.OutDigitChnNum > 0;
 
                         // The first 16 local buttons are bound pairwise with the remote buttons.
                         for (int index = 0; index < _remoteCheckedList.Count; index++)
@@ -440,8 +393,6 @@ namespace Tiger.app.View.SimpleView
                             item.PropertyChanged += localAECMixerData_PropertyChanged;
                         }
                     }
-                    // Run again to restore the fixed grid positions after the binding above.
-                    Uiinit();
 
                 }
 

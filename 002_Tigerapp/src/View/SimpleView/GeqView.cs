@@ -86,6 +86,7 @@ namespace Tiger.app.View.SimpleView
                     ? (uint)Math.Round(20 * Math.Pow(1000, i / (double)(gains.Count - 1)))
                     : 1000;
                 filter.Gain = gains[i];
+                filter.ByPass.Value = false;
                 filter.QValue.Value = _geqViewData.GEqParam.Bandwidth.Value;
                 _geqViewData.GEQFilter.Add(filter);
             }

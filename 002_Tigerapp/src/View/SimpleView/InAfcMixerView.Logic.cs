@@ -14,7 +14,8 @@ namespace Tiger.app.View.SimpleView
 {
     /// <summary>
     /// The code of the AFC mixer panel (fields, constructor, data binding), taken from the complete
-    /// old-generation View/InAFCMixerView; the designer parts of this class lay out its controls.
+    /// old-generation View/InAFCMixerView; the designer parts of this class lay out its controls
+    /// (View/InAFCMixerView's Uiinit, made for its own layout, is not taken).
     /// </summary>
     public partial class InAfcMixerView
     {
@@ -193,7 +194,7 @@ namespace Tiger.app.View.SimpleView
         /// </summary>
         private bool[] saveStatus = new bool[16];
 
-        public InAfcMixerView() : base(EViewType.VT_Console, true)
+        public InAfcMixerView() : base(EViewType.Mixer, true)
         {
             InitializeComponent();
 
@@ -207,68 +208,8 @@ namespace Tiger.app.View.SimpleView
             {
                 this.checkedButton_OutAllMixer_0, this.checkedButton_OutAllMixer_1, this.checkedButton_OutAllMixer_2, this.checkedButton_OutAllMixer_3, this.checkedButton_OutAllMixer_4, this.checkedButton_OutAllMixer_5, this.checkedButton_OutAllMixer_6, this.checkedButton_OutAllMixer_7, this.checkedButton_OutAllMixer_8, this.checkedButton_OutAllMixer_9, this.checkedButton_OutAllMixer_10, this.checkedButton_OutAllMixer_11, this.checkedButton_OutAllMixer_12, this.checkedButton_OutAllMixer_13, this.checkedButton_OutAllMixer_14, this.checkedButton_OutAllMixer_15
             };
-            this.Uiinit();
         }
 
-        /// <summary>
-        /// ui初始化
-        /// </summary>
-        private void Uiinit()
-        {
-            // Buttons are laid out in pairs: even indices in the left column, odd indices in the
-            // right, with rows 31 px apart. For 16 buttons there are 8 rows, so Sp ends at 43 + 8
-            // × 31 = 291.
-            int x = 15;
-            int xi = 57;
-            int Sp = 43;
-
-            //添加所属标签
-            for (int i = 0; i < this.CheckedButtonList.Count; i++)
-            {
-                this.CheckedButtonList[i].Top += 3;
-                this.CheckedButtonList[i].Padding = new System.Windows.Forms.Padding(1, 0, 0, 0);
-                this.CheckedButtonList[i].ShowPic = false;
-                this.CheckedButtonList[i].Size = new System.Drawing.Size(32, 25);
-                if (i % 2 == 0)
-                {
-                    this.CheckedButtonList[i].Location = new System.Drawing.Point(x, Sp);
-                }
-                else
-                {
-                    this.CheckedButtonList[i].Location = new System.Drawing.Point(xi, Sp);
-                    Sp += 31;
-                }
-            }
-            this.checkedButton_AutoMixer.Location = new System.Drawing.Point(x, Sp);
-            // AutoMixer and SPL share a position. UpdateParam never shows both, because SPL is
-            // hidden whenever AutoMixer exists.
-            this.checkedButton_SPL.Location = new System.Drawing.Point(x, Sp);
-            this.checkedButton_Ducker.Location = new System.Drawing.Point(x, Sp + 31);
-            x = 115;
-            xi = 157;
-            Sp = 43;
-            for (int i = 0; i < this.CheckedOutButtonList.Count; i++)
-            {
-                this.CheckedOutButtonList[i].Top += 3;
-                this.CheckedOutButtonList[i].Padding = new System.Windows.Forms.Padding(1, 0, 0, 0);
-                this.CheckedOutButtonList[i].ShowPic = false;
-                this.CheckedOutButtonList[i].Size = new System.Drawing.Size(32, 25);
-                if (i % 2 == 0)
-                {
-                    this.CheckedOutButtonList[i].Location = new System.Drawing.Point(x, Sp);
-                }
-                else
-                {
-                    this.CheckedOutButtonList[i].Location = new System.Drawing.Point(xi, Sp);
-                    Sp += 31;
-                }
-            }
-            // USB and TEL go on the two rows below the last output pair.
-            this.checkedButton_USB.Location = new System.Drawing.Point(x, Sp);
-            Sp += 31;
-            this.checkedButton_TEL.Location = new System.Drawing.Point(x, Sp);
-
-        }
 
 
         /// <summary>
@@ -408,6 +349,17 @@ namespace Tiger.app.View.SimpleView
             // Ducker and SPL appear only on models without AutoMixer.
             this.checkedButton_Ducker.Visible = BasicConfig.ModuleInfo.IsHaveDuck && !BasicConfig.ModuleInfo.IsHaveAutoMixer;
             this.checkedButton_SPL.Visible = BasicConfig.ModuleInfo.IsHaveSPL && !BasicConfig.ModuleInfo.IsHaveAutoMixer;
+            // The network (Dante) input and output buttons of this design, as many as the device
+            // has.
+            var danteInBtnList = new System.Collections.Generic.List<CheckedButton> { this.checkedButtonIn1, this.checkedButtonIn2, this.checkedButtonIn3, this.checkedButtonIn4, this.checkedButtonIn5, this.checkedButtonIn6, this.checkedButtonIn7, this.checkedButtonIn8, this.checkedButtonIn9, this.checkedButtonIn10, this.checkedButtonIn11, this.checkedButtonIn12, this.checkedButtonIn13, this.checkedButtonIn14, this.checkedButtonIn15, this.checkedButtonIn16 };
+            var danteOutBtnList = new System.Collections.Generic.List<CheckedButton> { this.checkedButtonOut1, this.checkedButtonOut2, this.checkedButtonOut3, this.checkedButtonOut4, this.checkedButtonOut5, this.checkedButtonOut6, this.checkedButtonOut7, this.checkedButtonOut8, this.checkedButtonOut9, this.checkedButtonOut10, this.checkedButtonOut11, this.checkedButtonOut12, this.checkedButtonOut13, this.checkedButtonOut14, this.checkedButtonOut15, this.checkedButtonOut16 };
+            for (int i = 0; i < danteInBtnList.Count; i++)
+            {
+                danteInBtnList[i].Visible = i < BasicConfig.ModuleInfo.InDigitChnNum;
+                danteOutBtnList[i].Visible = i < BasicConfig.ModuleInfo.OutDigitChnNum;
+            }
+            this.label_DanteInput.Visible = BasicConfig.ModuleInfo.InDigitChnNum > 0;
+            this.label_DanteOutput.Visible = BasicConfig.ModuleInfo.OutDigitChnNum > 0;
 
             if (this.afcMixerData != null)
             {
@@ -455,10 +407,6 @@ namespace Tiger.app.View.SimpleView
             this.afcMixerView_PropertyChanged(null, null);
             //绑定属性
             BindValue();
-            // Layout runs last so that buttons get fixed positions after visibility has changed.
-            // Location is assigned absolutely, so repeated calls place each button in the same
-            // spot.
-            Uiinit();
         }
 
         /// <summary>

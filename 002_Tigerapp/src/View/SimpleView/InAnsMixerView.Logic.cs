@@ -15,7 +15,8 @@ namespace Tiger.app.View.SimpleView
     /// The code of the ANS mixer panel (fields, constructor, data binding), taken from the complete
     /// Dante-64 sibling DanteView/InAnsMixerViewL, which has the same control names; the
     /// _checkedButtonIn1..16 buttons of this design are the network (Dante) inputs. The designer
-    /// parts lay out the controls, InAnsMixerView.2.cs holds the routing handlers.
+    /// parts lay out the controls (the sibling's Uiinit, made for its own layout, is not taken),
+    /// InAnsMixerView.2.cs holds the routing handlers.
     /// </summary>
     public partial class InAnsMixerView
     {
@@ -28,6 +29,9 @@ namespace Tiger.app.View.SimpleView
         private bool _isAncEnable = true;
         private bool _isAutoMixerEnable = true;
         private bool _isDuckerEnable = true;
+        private readonly List<CheckedButton> _danteOutBtnList;
+        private readonly string[] _levelName = { "0dB", "6dB", "12dB", "18dB", "24dB", "30dB" };
+        private readonly Dictionary<int, string> _levelDic = new Dictionary<int, string>();
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolTip _toolTip;
         private Tiger.gui.UserControls.UPanel _uPanel1;
@@ -118,7 +122,7 @@ namespace Tiger.app.View.SimpleView
         /// controls, so list position i matches channel i.
         /// </summary>
         public InAnsMixerView()
-            : base(EViewType.InAnc, true) {
+            : base(EViewType.Mixer, true) {
             this.InitializeComponent();
             this._label1.Text = Properties.Resources.MainView_Output;
             this._myCheckButtonList = new List<CheckedButton> {
@@ -158,7 +162,16 @@ namespace Tiger.app.View.SimpleView
                                                                      this._myCheckButtonOutAllMixer15
                                                                  };
             this._danteInBtnList = new List<CheckedButton> { this._checkedButtonIn1, this._checkedButtonIn2, this._checkedButtonIn3, this._checkedButtonIn4, this._checkedButtonIn5, this._checkedButtonIn6, this._checkedButtonIn7, this._checkedButtonIn8, this._checkedButtonIn9, this._checkedButtonIn10, this._checkedButtonIn11, this._checkedButtonIn12, this._checkedButtonIn13, this._checkedButtonIn14, this._checkedButtonIn15, this._checkedButtonIn16 };
-            this.Uiinit();
+            this._danteOutBtnList = new List<CheckedButton> { this._checkedButtonOut1, this._checkedButtonOut2, this._checkedButtonOut3, this._checkedButtonOut4, this._checkedButtonOut5, this._checkedButtonOut6, this._checkedButtonOut7, this._checkedButtonOut8, this._checkedButtonOut9, this._checkedButtonOut10, this._checkedButtonOut11, this._checkedButtonOut12, this._checkedButtonOut13, this._checkedButtonOut14, this._checkedButtonOut15, this._checkedButtonOut16 };
+
+            var list = new List<DorpDownPair<string, object>>();
+            for (int i = 0; i < _levelName.Length; i++)
+            {
+                // The level value is the index times 6: index 3 stores 18 and shows "18dB".
+                list.Add(new DorpDownPair<string, object>(_levelName[i], i * 6));
+                _levelDic.Add(i * 6, _levelName[i]);
+            }
+            _comboBoxLevel.DataSource = list;
         }
 
         private bool IsAutoMixerEnable {
@@ -252,76 +265,6 @@ namespace Tiger.app.View.SimpleView
             }
         }
 
-        private void Uiinit() {
-            int an = 17;
-            int bn = 65;
-            int cn = 43;
-            for (int i = 0; i < this._myCheckButtonList.Count; i++) {
-                // This shift is overwritten by the Location set below in both branches, so the
-                // final position comes only from an, bn and cn.
-                this._myCheckButtonList[i].Top += 3;
-                this._myCheckButtonList[i].Padding = new System.Windows.Forms.Padding(1, 0, 0, 0);
-                if (i < 8) {
-                    this._myCheckButtonList[i].Location = new System.Drawing.Point(an, cn);
-                    // With eight or fewer inputs only the first column is used, so those buttons
-                    // are widened to 88 with the wide images; otherwise they stay 40 wide so that
-                    // two columns fit side by side.
-                    if (BasicConfig.ModuleConfig.ModuleInfo.InChnnNum <= 8) {
-                        this._myCheckButtonList[i].Size = new System.Drawing.Size(88, 25);
-                        this._myCheckButtonList[i].CheckedBackPic = Properties.Resources.AFC_MIC2_L;
-                        this._myCheckButtonList[i].UnCheckedBackPic = Properties.Resources.AFC_UNSET1_L;
-                        this._myCheckButtonList[i].UnEnablePic = Properties.Resources.AFC_MIC3_L;
-                    } else {
-                        this._myCheckButtonList[i].Size = new System.Drawing.Size(40, 25);
-                        this._myCheckButtonList[i].CheckedBackPic = Properties.Resources.AFC_MIC2;
-                        this._myCheckButtonList[i].UnCheckedBackPic = Properties.Resources.AFC_UNSET1;
-                        this._myCheckButtonList[i].UnEnablePic = Properties.Resources.AFC_MIC3;
-                    }
-                } else {
-                    this._myCheckButtonList[i].Location = new System.Drawing.Point(bn, cn);
-                }
-
-                // Rows step down 31 pixels from y = 43; after index 7 the column wraps back to the
-                // top, so buttons 0 to 7 sit at x = an and 8 to 15 at x = bn. Example: index 3 is
-                // at (17, 136), index 9 at (65, 74).
-                cn = i == 7 ? 43 : cn + 31;
-            }
-
-            // After the loop cn has stepped past index 15, so the auto-mixer button lands below
-            // the second column's last row: 43 + 8 × 31 = 291.
-            this._myCheckButtonAutoMixer.Location = new System.Drawing.Point(an, cn);
-            an = 129;
-            bn = 177;
-            cn = 43;
-            for (int i = 0; i < this._checkedOutButtonList.Count; i++) {
-                this._checkedOutButtonList[i].Top += 3;
-                this._checkedOutButtonList[i].Padding = new System.Windows.Forms.Padding(1, 0, 0, 0);
-                if (i < 8) {
-                    this._checkedOutButtonList[i].Location = new System.Drawing.Point(an, cn);
-                    // The output layout also switches on the input channel count, not the output
-                    // count, so input and output buttons share one width.
-                    if (BasicConfig.ModuleConfig.ModuleInfo.InChnnNum <= 8) {
-                        this._checkedOutButtonList[i].Size = new System.Drawing.Size(88, 25);
-                        this._checkedOutButtonList[i].CheckedBackPic = Properties.Resources.AFC_spk2_L;
-                        this._checkedOutButtonList[i].UnCheckedBackPic = Properties.Resources.AFC_UNSET1_L;
-                        this._checkedOutButtonList[i].UnEnablePic = Properties.Resources.AFC_MIC3_L;
-                    } else {
-                        this._checkedOutButtonList[i].Size = new System.Drawing.Size(40, 25);
-                        this._checkedOutButtonList[i].CheckedBackPic = Properties.Resources.AFC_spk2;
-                        this._checkedOutButtonList[i].UnCheckedBackPic = Properties.Resources.AFC_UNSET1;
-                        this._checkedOutButtonList[i].UnEnablePic = Properties.Resources.AFC_MIC3;
-                    }
-                } else {
-                    this._checkedOutButtonList[i].Location = new System.Drawing.Point(bn, cn);
-                }
-
-                cn = i == 7 ? 43 : cn + 31;
-            }
-
-            this._uPanel1.Location = BasicConfig.ModuleConfig.ModuleInfo.InChnnNum <= 8
-                                         ? new System.Drawing.Point(117, 30)
-                                         : new System.Drawing.Point(117, 30);
-        }
 
         private void ansMixerViewData_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             for (int i = 0; i < this._checkedOutButtonList.Count; i++) {
@@ -345,6 +288,9 @@ namespace Tiger.app.View.SimpleView
             // same handler twice to the same values.
             this.UnBindValue();
             this._myCheckButtonAutoMixer.Visible = BasicConfig.ModuleInfo.IsHaveAutoMixer;
+            // Ducker and SPL are hidden when the auto-mixer exists (View/InANSMixerView).
+            this._myCheckButtonDucker.Visible = BasicConfig.ModuleInfo.IsHaveDuck && !BasicConfig.ModuleInfo.IsHaveAutoMixer;
+            this._myCheckButtonSpl.Visible = BasicConfig.ModuleInfo.IsHaveSPL && !BasicConfig.ModuleInfo.IsHaveAutoMixer;
             if (this._ansMixerViewData != null) {
                 for (int i = 0; i < this._myCheckButtonList.Count; i++) {
                     // Only the first InChnnNum input buttons are shown and bound; with InChnnNum
@@ -361,9 +307,29 @@ namespace Tiger.app.View.SimpleView
                 this._myCheckButtonAutoMixer.Value = this._ansMixerViewData.DuckerMixerValues;
                 this._myCheckButtonDucker.Value = this._ansMixerViewData.DuckerMixerValues;
                 this._myCheckButtonSpl.Value = this._ansMixerViewData.SPLMixerValues;
+                this._ansMixerViewData.ANSLevel.PropertyChanged -= this.ANSLevel_PropertyChanged;
+                this._comboBoxLevel.Value = this._ansMixerViewData.ANSLevel;
+                this._ansMixerViewData.ANSLevel.PropertyChanged += this.ANSLevel_PropertyChanged;
+                this.ANSLevel_PropertyChanged(null, null);
+                // The network (Dante) inputs and outputs of the device, as many as it has.
+                for (int i = 0; i < this._danteInBtnList.Count; i++) {
+                    this._danteInBtnList[i].Visible = i < BasicConfig.ModuleInfo.InDigitChnNum;
+                    if (i < BasicConfig.ModuleInfo.InDigitChnNum) {
+                        this._danteInBtnList[i].Value = this._ansMixerViewData.DanteMixerValues[i];
+                    }
+                }
+                for (int i = 0; i < this._danteOutBtnList.Count; i++) {
+                    this._danteOutBtnList[i].Visible = i < BasicConfig.ModuleInfo.OutDigitChnNum;
+                }
+                this._labelDanteInput.Visible = BasicConfig.ModuleInfo.InDigitChnNum > 0;
+                this._labelDanteOutput.Visible = BasicConfig.ModuleInfo.OutDigitChnNum > 0;
             }
 
+            this._checkedButtonUsb.Visible = BasicConfig.ModuleInfo.IsHaveUSB;
+            this._checkedButtonTel.Visible = BasicConfig.ModuleInfo.IsHaveTEL;
             if (this._allMixerViewData != null) {
+                this._checkedButtonUsb.Value = this._allMixerViewData.MixerValues[16][17];
+                this._checkedButtonTel.Value = this._allMixerViewData.MixerValues[17][17];
                 for (int i = 0; i < this._checkedOutButtonList.Count; i++) {
                     this._checkedOutButtonList[i].Visible = i < BasicConfig.ModuleInfo.OutChnnNum;
                     if (i < BasicConfig.ModuleInfo.OutChnnNum) {
@@ -387,10 +353,6 @@ namespace Tiger.app.View.SimpleView
             this.InDuckerMixerView_PropertyChanged(null, null);
             this.InAutoMixerView_PropertyChanged(null, null);
             this.ansMixerView_PropertyChanged(null, null);
-            // Uiinit runs again after every data change so that sizes and images follow the
-            // current InChnnNum; it sets absolute positions, so repeating it does not move buttons
-            // further.
-            this.Uiinit();
             this.BindValue();
         }
 
@@ -452,8 +414,24 @@ namespace Tiger.app.View.SimpleView
             }
         }
 
+        /// <summary>
+        /// Only levels listed in _levelDic update the text.
+        /// </summary>
+        private void ANSLevel_PropertyChanged(object sender, PropertyChangedEventArgs e) {
+            if (this._ansMixerViewData != null && this._levelDic.ContainsKey((int)this._ansMixerViewData.ANSLevel.Value)) {
+                this._comboBoxLevel.MyText = this._levelDic[(int)this._ansMixerViewData.ANSLevel.Value];
+            }
+        }
+
         public override void ChangeLanguage() {
             base.ChangeLanguage();
+            this._lblAnsLevel.Text = Properties.Resources.ANS_Level_Text;
+            this._labelDanteInput.Text = Properties.Resources.Dante_IN_Text;
+            this._labelDanteOutput.Text = Properties.Resources.Dante_OUT_Text;
+            this._checkedButtonUsb.MyText = Properties.Resources.RECTitle;
+            this._checkedButtonTel.MyText = Properties.Resources.TEL_Title;
+            this._myCheckButtonSpl.MyText = Properties.Resources.AECView_SPL;
+            this._myCheckButtonDucker.MyText = Properties.Resources.AECView_Ducker;
             this._labelInput.Text = Properties.Resources.MainView_Input;
             this._label1.Text = Properties.Resources.MainView_Output;
             this._myCheckButtonAutoMixer.MyText = Properties.Resources.AECView_AutoMixer;

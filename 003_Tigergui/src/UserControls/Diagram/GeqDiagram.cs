@@ -36,6 +36,8 @@ namespace Tiger.gui.UserControls.Diagram
         {
             IsShowSubCtrlPoint = false;
             this.qValueDecimalOffset = 0;
+            // Band gains (GEQGain) are hundredths of a dB, as OnLeftMouseMove writes them.
+            this.levelDecimalOffset = 2;
             this.SegmentNumber = 31;
         }
         #endregion
