@@ -2,7 +2,8 @@
 // No device is on these machines. This console program (run under Mono) listens on a loopback address other than
 // 127.0.0.1 (127.0.0.1 is the program's offline "local device") on the device port, and on the search multicast
 // group, and answers with Tiger.bas's own message structs: search, login/logout, keep-alive, topology download,
-// parameter writes, presets, users, net config, serial, GPIO, licence, system mute and meter reports.
+// parameter writes, presets, users, net config, serial, GPIO, licence, system mute and meter reports; its USB
+// player/recorder and telephone line are in MediaTel.cs.
 // It keeps what it is sent and computes every answer from what it holds.
 // Usage: mono Tiger.DeviceStandIn.exe [--ip 127.0.0.2] [--port 5061] [--group 230.0.0.11] [--group-port 5061]
 //   [--topokey N] [--topo file.dat] [--features 0x51] [--alias NAME] [--in 8] [--out 8] [--admin-password admin]
@@ -36,6 +37,7 @@ namespace Tiger.DeviceStandIn
                 opt[args[i].TrimStart('-')] = args[i + 1];
             var dev = new Device(opt);
             dev.Start();
+            new Thread(() => { string l; while ((l = Console.ReadLine()) != null) dev.Command(l); }) { IsBackground = true }.Start();
             int parent = opt.ContainsKey("parent") ? int.Parse(opt["parent"]) : 0;
             while (true)
             {
@@ -68,7 +70,7 @@ namespace Tiger.DeviceStandIn
         public bool Default;
     }
 
-    internal sealed class Device
+    internal sealed partial class Device
     {
         private const int SessionTimeoutSeconds = 6;
         private readonly object gate = new object();
@@ -127,6 +129,7 @@ namespace Tiger.DeviceStandIn
 
             // the device's own entry in Tiger.bas's device list, which ParmControl.SetVertexResProc reads
             SubDevice.AddNetDevToList(DevInfo(), ip);
+            InitMedia();
             sock = new UdpClient(new IPEndPoint(ip, (int)Num(Get("port", "5061"))));
         }
 
@@ -187,6 +190,7 @@ namespace Tiger.DeviceStandIn
                         Send(s.Ep, EInfoType.MsgKeepReq, 0, 0, DataPack.ToBytes(s.User));
                         SendMeters(s.Ep);
                     }
+                    TickMedia();
                 }
             }
         }
@@ -356,6 +360,8 @@ namespace Tiger.DeviceStandIn
                     Send(ep, EInfoType.MsgSysmuteSetRes, 0, m.MsgTag, null, sysMute);
                     break;
                 default:
+                    if (HandleMedia(s, m, type))
+                        break;
                     Log("unhandled message 0x" + m.MsgType.ToString("X2") + " from " + ep);
                     break;
             }
@@ -500,24 +506,26 @@ namespace Tiger.DeviceStandIn
             Send(s.Ep, EInfoType.MsgSetUserRes, ok ? (byte)0 : (byte)ESubType.MsgUserInvalid, m.MsgTag, m.msg_data);
         }
 
-        // One 0x65 report per meter block (MsgTag = its block index): level of each metered input, in 0.01 dB, from
-        // the held input gains (floor -86 dB when muted or absent).
+        // One 0x65 report per meter block (MsgTag = its block index): level of each metered channel, inputs then
+        // outputs, in 0.01 dB, from the held channel gains (floor -86 dB when muted or absent).
         private void SendMeters(IPEndPoint ep)
         {
             var verts = topo.TopoFileData.VertexArray;
             if (verts == null)
                 return;
-            var inputs = verts.Where(v => v.PType == tagProcerType.emInputCtrl).OrderBy(v => v.PIndex)
-                .Select(v => (InputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(InputCtrl_t))).ToList();
+            var gains = verts.Where(v => v.PType == tagProcerType.emInputCtrl).OrderBy(v => v.PIndex)
+                .Select(v => (InputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(InputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600)
+                .Concat(verts.Where(v => v.PType == tagProcerType.emOutputCtrl).OrderBy(v => v.PIndex)
+                .Select(v => (OutputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(OutputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600)).ToList();
             foreach (var v in verts.Where(v => v.PType == tagProcerType.emMeter))
             {
                 var meter = (Meter_t)DataPack.ToStruct(v.ProcrAttr, typeof(Meter_t));
-                var levels = new byte[(meter.InputNum != 0 ? meter.InputNum : inputs.Count) * 2];
+                var levels = new byte[(meter.InputNum != 0 ? meter.InputNum : gains.Count) * 2];
                 for (int i = 0; i < levels.Length / 2; i++)
                 {
                     short level = -8600;
-                    if (i < inputs.Count && inputs[i].Mute == 0)
-                        level = (short)Math.Max(-8600, Math.Min(300, inputs[i].ChanGain));
+                    if (i < gains.Count)
+                        level = (short)Math.Max(-8600, Math.Min(300, (int)gains[i]));
                     BitConverter.GetBytes(level).CopyTo(levels, i * 2);
                 }
                 Send(ep, EInfoType.MsgLevelReportRes, 0, v.PIndex, levels);

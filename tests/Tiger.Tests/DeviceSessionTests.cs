@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Tiger.bas.Configuration;
@@ -223,6 +224,65 @@ namespace Tiger.Tests
             Assert.Equal(StrCode.OffExc, result);
             Assert.False(SubDevice.IsDevOnLine(IPAddress.Parse(ip)));
             Assert.Null(DevManager.CurrentDevice);
+        }
+        [Fact]
+        public void UsbPlayListArrivesAfterLogin()
+        {
+            Login(DeviceStandInFixture.DeviceIp);
+            var got = new List<byte>();
+            bool done = false;
+            EventHandler<NetEventArgs> list = (s, e) => { got.AddRange((byte[])e.Obj); done |= e.MsgTag == 8; };
+            DevManager.UsbPlayListGetted += list;
+            try
+            {
+                var item = new UsbFileItem { type = 1, path = new byte[1023] };
+                Encoding.Default.GetBytes("/playlist.m3u").CopyTo(item.path, 0);
+                fx.Ui(() => Protocal.GetUsbPlayList(DevManager.CurrentDevice.Ip, item, 0, 0));
+                Until(() => done, "play list");
+            }
+            finally
+            {
+                DevManager.UsbPlayListGetted -= list;
+            }
+            Assert.Equal(new[] { "/music/Announcement.wav", "/music/Lobby Jazz.mp3", "/music/Morning.mp3" }, Encoding.UTF8.GetString(got.ToArray()).Split('\n'));
+        }
+
+        [Fact]
+        public void TelDialTalksAndHangUpIdles()
+        {
+            Login(DeviceStandInFixture.DeviceIp);
+            var got = new List<NetEventArgs>();
+            EventHandler<NetEventArgs> tel = (s, e) => { lock (got) got.Add(e); };
+            Func<int> states = () => { lock (got) return got.Count(e => e.MsgSub == (byte)EMsgTel.MsgTelStatusNotify); };
+            var call = new CallInfo { remoteNam = new byte[MaxAddrName + 1], remoteNumber = new byte[MaxNumberStrLen + 1], reserve = new byte[4] };
+            Encoding.ASCII.GetBytes("5551234").CopyTo(call.remoteNumber, 0);
+            DevManager.TelEvent += tel;
+            try
+            {
+                fx.Ui(() => Protocal.SendData(DevManager.CurrentDevice.Ip, call, EInfoType.MsgTelReq, (byte)EMsgTel.MsgTelDialReq, 0, 0, 1));
+                Until(() => states() == 1, "call state after dialling");
+                fx.Ui(() => Protocal.SendData(DevManager.CurrentDevice.Ip, call, EInfoType.MsgTelReq, (byte)EMsgTel.MsgTelHandupReq, 0, 0, 1));
+                Until(() => states() == 2, "call state after hanging up");
+            }
+            finally
+            {
+                DevManager.TelEvent -= tel;
+            }
+            Assert.Equal(StrCode.Success, got.First(e => e.MsgSub == (byte)EMsgTel.MsgTelDialRes).Result);
+            Assert.Equal(new[] { CallState.CallStateTalking, CallState.CallStateIdle },
+                got.Where(e => e.MsgSub == (byte)EMsgTel.MsgTelStatusNotify).Select(e => ((CallInfo)e.Obj).callState).ToArray());
+        }
+
+        [Fact]
+        public void MeterReportFollowsInputGain()
+        {
+            var topo = Login(DeviceStandInFixture.DeviceIp);
+            var input = topo.TopoFileData.VertexArray.Where(v => v.PType == tagProcerType.emInputCtrl).OrderBy(v => v.PIndex).First();
+            var param = (Inputter)DevManager.CurrentVertex.IndexToParamDic[input.PIndex];
+            var meter = DevManager.CurrentVertex.IndexToParamDic.Values.OfType<Meter>().First();
+            int gain = param.ChanGain.Value == -2100 ? -2400 : -2100;
+            fx.Ui(() => param.ChanGain.Value = gain);
+            Until(() => meter.LevelValue[0].Value == gain / 100f, "meter level of input 1");
         }
     }
 }

@@ -122,7 +122,7 @@ namespace Tiger.bas.Helper
         {
             get
             {
-                return '\\';
+                return System.IO.Path.DirectorySeparatorChar;
             }
         }
 

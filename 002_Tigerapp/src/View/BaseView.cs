@@ -249,11 +249,12 @@ namespace Tiger.app.View
             // Each call adds the handler again to every descendant, and ChangeFontSize rescales
             // fonts that were already scaled, so Init is meant to run once per panel.
             InitChildMouseDown(this);
-            // The value read here (the vertical DPI, as GetDeviceCaps LOGPIXELSY, without user32)
-            // replaces the default of 96 and becomes the divisor in ChangeFontSize. Call Init only
-            // after all child controls have been added, because both the mouse hookup and the font
-            // scaling reach only the controls present at that moment.
-            using (var g = CreateGraphics())
+            // The value read here (the screen's vertical DPI, as GetDeviceCaps(GetDC(0), LOGPIXELSY),
+            // without user32 and without creating this control's handle) replaces the default of
+            // 96 and becomes the divisor in ChangeFontSize. Call Init only after all child controls
+            // have been added, because both the mouse hookup and the font scaling reach only the
+            // controls present at that moment.
+            using (var g = Graphics.FromHwnd(IntPtr.Zero))
             {
                 DpiSize = (int)g.DpiY;
             }

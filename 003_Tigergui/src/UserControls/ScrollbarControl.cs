@@ -247,7 +247,8 @@ namespace Tiger.gui.UserControls
             // The default handler runs first, so the border is drawn over what it painted.
             base.WndProc(ref m);
 
-            if (m.Msg == 15 || m.Msg == 0x133)
+            // The border is drawn through user32's window DC, which only Windows has.
+            if ((m.Msg == 15 || m.Msg == 0x133) && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 ResetBorderColor(m.HWnd);
             }

@@ -77,7 +77,7 @@ namespace Tiger.app.View.SimpleView
 
         private readonly string[] _usbView = { "PlayListView", "UsbRecView" };
 
-        private readonly string[] _usbViewDtStgs = { "UsbRecViewData", "PlayListViewData" };
+        private readonly string[] _usbViewDtStgs = { "PlayListViewData", "UsbRecViewData" };
 
         
 
@@ -590,7 +590,7 @@ namespace Tiger.app.View.SimpleView
                 usbPanel.Height = usbView.Height;
                 usbPanel.Width = usbView.Width;
                 usbPanel.Controls.Add(usbView);
-                usbPanel.Name = _usbViewDtStgs[i];
+                usbPanel.Name = _telViewDtStgs[i];
                 usbPanel.Visible = false;
                 pnlFlow.Controls.Add(usbPanel);
                 _telPanels.Add(usbPanel);
