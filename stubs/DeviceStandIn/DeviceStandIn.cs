@@ -595,13 +595,13 @@ namespace Tiger.DeviceStandIn
             return new topomatStruct_t { Topokey = key, TopoFileData = graph };
         }
 
-        private void Send(IPEndPoint to, EInfoType type, byte sub, ushort tag, byte[] data, uint ack = 0, ushort num = 0, ushort total = 0, uint totalLen = 0, uint from = 0)
+        private void Send(IPEndPoint to, EInfoType type, byte sub, ushort tag, byte[] data, uint ack = 0, ushort num = 0, ushort total = 0, uint totalLen = 0, uint? from = null)
         {
             var m = new TagNetMsg { msg_data = data ?? new byte[0] };
             m.MsgLen = (uint)(Marshal.SizeOf(typeof(TagNetMsg.Header)) + m.msg_data.Length);
             m.MsgBuflen = (uint)m.msg_data.Length;
             m.MsgTotallen = totalLen;
-            m.MsgSrc = from != 0 ? from : src;
+            m.MsgSrc = from ?? src;
             m.MsgType = (byte)type;
             m.MsgSub = sub;
             m.MsgTag = tag;

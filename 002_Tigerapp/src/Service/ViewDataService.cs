@@ -21,12 +21,24 @@ namespace Tiger.app.Service
     public static class ViewDataService
     {
         /// <summary>
-        /// Data fields whose topology value has another name: "DataType.Field" to a member path
-        /// inside a parameter block. Fields not listed are looked up under their own name.
+        /// Data fields whose topology value has another name: "DataType.Field" (or "Field") to a
+        /// member path inside a parameter block, "BlockType:path" for a block of that type only.
+        /// Fields not listed are looked up under their own name.
         /// </summary>
         private static readonly Dictionary<string, string> FieldPaths = new Dictionary<string, string>
         {
             { "ChannelName", "Alias" },
+            { "ChanName", "Alias" },
+            { "IsPreMeter", "IsPre" },
+            { "Expander_bypass", "Expander:Bypass" },
+            { "Commpress_bypass", "Compress:Bypass" },
+            { "Equalizer_bypass", "Equalizer_P:ByPassAll" },
+            { "Agc_bypass", "AGC:Bypass" },
+            { "EqualizerBypass", "Equalizer_P:ByPassAll" },
+            { "XoverBypass", "XOVER:ByPass" },
+            { "DelayBypass", "Delay:ByPass" },
+            { "LimitBypass", "Limiter:Bypass" },
+            { "InvertDisable", "Invert" },
             { "InputSourceViewData.GAvail", "Avail" },
             { "InputSourceViewData.GType", "SignalGenType" },
             { "InputSourceViewData.GFreq", "SignalGenAttr.Freq" },
@@ -76,12 +88,12 @@ namespace Tiger.app.Service
 
         public static IViewData GetViewData(Type type, int chan, int inOrOut, int index)
         {
-            return GetViewData(type, chan, (EViewType)inOrOut, index.ToString());
+            return GetViewData(type, chan, (EViewType)inOrOut, "");
         }
 
         public static IViewData GetViewData(Type type, int chan, EViewType inOrOut, int index)
         {
-            return GetViewData(type, chan, inOrOut, index.ToString());
+            return GetViewData(type, chan, inOrOut, "");
         }
 
         public static IViewData GetViewData(Type type, MatrixParm matrixParm, List<int> viewIndexs)
@@ -102,6 +114,7 @@ namespace Tiger.app.Service
         private static IViewData GetViewData(Type type, int chan, EViewType inOrOut, string extra)
         {
             CheckVertex();
+            inOrOut = Side(type, inOrOut);
             string key = Key(type, chan, inOrOut) + "|" + extra;
             if (!ViewDatas.TryGetValue(key, out IViewData data))
             {
@@ -115,6 +128,7 @@ namespace Tiger.app.Service
                 {
                     BindChannelArrays(data, _vertex);
                 }
+                FillArrays(data);
                 ViewDatas.Add(key, data);
             }
             return data;
@@ -127,6 +141,7 @@ namespace Tiger.app.Service
         private static IViewData GetBackUpViewData(Type type, int chan, EViewType inOrOut)
         {
             CheckVertex();
+            inOrOut = Side(type, inOrOut);
             string key = Key(type, chan, inOrOut);
             if (!BackUpViewDatas.TryGetValue(key, out IViewData data))
             {
@@ -152,6 +167,19 @@ namespace Tiger.app.Service
         private static string Key(Type type, int chan, EViewType inOrOut)
         {
             return type.FullName + "|" + chan + "|" + (int)inOrOut;
+        }
+
+        /// <summary>
+        /// Data asked for without a side (the strips) takes it from its name: output channels and
+        /// the USB recorder are outputs of the mixer, everything else is an input.
+        /// </summary>
+        private static EViewType Side(Type type, EViewType inOrOut)
+        {
+            if (inOrOut != EViewType.None)
+            {
+                return inOrOut;
+            }
+            return type.Name.StartsWith("Output") || type.Name.StartsWith("Usb") ? EViewType.Out : EViewType.In;
         }
 
         /// <summary>
@@ -229,36 +257,159 @@ namespace Tiger.app.Service
         /// </summary>
         private static void BindToTopology(IViewData data, VertexCollection vertex, int chan, EViewType inOrOut)
         {
-            List<BaseParam> chanParams = ChannelParams(vertex, chan, inOrOut);
+            // A channel no list reaches (the USB player 16, the telephone 17) takes nothing from
+            // the shared blocks either: their values belong to the whole device.
+            List<BaseParam> chanParams = ChannelParams(vertex, chan, inOrOut, ChannelParams(vertex, chan, inOrOut, false).Count > 0);
             Type type = data.GetType();
-            foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+            foreach (MemberInfo m in Members(type))
             {
-                if (typeof(BaseParam).IsAssignableFrom(f.FieldType))
+                Type memberType = MemberType(m);
+                if (typeof(BaseParam).IsAssignableFrom(memberType))
                 {
-                    BaseParam param = chanParams.FirstOrDefault(p => f.FieldType.IsInstanceOfType(p));
+                    BaseParam param = chanParams.FirstOrDefault(p => memberType.IsInstanceOfType(p));
                     if (param != null)
                     {
-                        f.SetValue(data, param);
+                        SetMember(m, data, param);
                     }
                 }
-                else if (typeof(INotifyValue).IsAssignableFrom(f.FieldType))
+                else if (m.Name == "MeterValue" && memberType == typeof(NotifyValue<float>))
                 {
-                    if (!FieldPaths.TryGetValue(type.Name + "." + f.Name, out string path)
-                        && !FieldPaths.TryGetValue(f.Name, out path))
+                    SetMember(m, data, MeterLevel(vertex, chan, inOrOut));
+                }
+                else if (typeof(INotifyValue).IsAssignableFrom(memberType))
+                {
+                    if (!FieldPaths.TryGetValue(type.Name + "." + m.Name, out string path)
+                        && !FieldPaths.TryGetValue(m.Name, out path))
                     {
-                        path = f.Name;
+                        path = m.Name;
                     }
-                    foreach (BaseParam param in chanParams)
+                    string[] typedPath = path.Split(':');
+                    foreach (BaseParam param in chanParams.Where(p => typedPath.Length == 1 || p.GetType().Name == typedPath[0]))
                     {
-                        object value = GetPath(param, path);
-                        if (value != null && f.FieldType.IsInstanceOfType(value))
+                        object value = GetPath(param, typedPath[typedPath.Length - 1]);
+                        if (value != null && memberType.IsInstanceOfType(value))
                         {
-                            f.SetValue(data, value);
+                            SetMember(m, data, value);
                             break;
                         }
                     }
                 }
+                else if (memberType == typeof(NotifyValue<bool>[]) && MixSides.ContainsKey(m.Name))
+                {
+                    SetMember(m, data, MixRow(vertex, chan, MixSides[m.Name] ?? inOrOut));
+                }
+                else if (memberType.IsArray && typeof(INotifyValue).IsAssignableFrom(memberType.GetElementType())
+                    && m.GetValue(data) is Array array)
+                {
+                    // A per-channel array the channel's block has too (Outputter.RecordEnabled,
+                    // UsbMountstatus): the data takes the block's values.
+                    Array values = chanParams.Select(p => GetPath(p, m.Name) as Array)
+                        .FirstOrDefault(a => a != null && a.GetType() == memberType);
+                    if (values != null)
+                    {
+                        Array.Copy(values, array, Math.Min(values.Length, array.Length));
+                    }
+                }
             }
+        }
+
+        /// <summary>
+        /// Mixer routing arrays: the data's side decides whether the channel is a row (an input,
+        /// one value per output) or a column (an output, one value per input) of the mixer;
+        /// InMix and OutMix are always the row and the column.
+        /// </summary>
+        private static readonly Dictionary<string, EViewType?> MixSides = new Dictionary<string, EViewType?>
+        {
+            { "Mix", null },
+            { "InMix", EViewType.In },
+            { "OutMix", EViewType.Out },
+        };
+
+        /// <summary>
+        /// The channel's row (input) or column (output) of the device's mixer, at least 16 long:
+        /// cells the mixer has are its own values, the others stay local.
+        /// </summary>
+        private static NotifyValue<bool>[] MixRow(VertexCollection vertex, int chan, EViewType inOrOut)
+        {
+            List<Mixer> mixers = vertex.DspParamList.OfType<Mixer>().ToList();
+            Mixer mixer = mixers.FirstOrDefault(x => x.Type.Value == eMixerType.AllMixer) ?? mixers.FirstOrDefault();
+            bool isOut = inOrOut == EViewType.Out;
+            int length = mixer == null ? 16 : Math.Max(16, mixer.MixMatrix.GetLength(isOut ? 0 : 1));
+            var row = new NotifyValue<bool>[length];
+            for (int i = 0; i < length; i++)
+            {
+                int r = isOut ? i : chan;
+                int c = isOut ? chan : i;
+                bool onMixer = mixer != null && r < mixer.MixMatrix.GetLength(0) && c < mixer.MixMatrix.GetLength(1);
+                row[i] = onMixer ? mixer.MixMatrix[r, c] : new NotifyValue<bool>();
+            }
+            return row;
+        }
+
+        /// <summary>
+        /// The channel's level in the Meter block: the inputs' levels first, then the outputs'.
+        /// </summary>
+        private static NotifyValue<float> MeterLevel(VertexCollection vertex, int chan, EViewType inOrOut)
+        {
+            Meter meter = vertex.DspParamList.OfType<Meter>().FirstOrDefault();
+            int index = chan + (inOrOut == EViewType.Out ? (int)BasicConfig.ModuleInfo.InChnnNum : 0);
+            return meter != null && index < meter.LevelValue.Count ? meter.LevelValue[index] : new NotifyValue<float>(-86, 3, -86);
+        }
+
+        /// <summary>
+        /// Array slots the topology did not fill (RecordEnabled[32], UsbMountstatus[32], ...) get
+        /// a default value of their own, so views can bind to every slot.
+        /// </summary>
+        private static void FillArrays(IViewData data)
+        {
+            foreach (MemberInfo m in Members(data.GetType()))
+            {
+                Type memberType = MemberType(m);
+                if (memberType.IsArray && memberType.GetArrayRank() == 1
+                    && typeof(INotifyValue).IsAssignableFrom(memberType.GetElementType())
+                    && m.GetValue(data) is Array array)
+                {
+                    for (int i = 0; i < array.Length; i++)
+                    {
+                        if (array.GetValue(i) == null)
+                        {
+                            array.SetValue(Activator.CreateInstance(memberType.GetElementType()), i);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Public fields and settable properties without an index.
+        /// </summary>
+        private static IEnumerable<MemberInfo> Members(Type type)
+        {
+            return type.GetFields(BindingFlags.Public | BindingFlags.Instance).Cast<MemberInfo>()
+                .Concat(type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                    .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0));
+        }
+
+        private static Type MemberType(MemberInfo m)
+        {
+            return m is FieldInfo f ? f.FieldType : ((PropertyInfo)m).PropertyType;
+        }
+
+        private static void SetMember(MemberInfo m, object obj, object value)
+        {
+            if (m is FieldInfo f)
+            {
+                f.SetValue(obj, value);
+            }
+            else
+            {
+                ((PropertyInfo)m).SetValue(obj, value, null);
+            }
+        }
+
+        private static object GetValue(this MemberInfo m, object obj)
+        {
+            return m is FieldInfo f ? f.GetValue(obj) : ((PropertyInfo)m).GetValue(obj, null);
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Tiger.app.Properties;
 using Tiger.bas;
 using Tiger.bas.DspParams;
+using Tiger.bas.Core.Topo_S;
 using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
 

@@ -20,6 +20,12 @@ namespace Tiger.app.View.SimpleView
 
         public NotifyValue<int> InDuckerrouter = new NotifyValue<int>();
         public NotifyValue<int> InANCrouter = new NotifyValue<int>();
+        public NotifyValue<bool> DuckerMixerValues = new NotifyValue<bool>();
+        public NotifyValue<bool> SplMixerValues = new NotifyValue<bool>();
+        public NotifyValue<bool>[] InAutoMixerValues;
+        public NotifyValue<bool>[] DanteMixerValues;
+        public NotifyValue<bool>[] DanteRemoteMixerValues;
+        public NotifyValue<bool>[] DanteInAutoMixerValues;
 
         public override bool CanPaste(IViewData viewData)
         {

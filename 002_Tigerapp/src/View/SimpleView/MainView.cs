@@ -678,6 +678,8 @@ namespace Tiger.app.View.SimpleView
             v.Name = viewStData;
             // ViewDataString selects the data class in UpdateViewData.
             v.ViewDataString = viewStData;
+            // The strips reload the flow's input and output views from here on a channel pick.
+            ViewCollection.AddBaseMainView(viewStData, v);
             UpdateViewData(v);
             return v;
         }

@@ -1407,7 +1407,9 @@ namespace Tiger.gui.UserControls
         {
             // Runs before every message is handled. Bar value 3 covers both scroll bars and show
             // value 0 hides them, so AutoScroll keeps scrolling while no bar is ever drawn.
-            ShowScrollBar(m_Msg.HWnd, 3, 0);
+            // user32 exists only on Windows.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                ShowScrollBar(m_Msg.HWnd, 3, 0);
             base.WndProc(ref m_Msg);
 
         }
