@@ -88,7 +88,7 @@ namespace Tiger.app
             Init();
             // DPI scaling runs after Init, so it sees whatever Init has set up.
             MultiDpi.ChangeDpi(this);
-            string ico = Path.Combine(Application.StartupPath, "Config\\Logo.ico");
+            string ico = Path.Combine(Application.StartupPath, "Config", "Logo.ico");
             // The icon file is optional. Without it the form keeps its default icon.
             if (File.Exists(ico))
             {

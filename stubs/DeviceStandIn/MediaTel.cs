@@ -190,7 +190,7 @@ namespace Tiger.DeviceStandIn
                 case RecStart:
                     if (recState == 0)
                     {
-                        string name = Str(u.file).Trim('/');
+                        string name = Str(u.file).Replace('/', '_');      // the play list shows names between the last '/' and '.'
                         recFile = name.Length == 0 ? null : "/record/" + (name.Contains('.') ? name : name + ".wav");
                         recState = recFile == null || disk.ContainsKey(recFile) ? 0u : 1u;
                         recPos = 0;

@@ -37,7 +37,7 @@ namespace Tiger.app.Configuration
         {
             get
             {
-                return System.IO.Path.Combine(Application.StartupPath,@"config\Tiger.sys.xml");
+                return System.IO.Path.Combine(Application.StartupPath, "config", "Tiger.sys.xml");
             }
         }
 
@@ -77,7 +77,7 @@ namespace Tiger.app.Configuration
         {
             get
             {
-                return Path.Combine(Application.StartupPath, @"config\Tiger.rbrpwd.xml");
+                return Path.Combine(Application.StartupPath, "config", "Tiger.rbrpwd.xml");
             }
         }
 

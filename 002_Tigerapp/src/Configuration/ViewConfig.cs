@@ -44,7 +44,7 @@ namespace Tiger.app.Configuration
             {
                 // Resolved from the startup folder, not the working directory, so the lookup does
                 // not depend on where the program was launched.
-                return Path.Combine(Application.StartupPath,@"Config\Tiger.view.xml");
+                return Path.Combine(Application.StartupPath, "Config", "Tiger.view.xml");
             }
         }
 

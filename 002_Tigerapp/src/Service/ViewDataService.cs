@@ -58,6 +58,12 @@ namespace Tiger.app.Service
         {
             { "AllMixerViewData.InputChanName", new KeyValuePair<EViewType, string>(EViewType.In, "Alias") },
             { "AllMixerViewData.OutputChanName", new KeyValuePair<EViewType, string>(EViewType.Out, "Alias") },
+            { "AncViewData.InputChanName", new KeyValuePair<EViewType, string>(EViewType.In, "Alias") },
+            { "DuckerViewData.InputChanName", new KeyValuePair<EViewType, string>(EViewType.In, "Alias") },
+            { "AutoMixerViewData.InputChanName", new KeyValuePair<EViewType, string>(EViewType.In, "Alias") },
+            { "InAfcMixerViewData.InputChanName", new KeyValuePair<EViewType, string>(EViewType.In, "Alias") },
+            { "InAnsMixerViewData.InputChanName", new KeyValuePair<EViewType, string>(EViewType.In, "Alias") },
+            { "AecViewData.InputChanName", new KeyValuePair<EViewType, string>(EViewType.In, "Alias") },
         };
 
         private static readonly Dictionary<string, IViewData> ViewDatas = new Dictionary<string, IViewData>();
@@ -120,7 +126,7 @@ namespace Tiger.app.Service
             {
                 data = (IViewData)Activator.CreateInstance(type);
                 SetChanNumber(data, chan);
-                if (_vertex != null && chan >= 0)
+                if (_vertex != null)
                 {
                     BindToTopology(data, _vertex, chan, inOrOut);
                 }
@@ -129,6 +135,10 @@ namespace Tiger.app.Service
                     BindChannelArrays(data, _vertex);
                 }
                 FillArrays(data);
+                if (chan < 0)
+                {
+                    FillLocalValues(data);
+                }
                 ViewDatas.Add(key, data);
             }
             return data;
@@ -158,6 +168,10 @@ namespace Tiger.app.Service
                             f.SetValue(data, NewParamLike(liveParam));
                         }
                     }
+                }
+                if (chan < 0)
+                {
+                    FillLocalValues(data);
                 }
                 BackUpViewDatas.Add(key, data);
             }
@@ -357,14 +371,24 @@ namespace Tiger.app.Service
         }
 
         /// <summary>
-        /// Array slots the topology did not fill (RecordEnabled[32], UsbMountstatus[32], ...) get
-        /// a default value of their own, so views can bind to every slot.
+        /// Array slots the topology did not fill (RecordEnabled[32], UsbMountstatus[32], Mix
+        /// without a channel, ...) get a default value of their own, and texts it did not fill (the names of channels the
+        /// device lacks) are empty, so views can bind to every slot and show every text.
         /// </summary>
         private static void FillArrays(IViewData data)
         {
             foreach (MemberInfo m in Members(data.GetType()))
             {
                 Type memberType = MemberType(m);
+                if (m.GetValue(data) is NotifyValue<string> text && text.Value == null)
+                {
+                    text.Value = "";
+                }
+                if (MixSides.ContainsKey(m.Name) && memberType == typeof(NotifyValue<bool>[]) && m.GetValue(data) == null)
+                {
+                    // No channel (PlayView asks without one) or no topology: a routing of its own.
+                    SetMember(m, data, new NotifyValue<bool>[16]);
+                }
                 if (memberType.IsArray && memberType.GetArrayRank() == 1
                     && typeof(INotifyValue).IsAssignableFrom(memberType.GetElementType())
                     && m.GetValue(data) is Array array)
@@ -463,7 +487,7 @@ namespace Tiger.app.Service
             {
                 // A list of one block (GEN, Mixer, AutoMixer, ...) is shared by every channel.
                 bool shared = list.Value.Count == 1;
-                if ((shared && !withShared) || (!shared && chan >= list.Value.Count))
+                if ((shared && !withShared) || (!shared && (chan < 0 || chan >= list.Value.Count)))
                 {
                     continue;
                 }
@@ -491,6 +515,91 @@ namespace Tiger.app.Service
                 return ins.Concat(others).ToList();
             }
             return ins.Concat(others).Concat(outs).ToList();
+        }
+
+        /// <summary>
+        /// Entries of a local array: one per input channel the mixer views lay out (16), or the
+        /// size listed here, "DataType.Field" to the outer and inner length: the local and Dante
+        /// AEC mixers have the 16 inputs plus the auto-mixer, ducker and SPL buses, and the
+        /// all-mixer has the inputs, the USB and telephone rows and the bus columns 16-19.
+        /// </summary>
+        private const int LocalArraySize = 16;
+
+        private static readonly Dictionary<string, KeyValuePair<int, int>> LocalArraySizes = new Dictionary<string, KeyValuePair<int, int>>
+        {
+            { "AecViewData.LocalMixerValues", new KeyValuePair<int, int>(19, 0) },
+            { "AecViewData.DanteMixerValues", new KeyValuePair<int, int>(19, 0) },
+            { "AllMixerViewData.MixerValues", new KeyValuePair<int, int>(20, 20) },
+            { "AllMixerViewData.ExtMixer", new KeyValuePair<int, int>(4, LocalArraySize) },
+            { "AllMixerViewData.ExtBypass", new KeyValuePair<int, int>(4, 0) },
+            { "MatrixMixerViewData.ExtBypass", new KeyValuePair<int, int>(4, 0) },
+        };
+
+        /// <summary>
+        /// Data of no channel (the mixer groups): values no topology block backs (the sub-mixer
+        /// cross-points, effect buses, Dante inputs, the auto-mixer routers) stay in the program.
+        /// A null or shorter NotifyValue array (one- or two-level) is filled up to its local size
+        /// with new values, keeping the bound ones, and a null router gets a 4-output ducker
+        /// router.
+        /// </summary>
+        private static void FillLocalValues(IViewData data)
+        {
+            const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance;
+            Type type = data.GetType();
+            var members = type.GetFields(flags).Select(f => new { f.Name, Type = f.FieldType, Get = (Func<object>)(() => f.GetValue(data)), Set = (Action<object>)(v => f.SetValue(data, v)) })
+                .Concat(type.GetProperties(flags).Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0)
+                    .Select(p => new { p.Name, Type = p.PropertyType, Get = (Func<object>)(() => p.GetValue(data, null)), Set = (Action<object>)(v => p.SetValue(data, v, null)) }));
+            foreach (var m in members)
+            {
+                bool listed = LocalArraySizes.TryGetValue(type.Name + "." + m.Name, out KeyValuePair<int, int> size);
+                if (!listed)
+                {
+                    size = new KeyValuePair<int, int>(LocalArraySize, LocalArraySize);
+                }
+                if (m.Type.IsArray && m.Type.GetArrayRank() == 1 && typeof(INotifyValue).IsAssignableFrom(m.Type.GetElementType()))
+                {
+                    m.Set(FillArray((Array)m.Get(), m.Type.GetElementType(), size.Key));
+                }
+                else if (m.Type.IsArray && m.Type.GetElementType().IsArray && m.Type.GetElementType().GetArrayRank() == 1
+                         && typeof(INotifyValue).IsAssignableFrom(m.Type.GetElementType().GetElementType()))
+                {
+                    Array outer = (Array)m.Get();
+                    // An outer array the data class made keeps its length unless a size is listed.
+                    if (outer == null || (listed && outer.Length < size.Key))
+                    {
+                        Array longer = Array.CreateInstance(m.Type.GetElementType(), Math.Max(outer == null ? 0 : outer.Length, size.Key));
+                        if (outer != null)
+                        {
+                            Array.Copy(outer, longer, outer.Length);
+                        }
+                        outer = longer;
+                    }
+                    for (int i = 0; i < outer.Length; i++)
+                    {
+                        outer.SetValue(FillArray((Array)outer.GetValue(i), m.Type.GetElementType().GetElementType(), size.Value), i);
+                    }
+                    m.Set(outer);
+                }
+                else if (m.Type == typeof(Router) && m.Get() == null)
+                {
+                    var router = new Router();
+                    router.Type.Value = eRouterType.InDuckerRouter;
+                    router.InitParam();
+                    m.Set(router);
+                }
+            }
+        }
+
+        private static Array FillArray(Array array, Type elementType, int size)
+        {
+            int length = Math.Max(array == null ? 0 : array.Length, size);
+            Array filled = Array.CreateInstance(elementType, length);
+            for (int i = 0; i < length; i++)
+            {
+                object value = array != null && i < array.Length ? array.GetValue(i) : null;
+                filled.SetValue(value ?? Activator.CreateInstance(elementType), i);
+            }
+            return filled;
         }
 
         private static object GetPath(object obj, string path)
