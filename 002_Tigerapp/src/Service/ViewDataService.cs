@@ -121,6 +121,7 @@ namespace Tiger.app.Service
         {
             CheckVertex();
             inOrOut = Side(type, inOrOut);
+            chan = UsbChannel(type, chan);
             string key = Key(type, chan, inOrOut) + "|" + extra;
             if (!ViewDatas.TryGetValue(key, out IViewData data))
             {
@@ -152,6 +153,7 @@ namespace Tiger.app.Service
         {
             CheckVertex();
             inOrOut = Side(type, inOrOut);
+            chan = UsbChannel(type, chan);
             string key = Key(type, chan, inOrOut);
             if (!BackUpViewDatas.TryGetValue(key, out IViewData data))
             {
@@ -194,6 +196,15 @@ namespace Tiger.app.Service
                 return inOrOut;
             }
             return type.Name.StartsWith("Output") || type.Name.StartsWith("Usb") ? EViewType.Out : EViewType.In;
+        }
+
+        /// <summary>
+        /// The USB player and recorder data (Play*, Usb*) are channel 16 of the strips
+        /// (InputCollectionView, OutputCollectionView), whichever channel their views ask for.
+        /// </summary>
+        private static int UsbChannel(Type type, int chan)
+        {
+            return type.Name.StartsWith("Play") || type.Name.StartsWith("Usb") ? 16 : chan;
         }
 
         /// <summary>
@@ -265,15 +276,18 @@ namespace Tiger.app.Service
         }
 
         /// <summary>
-        /// Puts the topology's own objects into the data fields: a parameter-block field gets the
-        /// channel's block of that type, a NotifyValue field gets the channel's value of the same
-        /// name and type (FieldPaths for other names). Lists of the other side are not used.
+        /// Puts the topology's own objects into the data fields and settable properties: a
+        /// parameter-block member gets the channel's block of that type, a NotifyValue member gets
+        /// the channel's value of the same name and type (FieldPaths for other names), MeterValue
+        /// the channel's level and Mix/InMix/OutMix its mixer cells. Lists of the other side are
+        /// not used.
         /// </summary>
         private static void BindToTopology(IViewData data, VertexCollection vertex, int chan, EViewType inOrOut)
         {
             // A channel no list reaches (the USB player 16, the telephone 17) takes nothing from
-            // the shared blocks either: their values belong to the whole device.
-            List<BaseParam> chanParams = ChannelParams(vertex, chan, inOrOut, ChannelParams(vertex, chan, inOrOut, false).Count > 0);
+            // the shared blocks either: their values belong to the whole device (data of no
+            // channel, the mixer groups, binds to them only).
+            List<BaseParam> chanParams = ChannelParams(vertex, chan, inOrOut, chan < 0 || ChannelParams(vertex, chan, inOrOut, false).Count > 0);
             Type type = data.GetType();
             foreach (MemberInfo m in Members(type))
             {
@@ -286,7 +300,7 @@ namespace Tiger.app.Service
                         SetMember(m, data, param);
                     }
                 }
-                else if (m.Name == "MeterValue" && memberType == typeof(NotifyValue<float>))
+                else if (m.Name == "MeterValue" && memberType == typeof(NotifyValue<float>) && chan >= 0)
                 {
                     SetMember(m, data, MeterLevel(vertex, chan, inOrOut));
                 }
@@ -308,7 +322,7 @@ namespace Tiger.app.Service
                         }
                     }
                 }
-                else if (memberType == typeof(NotifyValue<bool>[]) && MixSides.ContainsKey(m.Name))
+                else if (memberType == typeof(NotifyValue<bool>[]) && MixSides.ContainsKey(m.Name) && chan >= 0)
                 {
                     SetMember(m, data, MixRow(vertex, chan, MixSides[m.Name] ?? inOrOut));
                 }
@@ -372,8 +386,9 @@ namespace Tiger.app.Service
 
         /// <summary>
         /// Array slots the topology did not fill (RecordEnabled[32], UsbMountstatus[32], Mix
-        /// without a channel, ...) get a default value of their own, and texts it did not fill (the names of channels the
-        /// device lacks) are empty, so views can bind to every slot and show every text.
+        /// without a channel, ...) get a default value of their own, and texts it did not fill
+        /// (the names of channels the device lacks) are empty, so views can bind to every slot
+        /// and show every text.
         /// </summary>
         private static void FillArrays(IViewData data)
         {

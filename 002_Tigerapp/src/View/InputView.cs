@@ -535,7 +535,7 @@ namespace Tiger.app.View
              int oldInIdx=Service.CurrentIoView.CurrentInNumber;
 
             Service.CurrentIoView.CurrentInNumber = inpViewData.ChanNumber;
-            foreach (BaseView childview in Service.ViewCollection.MainViewDic[0])
+            foreach (SimpleView.BaseView childview in Service.ViewCollection.MainViewDic[0])
             {
                 Service.ViewCollection.UpdateViewData(childview.GetType(), inpViewData.ChanNumber, 0, 0);
             }
@@ -612,7 +612,7 @@ namespace Tiger.app.View
 
                     if(inpViewData.ChanNumber>=0)
                     {
-                        foreach (BaseView childview in Service.ViewCollection.MainViewDic[0])
+                        foreach (SimpleView.BaseView childview in Service.ViewCollection.MainViewDic[0])
                         {
                             // The data type of each child view is found by name, as the view's
                             // full type name with "Data" added. It is looked up only in the

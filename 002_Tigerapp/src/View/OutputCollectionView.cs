@@ -99,7 +99,7 @@ namespace Tiger.app.View.SimpleView
             }
 
             //USB
-            UsbView usb = Service.ViewCollection.GetView<UsbView>("UsbView");
+            UsbView usb = Service.ViewCollection.GetView<UsbView>("USBView");
             // GroupId 16 puts the USB strip right after the 16 output strips (0–15).
             // UpdateQuickDic addresses it as viewList[16].
             usb.GroupId = 16;

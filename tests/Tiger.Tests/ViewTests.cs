@@ -1,0 +1,192 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using Tiger.app.Configuration;
+using Tiger.app.Service;
+using InputView = Tiger.app.View.InputView;
+using InputViewData = Tiger.app.View.InputViewData;
+using Tiger.app.View.SimpleView;
+using Tiger.bas;
+using Tiger.bas.Configuration;
+using Tiger.bas.DspParams;
+using Tiger.bas.Manager;
+using Tiger.bas.NetData;
+using Tiger.gui;
+using Xunit;
+
+namespace Tiger.Tests
+{
+    /// <summary>
+    /// The module views of MainView's flow, logged in to the stand-in: each view shows the picked channel's blocks of
+    /// the device's topology, and a change made in it reaches the stand-in as a parameter write.
+    /// </summary>
+    [Collection("Device session")]
+    public class ViewTests : IClassFixture<DeviceStandInFixture>
+    {
+        private readonly DeviceStandInFixture fx;
+
+        public ViewTests(DeviceStandInFixture fixture)
+        {
+            fx = fixture;
+            // The program reads config/Tiger.sys.xml beside itself (Application.StartupPath), which here is the test
+            // runner's folder: the views get the copy beside the tests.
+            typeof(MainView).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
+                Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+        }
+
+        private static void Until(Func<bool> done, string what)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < 10000, "timed out waiting: " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        // Logs in as admin (once) and opens the flow's input and output views, as MainForm's menu "open all" does.
+        private MainView OpenFlow()
+        {
+            if (DevManager.CurrentDevice == null)
+            {
+                bool loaded = false;
+                EventHandler<NetEventArgs> done = (s, e) => loaded = true;
+                DevManager.TopoDownLoaded += done;
+                try
+                {
+                    Until(() =>
+                    {
+                        fx.Ui(DevManager.SearchDevice);
+                        Thread.Sleep(300);
+                        fx.Ui(() => DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey));
+                        return DevManager.AvableDevices.Any(d => d.Ip.Equals(IPAddress.Parse(DeviceStandInFixture.DeviceIp)));
+                    }, "search");
+                    fx.Ui(() => DevManager.LoginOn(DevManager.AvableDevices.First(d => d.Ip.Equals(IPAddress.Parse(DeviceStandInFixture.DeviceIp))), "admin", "admin"));
+                    Until(() => loaded, "topology download after login");
+                }
+                finally
+                {
+                    DevManager.TopoDownLoaded -= done;
+                }
+            }
+            MainView view = null;
+            fx.Ui(() =>
+            {
+                view = ViewCollection.GetView<MainView>();
+                view.OpenInputForm();
+                view.OpenOutputForm();
+            });
+            return view;
+        }
+
+        private static BaseParam Block(string list, int chan)
+        {
+            return DevManager.CurrentVertex.DspParamDic[list][chan];
+        }
+
+        // Sets a value the way the view's control does and waits for the stand-in to apply a write to the block.
+        private void SetAndSee(INotifyValue value, object newValue, BaseParam block)
+        {
+            int seen;
+            lock (fx.Log) seen = fx.Log.Count;
+            fx.Ui(() => value.Value = newValue);
+            string write = "standin: set block " + block.CompileIndex + " item ";
+            Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith(write) && l.EndsWith(": applied")); }, write);
+        }
+
+        [Theory]
+        [InlineData("InputSourceViewData")]
+        [InlineData("ExpanderViewData")]
+        [InlineData("EqViewData")]
+        [InlineData("CompressViewData")]
+        [InlineData("AgcViewData")]
+        [InlineData("GeqViewData")]
+        public void ChangeInFlowViewReachesDevice(string dataKey)
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic[dataKey];
+            Assert.True(view.Parent.Visible);
+            int inChan = CurrentIoView.CurrentInNumber, outChan = CurrentIoView.CurrentOutNumber;
+            BaseParam block;
+            INotifyValue value;
+            switch (view.ViewData)
+            {
+                case InputSourceViewData d:
+                    block = Block("InputSource", inChan);
+                    Assert.Same(((Inputter)block).Phant, d.Phant);
+                    value = d.Phant;
+                    break;
+                case ExpanderViewData d:
+                    block = d.ExpParam;
+                    value = d.ExpParam.EThresHold;
+                    break;
+                case EqViewData d:
+                    block = d.EqParam;
+                    value = d.EqParam.EQFilter[0].Gain;
+                    break;
+                case CompressViewData d:
+                    block = d.ComParam;
+                    value = d.ComParam.CThresHold;
+                    break;
+                case AgcViewData d:
+                    block = d.AgcParam;
+                    value = d.AgcParam.TargetLevel;
+                    break;
+                case GeqViewData d:
+                    block = d.GEqParam;
+                    value = d.GEqParam.GEQGain[3];
+                    break;
+                default:
+                    throw new InvalidOperationException(dataKey);
+            }
+            // the view shows the picked channel's own block (the output's for GEQ)
+            Assert.Same(Block(block.Name, view.InOrOut == EViewType.Out ? outChan : inChan), block);
+            SetAndSee(value, value.Value is bool b ? !b : Equals(value.Value, value.Max) ? value.Min : value.Max, block);
+        }
+
+        [Fact]
+        public void ResetAllPutsBackDefaultAndSendsIt()
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic["EqViewData"];
+            var eq = ((EqViewData)view.ViewData).EqParam;
+            var fresh = new Filter();
+            fresh.InitParam();
+            SetAndSee(eq.EQFilter[1].Gain, fresh.Gain.Value + 50, eq);
+            int seen;
+            lock (fx.Log) seen = fx.Log.Count;
+            fx.Ui(() => view.ViewData.Reset(view.InOrOut));
+            Assert.Equal(fresh.Gain.Value, eq.EQFilter[1].Gain.Value);
+            Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + eq.CompileIndex + " item ")); }, "reset write");
+        }
+
+        [Fact]
+        public void PickingInputStripRebindsFlowViewsToThatChannel()
+        {
+            OpenFlow();
+            InputView strip = null;
+            fx.Ui(() =>
+            {
+                ViewCollection.GetView<InputCollectionView>();
+                // MainForm puts the player strip in its panel and gives it its data (InitData)
+                var play = ViewCollection.GetView<PlayView>("PlayView");
+                var panel = new Panel();
+                panel.Controls.Add(play);
+                fx.Form.Controls.Add(panel);
+                play.UpdatePlayData();
+                strip = ViewCollection.GetView<InputView>("InputView2");
+                strip.OnControlAndChild_MouseDown(strip, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            });
+            Assert.Equal(2, CurrentIoView.CurrentInNumber);
+            Assert.Same(Block("INPEQ", 2), ((EqViewData)ViewCollection.BaseMainViewDic["EqViewData"].ViewData).EqParam);
+            Assert.Same(Block("INCompress", 2), ((CompressViewData)ViewCollection.BaseMainViewDic["CompressViewData"].ViewData).ComParam);
+            // the strip shows the channel's name and its level in the meter block
+            Assert.Equal("3", ((InputViewData)strip.ViewData).ChanName.Value);
+            Assert.Same(DevManager.CurrentVertex.DspParamList.OfType<Meter>().First().LevelValue[2], ((InputViewData)strip.ViewData).MeterValue);
+        }
+    }
+}
