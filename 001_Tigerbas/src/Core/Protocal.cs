@@ -3011,6 +3011,8 @@ namespace Tiger.bas.Core
             NetChange = DtNetNodeChangeRes,
             GetRxChn = DtGetRxChannelsRes,
             DanteChange = DtCheckChangedRes,
+            // the scan notice that closes the settings dialog; no message in the tree gives its value
+            DanteScan = 0xff,
         }
         public enum EDanteGetType
         {

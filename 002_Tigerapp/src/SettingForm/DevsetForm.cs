@@ -134,7 +134,7 @@ namespace Tiger.app.SettingForm
             {
                 var msg = (EMsgDante)e.MsgSub;
             
-            if ((msg == EMsgDante.DtNetGetDeviceRes))
+            if ((msg == EMsgDante.DanteScan))
             {
                 this.Close(); 
             }
