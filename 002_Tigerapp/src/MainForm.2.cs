@@ -171,6 +171,9 @@ namespace Tiger.app
                 telView.IsSelected = false;
             }
             this.ShowInTaskbar = true;
+            // Mono rebuilds the window for this and leaves Created false (DevManager then drops every reply, and
+            // controls added later get no window); CreateControl sets it again, without raising Load a second time.
+            if (!this.Created) { this.Load -= MainFormLoad; this.CreateControl(); this.Load += MainFormLoad; }
             WaitForm.ShowMessageImp(100, "");
             WaitForm.CloseWaitForm();
             // The maximum size is the primary screen's working area, so that the borderless form

@@ -2,7 +2,8 @@
 // No device is on these machines. This console program (run under Mono) listens on a loopback address other than
 // 127.0.0.1 (127.0.0.1 is the program's offline "local device") on the device port, and on the search multicast
 // group, and answers with Tiger.bas's own message structs: search, login/logout, keep-alive, topology download,
-// parameter writes, presets, users, net config, serial, GPIO, licence, system mute and meter reports; its USB
+// parameter writes, presets, users, net config, serial, GPIO, licence, system mute, panel config, voice trace,
+// reboot and meter reports; its USB
 // player/recorder and telephone line are in MediaTel.cs.
 // It keeps what it is sent and computes every answer from what it holds.
 // Usage: mono Tiger.DeviceStandIn.exe [--ip 127.0.0.2] [--port 5061] [--group 230.0.0.11] [--group-port 5061]
@@ -61,6 +62,8 @@ namespace Tiger.DeviceStandIn
         public DateTime Seen;
         public byte[] Down;      // topology blob being downloaded by this client
         public uint Cookie;
+        public byte[] Up;        // topology blob being uploaded into a scene by this client
+        public byte[] Image;     // firmware image being sent by this client
     }
 
     internal sealed class Preset
@@ -83,6 +86,8 @@ namespace Tiger.DeviceStandIn
         private readonly Dictionary<int, Preset> presets = new Dictionary<int, Preset>();   // key (group<<4)+preset
         private readonly List<UserInfo_t> users = new List<UserInfo_t>();
         private readonly SerialInfo[] serials = new SerialInfo[3];
+        private readonly Dictionary<int, MeterCustomCmd> traces = new Dictionary<int, MeterCustomCmd>();   // voice trace per mic channel
+        private PanelCfgT[] panels = new PanelCfgT[0];
         private gpioinfo_t gpio;
         private NetCfgInfo netCfg;
         private topomatStruct_t topo;
@@ -91,7 +96,7 @@ namespace Tiger.DeviceStandIn
         private uint topokey, features, sysMute, cookies;
         private ushort inCount, outCount;
         private byte licence;
-        private int scene;
+        private int scene = 1;   // the running scene, counted from 1
 
         public Device(Dictionary<string, string> o)
         {
@@ -109,7 +114,7 @@ namespace Tiger.DeviceStandIn
             users.Add(new UserInfo_t(eUserType.USER_ADMIN, "admin", Get("admin-password", "admin")));
             users.Add(new UserInfo_t(eUserType.USER_OPERATOR, "user", Get("user-password", "user")));
             for (int i = 0; i < serials.Length; i++)
-                serials[i] = new SerialInfo((uint)i + 1, 9600, 0, 8, 1);
+                serials[i] = new SerialInfo((uint)i, 9600, 0, 8, 1);     // ports are numbered from 0, as the program sends them
             gpio = new gpioinfo_t { MutexMask = new uint[16], GpioChan = new gpiochan_t[16] };
             for (int i = 0; i < 16; i++)
                 gpio.GpioChan[i] = new gpiochan_t { Index = (uint)i, On = 1, Direct = i < 8 ? 0u : 1u, Trigger = gpioTrigType_e.RISING_EDGE, Buff = new byte[72] };
@@ -237,7 +242,7 @@ namespace Tiger.DeviceStandIn
                     SetVertex(s, m);
                     break;
                 case EInfoType.MsgGetPresetReq:
-                    Send(ep, EInfoType.MsgGetPresetRes, 0, m.MsgTag, DataPack.ToBytes(GroupInfo(tag)));
+                    Send(ep, EInfoType.MsgGetPresetRes, 0, (ushort)((m.MsgTag << 8) | scene), DataPack.ToBytes(GroupInfo(tag)));
                     break;
                 case EInfoType.MsgSetPresetNameReq:
                     {
@@ -304,10 +309,12 @@ namespace Tiger.DeviceStandIn
                     break;
                 case EInfoType.MsgSetNetcfgReq:
                     netCfg = (NetCfgInfo)DataPack.ToStruct(m.msg_data, typeof(NetCfgInfo));
+                    Log("net config " + Str(netCfg.ncIP) + " / " + Str(netCfg.ncNetMask) + " / " + Str(netCfg.ncGateWay));
                     Send(ep, EInfoType.MsgSetNetcfgRes, 0, m.MsgTag, DataPack.ToBytes(netCfg));
                     break;
                 case EInfoType.MsgSetAliasReq:
                     alias = Str(m.msg_data);
+                    Log("alias " + alias);
                     Send(ep, EInfoType.MsgSetAliasRes, 0, m.MsgTag, m.msg_data);
                     break;
                 case EInfoType.MsgGetSerialReq:
@@ -316,9 +323,10 @@ namespace Tiger.DeviceStandIn
                 case EInfoType.MsgSetSerialReq:
                     {
                         var x = (SerialInfo)DataPack.ToStruct(m.msg_data, typeof(SerialInfo));
-                        bool ok = x.SerialNum >= 1 && x.SerialNum <= serials.Length;
+                        bool ok = x.SerialNum < serials.Length;
                         if (ok)
-                            serials[x.SerialNum - 1] = x;
+                            serials[x.SerialNum] = x;
+                        Log(string.Format("serial {0} = {1} {2}{3}{4}: {5}", x.SerialNum, x.Band, x.Data, "NOE"[Math.Min((int)x.Parity, 2)], x.Stop, ok ? "saved" : "refused"));
                         Send(ep, EInfoType.MsgSetSerialRes, ok ? (byte)0 : (byte)1, m.MsgTag, null);
                         break;
                     }
@@ -331,6 +339,7 @@ namespace Tiger.DeviceStandIn
                         bool ok = c.Index < gpio.GpioChan.Length;
                         if (ok)
                             gpio.GpioChan[c.Index] = c;
+                        Log(string.Format("gpio {0} on {1} direct {2} type 0x{3:X}: {4}", c.Index, c.On, c.Direct, c.Type, ok ? "saved" : "refused"));
                         Send(ep, EInfoType.MsgSetGpiochnRes, ok ? (byte)0 : (byte)1, m.MsgTag, m.msg_data);
                         break;
                     }
@@ -350,6 +359,7 @@ namespace Tiger.DeviceStandIn
                     break;
                 case EInfoType.MsgSetLicenceReq:
                     // this stand-in holds no licence keys: every key is refused
+                    Log("licence key " + Str(m.msg_data) + ": refused");
                     Send(ep, EInfoType.MsgSetLicenceRes, (byte)ESubType.MsgLicenceInvalid, m.MsgTag, null);
                     break;
                 case EInfoType.MsgSysmuteGetReq:
@@ -359,11 +369,61 @@ namespace Tiger.DeviceStandIn
                     sysMute = (uint)(m.MsgTag & 0xff);
                     Send(ep, EInfoType.MsgSysmuteSetRes, 0, m.MsgTag, null, sysMute);
                     break;
+                case EInfoType.MsgPcTopoUpReq:
+                    Upload(s, m);
+                    break;
+                case EInfoType.MsgPcImageUpReq:
+                    Image(s, m);
+                    break;
+                case EInfoType.MsgDevRebootReq:
+                    Reboot(ep, m);
+                    break;
+                case EInfoType.MsgSetTraceReq:
+                    {
+                        var c = (MeterCustomCmd)DataPack.ToStruct(m.msg_data, typeof(MeterCustomCmd));
+                        traces[c.chann] = c;
+                        Log(string.Format("voice trace mic {0} auto 0x{1:X} priority {2} threshold {3}: saved", c.chann, c.autoTrace, c.priority, c.threshold));
+                        Send(ep, EInfoType.MsgSetTraceRes, 0, m.MsgTag, null);
+                        break;
+                    }
+                case EInfoType.MsgGetTraceReq:
+                    {
+                        MeterCustomCmd c;
+                        if (!traces.TryGetValue(tag, out c))
+                            c = new MeterCustomCmd(tag) { reserve = new byte[2], buffer = new byte[32] };
+                        Send(ep, EInfoType.MsgGetTraceRes, 0, m.MsgTag, DataPack.ToBytes(c));
+                        break;
+                    }
+                case EInfoType.MsgGetPanelcfgReq:
+                    Send(ep, EInfoType.MsgGetPanelcfgRes, 0, m.MsgTag, Concat(panels.Select(x => DataPack.ToBytes(x))));
+                    break;
+                case EInfoType.MsgSetPanelcfgReq:
+                    {
+                        panels = DataPack.ToArray<PanelCfgT>(m.msg_data, (uint)m.msg_data.Length);
+                        Log("panel config " + string.Join(", ", panels.Select(x => "type " + x.type + " id " + x.id)));
+                        Send(ep, EInfoType.MsgSetPanelcfgRes, 0, m.MsgTag, Concat(panels.Select(x => DataPack.ToBytes(x))));
+                        break;
+                    }
                 default:
                     if (HandleMedia(s, m, type))
                         break;
                     Log("unhandled message 0x" + m.MsgType.ToString("X2") + " from " + ep);
                     break;
+            }
+        }
+
+        // A reboot answers, then ends every session (the clients stop getting keep-alives) and starts from the scene
+        // marked as default, as the device does when it comes up again.
+        private void Reboot(IPEndPoint ep, TagNetMsg m)
+        {
+            Send(ep, EInfoType.MsgDevRebootRes, 0, m.MsgTag, null);
+            Log("reboot: " + sessions.Count + " session(s) closed");
+            sessions.Clear();
+            var start = presets.FirstOrDefault(p => p.Value.Default);
+            if (start.Value != null)
+            {
+                topo = FromBytes(start.Value.Topo);
+                scene = start.Key & 0x0f;
             }
         }
 
@@ -417,6 +477,67 @@ namespace Tiger.DeviceStandIn
             var chunk = new byte[Math.Min(MsgDataLen, s.Down.Length - off)];
             Array.Copy(s.Down, off, chunk, 0, chunk.Length);
             Send(s.Ep, EInfoType.MsgPcTopoDownRes, 0, (ushort)scene, chunk, s.Cookie, m.MsgNum, total, (uint)s.Down.Length);
+        }
+
+        // Scene upload (a .dat file into scene MsgTag = (group << 4) + preset): header packet 0 carries the total length,
+        // packets 1..total the data; each is acknowledged with its number. The last stores the topology in the scene
+        // (and runs it when that scene is running) if it is valid and made for this device's topokey (MsgAck).
+        private void Upload(Session s, TagNetMsg m)
+        {
+            int slot = m.MsgTag;
+            if (m.MsgNum == 0)
+            {
+                s.Up = m.MsgAck == topokey ? new byte[m.MsgTotallen] : null;
+                Log(string.Format("scene {0} upload of {1} bytes for topokey {2}: {3}", slot, m.MsgTotallen, m.MsgAck, s.Up == null ? "refused" : "started"));
+                Send(s.Ep, EInfoType.MsgPcTopoUpRes, s.Up == null ? (byte)1 : (byte)0, m.MsgTag, null, m.MsgAck, 0, m.MsgTotalnum);
+                return;
+            }
+            int off = (m.MsgNum - 1) * MsgDataLen;
+            if (s.Up == null || off + m.MsgBuflen > s.Up.Length)
+            {
+                Send(s.Ep, EInfoType.MsgPcTopoUpRes, 1, m.MsgTag, null, m.MsgAck, m.MsgNum, m.MsgTotalnum);
+                return;
+            }
+            Array.Copy(m.msg_data, 0, s.Up, off, (int)m.MsgBuflen);
+            bool ok = true;
+            if (m.MsgNum == m.MsgTotalnum)
+            {
+                var t = FromBytes(s.Up);
+                ok = DataPack.CheckTopoValid(t.TopoFileData);
+                if (ok)
+                {
+                    Preset pr;
+                    if (!presets.TryGetValue(slot, out pr))
+                        presets[slot] = pr = new Preset { Name = "Preset " + (slot & 0x0f) };
+                    pr.Topo = s.Up;
+                    if ((slot & 0x0f) == scene)
+                        topo = t;
+                }
+                Log("scene " + slot + " uploaded " + s.Up.Length + " bytes: " + (ok ? "stored" : "refused"));
+                s.Up = null;
+            }
+            Send(s.Ep, EInfoType.MsgPcTopoUpRes, ok ? (byte)0 : (byte)1, m.MsgTag, null, m.MsgAck, m.MsgNum, m.MsgTotalnum);
+        }
+
+        // Firmware image: packets 0..total-1, each acknowledged with its number. The stand-in runs no firmware: it
+        // keeps the image only to report its size and CRC once the last packet is in, then reports the update done.
+        private void Image(Session s, TagNetMsg m)
+        {
+            if (m.MsgNum == 0)
+                s.Image = new byte[m.MsgTotallen];
+            int off = m.MsgNum * MsgDataLen;
+            bool ok = s.Image != null && off + m.MsgBuflen <= s.Image.Length;
+            if (ok)
+                Array.Copy(m.msg_data, 0, s.Image, off, (int)m.MsgBuflen);
+            if (ok && m.MsgNum + 1 >= m.MsgTotalnum)
+            {
+                Log(string.Format("firmware image {0} bytes crc 0x{1:X8}: received", s.Image.Length, DataPack.CalCrc32(s.Image, (uint)s.Image.Length)));
+                s.Image = null;
+                Send(s.Ep, EInfoType.MsgPcImageUpRes, 0, m.MsgTag, null, m.MsgAck, m.MsgNum, m.MsgTotalnum);
+                Send(s.Ep, EInfoType.MsgDevUpdateRes, 0, m.MsgTag, null);     // the update is done
+                return;
+            }
+            Send(s.Ep, EInfoType.MsgPcImageUpRes, ok ? (byte)0 : (byte)1, m.MsgTag, null, m.MsgAck, m.MsgNum, m.MsgTotalnum);
         }
 
         private static ushort Packets(int len)
@@ -476,6 +597,7 @@ namespace Tiger.DeviceStandIn
                     }
                     break;
             }
+            Log(string.Format("scene {0} {1} \"{2}\": {3}", action, key, Str(req.PresetName), ok ? "done" : "refused"));
             Send(ep, EInfoType.MsgDspTopoManageRes, ok ? m.MsgSub : (byte)1, m.MsgTag, ok && pr != null ? DataPack.ToBytes(Info(key, pr)) : m.msg_data, 0, 1, 1);
         }
 
@@ -503,6 +625,7 @@ namespace Tiger.DeviceStandIn
                         users.RemoveAt(i);
                     break;
             }
+            Log(string.Format("user {0} {1}: {2}", us.Type, us.Type == UserSet_e.DEL_USER ? oldName : newName, ok ? "done" : "refused"));
             Send(s.Ep, EInfoType.MsgSetUserRes, ok ? (byte)0 : (byte)ESubType.MsgUserInvalid, m.MsgTag, m.msg_data);
         }
 

@@ -64,6 +64,7 @@ namespace Tiger.bas.DspParams
         {
             // InitParam runs next and sets SectionNum back to MaxSection. The filter list is
             // therefore always full length before the values are copied.
+            MaxSection = param.MaxSection;
             SectionNum.Value = param.SectionNum.Value;
             InitParam();
             SetParamValue(param);

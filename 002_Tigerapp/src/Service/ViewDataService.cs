@@ -43,6 +43,7 @@ namespace Tiger.app.Service
             { "InputSourceViewData.GType", "SignalGenType" },
             { "InputSourceViewData.GFreq", "SignalGenAttr.Freq" },
             { "InputSourceViewData.GLevel", "SignalGenAttr.Level" },
+            { "InAnsMixerViewData.ByPass", "ANS:ByPass" },
             { "OutputSensitivityViewData.SensitivityValue", "Sensitivity" },
             { "OutputSensitivityViewData.MuteValue", "Mute" },
             { "OutputSensitivityViewData.TelValue", "Tel" },
@@ -140,6 +141,7 @@ namespace Tiger.app.Service
                 {
                     FillLocalValues(data);
                 }
+                ShareUsbValues(data, chan, inOrOut);
                 ViewDatas.Add(key, data);
             }
             return data;
@@ -218,6 +220,28 @@ namespace Tiger.app.Service
                 _vertex = DevManager.CurrentVertex;
                 ViewDatas.Clear();
                 BackUpViewDatas.Clear();
+            }
+        }
+
+        private static readonly Dictionary<string, object> UsbValues = new Dictionary<string, object>();
+
+        /// <summary>
+        /// The USB player and recorder (channel 16) have no block in the device's lists, so their
+        /// data share the values a block would hold: a value of the same name on the same side
+        /// (Rec, Stop, RecStatus, ...) and the device-wide slots (UsbMountstatus, RecordEnabled).
+        /// They are bound to no topology, so they stay shared when another login brings another.
+        /// </summary>
+        private static void ShareUsbValues(IViewData data, int chan, EViewType inOrOut)
+        {
+            foreach (MemberInfo m in Members(data.GetType()).Where(x => chan == 16 && !MixSides.ContainsKey(x.Name)))
+            {
+                Type t = MemberType(m);
+                string key = (t.IsArray ? "" : inOrOut + ".") + m.Name + ":" + t;
+                if (typeof(INotifyValue).IsAssignableFrom(t.IsArray ? t.GetElementType() : t) && m.GetValue(data) != null
+                    && !UsbValues.ContainsKey(key))
+                    UsbValues[key] = m.GetValue(data);
+                else if (UsbValues.TryGetValue(key, out object shared))
+                    SetMember(m, data, shared);
             }
         }
 
@@ -354,15 +378,16 @@ namespace Tiger.app.Service
         };
 
         /// <summary>
-        /// The channel's row (input) or column (output) of the device's mixer, at least 16 long:
-        /// cells the mixer has are its own values, the others stay local.
+        /// The channel's row (input) or column (output) of the device's mixer, at least 32 long
+        /// (the telephone panel picks input 17 and output 22): cells the mixer has are its own
+        /// values, the others stay local.
         /// </summary>
         private static NotifyValue<bool>[] MixRow(VertexCollection vertex, int chan, EViewType inOrOut)
         {
             List<Mixer> mixers = vertex.DspParamList.OfType<Mixer>().ToList();
             Mixer mixer = mixers.FirstOrDefault(x => x.Type.Value == eMixerType.AllMixer) ?? mixers.FirstOrDefault();
             bool isOut = inOrOut == EViewType.Out;
-            int length = mixer == null ? 16 : Math.Max(16, mixer.MixMatrix.GetLength(isOut ? 0 : 1));
+            int length = mixer == null ? 32 : Math.Max(32, mixer.MixMatrix.GetLength(isOut ? 0 : 1));
             var row = new NotifyValue<bool>[length];
             for (int i = 0; i < length; i++)
             {

@@ -562,17 +562,18 @@ namespace Tiger.app.View.SimpleView
                     _playlistcontent = Encoding.UTF8.GetString(fullbuf);
                     if (_playlistcontent.Length > 0 && _playlistcontent[_playlistcontent.Length - 1] == '\n')
                     {
-                        _playlistcontent = _playlistcontent.Substring(0, _playlistcontent.Length - 2);
+                        _playlistcontent = _playlistcontent.Substring(0, _playlistcontent.Length - 1);
                     }
+                    string[] lines = _playlistcontent.Length == 0 ? new string[0] : _playlistcontent.Split('\n');
                     IsPlayListGet = true;
                     // These are three parallel lists with one entry per line. _saveList keeps the
                     // list as received for GetSendStatus. _realList keeps the full entries and
                     // follows moves and removals. _fileList holds the names shown in the grid.
                     // Index i in each list, and grid row i, must always refer to the same track.
-                    _saveList = new List<string>(_playlistcontent.Split('\n'));
-                    _realList = new List<string>(_playlistcontent.Split('\n'));
+                    _saveList = new List<string>(lines);
+                    _realList = new List<string>(lines);
                     _fileList = new List<string>();
-                    var strlist = new List<string>(_playlistcontent.Split('\n'));
+                    var strlist = new List<string>(lines);
                     DeleDirPre(strlist);
                     _playlistcontent = null;
                     dataGridView12.Rows.Clear();
@@ -583,7 +584,7 @@ namespace Tiger.app.View.SimpleView
                         dataGridView12.Rows[n].Cells[0].Value = (utf8_gb2312(_fileList[ix]));
 
                     }
-                    _curFilename = dataGridView12.CurrentRow.Cells["文件名"].Value.ToString();
+                    _curFilename = dataGridView12.RowCount == 0 ? null : (dataGridView12.CurrentRow ?? dataGridView12.Rows[0]).Cells["文件名"].Value.ToString();
                     if (dataGridView12.RowCount > 0)
                     {
                         PlaylViewData.IsPlayListEmpty.Value = false;

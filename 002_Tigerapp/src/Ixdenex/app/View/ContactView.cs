@@ -320,10 +320,10 @@ namespace Tiger.app.View
             }
             else
             {
-                // On failure obj holds an error code; only code 15 shows a message, and other
-                // codes give no feedback.
+                // On failure obj holds an error code; only "phone book full" (14) shows a
+                // message, and other codes give no feedback.
                 UInt32 err = (UInt32) e.Obj;
-                if (err == 15)
+                if (err == (uint)Protocal.ETelAckType.MsgTelPbFulled)
                 {
                     MessageBox.Show(MyResources.TelString[6]); //通讯录已满
                 }

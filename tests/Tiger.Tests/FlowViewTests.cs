@@ -1,0 +1,232 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Tiger.app.Configuration;
+using Tiger.app.Service;
+using Tiger.app.View.SimpleView;
+using Tiger.bas;
+using Tiger.bas.Configuration;
+using Tiger.bas.DspParams;
+using Tiger.bas.Manager;
+using Tiger.bas.NetData;
+using Tiger.gui;
+using Tiger.gui.UserControls;
+using Xunit;
+
+namespace Tiger.Tests
+{
+    /// <summary>
+    /// The mixer and output panels of MainView's flow, opened from their flow buttons while logged in to a stand-in of
+    /// their own: each shows the device's values and a change made in it reaches the stand-in as a parameter write.
+    /// </summary>
+    [Collection("Device session")]
+    public class FlowViewTests : IClassFixture<DeviceStandInFixture>, IDisposable
+    {
+        private readonly VersionModuleInfo model = BasicConfig.ModuleInfo;
+        private const string Ip = "127.0.0.62";
+        private readonly DeviceStandInFixture fx;
+
+        public FlowViewTests(DeviceStandInFixture fixture)
+        {
+            fx = fixture;
+            typeof(MainView).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
+                Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+            bool started;
+            lock (fx.Log) started = fx.Log.Any(l => l != null && l.StartsWith("standin: ready " + Ip));
+            // the stand-in's options follow its address on its command line: a model with every mixer module
+            if (!started)
+                fx.StartDevice(Ip + " --features 0x77");
+        }
+
+        // the other classes' stand-in is the configured model
+        public void Dispose()
+        {
+            BasicConfig.ModuleInfo = model;
+        }
+
+        private static void Until(Func<bool> done, string what)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < 10000, "timed out waiting: " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        // Logs in to this class's stand-in (once) and opens the flow panel named by its data key with its flow button.
+        private BaseView Open(string dataKey)
+        {
+            if (DevManager.CurrentDevice == null || !DevManager.CurrentDevice.Ip.Equals(IPAddress.Parse(Ip)))
+            {
+                bool loaded = false;
+                EventHandler<NetEventArgs> done = (s, e) => loaded = true;
+                DevManager.TopoDownLoaded += done;
+                try
+                {
+                    fx.Ui(DevManager.LoginOff);
+                    Until(() =>
+                    {
+                        fx.Ui(DevManager.SearchDevice);
+                        Thread.Sleep(300);
+                        fx.Ui(() => DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey));
+                        return DevManager.AvableDevices.Any(d => d.Ip.Equals(IPAddress.Parse(Ip)));
+                    }, "search");
+                    fx.Ui(() =>
+                    {
+                        var dev = DevManager.AvableDevices.First(d => d.Ip.Equals(IPAddress.Parse(Ip)));
+                        // as the login form does: the program takes the device's model (its modules) for the login
+                        BasicConfig.ModuleInfo = dev.ModuleInfo;
+                        DevManager.LoginOn(dev, "admin", "admin");
+                    });
+                    Until(() => loaded, "topology download after login");
+                }
+                finally
+                {
+                    DevManager.TopoDownLoaded -= done;
+                }
+            }
+            BasicConfig.ModuleInfo = DevManager.CurrentDevice.ModuleInfo;
+            BaseView view = null;
+            fx.Ui(() =>
+            {
+                var main = ViewCollection.GetView<MainView>();
+                view = ViewCollection.BaseMainViewDic[dataKey];
+                var buttons = (Control)typeof(MainView).GetField("btnPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                var button = buttons.Controls[view.Parent.Name];
+                if (!view.Parent.Visible)
+                    typeof(MainView).GetMethod("pnlSmallFlow_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { button, EventArgs.Empty });
+            });
+            Assert.True(view.Parent.Visible, dataKey + " panel open");
+            return view;
+        }
+
+        private static Control Find(Control view, string name)
+        {
+            return view.Controls.Find(name, true).First();
+        }
+
+        private static BaseParam Block(string list, int chan)
+        {
+            var blocks = DevManager.CurrentVertex.DspParamDic[list];
+            return blocks[blocks.Count == 1 ? 0 : chan];
+        }
+
+        // Changes a control the way a click does (a button) or a pick/drag does (the value it is bound to), then waits
+        // for the stand-in to apply a write to the block.
+        private void ChangeAndSee(Control control, object newValue, BaseParam block)
+        {
+            int seen;
+            lock (fx.Log) seen = fx.Log.Count;
+            fx.Ui(() =>
+            {
+                if (control is CheckedButton b)
+                    b.Checked = !b.Checked;
+                else
+                {
+                    var value = (INotifyValue)control.GetType().GetProperty("Value").GetValue(control);
+                    value.Value = Convert.ChangeType(newValue, value.Value.GetType());
+                }
+            });
+            string write = "standin: set block " + block.CompileIndex + " item ";
+            Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith(write) && l.EndsWith(": applied")); }, write);
+        }
+
+        // Each panel shows the device's own value (the control is bound to the block's value, the picked output
+        // channel's block for the output views) and sends a change to the device.
+        [Theory]
+        [InlineData("AutoMixerViewData", "checkedButton_ByPass", "AutoMixer", "ByPass", null)]
+        [InlineData("AutoMixerViewData", "levelTrackBar_Priority", "AutoMixer", null, 3)]
+        [InlineData("AncViewData", "checkedButton_ByPass", "ANC", "ByPass", null)]
+        [InlineData("DuckerViewData", "levelTrackBar_ThresHold", "Ducker", "ThresHold", -3000)]
+        [InlineData("InAnsMixerViewData", "_comboBoxLevel", "ANS", "ANSLevel", 12)]
+        [InlineData("DelayViewData", "turnKnob_USec", "OUTDelay", "TotalUSec", 1234)]
+        [InlineData("XoverViewData", "comboBox_Type", "XOVER", null, 2)]
+        [InlineData("LimiterViewData", "turnKnob_Threshold", "Limiter", "LThresHold", 100)]
+        [InlineData("OutputSensitivityViewData", "checkedButton_Invert", "Output", "Invert", null)]
+        public void PanelShowsAndSendsDeviceValue(string key, string control, string list, string field, object newValue)
+        {
+            BaseView view = Open(key);
+            Assert.True(view.Visible, key + " shown");
+            BaseParam block = Block(list, CurrentIoView.CurrentOutNumber);
+            Control c = Find(view, control);
+            if (field != null)
+                Assert.Same(block.GetType().GetField(field).GetValue(block), c.GetType().GetProperty("Value").GetValue(c));
+            ChangeAndSee(c, newValue, block);
+        }
+
+        [Fact]
+        public void MatrixCrossPointIsTheMixerCellAndReachesDevice()
+        {
+            BaseView view = Open("MatrixMixerViewData");
+            var mixer = (Mixer)Block("Mixer", 0);
+            // the page's buttons are [output][input]
+            var cell = ((CheckedButton[,])typeof(MatrixMixerView).GetField("_checkedButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view))[1, 2];
+            Assert.Same(mixer.MixMatrix[2, 1], cell.Value);
+            bool was = mixer.MixMatrix[2, 1].Value;
+            ChangeAndSee(cell, null, mixer);
+            Assert.NotEqual(was, mixer.MixMatrix[2, 1].Value);
+        }
+
+        [Fact]
+        public void PickingOutputStripReloadsOutputPanels()
+        {
+            BaseView view = Open("DelayViewData");
+            var views = (System.Collections.Generic.Dictionary<string, Control>)typeof(ViewCollection).GetField("ViewDic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            string[] before = null;
+            int dcas = ViewCollection.DcaViewList.Count;
+            try
+            {
+                fx.Ui(() =>
+                {
+                    // strips a former class's window took with it are made anew
+                    foreach (var gone in views.Where(v => v.Value.IsDisposed).ToList())
+                        views.Remove(gone.Key);
+                    before = views.Keys.ToArray();
+                    // MainForm shows the channel strips and the player, USB and telephone strips (each in a panel of its
+                    // own) in its window, and gives the last three their data (InitData)
+                    var window = new Panel();
+                    window.Controls.Add(ViewCollection.GetView<InputCollectionView>());
+                    window.Controls.Add(ViewCollection.GetView<OutputCollectionView>());
+                    var play = ViewCollection.GetView<PlayView>("PlayView");
+                    var usb = ViewCollection.GetView<UsbView>("USBView");
+                    var tel = ViewCollection.GetView<TelQicView>("TelQicView");
+                    foreach (Control strip in new Control[] { play, usb, tel })
+                    {
+                        var panel = new Panel();
+                        panel.Controls.Add(strip);
+                        window.Controls.Add(panel);
+                    }
+                    window.CreateControl();
+                    tel.ViewData = ViewDataService.GetViewData(typeof(TelQicViewData), 17);
+                    play.UpdatePlayData();
+                    usb.UpdateUsbData();
+                    tel.UpdateTelData();
+                    var three = ViewCollection.GetView<OutputView>("OutputView3");
+                    three.OnControlAndChild_MouseDown(three, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                });
+                Assert.Equal(3, CurrentIoView.CurrentOutNumber);
+                var delay = (Delay)Block("OUTDelay", 3);
+                Assert.Same(delay, ((DelayViewData)view.ViewData).DelayParam);
+                Assert.Same(delay.TotalUSec, ((TurnKnob)Find(view, "turnKnob_USec")).Value);
+                Assert.Same(Block("Limiter", 3), ((LimiterViewData)ViewCollection.BaseMainViewDic["LimiterViewData"].ViewData).LimParam);
+                ChangeAndSee(Find(view, "checkedButton_ByPass"), null, delay);
+            }
+            finally
+            {
+                // the strips stay bound to this class's session: later classes (another session) make their own
+                fx.Ui(() =>
+                {
+                    foreach (string key in views.Keys.Except(before ?? views.Keys.ToArray()).ToList())
+                        views.Remove(key);
+                    ViewCollection.DcaViewList.RemoveRange(dcas, ViewCollection.DcaViewList.Count - dcas);
+                });
+            }
+        }
+    }
+}

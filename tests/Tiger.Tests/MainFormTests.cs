@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Tiger.app;
+using Tiger.app.Configuration;
+using Tiger.app.Service;
+using Tiger.app.View.SimpleView;
+using Tiger.bas.Manager;
+using Tiger.gui;
+using Xunit;
+using InputView = Tiger.app.View.InputView;
+using InputViewData = Tiger.app.View.InputViewData;
+
+namespace Tiger.Tests
+{
+    /// <summary>
+    /// The program's main window made as Program.Run makes it (wait form, MainForm, DevManager.Start on it,
+    /// ParamResetService, Application.Run) on its own thread, with a device stand-in of its own.
+    /// The window is never closed: its FormClosed ends the process.
+    /// </summary>
+    public sealed class MainFormFixture : IDisposable
+    {
+        public const string DeviceIp = "127.0.0.35";
+        public readonly List<string> Log = new List<string>();
+        public MainForm Form;
+        private readonly Process device;
+
+        public MainFormFixture()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
+            device = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --alias \"Strip DSP\" --parent {2}",
+                exe, DeviceIp, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
+            var ready = new ManualResetEventSlim();
+            device.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
+            device.BeginOutputReadLine();
+            Assert.True(ready.Wait(20000), "stand-in ready");
+
+            // the program reads config/Tiger.sys.xml beside itself; here that is beside the tests
+            typeof(MainForm).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null, Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+            // views other test classes made live on their own (ended) threads: the main window makes its own
+            foreach (var f in typeof(ViewCollection).GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static))
+                (f.GetValue(null) as System.Collections.IDictionary)?.Clear();
+            ViewCollection.DcaViewList.Clear();
+            var program = typeof(MainForm).Assembly.GetType("Tiger.app.Program");
+            var ui = new Thread(() => program.GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null)) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            MainFormTests.Until(() => (Form = (MainForm)program.GetField("MainForm").GetValue(null)) != null && Form.IsHandleCreated, "main window", 30000);
+            // CreateView ends by putting the window in the taskbar
+            MainFormTests.Until(() => Form.ShowInTaskbar && Form.Created && Form.IsHandleCreated, "views made", 30000);
+        }
+
+        public T Get<T>(string field, object from = null)
+        {
+            from = from ?? Form;
+            return (T)from.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(from);
+        }
+
+        public void Ui(Action a)
+        {
+            Form.Invoke(a);
+        }
+
+        public void Dispose()
+        {
+            Ui(DevManager.LoginOff);
+            if (!device.HasExited)
+                device.Kill();
+        }
+    }
+
+    [Collection("Device session")]
+    public class MainFormTests : IClassFixture<MainFormFixture>
+    {
+        private readonly MainFormFixture fx;
+
+        public MainFormTests(MainFormFixture fixture)
+        {
+            fx = fixture;
+        }
+
+        internal static void Until(Func<bool> done, string what, int ms = 10000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting: " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        private static object Res(string name)
+        {
+            return typeof(MainForm).Assembly.GetType("Tiger.app.Properties.Resources").GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        private static InputViewData Strip(int chan)
+        {
+            return (InputViewData)ViewCollection.GetView<InputView>("InputView" + chan).ViewData;
+        }
+
+        private void Call(string method, params object[] args)
+        {
+            fx.Ui(() => typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fx.Form, args));
+        }
+
+        private LogicDevice Search()
+        {
+            LogicDevice dev = null;
+            Until(() =>
+            {
+                fx.Ui(DevManager.SearchDevice);
+                Thread.Sleep(300);
+                fx.Ui(() => DevManager.Refresh(Tiger.bas.Configuration.BasicConfig.ModuleInfo.TopoKey));
+                return (dev = DevManager.AvableDevices.FirstOrDefault(d => d.Ip.Equals(IPAddress.Parse(MainFormFixture.DeviceIp)))) != null;
+            }, "search");
+            return dev;
+        }
+
+        // Logs in the way a double-click on the device list does: the login popup for the device, user and password typed, OK.
+        private void LoginView(string user, string password)
+        {
+            var dev = Search();
+            Call("DevLoginingHandle", dev);
+            var view = fx.Get<LoginView>("_myLoginView");
+            fx.Ui(() =>
+            {
+                fx.Get<Control>("userComboBox", view).Text = user;
+                fx.Get<Control>("PwdTextBox", view).Text = password;
+                typeof(LoginView).GetMethod("OKBt_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+            });
+        }
+
+        private void LoggedIn()
+        {
+            if (DevManager.CurrentDevice != null)
+                return;
+            bool loaded = false;
+            EventHandler<NetEventArgs> done = (s, e) => loaded = true;
+            DevManager.TopoDownLoaded += done;
+            try
+            {
+                LoginView("admin", "admin");
+                Until(() => loaded, "topology download after login");
+            }
+            finally
+            {
+                DevManager.TopoDownLoaded -= done;
+            }
+        }
+
+        private void SeeWrite(Action change, string list, int chan)
+        {
+            int seen;
+            lock (fx.Log) seen = fx.Log.Count;
+            fx.Ui(change);
+            string write = "standin: set block " + DevManager.CurrentVertex.DspParamDic[list][chan].CompileIndex + " item ";
+            Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith(write) && l.EndsWith(": applied")); }, write);
+        }
+
+        [Fact]
+        public void SearchFillsDeviceList()
+        {
+            var list = fx.Get<DevListView>("_devListView");
+            fx.Ui(() => list.BtSearch_Click(null, EventArgs.Empty));
+            Until(() =>
+            {
+                bool found = false;
+                fx.Ui(() => found = list._ListView.Items.Cast<ListViewItem>().Any(i => i.SubItems.Count > 1 && i.SubItems[1].Text == MainFormFixture.DeviceIp));
+                return found;
+            }, "device in the list");
+        }
+
+        [Fact]
+        public void LoginThroughLoginViewShowsDeviceAndItsChannelNames()
+        {
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logged off");
+            fx.Ui(() => Strip(0).ChanName.Value = "offline");
+            LoggedIn();
+            Assert.Equal(IPAddress.Parse(MainFormFixture.DeviceIp), DevManager.CurrentDevice.Ip);
+            Assert.Equal("Strip DSP", fx.Form.Text);
+            Assert.Equal(Res("MainForm_StatusLink") + MainFormFixture.DeviceIp, fx.Get<ToolStripStatusLabel>("labelDevStatus").Text);
+            for (int i = 0; i < 8; i++)
+                Assert.Equal(((Tiger.bas.DspParams.Inputter)DevManager.CurrentVertex.DspParamDic["InputSource"][i]).Alias.Value, Strip(i).ChanName.Value);
+            Assert.NotEqual("offline", Strip(0).ChanName.Value);
+        }
+
+        [Fact]
+        public void WrongPasswordShowsLoginFailed()
+        {
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logged off");
+            LoginView("admin", "wrong");
+            Form box = null;
+            Until(() =>
+            {
+                fx.Ui(() => box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != fx.Form && f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Any(fi => fi.FieldType == typeof(string) && Equals(fi.GetValue(f), Res("MainForm_LoginFailed")))));
+                return box != null;
+            }, "login failed message");
+            fx.Ui(box.Close);
+            Assert.Null(DevManager.CurrentDevice);
+        }
+
+        [Fact]
+        public void StripFaderAndQuickMuteReachDevice()
+        {
+            LoggedIn();
+            int gain = Strip(1).ChanGain.Value == -1500 ? -1200 : -1500;
+            SeeWrite(() => Strip(1).ChanGain.Value = gain, "InputSource", 1);
+            var muteAll = fx.Get<Tiger.gui.UserControls.CheckedButton>("radioCheckButton_M");
+            bool mute = !(bool)muteAll.Value.Value;
+            SeeWrite(() => muteAll.Value.Value = mute, "InputSource", 7);
+            Assert.All(Enumerable.Range(0, 8), i => Assert.Equal(mute, Strip(i).Mute.Value));
+        }
+
+        [Fact]
+        public void CtrlCThenCtrlVCopiesOneChannelToAnother()
+        {
+            LoggedIn();
+            fx.Ui(() => Strip(3).ChanGain.Value = Strip(2).ChanGain.Value == -900 ? -600 : -900);
+            var keys = new Func<Keys, KeyEventArgs>(k => new KeyEventArgs(Keys.Control | k));
+            fx.Ui(() => ViewCollection.GetView<InputView>("InputView3").OnControlAndChild_MouseDown(null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            Call("MainForm_KeyDown", fx.Form, keys(Keys.C));
+            fx.Ui(() => ViewCollection.GetView<InputView>("InputView2").OnControlAndChild_MouseDown(null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            Call("MainForm_KeyDown", fx.Form, keys(Keys.V));
+            Assert.Equal(Strip(3).ChanGain.Value, Strip(2).ChanGain.Value);
+        }
+
+        [Fact]
+        public void MeterReportMovesStripMeter()
+        {
+            LoggedIn();
+            int gain = Strip(4).ChanGain.Value == -2100 ? -2400 : -2100;
+            fx.Ui(() => { Strip(4).Mute.Value = false; Strip(4).ChanGain.Value = gain; });
+            Until(() => Strip(4).MeterValue.Value == gain / 100f, "meter of strip 5");
+        }
+    }
+}

@@ -1,0 +1,315 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Tiger.app.Configuration;
+using Tiger.app.Forms;
+using Tiger.app.Service;
+using Tiger.app.View.SimpleView;
+using ContactView = Tiger.app.View.ContactView;
+using Tiger.bas;
+using Tiger.bas.Configuration;
+using static Tiger.bas.Core.Protocal;
+using Tiger.bas.Manager;
+using Tiger.gui;
+using Xunit;
+
+namespace Tiger.Tests
+{
+    /// <summary>
+    /// A stand-in with a USB player/recorder and a telephone line (feature bits 16 and 18), and the form the views live on.
+    /// </summary>
+    public sealed class PanelStandInFixture : IDisposable
+    {
+        public const string DeviceIp = "127.0.0.53";
+        public readonly System.Collections.Generic.List<string> Log = new System.Collections.Generic.List<string>();
+        private readonly Process device;
+        public Form Form;
+        private readonly VersionModuleInfo module = BasicConfig.ModuleInfo;
+        private readonly int inChan = CurrentIoView.CurrentInNumber, outChan = CurrentIoView.CurrentOutNumber;
+
+        public PanelStandInFixture()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
+            device = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --features 0x50041 --parent {2}",
+                exe, DeviceIp, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
+            var ready = new ManualResetEventSlim();
+            device.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
+            device.BeginOutputReadLine();
+            Assert.True(ready.Wait(20000), "stand-in ready");
+            var shown = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                Form = new Form { ShowInTaskbar = false, Size = new System.Drawing.Size(1300, 800) };
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(shown.Wait(20000), "form shown");
+            DevManager.Instance.Start(Form);
+        }
+
+        public void Line(string command)
+        {
+            device.StandardInput.WriteLine(command);
+            device.StandardInput.Flush();
+        }
+
+        public void Ui(Action a)
+        {
+            Form.Invoke(a);
+        }
+
+        public void Dispose()
+        {
+            Ui(DevManager.LoginOff);
+            DevManager.Instance.Stop();
+            BasicConfig.ModuleInfo = module;
+            if (!device.HasExited)
+                device.Kill();
+            // The views stay in ViewCollection for the other tests: they leave the form without the window handles made on
+            // its thread (their timers Invoke on them), and the form closes.
+            Ui(() =>
+            {
+                foreach (Control c in Form.Controls)
+                    typeof(Control).GetMethod("DestroyHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, null);
+                Form.Controls.Clear();
+                // the USB and telephone strips disable the flow buttons when picked
+                ViewCollection.GetView<MainView>().SetBtnPanel("All", true);
+                ViewCollection.GetView<MainView>().CloseViews();
+                CurrentIoView.CurrentInNumber = inChan;
+                CurrentIoView.CurrentOutNumber = outChan;
+            });
+            Form.BeginInvoke(new Action(Form.Close));
+        }
+    }
+
+    /// <summary>
+    /// The USB player, recorder and telephone panels MainView opens ("play", "rec", "tel") and the quick views beside the strips,
+    /// logged in to a stand-in that has a USB stick and a telephone line.
+    /// </summary>
+    [Collection("Device session")]
+    public class PanelTests : IClassFixture<PanelStandInFixture>
+    {
+        private readonly PanelStandInFixture fx;
+
+        public PanelTests(PanelStandInFixture fixture)
+        {
+            fx = fixture;
+            typeof(MainView).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
+                Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+        }
+
+        private static void Until(Func<bool> done, string what)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < 10000, "timed out waiting: " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        // A left click as the mouse gives it: press (which toggles a checked button), click, release. Without the press
+        // for the quick panel's buttons, whose press also picks the telephone channel for the strips (not built here).
+        private static void Click(Control c, bool press = true)
+        {
+            var a = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            foreach (var m in press ? new[] { "OnMouseDown", "OnClick", "OnMouseUp" } : new[] { "OnClick" })
+                typeof(Control).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { m == "OnClick" ? EventArgs.Empty : (object)a });
+        }
+
+        private bool Logged(string text, int from)
+        {
+            lock (fx.Log) return fx.Log.Skip(from).Any(l => l != null && l.Contains(text));
+        }
+
+        private int LogCount()
+        {
+            lock (fx.Log) return fx.Log.Count;
+        }
+
+        // The quick views beside the strips (as MainForm puts them) and MainView with its panels, then a login as admin.
+        private MainView LogIn()
+        {
+            MainView main = null;
+            fx.Ui(() =>
+            {
+                // MainView and the player, USB and telephone strips (each in a panel of its own) in the window
+                foreach (var v in new BaseView[] { ViewCollection.GetView<PlayView>("PlayView"), ViewCollection.GetView<UsbView>("USBView"), ViewCollection.GetView<TelQicView>("TelQicView") })
+                    if (v.Parent == null || v.Parent.Parent != fx.Form)
+                        fx.Form.Controls.Add(new Panel { Controls = { v } });
+                main = ViewCollection.GetView<MainView>();
+                if (main.Parent == null)
+                    fx.Form.Controls.Add(main);
+            });
+            if (DevManager.CurrentDevice == null || !DevManager.CurrentDevice.Ip.Equals(IPAddress.Parse(PanelStandInFixture.DeviceIp)))
+            {
+                fx.Ui(DevManager.LoginOff);
+                bool loaded = false;
+                LogicDevice dev = null;
+                EventHandler<NetEventArgs> done = (s, e) => loaded = true;
+                // the login view takes the module of the device it logs in to (LoginView.DevManager_DeviceLogining)
+                EventHandler<NetEventArgs> logining = (s, e) => { if (e.Result == StrCode.OPERATION_SUCCESS) BasicConfig.ModuleInfo = dev.ModuleInfo; };
+                DevManager.TopoDownLoaded += done;
+                DevManager.DeviceLogining += logining;
+                try
+                {
+                    Until(() =>
+                    {
+                        fx.Ui(DevManager.SearchDevice);
+                        Thread.Sleep(300);
+                        fx.Ui(() => DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey));
+                        return DevManager.AvableDevices.Any(d => d.Ip.Equals(IPAddress.Parse(PanelStandInFixture.DeviceIp)));
+                    }, "search");
+                    dev = DevManager.AvableDevices.First(d => d.Ip.Equals(IPAddress.Parse(PanelStandInFixture.DeviceIp)));
+                    fx.Ui(() => DevManager.LoginOn(dev, "admin", "admin"));
+                    Until(() => loaded, "topology download after login");
+                }
+                finally
+                {
+                    DevManager.TopoDownLoaded -= done;
+                    DevManager.DeviceLogining -= logining;
+                }
+                // as MainForm.InitData does after a login
+                fx.Ui(() =>
+                {
+                    ViewCollection.GetView<PlayView>("PlayView").UpdatePlayData();
+                    ViewCollection.GetView<UsbView>("USBView").UpdateUsbData();
+                    ViewCollection.GetView<TelQicView>("TelQicView").UpdateTelData();
+                });
+            }
+            return main;
+        }
+
+        [Fact]
+        public void PlayListLoadsAndPlaySendsCommandAndShowsStatus()
+        {
+            var main = LogIn();
+            Assert.True(BasicConfig.ModuleInfo.IsHaveUSB && BasicConfig.ModuleInfo.IsHaveTEL);
+            PlayListView view = null;
+            fx.Ui(() =>
+            {
+                main.OpenView("play");
+                view = ViewCollection.GetView<PlayListView>("PlayListView");
+            });
+            var grid = Field<DataGridView>(view, "dataGridView12");
+            Until(() => grid.Rows.Count == 3, "play list from the stick");
+            Assert.Equal("Announcement", grid.Rows[0].Cells[0].Value);
+            int seen = LogCount();
+            fx.Ui(() => Click(Field<Control>(view, "checkedButton2")));
+            Until(() => Logged("usb cmd 1 lpos 0", seen), "play command");
+            var label = Field<Control>(view, "myLabel_cur");
+            Until(() => label.Text.EndsWith("/00:18") && !label.Text.StartsWith("00:00"), "play position shown: " + label.Text);
+        }
+        // Clicks a button that opens a dialog of type T, and fills and accepts the dialog once it is shown.
+        private void ClickThroughDialog<T>(Control button, Action<T> fill) where T : Form
+        {
+            int tries = 0;
+            Action find = null;
+            find = () =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f != null)
+                {
+                    fill(f);
+                    f.AcceptButton.PerformClick();
+                }
+                else if (tries++ < 2000)
+                    fx.Form.BeginInvoke(find);
+            };
+            fx.Ui(() =>
+            {
+                fx.Form.BeginInvoke(find);
+                Click(button);
+            });
+        }
+
+        [Fact]
+        public void RecordPanelStartsAndStopsRecording()
+        {
+            var main = LogIn();
+            UsbRecView rec = null;
+            fx.Ui(() =>
+            {
+                main.OpenView("rec");
+                rec = ViewCollection.GetView<UsbRecView>("UsbRecView");
+            });
+            Control start = Field<Control>(rec, "checkedButton2"), stop = Field<Control>(rec, "checkedButton1");
+            Until(() => start.Enabled, "start enabled with the stick mounted");
+            int seen = LogCount();
+            ClickThroughDialog<UsbRecForm>(start, f => f.Controls.OfType<TextBox>().Single().Text = "Meeting");
+            Until(() => Logged("usb cmd 129", seen), "record start");
+            Until(() => stop.Enabled && rec.UsbrViewData.RecordName.Value.StartsWith("/record/Meeting.wav") && rec.UsbrViewData.Toltime.Value > 0, "recording shown");
+            fx.Ui(() => Click(stop));
+            Until(() => Logged("usb cmd 131", seen), "record stop");
+            // the finished recording is the last entry of the play list
+            var grid = Field<DataGridView>(ViewCollection.GetView<PlayListView>("PlayListView"), "dataGridView12");
+            Until(() => !stop.Enabled && rec.UsbrViewData.RecordName.Value == "" && grid.Rows.Cast<DataGridViewRow>().Any(r => "Meeting".Equals(r.Cells[0].Value)), "recording stopped and listed");
+        }
+
+        [Fact]
+        public void TelQuickPanelDialsAnswersAndHangsUp()
+        {
+            var main = LogIn();
+            TelView tel = null;
+            fx.Ui(() =>
+            {
+                main.OpenView("tel");
+                tel = ViewCollection.GetView<TelView>("TelView");
+            });
+            var quick = ViewCollection.GetView<TelQicView>("TelQicView");
+            var dial = tel.Controls.OfType<DialView>().Single();
+            Control answer = Field<Control>(quick, "checkedButton2"), hangUp = Field<Control>(quick, "checkedButton3");
+            int seen = LogCount();
+            fx.Ui(() =>
+            {
+                Field<Control>(dial, "myTextBox1").Text = "5551234";
+                Click(Field<Control>(dial, "checkedButton13"));
+            });
+            Until(() => Logged("tel MsgTelDialReq: MsgSubSuccess, call CallStateTalking", seen), "dial");
+            Until(() => TelView.TelCallState == CallState.CallStateTalking && hangUp.Enabled && !answer.Enabled, "talking shown");
+            fx.Ui(() => Click(hangUp, false));
+            Until(() => Logged("tel MsgTelHandupReq: MsgSubSuccess", seen), "hang up");
+            Until(() => TelView.TelCallState == CallState.CallStateIdle && !hangUp.Enabled, "idle shown");
+            fx.Line("ring 5550000");
+            Until(() => TelView.TelCallState == CallState.CallStateRing && answer.Enabled, "ringing shown");
+            fx.Ui(() => Click(answer, false));
+            Until(() => Logged("tel MsgTelAcceptReq: MsgSubSuccess, call CallStateTalking", seen), "answer");
+            Until(() => TelView.TelCallState == CallState.CallStateTalking && !answer.Enabled, "answered shown");
+            fx.Ui(() => Click(hangUp, false));
+            Until(() => TelView.TelCallState == CallState.CallStateIdle, "hung up");
+        }
+
+        [Fact]
+        public void ContactAddedInTelPanelReachesDevice()
+        {
+            var main = LogIn();
+            TelView tel = null;
+            fx.Ui(() =>
+            {
+                main.OpenView("tel");
+                tel = ViewCollection.GetView<TelView>("TelView");
+            });
+            var contacts = tel.Controls.OfType<ContactView>().Single();
+            int seen = LogCount();
+            ClickThroughDialog<ContactForm>(Field<Control>(contacts, "checkedButton1"), f =>
+            {
+                Field<TextBox>(f, "textBox1").Text = "Reception";
+                Field<TextBox>(f, "textBox2").Text = "5550123";
+            });
+            Until(() => Logged("contact added", seen) && Logged(" 5550123", seen), "contact at the device");
+            Until(() => ContactView.Mytablel.Rows.Cast<System.Data.DataRow>().Any(r => r[1].ToString().TrimEnd('\0') == "5550123"), "contact listed");
+        }
+    }
+}

@@ -1,0 +1,408 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Tiger.app.Configuration;
+using Tiger.app.SettingForm;
+using Tiger.bas.Configuration;
+using Tiger.bas.Manager;
+using Xunit;
+
+namespace Tiger.Tests
+{
+    /// <summary>A stand-in whose licence is invalid (--licence 2), logged in to as admin from a UI thread.</summary>
+    public sealed class SettingsFixture : IDisposable
+    {
+        public const string DeviceIp = "127.0.0.71";
+        public readonly List<string> Log = new List<string>();
+        private readonly Process device;
+        public Form Form;
+
+        public SettingsFixture()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
+            device = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --alias \"Set DSP\" --licence 2 --parent {2}",
+                exe, DeviceIp, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
+            var ready = new ManualResetEventSlim();
+            device.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
+            device.BeginOutputReadLine();
+            Assert.True(ready.Wait(20000), "stand-in ready");
+            var shown = new ManualResetEventSlim();
+            var ui = new Thread(() =>
+            {
+                Form = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(shown.Wait(20000), "form shown");
+            // message boxes are owned by the main window (Program sets it; an earlier test's may be gone)
+            Tiger.gui.Lib.MsgBoxEx.MainWnd = Form;
+            typeof(DevsetForm).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
+                Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+            DevManager.Instance.Start(Form);
+            try
+            {
+                Login();
+            }
+            catch
+            {
+                Dispose();      // a failed start leaves no session behind for the next fixture
+                throw;
+            }
+        }
+
+        private void Login()
+        {
+            var ip = IPAddress.Parse(DeviceIp);
+            SettingsTests.Until(() =>
+            {
+                Ui(DevManager.SearchDevice);
+                Ui(() => DevManager.GetSpecialDevInfo(ip));
+                Thread.Sleep(300);
+                Ui(() => DevManager.Refresh(BasicConfig.ModuleInfo.TopoKey));
+                return DevManager.AvableDevices.Any(d => d.Ip.Equals(ip));
+            }, "search");
+            bool loaded = false;
+            EventHandler<NetEventArgs> done = (s, e) => loaded = true;
+            DevManager.TopoDownLoaded += done;
+            try
+            {
+                Ui(() => DevManager.LoginOn(DevManager.AvableDevices.First(d => d.Ip.Equals(ip)), "admin", "admin"));
+                SettingsTests.Until(() => loaded, "topology download after login");
+            }
+            finally
+            {
+                DevManager.TopoDownLoaded -= done;
+            }
+        }
+
+        public void Ui(Action a)
+        {
+            Form.Invoke(a);
+        }
+
+        public void Dispose()
+        {
+            // only this fixture's own forms: other fixtures' windows live on other threads
+            Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != Form && !f.InvokeRequired).ToList()) f.Close(); });
+            Ui(DevManager.LoginOff);
+            DevManager.Instance.Stop();
+            if (!device.HasExited)
+                device.Kill();
+            Form.BeginInvoke(new Action(Form.Close));
+        }
+    }
+
+    /// <summary>
+    /// Settings › Device settings (DevsetForm) pages and the menu forms, against the stand-in: a save reaches the device
+    /// and a reopened page shows it; the checked mistakes are refused with their message and send nothing.
+    /// </summary>
+    [Collection("Device session")]
+    public class SettingsTests : IClassFixture<SettingsFixture>
+    {
+        private readonly SettingsFixture fx;
+        private DevsetForm dialog;
+
+        public SettingsTests(SettingsFixture fixture)
+        {
+            fx = fixture;
+        }
+
+        internal static void Until(Func<bool> done, string what)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < 10000, "timed out waiting: " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        private static T F<T>(object o, string name)
+        {
+            var t = o.GetType();
+            while (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+                t = t.BaseType;
+            return (T)t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static string Res(string name)
+        {
+            return (string)typeof(DevsetForm).Assembly.GetType("Tiger.app.Properties.Resources").GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        private static void Call(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        private bool On(Func<bool> test)
+        {
+            bool r = false;
+            fx.Ui(() => r = test());
+            return r;
+        }
+
+        // Opens Settings › Device settings afresh (closing the previous one) and selects the page's tree node.
+        private Form Page(string node)
+        {
+            Form page = null;
+            fx.Ui(() =>
+            {
+                if (dialog != null)
+                    dialog.Close();
+                dialog = new DevsetForm();
+                dialog.Show();
+                var tree = F<TreeView>(dialog, "treeView1");
+                tree.SelectedNode = tree.Nodes.Find(node, true).Single();
+                page = (Form)tree.SelectedNode.Tag;
+            });
+            return page;
+        }
+
+        private int Mark()
+        {
+            lock (fx.Log) return fx.Log.Count;
+        }
+
+        private bool Logged(int from, string start)
+        {
+            lock (fx.Log) return fx.Log.Skip(from).Any(l => l != null && l.StartsWith("standin: " + start));
+        }
+
+        // Runs a handler that shows a message box, waits for the box with the text and closes it.
+        private void Refused(object form, string handler, string text)
+        {
+            fx.Form.BeginInvoke(new Action(() => Call(form, handler)));
+            Form box = null;
+            Until(() => On(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Any(fi => fi.FieldType == typeof(string) && Equals(fi.GetValue(f), text)))) != null), "message " + text);
+            fx.Ui(box.Close);
+        }
+
+        [Fact]
+        public void UserAddReachesDeviceAndEmptyNameIsRefused()
+        {
+            var page = Page("UserForm");
+            var list = F<ListView>(page, "ListView_User");
+            Until(() => On(() => list.Items.Count >= 2), "user list");
+            int mark = Mark();
+            fx.Ui(() =>
+            {
+                list.Items[0].Focused = true;
+                F<TextBox>(page, "textBox_UserName").Text = "";
+                F<TextBox>(page, "textBox_Pwd").Text = "pw";
+            });
+            Refused(page, "button_Add_Click", Res("UserForm_UserNameorPassWordIsNull"));
+            fx.Ui(() => { F<TextBox>(page, "textBox_UserName").Text = "guest"; Call(page, "button_Add_Click"); });
+            Until(() => Logged(mark, "user ADD_USER guest: done"), "user added");
+            Assert.False(Logged(mark, "user ADD_USER :"));
+            page = Page("UserForm");
+            Until(() => On(() => F<ListView>(page, "ListView_User").Items.Cast<ListViewItem>().Any(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "guest"))), "guest listed after reopen");
+        }
+
+        [Fact]
+        public void DeviceRenameReachesDevice()
+        {
+            var page = Page("DevSetting");
+            int mark = Mark();
+            fx.Ui(() => { F<TextBox>(page, "_dNameBox").Text = "Hall DSP"; Call(page, "btnApply4_Click"); });
+            Until(() => Logged(mark, "alias Hall DSP"), "alias set");
+        }
+
+        [Fact]
+        public void NetworkRefusesBadIp()
+        {
+            var page = Page("NetCfgForm");
+            var ip = F<TextBox>(page, "_txtIp");
+            Until(() => On(() => ip.Text == SettingsFixture.DeviceIp), "net config read");
+            int mark = Mark();
+            // well-formed, but NetHelper.IsValidIp refuses a loopback address for the device
+            fx.Ui(() => ip.Text = "127.0.0.72");
+            Refused(page, "BtnApply_Click", Res("DevListView_modify_failed"));
+            Thread.Sleep(300);
+            Assert.False(Logged(mark, "net config"));
+        }
+
+        [Fact]
+        public void SerialSaveShowsAfterReopen()
+        {
+            var page = Page("SetserialForm");
+            Until(() => On(() => F<object>(page, "SerialInfo") != null), "serial read");
+            int mark = Mark();
+            fx.Ui(() =>
+            {
+                F<ComboBox>(page, "cmbUARTnum").SelectedIndex = 1;
+                F<ComboBox>(page, "cmbBit").SelectedIndex = 11;
+                Call(page, "btnUartSave_Click");
+            });
+            Until(() => Logged(mark, "serial 1 = 115200 8N1: saved"), "serial saved");
+            page = Page("SetserialForm");
+            fx.Ui(() => F<ComboBox>(page, "cmbUARTnum").SelectedIndex = 1);
+            Until(() => On(() => F<ComboBox>(page, "cmbBit").Text == "115200"), "115200 shown for port 2");
+        }
+
+        [Fact]
+        public void SceneListAndRename()
+        {
+            var page = Page("SceneForm");
+            var list = F<ListView>(page, "listView_Scenes");
+            Until(() => On(() => list.Items.Count > 0 && list.Items[0].SubItems[2].Text == "Default"), "scene list");
+            fx.Ui(() => list.Items[0].Focused = true);
+            int mark = Mark();
+            fx.Form.BeginInvoke(new Action(() => Call(page, "ModifyNameBt_Click")));
+            SceneNameForm ask = null;
+            Until(() => On(() => (ask = Application.OpenForms.OfType<SceneNameForm>().FirstOrDefault()) != null), "rename dialog");
+            fx.Ui(() => { ask.NameTextBox.Text = "Stage"; ask.DialogResult = DialogResult.OK; });
+            Until(() => Logged(mark, "scene DSP_TOPO_SET_PRESET_NAME 0 \"Stage\": done"), "scene renamed");
+            page = Page("SceneForm");
+            Until(() => On(() => F<ListView>(page, "listView_Scenes").Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == "Stage")), "renamed scene listed");
+        }
+
+        // File › Open (connected) and the scene page's "open from file": a .dat saved from the current parameters is
+        // uploaded into a scene, which the scene page then lists.
+        [Fact]
+        public void SceneFileUploadedIntoSlotIsListed()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "settings-scene-" + Process.GetCurrentProcess().Id + ".dat");
+            int mark = Mark();
+            fx.Ui(() =>
+            {
+                DevManager.CurrentVertex.Save(file);
+                DevManager.CurrentPresetInfo.UpLoad(3, file, BasicConfig.ModuleInfo.TopoKey);
+            });
+            Until(() => Logged(mark, "scene 3 uploaded"), "upload");
+            File.Delete(file);
+            lock (fx.Log)
+                Assert.EndsWith(": stored", fx.Log.Skip(mark).First(l => l != null && l.StartsWith("standin: scene 3 uploaded")));
+            // the upload's own preset-list requests may answer after the page's and redraw the old list: reopen until shown
+            Until(() =>
+            {
+                var page = Page("SceneForm");
+                Thread.Sleep(300);
+                return On(() => F<ListView>(page, "listView_Scenes").Items.ContainsKey("3"));
+            }, "scene 3 listed");
+        }
+
+        [Fact]
+        public void VoiceTracePrioritySavedShowsAfterReopen()
+        {
+            var page = Page("VoiceForm");
+            Thread.Sleep(500);
+            int mark = Mark();
+            fx.Ui(() => { F<ComboBox>(page, "cmbPriority").SelectedIndex = 4; Call(page, "btnMicSave_Click"); });
+            Until(() => Logged(mark, "voice trace mic 0 auto"), "voice trace saved");
+            page = Page("VoiceForm");
+            Until(() => On(() => F<ComboBox>(page, "cmbPriority").SelectedIndex == 4), "priority shown after reopen");
+        }
+
+        [Fact]
+        public void TelephoneAutoAnswerShowsAfterReopen()
+        {
+            // the page's tree node shows only with the telephone feature: the page is opened as DevsetForm builds it
+            Form page = null;
+            fx.Ui(() => { page = new Tiger.app.Forms.TelCfgForm(); page.Show(); });
+            Thread.Sleep(500);
+            bool on = !On(() => F<RadioButton>(page, "rbAutoROpen").Checked);
+            int mark = Mark();
+            fx.Ui(() => { F<RadioButton>(page, on ? "rbAutoROpen" : "rbAutoRClose").Checked = true; Call(page, "btnApply_Click"); page.Close(); });
+            Until(() => Logged(mark, "tel MsgTelConfSetReq: MsgSubSuccess"), "telephone config saved");
+            fx.Ui(() => { page = new Tiger.app.Forms.TelCfgForm(); page.Show(); });
+            Until(() => On(() => F<RadioButton>(page, "rbAutoROpen").Checked == on), "auto-answer shown");
+        }
+
+        [Fact]
+        public void GpioSaveShowsAfterReopen()
+        {
+            var page = Page("GPIO-3");
+            Thread.Sleep(500);
+            int mark = Mark();
+            fx.Ui(() => { F<RadioButton>(page, "rdoGpioOut").Checked = true; Call(page, "btnApply_Click"); });
+            Until(() => Logged(mark, "gpio 2 on 1 direct 1"), "gpio saved");
+            page = Page("GPIO-3");
+            Until(() => On(() => F<RadioButton>(page, "rdoGpioOut").Checked), "output shown after reopen");
+        }
+
+        [Fact]
+        public void PanelConfigSavedShowsAfterReopen()
+        {
+            var form = new Tiger.app.ThemeForm.PanelForm();
+            var grid = F<DataGridView>(form, "_gridPanels");
+            fx.Ui(form.Show);
+            Thread.Sleep(500);
+            int mark = Mark();
+            fx.Ui(() => { grid.Rows.Insert(0, 2, 5, 1); Call(form, "BtnApply_Click"); form.Close(); });
+            Until(() => Logged(mark, "panel config type 2 id 5"), "panel config saved");
+            form = new Tiger.app.ThemeForm.PanelForm();
+            grid = F<DataGridView>(form, "_gridPanels");
+            fx.Ui(form.Show);
+            Until(() => On(() => grid.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[1].Value, 5))), "panel listed after reopen");
+            fx.Ui(form.Close);
+        }
+
+        // Help › Upgrade: the chosen .upd file goes to the device while Upgrading shows; the device's "done" closes it.
+        [Fact]
+        public void UpgradeSendsImageAndClosesWhenDone()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "settings-" + Process.GetCurrentProcess().Id + ".upd");
+            var image = new byte[5000];
+            new Random(7).NextBytes(image);
+            File.WriteAllBytes(file, image);
+            var form = new Tiger.app.ThemeForm.Upgrading();
+            int mark = Mark();
+            fx.Ui(() => { form.Show(); DevManager.UpgradeDev(file); });
+            Until(() => Logged(mark, string.Format("firmware image 5000 bytes crc 0x{0:X8}: received", Tiger.bas.Core.DataPack.CalCrc32(image, 5000))), "image received");
+            Until(() => On(() => form.IsDisposed), "upgrade form closed");
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void RegisterKeyIsSentAndLicenceStaysLocked()
+        {
+            var form = new Tiger.app.ThemeForm.RegisterForm();
+            var status = F<Label>(form, "_lblStatus");
+            fx.Ui(form.Show);
+            Until(() => On(() => status.Text == Res("RegisterForm_KeyLock")), "licence status");
+            int mark = Mark();
+            fx.Ui(() => { status.Text = ""; F<TextBox>(form, "_txtKey").Text = "ABCD-1234"; Call(form, "BtnOk_Click"); });
+            Until(() => Logged(mark, "licence key ABCD-1234: refused"), "key sent");
+            Until(() => On(() => status.Text == Res("RegisterForm_KeyLock")), "still locked");
+            fx.Ui(form.Close);
+        }
+
+        [Fact]
+        public void CcGeneratorBuildsCommandWithChecksum()
+        {
+            var form = new Tiger.app.ThemeForm.CcForm();
+            string code = null;
+            fx.Ui(() =>
+            {
+                form.Show();
+                F<ComboBox>(form, "m_cbCommand1").SelectedIndex = 0;
+                code = F<TextBox>(form, "textBox1").Text;
+                form.Close();
+            });
+            Assert.Equal(16, code.Length);
+            int sum = 0;
+            for (int i = 4; i < 14; i += 2)
+                sum += Convert.ToByte(code.Substring(i, 2), 16);
+            Assert.Equal((byte)sum, Convert.ToByte(code.Substring(14), 16));
+        }
+
+        [Fact]
+        public void AboutShowsDeviceSerial()
+        {
+            var form = new Tiger.app.FormAbout();
+            string serial = null;
+            fx.Ui(() => { form.Show(); serial = F<TextBox>(form, "serial_no").Text; form.Close(); });
+            Assert.Equal(Res("About_Serial_no") + "SN02007F000047", serial);
+        }
+    }
+}
