@@ -71,6 +71,16 @@ namespace Tiger.Tests
         public void Dispose()
         {
             Ui(DevManager.LoginOff);
+            // the window is disposed on its own thread (closing it would end the test process), so no control is
+            // left for the finalizer after the display has gone
+            Ui(() =>
+            {
+                var closed = typeof(MainForm).GetMethod("MainForm_FormClosed", BindingFlags.NonPublic | BindingFlags.Instance);
+                Form.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), Form, closed);
+                foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                    f.Dispose();
+                Application.ExitThread();
+            });
             if (!device.HasExited)
                 device.Kill();
         }
