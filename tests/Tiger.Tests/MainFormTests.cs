@@ -24,18 +24,24 @@ namespace Tiger.Tests
     /// ParamResetService, Application.Run) on its own thread, with a device stand-in of its own.
     /// The window is never closed: its FormClosed ends the process.
     /// </summary>
-    public sealed class MainFormFixture : IDisposable
+    public class MainFormFixture : IDisposable
     {
         public const string DeviceIp = "127.0.0.35";
         public readonly List<string> Log = new List<string>();
+        public readonly string Ip;
         public MainForm Form;
-        private readonly Process device;
+        protected Process device;
 
-        public MainFormFixture()
+        public MainFormFixture() : this(DeviceIp)
         {
+        }
+
+        protected MainFormFixture(string ip)
+        {
+            Ip = ip;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
             device = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --alias \"Strip DSP\" --parent {2}",
-                exe, DeviceIp, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
+                exe, ip, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
             var ready = new ManualResetEventSlim();
             device.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
             device.BeginOutputReadLine();
