@@ -174,6 +174,16 @@ namespace Tiger.Tests
         }
 
         [Fact]
+        public void AfcInputIsTheAfcMixerCellAndReachesDevice()
+        {
+            BaseView view = Open("InAfcMixerViewData");
+            var mixer = (Mixer)Block("AFCMixer", 0);
+            var input = (CheckedButton)Find(view, "checkedButton_InAllMixer_2");
+            Assert.Same(mixer.MixMatrix[2, 0], input.Value);
+            ChangeAndSee(input, null, mixer);
+        }
+
+        [Fact]
         public void PickingOutputStripReloadsOutputPanels()
         {
             BaseView view = Open("DelayViewData");

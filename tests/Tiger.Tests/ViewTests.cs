@@ -98,6 +98,70 @@ namespace Tiger.Tests
             Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith(write) && l.EndsWith(": applied")); }, write);
         }
 
+        // The view's block and the one value of it the tests change.
+        private static INotifyValue Value(IViewData data, out BaseParam block)
+        {
+            switch (data)
+            {
+                case InputSourceViewData d:
+                    block = Block("InputSource", d.ChanNumber);
+                    Assert.Same(((Inputter)block).Phant, d.Phant);
+                    return d.Phant;
+                case ExpanderViewData d:
+                    block = d.ExpParam;
+                    return d.ExpParam.EThresHold;
+                case EqViewData d:
+                    block = d.EqParam;
+                    return d.EqParam.EQFilter[0].Gain;
+                case CompressViewData d:
+                    block = d.ComParam;
+                    return d.ComParam.CThresHold;
+                case AgcViewData d:
+                    block = d.AgcParam;
+                    return d.AgcParam.TargetLevel;
+                case GeqViewData d:
+                    block = d.GEqParam;
+                    return d.GEqParam.GEQGain[3];
+                default:
+                    throw new InvalidOperationException(data.GetType().Name);
+            }
+        }
+
+        private static object Other(INotifyValue value)
+        {
+            return value.Value is bool b ? !b : Equals(value.Value, value.Max) ? value.Min : value.Max;
+        }
+
+        // Picks an input channel as a left click on its strip does.
+        private void PickInput(int chan)
+        {
+            fx.Ui(() =>
+            {
+                ViewCollection.GetView<InputCollectionView>();
+                // MainForm puts the player strip in its panel and gives it its data (InitData)
+                var play = ViewCollection.GetView<PlayView>("PlayView");
+                if (!play.IsHandleCreated)
+                {
+                    var panel = new Panel();
+                    panel.Controls.Add(play);
+                    fx.Form.Controls.Add(panel);
+                    play.UpdatePlayData();
+                }
+                var strip = ViewCollection.GetView<InputView>("InputView" + chan);
+                strip.OnControlAndChild_MouseDown(strip, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            });
+        }
+
+        // A right click on the view, then the item of its context menu.
+        private void Menu(BaseView view, string item)
+        {
+            fx.Ui(() =>
+            {
+                view.OnControlAndChild_MouseDown(view, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                view.ContextMenuStrip.Items[item].PerformClick();
+            });
+        }
+
         [Theory]
         [InlineData("InputSourceViewData")]
         [InlineData("ExpanderViewData")]
@@ -111,41 +175,10 @@ namespace Tiger.Tests
             BaseView view = ViewCollection.BaseMainViewDic[dataKey];
             Assert.True(view.Parent.Visible);
             int inChan = CurrentIoView.CurrentInNumber, outChan = CurrentIoView.CurrentOutNumber;
-            BaseParam block;
-            INotifyValue value;
-            switch (view.ViewData)
-            {
-                case InputSourceViewData d:
-                    block = Block("InputSource", inChan);
-                    Assert.Same(((Inputter)block).Phant, d.Phant);
-                    value = d.Phant;
-                    break;
-                case ExpanderViewData d:
-                    block = d.ExpParam;
-                    value = d.ExpParam.EThresHold;
-                    break;
-                case EqViewData d:
-                    block = d.EqParam;
-                    value = d.EqParam.EQFilter[0].Gain;
-                    break;
-                case CompressViewData d:
-                    block = d.ComParam;
-                    value = d.ComParam.CThresHold;
-                    break;
-                case AgcViewData d:
-                    block = d.AgcParam;
-                    value = d.AgcParam.TargetLevel;
-                    break;
-                case GeqViewData d:
-                    block = d.GEqParam;
-                    value = d.GEqParam.GEQGain[3];
-                    break;
-                default:
-                    throw new InvalidOperationException(dataKey);
-            }
+            INotifyValue value = Value(view.ViewData, out BaseParam block);
             // the view shows the picked channel's own block (the output's for GEQ)
             Assert.Same(Block(block.Name, view.InOrOut == EViewType.Out ? outChan : inChan), block);
-            SetAndSee(value, value.Value is bool b ? !b : Equals(value.Value, value.Max) ? value.Min : value.Max, block);
+            SetAndSee(value, Other(value), block);
         }
 
         [Fact]
@@ -168,25 +201,41 @@ namespace Tiger.Tests
         public void PickingInputStripRebindsFlowViewsToThatChannel()
         {
             OpenFlow();
-            InputView strip = null;
-            fx.Ui(() =>
-            {
-                ViewCollection.GetView<InputCollectionView>();
-                // MainForm puts the player strip in its panel and gives it its data (InitData)
-                var play = ViewCollection.GetView<PlayView>("PlayView");
-                var panel = new Panel();
-                panel.Controls.Add(play);
-                fx.Form.Controls.Add(panel);
-                play.UpdatePlayData();
-                strip = ViewCollection.GetView<InputView>("InputView2");
-                strip.OnControlAndChild_MouseDown(strip, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            });
+            PickInput(2);
+            var strip = ViewCollection.GetView<InputView>("InputView2");
             Assert.Equal(2, CurrentIoView.CurrentInNumber);
             Assert.Same(Block("INPEQ", 2), ((EqViewData)ViewCollection.BaseMainViewDic["EqViewData"].ViewData).EqParam);
             Assert.Same(Block("INCompress", 2), ((CompressViewData)ViewCollection.BaseMainViewDic["CompressViewData"].ViewData).ComParam);
             // the strip shows the channel's name and its level in the meter block
             Assert.Equal("3", ((InputViewData)strip.ViewData).ChanName.Value);
             Assert.Same(DevManager.CurrentVertex.DspParamList.OfType<Meter>().First().LevelValue[2], ((InputViewData)strip.ViewData).MeterValue);
+        }
+
+        [Theory]
+        [InlineData("InputSourceViewData")]
+        [InlineData("ExpanderViewData")]
+        [InlineData("EqViewData")]
+        [InlineData("CompressViewData")]
+        [InlineData("AgcViewData")]
+        public void CopyMenuPastesValuesIntoAnotherChannel(string dataKey)
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic[dataKey];
+            PickInput(5);
+            INotifyValue to = Value(view.ViewData, out BaseParam toBlock);
+            PickInput(4);
+            INotifyValue from = Value(view.ViewData, out BaseParam fromBlock);
+            if (Equals(from.Value, to.Value))
+                SetAndSee(from, Other(to), fromBlock);
+            Menu(view, "Copy");
+            PickInput(5);
+            Assert.Same(to, Value(view.ViewData, out _));
+            Assert.NotEqual(from.Value, to.Value);
+            int seen;
+            lock (fx.Log) seen = fx.Log.Count;
+            Menu(view, "Paste");
+            Assert.Equal(from.Value, to.Value);
+            Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + toBlock.CompileIndex + " item ")); }, "paste write");
         }
     }
 }

@@ -149,12 +149,13 @@ namespace Tiger.bas.Manager
                     }
                     // Throttle: a change arriving within the interval since the last send is not
                     // sent now. It is parked in lastDropValue and the timer is restarted, so only
-                    // the latest of a burst goes out, 300 ms after the last change. Example:
-                    // changes at 0, 50 and 100 ms on USB (80 ms) send the first at once and the
-                    // third at about 400 ms; the second is never sent.
+                    // the latest change of one value in a burst goes out, 300 ms after the last
+                    // change; a parked change of another value (a paste sets several) goes out first.
                     if (t.TotalMilliseconds <= interval)
                     {
                         timeHelpr.Stop();
+                        if (lastDropValue != null && lastDropValue != value)
+                            SendNotifyValueToDevice(lastDropValue);
                         lastDropValue = value;
                         timeHelpr.Start();
                         return;

@@ -2,8 +2,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Tiger.app.View {
-    public partial class InAFCMixerView : BaseView {
+namespace Tiger.app.View.SimpleView {
+    public partial class InAfcMixerView : BaseView {
         private void InAutoMixerView_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             if (afcMixerData != null && afcMixerData != null) {
                 // Auto mixer is on only when at least one input channel has its value set and

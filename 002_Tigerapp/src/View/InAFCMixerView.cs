@@ -7,14 +7,17 @@ using Tiger.app.Properties;
 using Tiger.app.Service;
 using Tiger.bas;
 using Tiger.bas.Configuration;
+using Tiger.gui;
 using Tiger.gui.UserControls;
+// the panel's designer parts (SimpleView/InAfcMixerView*) make CheckedButtons
+using MyCheckButton = Tiger.gui.UserControls.CheckedButton;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView
 {
     [ToolboxItem(true)]
-    public partial class InAFCMixerView : BaseView
+    public partial class InAfcMixerView : BaseView
     {
-        private ToolTip toolTip;
+        private ToolTip _toolTip;
 
         /// <summary>
         /// AP列表
@@ -29,7 +32,7 @@ namespace Tiger.app.View
         /// <summary>
         /// AFC数据
         /// </summary>
-        private InAFCMixerViewData afcMixerData;
+        private InAfcMixerViewData afcMixerData;
 
         /// <summary>
         /// 输入第五层 数据
@@ -56,8 +59,8 @@ namespace Tiger.app.View
         private MyCheckButton checkedButton_InAllMixer_13;
         private MyCheckButton checkedButton_InAllMixer_14;
         private MyCheckButton checkedButton_InAllMixer_15;
-        private Label label_Input;
-        private Label label_Output;
+        private Label label_In;
+        private Label label_Out;
         private MyCheckButton checkedButton_OutAllMixer_0;
         private MyCheckButton checkedButton_OutAllMixer_8;
         private MyCheckButton checkedButton_OutAllMixer_2;
@@ -147,7 +150,7 @@ namespace Tiger.app.View
         /// </summary>
         private bool[] saveStatus = new bool[16];
 
-        public InAFCMixerView() : base(3, true)
+        public InAfcMixerView() : base(EViewType.Mixer, true)
         {
             InitializeComponent();
 
@@ -161,11 +164,11 @@ namespace Tiger.app.View
             {
                 this.checkedButton_OutAllMixer_0, this.checkedButton_OutAllMixer_1, this.checkedButton_OutAllMixer_2, this.checkedButton_OutAllMixer_3, this.checkedButton_OutAllMixer_4, this.checkedButton_OutAllMixer_5, this.checkedButton_OutAllMixer_6, this.checkedButton_OutAllMixer_7, this.checkedButton_OutAllMixer_8, this.checkedButton_OutAllMixer_9, this.checkedButton_OutAllMixer_10, this.checkedButton_OutAllMixer_11, this.checkedButton_OutAllMixer_12, this.checkedButton_OutAllMixer_13, this.checkedButton_OutAllMixer_14, this.checkedButton_OutAllMixer_15
             };
-            this.Uiinit();
         }
 
         /// <summary>
         /// ui初始化
+        /// (the old generation's layout; this class's designer parts place the buttons, so it is not called)
         /// </summary>
         private void Uiinit()
         {
@@ -228,7 +231,7 @@ namespace Tiger.app.View
         /// <summary>
         ///AFC数据
         /// </summary>
-        public InAFCMixerViewData AFCMixerData
+        public InAfcMixerViewData AFCMixerData
         {
             get { return afcMixerData; }
             set
@@ -251,7 +254,7 @@ namespace Tiger.app.View
                 // Fetch the all-mixer data before assigning AFCMixerData. That setter runs
                 // UpdateParam, which reads allMixerViewData.
                 allMixerViewData = getAllMixDataView();
-                AFCMixerData = (InAFCMixerViewData)value;
+                AFCMixerData = (InAfcMixerViewData)value;
                 if (this.afcMixerData != null)
                 {
                     foreach (var item in this.afcMixerData.MixerValues)
@@ -362,6 +365,7 @@ namespace Tiger.app.View
             // Ducker and SPL appear only on models without AutoMixer.
             this.checkedButton_Ducker.Visible = BasicConfig.ModuleInfo.IsHaveDuck && !BasicConfig.ModuleInfo.IsHaveAutoMixer;
             this.checkedButton_SPL.Visible = BasicConfig.ModuleInfo.IsHaveSPL && !BasicConfig.ModuleInfo.IsHaveAutoMixer;
+            UpdateDanteButtons();
 
             if (this.afcMixerData != null)
             {
@@ -409,10 +413,6 @@ namespace Tiger.app.View
             this.afcMixerView_PropertyChanged(null, null);
             //绑定属性
             BindValue();
-            // Layout runs last so that buttons get fixed positions after visibility has changed.
-            // Location is assigned absolutely, so repeated calls place each button in the same
-            // spot.
-            Uiinit();
         }
 
         /// <summary>
@@ -482,7 +482,7 @@ namespace Tiger.app.View
             // CheckedButtonList.
             for (int i = 0; i < this.afcMixerData.InputChanName.Length; i++)
             {
-                this.toolTip.SetToolTip(this.CheckedButtonList[i], Tiger.app.Properties.Resources.InputChanAlias + this.afcMixerData.InputChanName[i].Value);
+                this._toolTip.SetToolTip(this.CheckedButtonList[i], Tiger.app.Properties.Resources.InputChanAlias + this.afcMixerData.InputChanName[i].Value);
             }
         }
 
@@ -500,8 +500,8 @@ namespace Tiger.app.View
         {
             base.ChangeLanguage();
 
-            this.label_Input.Text = Tiger.app.Properties.Resources.MainView_Input;
-            this.label_Output.Text = Tiger.app.Properties.Resources.MainView_Output;
+            this.label_In.Text = Tiger.app.Properties.Resources.MainView_Input;
+            this.label_Out.Text = Tiger.app.Properties.Resources.MainView_Output;
 
             this.checkedButton_TEL.MyText = Resources.TEL_Title;
             this.checkedButton_USB.MyText = Resources.RECTitle;
