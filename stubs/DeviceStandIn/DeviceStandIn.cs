@@ -3,7 +3,7 @@
 // 127.0.0.1 (127.0.0.1 is the program's offline "local device") on the device port, and on the search multicast
 // group, and answers with Tiger.bas's own message structs: search, login/logout, keep-alive, topology download,
 // parameter writes, presets, users, net config, serial, GPIO, licence, system mute, panel config, voice trace,
-// reboot and meter reports; its USB
+// reboot, meter reports and its Dante card (versions, name, latency, network ports); its USB
 // player/recorder and telephone line are in MediaTel.cs.
 // It keeps what it is sent and computes every answer from what it holds.
 // Usage: mono Tiger.DeviceStandIn.exe [--ip 127.0.0.2] [--port 5061] [--group 230.0.0.11] [--group-port 5061]
@@ -97,6 +97,9 @@ namespace Tiger.DeviceStandIn
         private ushort inCount, outCount;
         private byte licence;
         private int scene = 1;   // the running scene, counted from 1
+        private string danteName;      // the Dante card's own settings: name, receive latency (us), network ports
+        private uint danteLatency;
+        private DantelocalNet danteNet;
 
         public Device(Dictionary<string, string> o)
         {
@@ -135,6 +138,7 @@ namespace Tiger.DeviceStandIn
             // the device's own entry in Tiger.bas's device list, which ParmControl.SetVertexResProc reads
             SubDevice.AddNetDevToList(DevInfo(), ip);
             InitMedia();
+            InitDante();
             sock = new UdpClient(new IPEndPoint(ip, (int)Num(Get("port", "5061"))));
         }
 
@@ -378,6 +382,9 @@ namespace Tiger.DeviceStandIn
                 case EInfoType.MsgDevRebootReq:
                     Reboot(ep, m);
                     break;
+                case EInfoType.MsgDanteReq:
+                    Dante(ep, m);
+                    break;
                 case EInfoType.MsgSetTraceReq:
                     {
                         var c = (MeterCustomCmd)DataPack.ToStruct(m.msg_data, typeof(MeterCustomCmd));
@@ -425,6 +432,124 @@ namespace Tiger.DeviceStandIn
                 topo = FromBytes(start.Value.Topo);
                 scene = start.Key & 0x0f;
             }
+        }
+
+        // The Dante card as it comes from the factory: its name from the device's MAC, 1 ms receive latency, the
+        // primary port up on the device's own address, the secondary port down (switched mode), nothing waiting.
+        private void InitDante()
+        {
+            danteName = "Tiger-" + BitConverter.ToString(mac, 3).Replace("-", "");
+            danteLatency = 1000;
+            danteNet = new DantelocalNet { Addrs = new[] { DanteAddr(0, ip, 1), DanteAddr(1, IPAddress.Any, 0) }, AddrIsRbtConf = new uint[2] };
+            danteNet.RebootAddrs = (DanteLocalAddr[])danteNet.Addrs.Clone();
+        }
+
+        private DanteLocalAddr DanteAddr(byte index, IPAddress a, byte up)
+        {
+            var m = (byte[])mac.Clone();
+            m[5] += index;
+            return new DanteLocalAddr { Index = index, DevMac = m, DevIp = a.GetAddressBytes(), DevMask = new byte[] { 255, 0, 0, 0 }, DevDns = new byte[4],
+                DevGw = new byte[4], IsUp = up, Reserve = new byte[3], LinkSpeed = up == 1 ? 1000u : 0 };
+        }
+
+        // Dante requests (MsgSub = the EMsgDante request) are answered with the reply kind (request + 1) and MsgAck 0,
+        // or a Dante error code. Port addresses and the redundancy mode wait for the card's reset (DtSysResetReq).
+        private void Dante(IPEndPoint ep, TagNetMsg m)
+        {
+            var kind = (EMsgDante)m.MsgSub;
+            byte[] data = m.msg_data;
+            var err = EDanteAckType.AudSuccess;
+            var ver = (Get("version", "V2.0.0").TrimStart('V', 'v') + ".0.0").Split('.').Select(x => int.TryParse(x, out int n) ? n : 0).ToArray();
+            var v = new DanteVersion { Major = (byte)ver[0], Minor = (byte)ver[1], Bugfix = (ushort)ver[2] };
+            switch (kind)
+            {
+                case EMsgDante.DtManfVersionsStatusReq:
+                    data = DataPack.ToBytes(new DanteManfVersionsStatus { ManuId = new ManufacturerId { Data = new byte[8] }, ManufacturerName = Fixed("Tiger", 128),
+                        MId = new ModelId { Data = new byte[8] }, ModelName = Fixed("StandIn", 128), SerId = new SerialId { Data = mac.Concat(new byte[2]).ToArray() },
+                        ModelVesion = v, SwVesion = v, FwVesion = v, ModelVersionString = Fixed(Get("version", "V2.0.0"), 128) });
+                    break;
+                case EMsgDante.DtVersionsStatusReq:
+                    data = DataPack.ToBytes(new DanteOfeVersion { SwVersion = v, FwVersion = v, ApiVersion = v, UbootVersion = v, ModId = new byte[8], ModelName = Fixed("StandIn", 128) });
+                    break;
+                case EMsgDante.DtInterfaceStatusReq:
+                    data = DataPack.ToBytes(danteNet);
+                    break;
+                case EMsgDante.DtGetRxLatencyReq:
+                    data = DataPack.ToBytes(new DanteRxLatency { Latency = danteLatency });
+                    break;
+                case EMsgDante.DtSetRxLatencyReq:
+                    {
+                        uint l = ((DanteRxLatency)DataPack.ToStruct(data, typeof(DanteRxLatency))).Latency;
+                        if (new uint[] { 250, 500, 1000, 2000, 5000 }.Contains(l))
+                            danteLatency = l;
+                        else
+                            err = EDanteAckType.AudErrRange;
+                        Log("dante latency " + l + ": " + (err == 0 ? "saved" : "refused"));
+                        break;
+                    }
+                case EMsgDante.DtGetDeviceNameReq:
+                    data = Fixed(danteName, 32);
+                    break;
+                case EMsgDante.DtDevSetDeviceNameReq:
+                    {
+                        string name = Str(data);
+                        if (name.Length > 0 && name.All(c => c < 128 && (char.IsLetterOrDigit(c) || c == '-')))
+                            danteName = name;
+                        else
+                            err = EDanteAckType.AudErrInvalidparameter;
+                        Log("dante name " + name + ": " + (err == 0 ? "saved" : "refused"));
+                        data = Encoding.UTF8.GetBytes(danteName);
+                        break;
+                    }
+                case EMsgDante.DtDevSetDeviceIpReq:
+                    {
+                        var a = (DanteLocalAddr)DataPack.ToStruct(data, typeof(DanteLocalAddr));
+                        if (a.Index < 2)
+                        {
+                            var cur = danteNet.Addrs[a.Index];
+                            if (a.Dynamic == 0)
+                            {
+                                cur.DevIp = a.DevIp;
+                                cur.DevMask = a.DevMask;
+                                cur.DevGw = a.DevGw;
+                                cur.DevDns = a.DevDns;
+                            }
+                            cur.Dynamic = a.Dynamic;
+                            danteNet.RebootAddrs[a.Index] = cur;
+                            danteNet.AddrIsRbtConf[a.Index] = 1;
+                            data = DataPack.ToBytes(cur);
+                        }
+                        else
+                            err = EDanteAckType.AudErrInvalidparameter;
+                        Log(string.Format("dante port {0} {1}: {2}", a.Index, a.Dynamic == 1 ? "automatic" : new IPAddress(a.DevIp ?? new byte[4]).ToString(), err == 0 ? "waits for reset" : "refused"));
+                        break;
+                    }
+                case EMsgDante.DtDevSetDeviceRedundancyReq:
+                    danteNet.RebootMode = BitConverter.ToUInt32(data, 0);
+                    danteNet.ModeIsRbtConf = danteNet.RebootMode != danteNet.Mode ? 1u : 0;
+                    Log("dante redundancy " + danteNet.RebootMode + ": waits for reset");
+                    break;
+                case EMsgDante.DtSysResetReq:
+                    for (int i = 0; i < 2; i++)
+                        if (danteNet.AddrIsRbtConf[i] == 1)
+                            danteNet.Addrs[i] = danteNet.RebootAddrs[i];
+                    if (danteNet.ModeIsRbtConf == 1)
+                        danteNet.Mode = danteNet.RebootMode;
+                    danteNet.AddrIsRbtConf = new uint[2];
+                    danteNet.ModeIsRbtConf = 0;
+                    Log("dante reset: port 0 " + new IPAddress(danteNet.Addrs[0].DevIp) + " mode " + danteNet.Mode);
+                    break;
+                case EMsgDante.DtClearConfigReq:
+                    InitDante();
+                    Log("dante config cleared");
+                    break;
+                default:
+                    err = EDanteAckType.AudErrNotsupported;
+                    data = null;
+                    Log("dante request " + kind + ": not supported");
+                    break;
+            }
+            Send(ep, EInfoType.MsgDanteRes, (byte)(m.MsgSub + 1), m.MsgTag, data, (uint)err, m.MsgNum, m.MsgTotalnum);
         }
 
         private void Login(IPEndPoint ep, TagNetMsg m)

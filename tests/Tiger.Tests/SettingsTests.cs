@@ -105,7 +105,7 @@ namespace Tiger.Tests
     /// and a reopened page shows it; the checked mistakes are refused with their message and send nothing.
     /// </summary>
     [Collection("Device session")]
-    public class SettingsTests : IClassFixture<SettingsFixture>
+    public class SettingsTests : IClassFixture<SettingsFixture>, IDisposable
     {
         private readonly SettingsFixture fx;
         private DevsetForm dialog;
@@ -115,12 +115,18 @@ namespace Tiger.Tests
             fx = fixture;
         }
 
-        internal static void Until(Func<bool> done, string what)
+        public void Dispose()
+        {
+            if (dialog != null)
+                fx.Ui(() => { if (!dialog.IsDisposed) dialog.Close(); });
+        }
+
+        internal static void Until(Func<bool> done, string what, int ms = 10000)
         {
             var sw = Stopwatch.StartNew();
             while (!done())
             {
-                Assert.True(sw.ElapsedMilliseconds < 10000, "timed out waiting: " + what);
+                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting: " + what);
                 Thread.Sleep(50);
             }
         }
@@ -138,9 +144,9 @@ namespace Tiger.Tests
             return (string)typeof(DevsetForm).Assembly.GetType("Tiger.app.Properties.Resources").GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         }
 
-        private static void Call(object o, string handler)
+        private static void Call(object o, string handler, params object[] args)
         {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
         }
 
         private bool On(Func<bool> test)
@@ -181,9 +187,14 @@ namespace Tiger.Tests
         private void Refused(object form, string handler, string text)
         {
             fx.Form.BeginInvoke(new Action(() => Call(form, handler)));
+            CloseBox(text, 10000);
+        }
+
+        private void CloseBox(string text, int ms)
+        {
             Form box = null;
             Until(() => On(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                .Any(fi => fi.FieldType == typeof(string) && Equals(fi.GetValue(f), text)))) != null), "message " + text);
+                .Any(fi => fi.FieldType == typeof(string) && Equals(fi.GetValue(f), text)))) != null), "message " + text, ms);
             fx.Ui(box.Close);
         }
 
@@ -215,6 +226,126 @@ namespace Tiger.Tests
             int mark = Mark();
             fx.Ui(() => { F<TextBox>(page, "_dNameBox").Text = "Hall DSP"; Call(page, "btnApply4_Click"); });
             Until(() => Logged(mark, "alias Hall DSP"), "alias set");
+        }
+
+        // Device › Reboot: the device answers and ends every session; the program finds the keep-alives gone, tells the
+        // user the device is off (the dialog closes) and logs in again by itself, so the session goes on.
+        [Fact]
+        public void RebootEndsSessionAndProgramLogsInAgain()
+        {
+            var page = Page("DevSetting");
+            int mark = Mark();
+            bool loaded = false;
+            EventHandler<NetEventArgs> done = (s, e) => loaded = true;
+            DevManager.TopoDownLoaded += done;
+            try
+            {
+                fx.Ui(() => Call(page, "btnReboot_Click"));
+                Until(() => Logged(mark, "reboot: 1 session(s) closed"), "reboot");
+                CloseBox(Res("MessageBox_DeviceOff"), 15000);
+                Until(() => On(() => dialog.IsDisposed), "dialog closed");
+                Until(() => On(() => loaded) && Logged(mark, "login admin from"), "logged in again, topology loaded", 15000);
+            }
+            finally
+            {
+                DevManager.TopoDownLoaded -= done;
+            }
+        }
+
+        [Fact]
+        public void ChannelColourSavedShowsAfterReopen()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.InChannel.xml");
+            byte[] saved = File.ReadAllBytes(file);
+            try
+            {
+                var page = Page("ChanConfigForm");
+                fx.Ui(() =>
+                {
+                    var grid = F<DataGridView>(page, "dataGridView_Input");
+                    grid.Rows[1].Cells[1].Value = System.Drawing.Color.Red;
+                    grid.Rows[1].Cells[2].Value = false;
+                    Call(page, "btnApply_Input_Click");
+                    // the strips it recoloured get their play strip's data at login from MainForm, which this fixture lacks
+                    var play = Tiger.app.Service.ViewCollection.GetView<Tiger.app.View.SimpleView.PlayView>("PlayView");
+                    fx.Form.Controls.Add(play);
+                    play.UpdatePlayData();
+                });
+                page = Page("ChanConfigForm");
+                object[] row = null;
+                fx.Ui(() => row = F<DataGridView>(page, "dataGridView_Input").Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+                Assert.Equal("Red", ((System.Drawing.Color)row[1]).Name);
+                Assert.Equal("False", row[2].ToString());
+            }
+            finally
+            {
+                File.WriteAllBytes(file, saved);
+            }
+        }
+
+        // The Dante pages show only with the Dante feature: each is opened as DevsetForm builds it.
+        private T Dante<T>() where T : Form, new()
+        {
+            T page = null;
+            fx.Ui(() => { page = new T(); page.Show(); });
+            return page;
+        }
+
+        [Fact]
+        public void DanteStatusShowsCard()
+        {
+            var page = Dante<DanteStatus>();
+            Until(() => On(() => F<Label>(page, "labelIpAddrV").Text == SettingsFixture.DeviceIp && F<Label>(page, "labelSVersion2V").Text == "2.0.0.0"), "Dante status");
+            fx.Ui(page.Close);
+        }
+
+        [Fact]
+        public void DanteNameSavedShowsAfterReopen()
+        {
+            var page = Dante<Tiger.app.DanteDev>();
+            var name = F<TextBox>(page, "dNameBox");
+            Until(() => On(() => name.Text.StartsWith("Tiger-")), "Dante name read");
+            int mark = Mark();
+            // a character a Dante name cannot hold puts back the last good text
+            fx.Ui(() => { name.Text = "Stage-1"; name.Text = "Stage 1"; Call(page, "btnApply_Click"); page.Close(); });
+            Until(() => Logged(mark, "dante name Stage-1: saved"), "Dante name saved");
+            page = Dante<Tiger.app.DanteDev>();
+            Until(() => On(() => F<TextBox>(page, "dNameBox").Text == "Stage-1"), "name shown after reopen");
+            fx.Ui(page.Close);
+        }
+
+        [Fact]
+        public void DanteAddressWaitsForResetAndBadAddressIsRefused()
+        {
+            var page = Dante<DanteNet>();
+            var ip = F<Tiger.gui.UserControls.IpTextBox>(page, "ipTextBox_IP");
+            var apply = F<Button>(page, "btnApply");
+            Until(() => On(() => ip.text == SettingsFixture.DeviceIp), "Dante port read");
+            fx.Ui(() => ip.text = "127.0.0.300");
+            Assert.False(On(() => apply.Enabled));
+            int mark = Mark();
+            fx.Ui(() => { ip.text = "127.0.0.79"; Assert.True(apply.Enabled); Call(page, "btnApply_Click"); page.Close(); });
+            Until(() => Logged(mark, "dante port 0 127.0.0.79: waits for reset"), "Dante address sent");
+            page = Dante<DanteNet>();
+            Until(() => On(() => F<Tiger.gui.UserControls.IpTextBox>(page, "ipTextBox_IP").text == "127.0.0.79" && F<Label>(page, "labelTIp2").Visible), "pending address shown");
+            fx.Ui(() => { Call(page, "btnReboot_Click"); page.Close(); });
+            Until(() => Logged(mark, "dante reset: port 0 127.0.0.79"), "Dante reset");
+        }
+
+        [Fact]
+        public void DanteChannelNameEditedShowsAfterReopen()
+        {
+            var page = Dante<DanteChnView>();
+            fx.Ui(() =>
+            {
+                var grid = F<DataGridView>(page, "dgvRecv");
+                grid[1, 2].Value = "Lectern";
+                Call(page, "OutlookGrid1_CellEndEdit", grid, new DataGridViewCellEventArgs(1, 2));
+                page.Close();
+            });
+            page = Dante<DanteChnView>();
+            Assert.True(On(() => (string)F<DataGridView>(page, "dgvRecv")[1, 2].Value == "Lectern"));
+            fx.Ui(page.Close);
         }
 
         [Fact]

@@ -637,7 +637,15 @@ namespace Tiger.app.Service
             for (int i = 0; i < length; i++)
             {
                 object value = array != null && i < array.Length ? array.GetValue(i) : null;
-                filled.SetValue(value ?? Activator.CreateInstance(elementType), i);
+                if (value == null)
+                {
+                    value = Activator.CreateInstance(elementType);
+                    if (value is NotifyValue<string> text)
+                    {
+                        text.Value = "";    // as FillArrays: names the topology has not are empty
+                    }
+                }
+                filled.SetValue(value, i);
             }
             return filled;
         }
