@@ -172,12 +172,12 @@ namespace Tiger.Tests
             }
         }
 
-        private void SeeWrite(Action change, string list, int chan)
+        private void SeeWrite(Action change, string list, int chan, string item = " item ")
         {
             int seen;
             lock (fx.Log) seen = fx.Log.Count;
             fx.Ui(change);
-            string write = "standin: set block " + DevManager.CurrentVertex.DspParamDic[list][chan].CompileIndex + " item ";
+            string write = "standin: set block " + DevManager.CurrentVertex.DspParamDic[list][chan].CompileIndex + item;
             Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith(write) && l.EndsWith(": applied")); }, write);
         }
 
@@ -258,6 +258,80 @@ namespace Tiger.Tests
             int gain = Strip(4).ChanGain.Value == -2100 ? -2400 : -2100;
             fx.Ui(() => { Strip(4).Mute.Value = false; Strip(4).ChanGain.Value = gain; });
             Until(() => Strip(4).MeterValue.Value == gain / 100f, "meter of strip 5");
+        }
+
+        [Fact]
+        public void DownAndUpButtonsPageTheInputStrips()
+        {
+            LoggedIn();
+            var first = ViewCollection.GetView<InputView>("InputView0");
+            int width = fx.Form.Width;
+            // a narrower window (the layout its Resize runs) leaves room for fewer strips than the device has
+            fx.Ui(() => { fx.Form.Width = 800; fx.Form.MainForm_Resize(null, null); });
+            try
+            {
+                int left = first.Left;
+                Call("inDown_Click", null, EventArgs.Empty);
+                Assert.True(first.Left < 0, "first strip paged out");
+                Assert.False(fx.Get<Control>("inDown").Enabled);
+                Call("inUp_Click", null, EventArgs.Empty);
+                Assert.Equal(left, first.Left);
+            }
+            finally
+            {
+                fx.Ui(() => { fx.Form.Width = width; fx.Form.MainForm_Resize(null, null); });
+            }
+        }
+
+        [Fact]
+        public void GpioLampShowsTheLevelTheDeviceReports()
+        {
+            LoggedIn();
+            // GPIO 3 made an output at level 1, as the GPIO settings page sends it; outputs report level + 2 (red)
+            fx.Ui(() => DevManager.SetChnn(new Tiger.bas.Core.SubDevice.gpiochan_t { Index = 2, On = 1, Direct = 1, OutLevel = 1, Buff = new byte[72] }));
+            Until(() => DevManager.GpiOparamList[2].GpioDirect == 1, "GPIO 3 set");
+            fx.Ui(DevManager.GetGpioLevel);
+            var lamps = fx.Get<List<Tiger.gui.UserControls.CheckedButton>>("_btnGpioStatus");
+            Until(() => lamps[2].UnEnabledColor == System.Drawing.Color.Red, "lamp 3 red");
+            Assert.Equal(System.Drawing.Color.Gray, lamps[0].UnEnabledColor);
+        }
+
+        [Fact]
+        public void RightMenuAssignsAndCancelsDcaOnTheDevice()
+        {
+            LoggedIn();
+            var strip = ViewCollection.GetView<InputView>("InputView1");
+            var dca = ViewCollection.DcaViewList[0];
+            var inputs = ViewCollection.GetView<InputCollectionView>();
+            // a right click on the strip (which sets up its menu), then DCA set / DCA cancel, entry "1" (named 21)
+            Action<string> menu = name =>
+            {
+                strip.OnControlAndChild_MouseDown(null, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                var entry = ((ToolStripMenuItem)fx.Get<ContextMenuStrip>("rightMenu", strip).Items[name]).DropDownItems["21"];
+                Assert.True(entry.Available);
+                entry.PerformClick();
+            };
+            // item 1 (CHANCHECKED) = [channel, on]
+            SeeWrite(() => menu("AddToDcaInput"), "DCA", 0, " item 1 = [1,1]");
+            Assert.Contains(dca, inputs.ViewList);
+            Assert.Contains(dca, strip.InputDCAViewList);
+            SeeWrite(() => menu("DelFromDcaInput"), "DCA", 0, " item 1 = [1,0]");
+            Assert.DoesNotContain(dca, inputs.ViewList);
+        }
+
+        [Fact]
+        public void OutputQuickButtonSwitchesEveryChannelAndSends()
+        {
+            LoggedIn();
+            var xover = fx.Get<Tiger.gui.UserControls.CheckedButton>("radioCheckButton9").Value;
+            bool bypass = !(bool)xover.Value;
+            int seen;
+            lock (fx.Log) seen = fx.Log.Count;
+            fx.Ui(() => xover.Value = bypass);
+            foreach (var block in DevManager.CurrentVertex.DspParamDic["XOVER"])
+                Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + block.CompileIndex + " item 1 = [" + (bypass ? 1 : 0) + "]")); }, "XOVER " + block.CompileIndex);
+            Assert.All(Enumerable.Range(0, 8), i => Assert.Equal(bypass,
+                ((OutputViewData)ViewCollection.GetView<OutputView>("OutputView" + i).ViewData).XoverBypass.Value));
         }
     }
 }
