@@ -212,8 +212,8 @@ namespace Tiger.Tests
             var label = Field<Control>(view, "myLabel_cur");
             Until(() => label.Text.EndsWith("/00:18") && !label.Text.StartsWith("00:00"), "play position shown: " + label.Text);
         }
-        // Clicks a button that opens a dialog of type T, and fills and accepts the dialog once it is shown.
-        private void ClickThroughDialog<T>(Control button, Action<T> fill) where T : Form
+        // Clicks what opens a dialog of type T, and fills and accepts the dialog once it is shown.
+        private void ClickThroughDialog<T>(Action click, Action<T> fill) where T : Form
         {
             int tries = 0;
             Action find = null;
@@ -223,7 +223,7 @@ namespace Tiger.Tests
                 if (f != null)
                 {
                     fill(f);
-                    f.AcceptButton.PerformClick();
+                    f.AcceptButton?.PerformClick();
                 }
                 else if (tries++ < 2000)
                     fx.Form.BeginInvoke(find);
@@ -231,7 +231,7 @@ namespace Tiger.Tests
             fx.Ui(() =>
             {
                 fx.Form.BeginInvoke(find);
-                Click(button);
+                click();
             });
         }
 
@@ -248,7 +248,7 @@ namespace Tiger.Tests
             Control start = Field<Control>(rec, "checkedButton2"), stop = Field<Control>(rec, "checkedButton1");
             Until(() => start.Enabled, "start enabled with the stick mounted");
             int seen = LogCount();
-            ClickThroughDialog<UsbRecForm>(start, f => f.Controls.OfType<TextBox>().Single().Text = "Meeting");
+            ClickThroughDialog<UsbRecForm>(() => Click(start), f => f.Controls.OfType<TextBox>().Single().Text = "Meeting");
             Until(() => Logged("usb cmd 129", seen), "record start");
             Until(() => stop.Enabled && rec.UsbrViewData.RecordName.Value.StartsWith("/record/Meeting.wav") && rec.UsbrViewData.Toltime.Value > 0, "recording shown");
             fx.Ui(() => Click(stop));
@@ -292,7 +292,7 @@ namespace Tiger.Tests
         }
 
         [Fact]
-        public void ContactAddedInTelPanelReachesDevice()
+        public void ContactAddedAndDeletedInTelPanelReachDevice()
         {
             var main = LogIn();
             TelView tel = null;
@@ -303,13 +303,28 @@ namespace Tiger.Tests
             });
             var contacts = tel.Controls.OfType<ContactView>().Single();
             int seen = LogCount();
-            ClickThroughDialog<ContactForm>(Field<Control>(contacts, "checkedButton1"), f =>
+            ClickThroughDialog<ContactForm>(() => Click(Field<Control>(contacts, "checkedButton1")), f =>
             {
                 Field<TextBox>(f, "textBox1").Text = "Reception";
                 Field<TextBox>(f, "textBox2").Text = "5550123";
             });
             Until(() => Logged("contact added", seen) && Logged(" 5550123", seen), "contact at the device");
             Until(() => ContactView.Mytablel.Rows.Cast<System.Data.DataRow>().Any(r => r[1].ToString().TrimEnd('\0') == "5550123"), "contact listed");
+            // the row's delete button (third of its button cell), confirmed
+            var grid = Field<DataGridView>(contacts, "dataGridView12");
+            DataGridViewCellMouseEventArgs del = null;
+            fx.Ui(() =>
+            {
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value.ToString().TrimEnd('\0') == "5550123");
+                var cell = (DataGridViewCustomerButtonCell)row.Cells[3];
+                del = Enumerable.Range(0, 400).Select(x => new DataGridViewCellMouseEventArgs(3, row.Index, x, 12, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)))
+                    .First(a => cell.IsButtonClick(grid, a) == 3);
+            });
+            seen = LogCount();
+            ClickThroughDialog<Tiger.app.ThemeForm.IsDeleForm>(() => typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { del }),
+                f => Field<Button>(f, "button1").PerformClick());
+            Until(() => Logged("contact deleted", seen), "delete at the device");
+            Until(() => !ContactView.Mytablel.Rows.Cast<System.Data.DataRow>().Any(r => r[1].ToString().TrimEnd('\0') == "5550123"), "contact gone from the list");
         }
     }
 }
