@@ -216,6 +216,11 @@ namespace Tiger.DeviceStandIn
             sessions.TryGetValue(ep.ToString(), out s);
             if (s != null)
                 s.Seen = DateTime.Now;
+            if (type == EInfoType.MsgMultiNetCfgReq)
+            {
+                MultiNetCfg(ep, m);
+                return;
+            }
             if (s == null && type != EInfoType.MsgGetDevReq && type != EInfoType.MsgLoginReq)
             {
                 // not logged in: only search and login are answered
@@ -550,6 +555,21 @@ namespace Tiger.DeviceStandIn
                     break;
             }
             Send(ep, EInfoType.MsgDanteRes, (byte)(m.MsgSub + 1), m.MsgTag, data, (uint)err, m.MsgNum, m.MsgTotalnum);
+        }
+
+        // Net config sent to the search group (device list "change IP"): taken only by the device whose MAC it names,
+        // with a user's name and password; no login needed.
+        private void MultiNetCfg(IPEndPoint ep, TagNetMsg m)
+        {
+            var req = (ModNetConf)DataPack.ToStruct(m.msg_data, typeof(ModNetConf));
+            if (req.Netcfg.ncMac == null || !req.Netcfg.ncMac.Take(6).SequenceEqual(netCfg.ncMac.Take(6)))
+                return;
+            string name = Str(req.User.UserName), pwd = Str(req.User.Password);
+            bool ok = users.Any(u => u.Name == name && u.pwd == pwd);
+            if (ok)
+                netCfg = req.Netcfg;
+            Log("multicast net config " + Str(req.Netcfg.ncIP) + " / " + Str(req.Netcfg.ncNetMask) + " / " + Str(req.Netcfg.ncGateWay) + ": " + (ok ? "saved" : "refused"));
+            Send(ep, EInfoType.MsgMultiNetCfgRes, ok ? (byte)0 : (byte)ESubType.MsgUserInvalid, m.MsgTag, DataPack.ToBytes(req));
         }
 
         private void Login(IPEndPoint ep, TagNetMsg m)

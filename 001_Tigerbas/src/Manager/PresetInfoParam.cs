@@ -128,19 +128,18 @@ namespace Tiger.bas.Manager
                     break;
 
                 case EInfoType.MsgPcTopoUpRes://上传方案回应消息
-                    // Start and Continue raise TopoUpLoaded while Failure and Complete raise
-                    // TopoUpLoading; handlers are wired to these names as they stand, so swapping
-                    // them changes which handler gets the final reply.
+                    // Start and Continue are progress (TopoUpLoading); Failure and Complete end the
+                    // upload (TopoUpLoaded), as MainForm's and SceneView's handlers expect.
                     switch (packdata.Result)
                     {
                         case StrCode.Start:
                         case StrCode.Continue:
                             GetPresetList();
-                            EventHelper.RaiseNetEvent(TopoUpLoaded, this, netArgs);
+                            EventHelper.RaiseNetEvent(TopoUpLoading, this, netArgs);
                             break;
                         case StrCode.Failure:
                         case StrCode.Complete:
-                            EventHelper.RaiseNetEvent(TopoUpLoading, this, netArgs);
+                            EventHelper.RaiseNetEvent(TopoUpLoaded, this, netArgs);
                             break;
                         default:
                             GetPresetList();

@@ -179,7 +179,6 @@ namespace Tiger.app.ThemeForm
             if (string.IsNullOrEmpty(userComboBox.Text) || string.IsNullOrEmpty(PwdTextBox.Text))
             {
                 MsgBoxEx.Error(Resources.UserForm_UserNameorPassWordIsNull);
-                MessageBox.Show(Resources.UserForm_UserNameorPassWordIsNull);
                 return;
             }
             IPAddress ip;
