@@ -134,6 +134,7 @@ namespace Tiger.DeviceStandIn
                 topokey = topo.Topokey;
             factory = topo.ToBytes();
             presets[0] = new Preset { Name = "Default", Topo = factory, Default = true };
+            presets[scene] = new Preset { Name = "Preset " + scene, Topo = factory };   // the running scene is a stored one
 
             // the device's own entry in Tiger.bas's device list, which ParmControl.SetVertexResProc reads
             SubDevice.AddNetDevToList(DevInfo(), ip);
@@ -276,6 +277,11 @@ namespace Tiger.DeviceStandIn
                             scene = slot & 0x0f;
                         }
                         Send(ep, EInfoType.MsgPcTopoLoadRes, ok ? (byte)0 : (byte)1, m.MsgTag, null);
+                        Log("scene " + slot + " recalled: " + (ok ? "running, sessions end" : "refused"));
+                        // the recalled scene restarts the DSP: the clients lose their session and log in again, which
+                        // downloads the new topology (the program waits longer for keep-alives meanwhile)
+                        if (ok)
+                            new Thread(() => { Thread.Sleep(500); lock (gate) sessions.Clear(); }) { IsBackground = true }.Start();
                         break;
                     }
                 case EInfoType.MsgPcTopoSaveReq:
@@ -285,6 +291,7 @@ namespace Tiger.DeviceStandIn
                             presets[slot] = pr = new Preset { Name = "Preset " + (slot & 0x0f) };
                         pr.Topo = topo.ToBytes();
                         scene = slot & 0x0f;
+                        Log("scene " + slot + " saved");
                         Send(ep, EInfoType.MsgPcTopoSaveRes, 0, m.MsgTag, null);
                         break;
                     }
@@ -713,7 +720,8 @@ namespace Tiger.DeviceStandIn
             if (action == EDSPTopoAction.DSP_TOPO_GET)
             {
                 var list = presets.OrderBy(p => p.Key).Select(p => DataPack.ToBytes(Info(p.Key, p.Value)));
-                Send(ep, EInfoType.MsgDspTopoManageRes, m.MsgSub, m.MsgTag, Concat(list), 0, 1, 1);
+                // packet m.MsgNum (0: the program starts its list afresh) of one; MsgTag names the running scene
+                Send(ep, EInfoType.MsgDspTopoManageRes, m.MsgSub, (ushort)scene, Concat(list), 0, m.MsgNum, 1);
                 return;
             }
             var req = (PresetInfo)DataPack.ToStruct(m.msg_data, typeof(PresetInfo));

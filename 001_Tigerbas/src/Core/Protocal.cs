@@ -2390,6 +2390,7 @@ namespace Tiger.bas.Core
         /// <returns></returns>
         public static bool DownloadTopoMat(IPAddress targetIp, uint topoNum, uint preset, string fileDir)//暂时只有保存响应
         {
+            SubDevice.SetDevTopoSavePath(targetIp, fileDir);
             return SendDownDataMsg(targetIp, EDataType.DataTopoRcv, EInfoType.MsgPcTopoDownReq,
                 EInfoType.MsgPcTopoDownRes, 0, 0);//以上默认请求与响应
         }

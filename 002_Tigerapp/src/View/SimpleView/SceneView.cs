@@ -593,6 +593,7 @@ namespace Tiger.app.View.SimpleView
                 Width = 100,
                 ReadOnly = true
             };
+            dataGridView12.Columns.Add(btnColumnRW);
 
             myLabel1.MyText = Tiger.app.Properties.Resources.SceneView_List;
 
@@ -654,6 +655,8 @@ namespace Tiger.app.View.SimpleView
                         cell.Value = SelectedStatus.Selected;
                         SetRadioButtonValue(cell);
                         CurrSelectIndex = e.RowIndex;
+                        // The device list only shows the picked scene in its combo: the pick recalls it here.
+                        DevManager.CurrentPresetInfo.LoadTopo(GetId(e.RowIndex));
                     }
                     else
                     {
@@ -707,13 +710,13 @@ namespace Tiger.app.View.SimpleView
             switch (iRet)
             {
                 // Results 0 and 3, and any value not listed, do nothing. Result 2 exports the
-                // clicked row to a file, and result 1 imports a file into it.
+                // clicked row's scene to a file, and result 1 imports a file into it.
                 case 0:
                     return;
 
                 case 2:
-                    var i2 = e.RowIndex;
-                    // Export accepts rows 0 to 8, while import starts at row 1, so the first row
+                    var i2 = GetId(e.RowIndex);
+                    // Export accepts scenes 0 to 8, while import starts at scene 1, so scene 0
                     // can only be exported.
                     if (i2 >= 0 && i2 <= 8)
                     {
@@ -728,14 +731,13 @@ namespace Tiger.app.View.SimpleView
                         {
                             return;
                         }
-                        // The row index, not the row's Pid, selects the scene.
                         DevManager.CurrentPresetInfo.Download(0, i2, sfDialog.FileName);
                         return;
                     }
                     return;
 
                 case 1:
-                    var i1 = e.RowIndex;
+                    var i1 = GetId(e.RowIndex);
                     if (i1 > 0 && i1 <= 8)
                     {
                         var ofDialog = new OpenFileDialog
@@ -794,7 +796,7 @@ namespace Tiger.app.View.SimpleView
             myLabel1.MyCursor = Cursors.Default;
             myLabel1.MyText = "场景列表";
             myLabel1.Name = "myLabel1";
-            myLabel1.Size = new Size(130, 40);
+            myLabel1.Size = new Size(230, 40);
             myLabel1.TabIndex = 27;
             myLabel1.TextAlign = ContentAlignment.MiddleCenter;
             // 
@@ -846,7 +848,7 @@ namespace Tiger.app.View.SimpleView
             dataGridView12.RowHeadersVisible = false;
             dataGridView12.RowTemplate.Height = 37;
             dataGridView12.ScrollBars = ScrollBars.Vertical;
-            dataGridView12.Size = new Size(130, 303);
+            dataGridView12.Size = new Size(230, 303);
             dataGridView12.TabIndex = 28;
             // 
             // dataGridViewDisableCheckBoxColumn1
@@ -889,7 +891,7 @@ namespace Tiger.app.View.SimpleView
             Controls.Add(myLabel1);
             ForeColor = Color.FromArgb(179, 179, 179);
             Name = "SceneView";
-            Size = new Size(130, 360);
+            Size = new Size(230, 360);
             ((ISupportInitialize)dataGridView12).EndInit();
             ResumeLayout(false);
         }
