@@ -68,7 +68,17 @@ namespace Tiger.Tests
             DevManager.Instance.Stop();
             foreach (var p in devices.Where(p => !p.HasExited))
                 p.Kill();
-            Form.BeginInvoke(new Action(Form.Close));
+            // the views the tests made and the forms are disposed on their own thread, so none is left for the
+            // finalizer after the display has gone
+            Ui(() =>
+            {
+                foreach (var f in typeof(Tiger.app.Service.ViewCollection).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                    foreach (var c in ((f.GetValue(null) as System.Collections.IDictionary)?.Values.OfType<Control>() ?? Enumerable.Empty<Control>()).ToList())
+                        c.Dispose();
+                foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                    f.Dispose();
+                Application.ExitThread();
+            });
         }
     }
 
