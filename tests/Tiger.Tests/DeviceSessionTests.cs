@@ -13,6 +13,7 @@ using Tiger.bas.Core.Topo_S;
 using Tiger.bas.DspParams;
 using Tiger.bas.Manager;
 using Xunit;
+using static Tiger.Tests.DeviceStandInFixture;
 using static Tiger.bas.Core.Protocal;
 
 namespace Tiger.Tests
@@ -46,15 +47,35 @@ namespace Tiger.Tests
 
         public Process StartDevice(string ip)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
-            var p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --alias \"Bench DSP\" --in 8 --out 8 --parent {2}",
-                exe, ip, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
-            var ready = new ManualResetEventSlim();
-            p.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
-            p.BeginOutputReadLine();
+            var p = StartStandIn(ip + " --alias \"Bench DSP\" --in 8 --out 8", Log);
             devices.Add(p);
-            Assert.True(ready.Wait(20000), "stand-in ready on " + ip);
             return p;
+        }
+
+        /// <summary>
+        /// Starts a device stand-in (its address, then its options) that ends with this process, its lines going to log,
+        /// and waits until it is ready.
+        /// </summary>
+        public static Process StartStandIn(string ipAndOptions, List<string> log, bool input = false)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
+            var p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --parent {2}", exe, ipAndOptions, Process.GetCurrentProcess().Id))
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = input, WorkingDirectory = Path.GetDirectoryName(exe) });
+            var ready = new ManualResetEventSlim();
+            p.OutputDataReceived += (s, e) => { lock (log) log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
+            p.BeginOutputReadLine();
+            Assert.True(ready.Wait(20000), "stand-in ready on " + ipAndOptions);
+            return p;
+        }
+
+        public static void Until(Func<bool> done, string what, int ms = 10000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting: " + what);
+                Thread.Sleep(50);
+            }
         }
 
         public void Ui(Action a)
@@ -94,15 +115,6 @@ namespace Tiger.Tests
             Until(() => DevManager.CurrentDevice == null, "logged off before the test");
         }
 
-        private static void Until(Func<bool> done, string what, int ms = 10000)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting: " + what);
-                Thread.Sleep(50);
-            }
-        }
 
         private LogicDevice Search(string ip)
         {

@@ -17,6 +17,7 @@ using Tiger.bas.NetData;
 using Tiger.gui;
 using Tiger.gui.UserControls;
 using Xunit;
+using static Tiger.Tests.DeviceStandInFixture;
 
 namespace Tiger.Tests
 {
@@ -49,15 +50,6 @@ namespace Tiger.Tests
             BasicConfig.ModuleInfo = model;
         }
 
-        private static void Until(Func<bool> done, string what)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(sw.ElapsedMilliseconds < 10000, "timed out waiting: " + what);
-                Thread.Sleep(50);
-            }
-        }
 
         // Logs in to this class's stand-in (once) and opens the flow panel named by its data key with its flow button.
         private BaseView Open(string dataKey)

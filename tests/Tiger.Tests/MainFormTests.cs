@@ -14,6 +14,7 @@ using Tiger.app.View.SimpleView;
 using Tiger.bas.Manager;
 using Tiger.gui;
 using Xunit;
+using static Tiger.Tests.DeviceStandInFixture;
 using InputView = Tiger.app.View.InputView;
 using InputViewData = Tiger.app.View.InputViewData;
 
@@ -39,13 +40,7 @@ namespace Tiger.Tests
         protected MainFormFixture(string ip)
         {
             Ip = ip;
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
-            device = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --alias \"Strip DSP\" --parent {2}",
-                exe, ip, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
-            var ready = new ManualResetEventSlim();
-            device.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
-            device.BeginOutputReadLine();
-            Assert.True(ready.Wait(20000), "stand-in ready");
+            device = StartStandIn(ip + " --alias \"Strip DSP\"", Log);
 
             // the program reads config/Tiger.sys.xml beside itself; here that is beside the tests
             typeof(MainForm).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null, Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(
@@ -58,9 +53,9 @@ namespace Tiger.Tests
             var ui = new Thread(() => program.GetMethod("Run", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null)) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            MainFormTests.Until(() => (Form = (MainForm)program.GetField("MainForm").GetValue(null)) != null && Form.IsHandleCreated, "main window", 30000);
+            Until(() => (Form = (MainForm)program.GetField("MainForm").GetValue(null)) != null && Form.IsHandleCreated, "main window", 30000);
             // CreateView ends by putting the window in the taskbar
-            MainFormTests.Until(() => Form.ShowInTaskbar && Form.Created && Form.IsHandleCreated, "views made", 30000);
+            Until(() => Form.ShowInTaskbar && Form.Created && Form.IsHandleCreated, "views made", 30000);
         }
 
         public T Get<T>(string field, object from = null)
@@ -102,15 +97,6 @@ namespace Tiger.Tests
             fx = fixture;
         }
 
-        internal static void Until(Func<bool> done, string what, int ms = 10000)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting: " + what);
-                Thread.Sleep(50);
-            }
-        }
 
         private static object Res(string name)
         {

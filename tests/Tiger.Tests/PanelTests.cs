@@ -17,6 +17,7 @@ using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.gui;
 using Xunit;
+using static Tiger.Tests.DeviceStandInFixture;
 
 namespace Tiger.Tests
 {
@@ -34,13 +35,7 @@ namespace Tiger.Tests
 
         public PanelStandInFixture()
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
-            device = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --features 0x50041 --parent {2}",
-                exe, DeviceIp, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
-            var ready = new ManualResetEventSlim();
-            device.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
-            device.BeginOutputReadLine();
-            Assert.True(ready.Wait(20000), "stand-in ready");
+            device = StartStandIn(DeviceIp + " --features 0x50041", Log, true);
             var shown = new ManualResetEventSlim();
             var ui = new Thread(() =>
             {
@@ -105,15 +100,6 @@ namespace Tiger.Tests
                 Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
         }
 
-        private static void Until(Func<bool> done, string what)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(sw.ElapsedMilliseconds < 10000, "timed out waiting: " + what);
-                Thread.Sleep(50);
-            }
-        }
 
         private static T Field<T>(object o, string name)
         {

@@ -12,6 +12,7 @@ using Tiger.app.SettingForm;
 using Tiger.bas.Configuration;
 using Tiger.bas.Manager;
 using Xunit;
+using static Tiger.Tests.DeviceStandInFixture;
 
 namespace Tiger.Tests
 {
@@ -25,13 +26,7 @@ namespace Tiger.Tests
 
         public SettingsFixture()
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tiger.DeviceStandIn.exe");
-            device = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --ip {1} --alias \"Set DSP\" --licence 2 --parent {2}",
-                exe, DeviceIp, Process.GetCurrentProcess().Id)) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(exe) });
-            var ready = new ManualResetEventSlim();
-            device.OutputDataReceived += (s, e) => { lock (Log) Log.Add(e.Data); if (e.Data != null && e.Data.StartsWith("standin: ready")) ready.Set(); };
-            device.BeginOutputReadLine();
-            Assert.True(ready.Wait(20000), "stand-in ready");
+            device = StartStandIn(DeviceIp + " --alias \"Set DSP\" --licence 2", Log);
             var shown = new ManualResetEventSlim();
             var ui = new Thread(() =>
             {
@@ -61,7 +56,7 @@ namespace Tiger.Tests
         private void Login()
         {
             var ip = IPAddress.Parse(DeviceIp);
-            SettingsTests.Until(() =>
+            Until(() =>
             {
                 Ui(DevManager.SearchDevice);
                 Ui(() => DevManager.GetSpecialDevInfo(ip));
@@ -75,7 +70,7 @@ namespace Tiger.Tests
             try
             {
                 Ui(() => DevManager.LoginOn(DevManager.AvableDevices.First(d => d.Ip.Equals(ip)), "admin", "admin"));
-                SettingsTests.Until(() => loaded, "topology download after login");
+                Until(() => loaded, "topology download after login");
             }
             finally
             {
@@ -121,15 +116,6 @@ namespace Tiger.Tests
                 fx.Ui(() => { if (!dialog.IsDisposed) dialog.Close(); });
         }
 
-        internal static void Until(Func<bool> done, string what, int ms = 10000)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting: " + what);
-                Thread.Sleep(50);
-            }
-        }
 
         private static T F<T>(object o, string name)
         {

@@ -17,6 +17,7 @@ using Tiger.bas.Manager;
 using Tiger.bas.NetData;
 using Tiger.gui;
 using Xunit;
+using static Tiger.Tests.DeviceStandInFixture;
 
 namespace Tiger.Tests
 {
@@ -38,15 +39,6 @@ namespace Tiger.Tests
                 Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
         }
 
-        private static void Until(Func<bool> done, string what)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(sw.ElapsedMilliseconds < 10000, "timed out waiting: " + what);
-                Thread.Sleep(50);
-            }
-        }
 
         // Logs in as admin (once) and opens the flow's input and output views, as MainForm's menu "open all" does.
         private MainView OpenFlow()
