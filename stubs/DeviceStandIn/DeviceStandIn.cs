@@ -3,7 +3,7 @@
 // 127.0.0.1 (127.0.0.1 is the program's offline "local device") on the device port, and on the search multicast
 // group, and answers with Tiger.bas's own message structs: search, login/logout, keep-alive, topology download,
 // parameter writes, presets, users, net config, serial, GPIO, licence, system mute, panel config, voice trace,
-// reboot, meter reports and its Dante card (versions, name, latency, network ports); its USB
+// reboot, meter reports and its Dante card (versions, name, latency, network ports, channel names); its USB
 // player/recorder and telephone line are in MediaTel.cs.
 // It keeps what it is sent and computes every answer from what it holds.
 // Usage: mono Tiger.DeviceStandIn.exe [--ip 127.0.0.2] [--port 5061] [--group 230.0.0.11] [--group-port 5061]
@@ -100,6 +100,7 @@ namespace Tiger.DeviceStandIn
         private string danteName;      // the Dante card's own settings: name, receive latency (us), network ports
         private uint danteLatency;
         private DantelocalNet danteNet;
+        private Dantelocal danteLocal;     // its receive and transmit channels with their names
 
         public Device(Dictionary<string, string> o)
         {
@@ -454,6 +455,14 @@ namespace Tiger.DeviceStandIn
             danteLatency = 1000;
             danteNet = new DantelocalNet { Addrs = new[] { DanteAddr(0, ip, 1), DanteAddr(1, IPAddress.Any, 0) }, AddrIsRbtConf = new uint[2] };
             danteNet.RebootAddrs = (DanteLocalAddr[])danteNet.Addrs.Clone();
+            // 16 receive and 16 transmit channels, numbered from 1 and named by their number ("01"); the card's
+            // struct always holds 64 of each
+            danteLocal = new Dantelocal { RxchannelNum = 16, TxchannelNum = 16, Rxchannel = new DanteRxChannel[DtChannelsNum], Txchannel = new DanteTxChannel[DtChannelsNum] };
+            for (int i = 0; i < DtChannelsNum; i++)
+            {
+                danteLocal.Rxchannel[i] = new DanteRxChannel { Id = (byte)(i + 1), Reserve = new byte[4], ChannelName = Fixed((i + 1).ToString("00"), 16), SubDevice = new byte[16], SubChannel = new byte[16] };
+                danteLocal.Txchannel[i] = new DanteTxChannel { Id = (byte)(i + 1), Enabled = 1, ChannelName = Fixed((i + 1).ToString("00"), 16) };
+            }
         }
 
         private DanteLocalAddr DanteAddr(byte index, IPAddress a, byte up)
@@ -473,8 +482,41 @@ namespace Tiger.DeviceStandIn
             var err = EDanteAckType.AudSuccess;
             var ver = (Get("version", "V2.0.0").TrimStart('V', 'v') + ".0.0").Split('.').Select(x => int.TryParse(x, out int n) ? n : 0).ToArray();
             var v = new DanteVersion { Major = (byte)ver[0], Minor = (byte)ver[1], Bugfix = (ushort)ver[2] };
+            ushort total = m.MsgTotalnum;
             switch (kind)
             {
+                case EMsgDante.DtDevGetLocalReq:
+                    {
+                        // the local description with the card's name, in 1024-byte packets: the one asked for (MsgNum)
+                        danteLocal.DevName = Fixed(danteName, 16);
+                        danteLocal.Verison = Fixed(Get("version", "V2.0.0"), 16);
+                        byte[] all = DataPack.ToBytes(danteLocal);
+                        total = (ushort)((all.Length + MsgDataLen - 1) / MsgDataLen);
+                        data = all.Skip(m.MsgNum * MsgDataLen).Take(MsgDataLen).ToArray();
+                        break;
+                    }
+                case EMsgDante.DtDevRxchannelRenameReq:
+                case EMsgDante.DtDevTxchannelRenameReq:
+                    {
+                        // a channel of the card (by its Id) takes the name it is sent; an unknown Id or an empty name is refused
+                        bool rx = kind == EMsgDante.DtDevRxchannelRenameReq;
+                        byte id = data[0];
+                        string name = Str(rx ? ((DanteRxChannel)DataPack.ToStruct(data, typeof(DanteRxChannel))).ChannelName : ((DanteTxChannel)DataPack.ToStruct(data, typeof(DanteTxChannel))).ChannelName);
+                        int i = id - 1;
+                        if (i >= 0 && i < (rx ? danteLocal.RxchannelNum : danteLocal.TxchannelNum) && name.Length > 0)
+                        {
+                            if (rx)
+                                danteLocal.Rxchannel[i].ChannelName = Fixed(name, 16);
+                            else
+                                danteLocal.Txchannel[i].ChannelName = Fixed(name, 16);
+                        }
+                        else
+                            err = EDanteAckType.AudErrInvalidparameter;
+                        Log(string.Format("dante {0} channel {1} {2}: {3}", rx ? "rx" : "tx", id, name, err == 0 ? "saved" : "refused"));
+                        if (i >= 0 && i < DtChannelsNum)
+                            data = rx ? DataPack.ToBytes(danteLocal.Rxchannel[i]) : DataPack.ToBytes(danteLocal.Txchannel[i]);
+                        break;
+                    }
                 case EMsgDante.DtManfVersionsStatusReq:
                     data = DataPack.ToBytes(new DanteManfVersionsStatus { ManuId = new ManufacturerId { Data = new byte[8] }, ManufacturerName = Fixed("Tiger", 128),
                         MId = new ModelId { Data = new byte[8] }, ModelName = Fixed("StandIn", 128), SerId = new SerialId { Data = mac.Concat(new byte[2]).ToArray() },
@@ -561,7 +603,7 @@ namespace Tiger.DeviceStandIn
                     Log("dante request " + kind + ": not supported");
                     break;
             }
-            Send(ep, EInfoType.MsgDanteRes, (byte)(m.MsgSub + 1), m.MsgTag, data, (uint)err, m.MsgNum, m.MsgTotalnum);
+            Send(ep, EInfoType.MsgDanteRes, (byte)(m.MsgSub + 1), m.MsgTag, data, (uint)err, m.MsgNum, total);
         }
 
         // Net config sent to the search group (device list "change IP"): taken only by the device whose MAC it names,

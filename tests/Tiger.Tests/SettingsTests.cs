@@ -322,15 +322,20 @@ namespace Tiger.Tests
         public void DanteChannelNameEditedShowsAfterReopen()
         {
             var page = Dante<DanteChnView>();
+            var grid = F<DataGridView>(page, "dgvRecv");
+            Until(() => On(() => (string)grid[1, 2].Value == "03"), "Dante channel names read");
+            int mark = Mark();
             fx.Ui(() =>
             {
-                var grid = F<DataGridView>(page, "dgvRecv");
                 grid[1, 2].Value = "Lectern";
                 Call(page, "OutlookGrid1_CellEndEdit", grid, new DataGridViewCellEventArgs(1, 2));
                 page.Close();
+                // the names kept in the program are forgotten: the reopened page shows what the card holds
+                ((DanteChnView)page).MixerViewData.DanteInChanName[2].Value = "";
             });
+            Until(() => Logged(mark, "dante rx channel 3 Lectern: saved"), "Dante channel rename sent");
             page = Dante<DanteChnView>();
-            Assert.True(On(() => (string)F<DataGridView>(page, "dgvRecv")[1, 2].Value == "Lectern"));
+            Until(() => On(() => (string)F<DataGridView>(page, "dgvRecv")[1, 2].Value == "Lectern"), "name shown after reopen");
             fx.Ui(page.Close);
         }
 

@@ -1,12 +1,18 @@
 using Tiger.app.Service;
 using Tiger.app.View.SimpleView;
 using Tiger.app.Properties;
+using Tiger.app.Presenters;
+using Tiger.bas.Core;
+using Tiger.bas.Manager;
+using static Tiger.bas.Core.Protocal;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Tiger.app.SettingForm {
@@ -110,15 +116,25 @@ namespace Tiger.app.SettingForm {
         /// <summary>
         /// Row index equals the channel index because rows are added in channel order and sorting,
         /// adding and deleting rows are all disabled. The grid's Tag ("in" or "out") selects the
-        /// array, and any tag other than "in" writes to the transmit names.
+        /// array, and any tag other than "in" writes to the transmit names. The card's channel
+        /// of that row, as read into DantePresenters.CurDanteLocDev, is sent with the new name.
         /// </summary>
         private void OutlookGrid1_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
             DataGridView dgv = sender as DataGridView;
             string tag = dgv.Tag as string;
+            var local = DantePresenters.CurDanteLocDev;
             if (tag == "in") {
                 MixerViewData.DanteInChanName[e.RowIndex].Value = dgv[e.ColumnIndex, e.RowIndex].Value.ToString();
+                if (local.Rxchannel != null) {
+                    local.Rxchannel[e.RowIndex].ChannelName = DantePresenters.StringToBytes(local.Rxchannel[e.RowIndex].ChannelName.Length, MixerViewData.DanteInChanName[e.RowIndex].Value);
+                    DantePresenters.DanteSetRxName(local.Rxchannel[e.RowIndex]);
+                }
             } else {
                 MixerViewData.DanteOutChanName[e.RowIndex].Value = dgv[e.ColumnIndex, e.RowIndex].Value.ToString();
+                if (local.Txchannel != null) {
+                    local.Txchannel[e.RowIndex].ChannelName = DantePresenters.StringToBytes(local.Txchannel[e.RowIndex].ChannelName.Length, MixerViewData.DanteOutChanName[e.RowIndex].Value);
+                    DantePresenters.DanteSetTxName(local.Txchannel[e.RowIndex]);
+                }
             }
         }
 
@@ -206,7 +222,46 @@ namespace Tiger.app.SettingForm {
 
         #region
 
+        /// <summary>
+        /// The names come from the card's local description (DtDevGetLocalReq), asked for from
+        /// packet 0 when the page opens. A closed page lets go of the reply and of the shared names.
+        /// </summary>
         private void RegisterEvent() {
+            DevManager.DanteEvent += DResHandle;
+            this.FormClosing += UnRegistEvent;
+            DantePresenters.DanteGetinfo(0);
+        }
+
+        private void UnRegistEvent(object sender, FormClosingEventArgs e) {
+            DevManager.DanteEvent -= DResHandle;
+            for (int i = 0; i < 16; i++) {
+                MixerViewData.DanteInChanName[i].PropertyChanged -= InputNameChanged;
+                MixerViewData.DanteOutChanName[i].PropertyChanged -= OutputNameChanged;
+            }
+        }
+
+        /// <summary>
+        /// The local description (Dantelocal) comes in 1024-byte packets: each reply asks for the
+        /// next one, and after the last (the page then stops listening) the whole is kept in
+        /// DantePresenters.CurDanteLocDev and its receive and transmit channel names fill the rows.
+        /// </summary>
+        private readonly byte[] _localData = new byte[Marshal.SizeOf(typeof(Dantelocal))];
+        private void DResHandle(object sender, NetEventArgs e) {
+            if ((EMsgDante)e.MsgSub != EMsgDante.DtDevGetLocalRes || e.Result != StrCode.Success)
+                return;
+            byte[] data = (byte[])e.Obj;
+            Buffer.BlockCopy(data, 0, _localData, Protocal.MsgDataLen * e.MsgNum, data.Length);
+            if (e.MsgNum + 1 < e.MsgTotalnum) {
+                DantePresenters.DanteGetinfo((ushort)(e.MsgNum + 1));
+                return;
+            }
+            DevManager.DanteEvent -= DResHandle;
+            var local = (Dantelocal)DataPack.ToStruct(_localData, typeof(Dantelocal));
+            DantePresenters.CurDanteLocDev = local;
+            for (int i = 0; i < 16; i++) {
+                MixerViewData.DanteInChanName[i].Value = Encoding.UTF8.GetString(local.Rxchannel[i].ChannelName);
+                MixerViewData.DanteOutChanName[i].Value = Encoding.UTF8.GetString(local.Txchannel[i].ChannelName);
+            }
         }
 
         /// <summary>
