@@ -137,7 +137,7 @@ namespace Tiger.Tests
         [InlineData("AncViewData", "checkedButton_ByPass", "ANC", "ByPass", null)]
         [InlineData("DuckerViewData", "levelTrackBar_ThresHold", "Ducker", "ThresHold", -3000)]
         [InlineData("InAnsMixerViewData", "_comboBoxLevel", "ANS", "ANSLevel", 12)]
-        [InlineData("AecViewData", "comboBox_level", "AEC", "AECLevel", 256)]
+        [InlineData("AecViewData", "comboBox_level", "AEC", "AECLevel", 300)]
         [InlineData("DelayViewData", "turnKnob_USec", "OUTDelay", "TotalUSec", 1234)]
         [InlineData("XoverViewData", "comboBox_Type", "XOVER", null, 2)]
         [InlineData("LimiterViewData", "turnKnob_Threshold", "Limiter", "LThresHold", 100)]

@@ -14,7 +14,7 @@ namespace Tiger.bas.DspParams
         [Compile(StructFieldIndex=1)]
         public NotifyValue<Boolean> ByPass = new NotifyValue<bool>();
         /// <summary>
-        /// Tail length in ms as AecView's level list holds it (128, 256, 512).
+        /// The level as AecView's level list holds it (160, 300, 500).
         /// </summary>
         [Compile(StructFieldIndex=2)]
         public NotifyValue<short> AECLevel = new NotifyValue<short>(0, 512);
@@ -24,7 +24,7 @@ namespace Tiger.bas.DspParams
         public override void InitParam()
         {
             ByPass.Value = true;
-            AECLevel.Value = 128;
+            AECLevel.Value = 160;
             AECNsLevel.Value = 0;
         }
 

@@ -156,7 +156,7 @@ namespace Tiger.app.View.SimpleView
         List<CheckedButton> _checkedOutButtonList;
         bool[] _saveStatus = new bool[17];
 
-        string[] _levelName = new string[] { "128ms", "256ms", "512ms" };
+        string[] _levelName = Resources.InAECView_AECLevel.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         Dictionary<int, string> _levelDic = new Dictionary<int, string>();
         string[] _levelNsName = new string[] { "0dB", "6dB", "12dB", "18dB", "24dB", "30dB" };
         Dictionary<int, string> _levelNsDic = new Dictionary<int, string>();
@@ -189,15 +189,14 @@ namespace Tiger.app.View.SimpleView
 
 
             List<DorpDownPair<string, object>> lists = new List<DorpDownPair<string, object>>();
-            // The stored value is the tail length in ms. It doubles each step: 128, 256, 512.
+            // The stored values are the ones ChangeLanguage names: 160, 300, 500.
             // _levelDic maps the numeric value back to the text shown in the combo.
-            int len = 128;
+            short[] levelValue = { 160, 300, 500 };
             for (int i = 0; i < _levelName.Length; i++)
             {
-                DorpDownPair<string, object> pair = new DorpDownPair<string, object>(_levelName[i], len);
+                DorpDownPair<string, object> pair = new DorpDownPair<string, object>(_levelName[i], levelValue[i]);
                 lists.Add(pair);
-                _levelDic.Add(len, _levelName[i]);
-                len <<= 1;
+                _levelDic.Add(levelValue[i], _levelName[i]);
             }
             comboBox_level.DataSource = lists;
 
