@@ -5,32 +5,32 @@ using DspParams = Tiger.bas.DspParams;
 using Tiger.bas.Configuration;
 using Tiger.app.View.SimpleView;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView.DanteView
 {
-    public class InANSMixerViewLData : ChanViewData<InANSMixerViewLData>
+    public class InAnsMixerViewLData : ChanViewData<InAnsMixerViewLData>
     {
 
         public NotifyValue<bool>[] MixerValues;
         public NotifyValue<bool>[] InDuckerMixerValues;
-        public NotifyValue<bool>[] InANCMixerValues;
+        public NotifyValue<bool>[] InAncMixerValues;
         public NotifyValue<bool>[] InAutoMixerValues;
         public NotifyValue<bool> DuckerMixerValues = new NotifyValue<bool>();
-        public NotifyValue<bool> SPLMixerValues = new NotifyValue<bool>();
+        public NotifyValue<bool> SplMixerValues = new NotifyValue<bool>();
         public NotifyValue<string>[] InputChanName;
 
         public NotifyValue<int> InDuckerrouter = new NotifyValue<int>();
-        public NotifyValue<int> InANCrouter = new NotifyValue<int>();
+        public NotifyValue<int> InAnCrouter = new NotifyValue<int>();
         public NotifyValue<bool> ByPass = new NotifyValue<bool>();
 
         public override bool CanPaste(IViewData viewData)
         {
-            InANSMixerViewLData chanmixdata = viewData as InANSMixerViewLData;
+            InAnsMixerViewLData chanmixdata = viewData as InAnsMixerViewLData;
             if (chanmixdata != null) { return true; }
             return false;
         }
         public override void Paste(IViewData viewData)
         {
-            InANSMixerViewLData chanmixdata = viewData as InANSMixerViewLData;
+            InAnsMixerViewLData chanmixdata = viewData as InAnsMixerViewLData;
             // The loop runs over this instance's MixerValues length and indexes the source with
             // it, so the source array must be at least as long. Both arrays must already be
             // filled, and a source of another type gives a null reference here.
@@ -41,13 +41,13 @@ namespace Tiger.app.View
             // Only the matrix cross-points and the ducker and SPL flags are copied; routers,
             // bypass, names and the other mixer arrays keep their current values.
             DuckerMixerValues.Value = chanmixdata.DuckerMixerValues.Value;
-            SPLMixerValues.Value = chanmixdata.SPLMixerValues.Value;
+            SplMixerValues.Value = chanmixdata.SplMixerValues.Value;
 
 
         }
         public override object Clone()
         {
-            InANSMixerViewLData chanmixdata = new InANSMixerViewLData();
+            InAnsMixerViewLData chanmixdata = new InAnsMixerViewLData();
             // Paste writes into existing elements, so the clone first needs its own array of fresh
             // NotifyValue objects, sized from this instance. Without it, Paste would dereference a
             // null array.
@@ -160,7 +160,7 @@ namespace Tiger.app.View.SimpleView
     }
 }
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView.DanteView
 {
 
     public class InputSourceViewLData : ChanViewData<InputSourceViewLData>
@@ -222,6 +222,10 @@ namespace Tiger.app.View
             return _source;
         }
     }
+}
+
+namespace Tiger.app.View
+{
 
     public class DanteInViewData : ChanViewData<DanteInViewData>
     {

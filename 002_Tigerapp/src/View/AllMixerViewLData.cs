@@ -2,7 +2,7 @@ using Tiger.bas;
 using Tiger.bas.NetData;
 using Tiger.app.View.SimpleView;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView.DanteView
 {
     /// <summary>
     /// 系统配置视图数据

@@ -3,7 +3,7 @@ using Tiger.bas.NetData;
 using DspParams = Tiger.bas.DspParams;
 using Tiger.app.View.SimpleView;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView.DanteView
 {
     /// <summary>
     /// Same layout and copy rules as AutoMixerViewData, kept as a separate type, so paste only

@@ -65,9 +65,9 @@ namespace Tiger.app.View.SimpleView
     }
 }
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView.DanteView
 {
-    public class AECViewLData : ChanViewData<AECViewLData>
+    public class AecViewLData : ChanViewData<AecViewLData>
     {
         public NotifyValue<bool>[] LocalMixerValues;
         public NotifyValue<bool>[] RemoteMixerValues;
@@ -78,13 +78,13 @@ namespace Tiger.app.View
 
         public override bool CanPaste(IViewData viewData)
         {
-            AECViewLData chanmixdata = viewData as AECViewLData;
+            AecViewLData chanmixdata = viewData as AecViewLData;
             if (chanmixdata != null) { return true; }
             return false;
         }
         public override void Paste(IViewData viewData)
         {
-            AECViewLData chanmixdata = viewData as AECViewLData;
+            AecViewLData chanmixdata = viewData as AecViewLData;
             // Copies only the local and remote mixer arrays, indexing the source by this
             // instance's lengths.
             for (int i = 0; i < LocalMixerValues.Length; i++)
@@ -99,7 +99,7 @@ namespace Tiger.app.View
         }
         public override object Clone()
         {
-            AECViewLData chanmixdata = new AECViewLData();
+            AecViewLData chanmixdata = new AecViewLData();
             // The arrays must exist before Paste, which writes into their elements.
             chanmixdata.LocalMixerValues = InitCloneData<bool>(LocalMixerValues);
             chanmixdata.RemoteMixerValues = InitCloneData<bool>(RemoteMixerValues);

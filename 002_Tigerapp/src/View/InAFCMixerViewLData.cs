@@ -3,25 +3,25 @@ using Tiger.bas.NetData;
 using DspParams = Tiger.bas.DspParams;
 using Tiger.app.View.SimpleView;
 
-namespace Tiger.app.View
+namespace Tiger.app.View.SimpleView.DanteView
 {
     /// <summary>
     /// Same copy rules as InAfcMixerViewData, with its own type, and without AFCLevel.
     /// </summary>
-    public class InAFCMixerViewLData : ChanViewData<InAFCMixerViewLData>
+    public class InAfcMixerViewLData : ChanViewData<InAfcMixerViewLData>
     {
 
         public NotifyValue<bool>[] MixerValues;
         public NotifyValue<bool>[] InDuckerMixerValues;
-        public NotifyValue<bool>[] InANCMixerValues;
+        public NotifyValue<bool>[] InAncMixerValues;
         public NotifyValue<bool>[] InAutoMixerValues;
 
         public NotifyValue<bool> DuckerMixerValues = new NotifyValue<bool>();
-        public NotifyValue<bool> SPLMixerValues = new NotifyValue<bool>();
+        public NotifyValue<bool> SplMixerValues = new NotifyValue<bool>();
 
 
         public NotifyValue<int> InDuckerrouter = new NotifyValue<int>();
-        public NotifyValue<int> InANCrouter = new NotifyValue<int>();
+        public NotifyValue<int> InAnCrouter = new NotifyValue<int>();
 
         public NotifyValue<bool> ByPass = new NotifyValue<bool>();
 
@@ -29,17 +29,17 @@ namespace Tiger.app.View
 
         public override bool CanPaste(IViewData viewData)
         {
-            InAFCMixerViewLData data = viewData as InAFCMixerViewLData;
+            InAfcMixerViewLData data = viewData as InAfcMixerViewLData;
             return (data != null);
         }
 
         /// <summary>
-        /// There is no null check. The argument must be an InAFCMixerViewLData, and its array must
+        /// There is no null check. The argument must be an InAfcMixerViewLData, and its array must
         /// be at least as long as this one.
         /// </summary>
         public override void Paste(IViewData viewData)
         {
-            InAFCMixerViewLData data = viewData as InAFCMixerViewLData;
+            InAfcMixerViewLData data = viewData as InAfcMixerViewLData;
 
             for (int i = 0; i < MixerValues.Length; i++)
             {
@@ -47,13 +47,13 @@ namespace Tiger.app.View
             }
 
             DuckerMixerValues.Value = data.DuckerMixerValues.Value;
-            SPLMixerValues.Value = data.SPLMixerValues.Value;
+            SplMixerValues.Value = data.SplMixerValues.Value;
         }
 
         public override object Clone()
         {
             // The clone keeps the default ChanNumber. Routers and ByPass are not copied.
-            InAFCMixerViewLData inputData = new InAFCMixerViewLData();
+            InAfcMixerViewLData inputData = new InAfcMixerViewLData();
             inputData.MixerValues = InitCloneData(MixerValues);
             inputData.Paste(this);
             return inputData;

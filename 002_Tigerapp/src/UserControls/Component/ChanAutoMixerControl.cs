@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Tiger.bas.DspParams;
 using Tiger.bas.NetData;
+using Tiger.bas.Core.Topo_S;
 using Tiger.gui.Lib;
 using Tiger.app.Properties;
 

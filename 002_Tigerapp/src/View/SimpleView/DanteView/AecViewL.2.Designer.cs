@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Tiger.app.Util;
 using Tiger.app.View.SimpleView.DanteView;
 
 namespace Tiger.app.View.SimpleView.DanteView

@@ -3,9 +3,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Tiger.Lib;
-using Tiger.Lib.DeviceControl;
-using Tiger.Lib.DeviceControl.Prioj;
 using Tiger.app.Lib;
 using Tiger.gui.UserControls;
 

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Tiger.gui.UserControls;
-using Tiger.app.Controller.CmdManager.CmdGroup;
-using Tiger.app.Controller.UIControl.TgBase;
 
 namespace Tiger.app.View.SimpleView.DanteView
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Tiger.bas.Configuration;
 using Tiger.bas.NetData;
-using Tiger.bas.Utils;
 using Tiger.gui;
 using Tiger.gui.UserControls;
 using Tiger.app.Properties;

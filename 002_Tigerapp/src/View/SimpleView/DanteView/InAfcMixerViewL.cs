@@ -7,11 +7,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Tiger.bas.Configuration;
-using Tiger.bas.Logger;
 using Tiger.bas.NetData;
 using Tiger.app.Properties;
 using Tiger.app.Service;
-using Tiger.bas.Utils;
 using Tiger.gui;
 using Tiger.gui.UserControls;
 

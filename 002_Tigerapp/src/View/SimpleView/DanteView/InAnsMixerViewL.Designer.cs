@@ -1,17 +1,6 @@
 using System.Windows.Forms;
 using Tiger.gui.UserControls;
 using System.Drawing;
-using Tiger.app.BLL.CommandInfoConfigBLL;
-using Tiger.app.BLL.UserControlPICBLL;
-using Tiger.app.BLL.Netpublic;
-using Tiger.app.BLL.Audio;
-using Tiger.app.BLL.SoundInstrument;
-using Tiger.bas.Bas;
-using Tiger.gui.Bas;
-using Tiger.bas.Common;
-using Tiger.bas.Log;
-using Tiger.app.DEAL;
-using Tiger.app.BLL.AppPublic;
 
 namespace Tiger.app.View.SimpleView.DanteView
 {
