@@ -141,7 +141,10 @@ namespace Tiger.DeviceStandIn
             SubDevice.AddNetDevToList(DevInfo(), ip);
             InitMedia();
             InitDante();
-            sock = new UdpClient(new IPEndPoint(ip, (int)Num(Get("port", "5061"))));
+            // exclusive: Mono's UdpClient(endpoint) sets SO_REUSEADDR, so a second stand-in on the same address would
+            // bind as well and take this one's packets; now it fails to start instead
+            sock = new UdpClient(AddressFamily.InterNetwork) { ExclusiveAddressUse = true };
+            sock.Client.Bind(new IPEndPoint(ip, (int)Num(Get("port", "5061"))));
         }
 
         public void Start()

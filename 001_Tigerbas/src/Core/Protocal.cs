@@ -1119,7 +1119,8 @@ namespace Tiger.bas.Core
             {
                 lock (_locker1)
                 {
-                    Monitor.Wait(_locker1);
+                    if (_netDataList1.Count == 0)
+                        Monitor.Wait(_locker1);
                 }
 
                 lock (_netDataList1)

@@ -1265,10 +1265,9 @@ namespace Tiger.bas.Manager
             {
                 lock (locker)
                 {
-                    // Monitor.Wait holds no packets, so a Pulse sent while this thread is busy
-                    // draining is lost. Packets queued at that moment stay in MsgList until the
-                    // next pulse arrives.
-                    Monitor.Wait(locker);
+                    // a Pulse sent while this thread was draining is not kept: wait only on an empty queue
+                    if (MsgList.Count == 0)
+                        Monitor.Wait(locker);
                 }
                 // The queue is locked on MsgList itself, not on locker, so the producer must
                 // enqueue under the same MsgList lock.
