@@ -177,6 +177,22 @@ namespace Tiger.Tests
         }
 
         [Fact]
+        public void DuckerInputAndGainAreTheDuckerMixerCellsAndReachDevice()
+        {
+            BaseView view = Open("DuckerViewData");
+            var mixer = (Mixer)Block("DuckerMixer", 0);
+            var input = (CheckedButton)Find(view, "checkedButton_Mixer2");
+            var gain = (MyTextBox)Find(view, "myTextBox_Gain2");
+            Assert.Same(mixer.MixMatrix[2, 0], input.Value);
+            Assert.Same(mixer.InputGain[2, 0], gain.Value);
+            ChangeAndSee(input, null, mixer);
+            ChangeAndSee(gain, -600, mixer);
+            // the panel's Reset puts them back to the defaults (not onto themselves)
+            fx.Ui(() => view.ViewData.Reset(EViewType.In));
+            Assert.Equal(0, mixer.InputGain[2, 0].Value);
+        }
+
+        [Fact]
         public void PickingOutputStripReloadsOutputPanels()
         {
             BaseView view = Open("DelayViewData");

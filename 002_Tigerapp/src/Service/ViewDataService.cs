@@ -175,6 +175,12 @@ namespace Tiger.app.Service
                 }
                 if (chan < 0)
                 {
+                    // cells a data class binds to the topology itself (the AFC and ducker input mixers) get
+                    // default values of their own, or a Reset would paste each cell onto itself
+                    foreach (Array array in Members(type).Select(m => m.GetValue(data)).OfType<Array>().Where(a => a.Rank == 1))
+                        for (int i = 0; i < array.Length; i++)
+                            if (array.GetValue(i) is INotifyValue v && _vertex != null && _vertex.NotifyValueDic.ContainsKey(v))
+                                array.SetValue(null, i);
                     FillLocalValues(data);
                 }
                 BackUpViewDatas.Add(key, data);
