@@ -32,17 +32,37 @@ namespace Tiger.Tests
         public DeviceStandInFixture()
         {
             StartDevice(DeviceIp);
+            Form = RunForm(() => new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized });
+            DevManager.Instance.Start(Form);
+        }
+
+        /// <summary>
+        /// Runs the form make gives on a UI thread of its own, as the program runs its main window, until it is shown.
+        /// </summary>
+        public static Form RunForm(Func<Form> make)
+        {
+            Form form = null;
             var shown = new ManualResetEventSlim();
             var ui = new Thread(() =>
             {
-                Form = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
-                Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
+                form = make();
+                form.Shown += (s, e) => shown.Set();
+                Application.Run(form);
             }) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Assert.True(shown.Wait(20000), "form shown");
-            DevManager.Instance.Start(Form);
+            return form;
+        }
+
+        /// <summary>
+        /// The program reads config/Tiger.sys.xml beside itself (Application.StartupPath), which here is the test runner's
+        /// folder: the views get the copy beside the tests.
+        /// </summary>
+        public static void LoadSysConfig()
+        {
+            typeof(Tiger.app.MainForm).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
+                Tiger.bas.Helper.ConfigFile.ReadConfig<Tiger.app.Configuration.SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
         }
 
         public Process StartDevice(string ip)

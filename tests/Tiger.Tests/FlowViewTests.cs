@@ -35,8 +35,7 @@ namespace Tiger.Tests
         public FlowViewTests(DeviceStandInFixture fixture)
         {
             fx = fixture;
-            typeof(MainView).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
-                Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+            LoadSysConfig();
             bool started;
             lock (fx.Log) started = fx.Log.Any(l => l != null && l.StartsWith("standin: ready " + Ip));
             // the stand-in's options follow its address on its command line: a model with every mixer module

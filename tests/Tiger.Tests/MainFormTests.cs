@@ -42,9 +42,7 @@ namespace Tiger.Tests
             Ip = ip;
             device = StartStandIn(ip + " --alias \"Strip DSP\"", Log);
 
-            // the program reads config/Tiger.sys.xml beside itself; here that is beside the tests
-            typeof(MainForm).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null, Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+            LoadSysConfig();
             // views other test classes made live on their own (ended) threads: the main window makes its own
             foreach (var f in typeof(ViewCollection).GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static))
                 (f.GetValue(null) as System.Collections.IDictionary)?.Clear();

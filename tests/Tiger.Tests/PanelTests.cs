@@ -36,16 +36,7 @@ namespace Tiger.Tests
         public PanelStandInFixture()
         {
             device = StartStandIn(DeviceIp + " --features 0x50041", Log, true);
-            var shown = new ManualResetEventSlim();
-            var ui = new Thread(() =>
-            {
-                Form = new Form { ShowInTaskbar = false, Size = new System.Drawing.Size(1300, 800) };
-                Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(shown.Wait(20000), "form shown");
+            Form = RunForm(() => new Form { ShowInTaskbar = false, Size = new System.Drawing.Size(1300, 800) });
             DevManager.Instance.Start(Form);
         }
 
@@ -96,8 +87,7 @@ namespace Tiger.Tests
         public PanelTests(PanelStandInFixture fixture)
         {
             fx = fixture;
-            typeof(MainView).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
-                Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+            LoadSysConfig();
         }
 
 

@@ -27,20 +27,10 @@ namespace Tiger.Tests
         public SettingsFixture()
         {
             device = StartStandIn(DeviceIp + " --alias \"Set DSP\" --licence 2", Log);
-            var shown = new ManualResetEventSlim();
-            var ui = new Thread(() =>
-            {
-                Form = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
-                Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(shown.Wait(20000), "form shown");
+            Form = RunForm(() => new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized });
             // message boxes are owned by the main window (Program sets it; an earlier test's may be gone)
             Tiger.gui.Lib.MsgBoxEx.MainWnd = Form;
-            typeof(DevsetForm).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
-                Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+            LoadSysConfig();
             DevManager.Instance.Start(Form);
             try
             {

@@ -33,10 +33,7 @@ namespace Tiger.Tests
         public ViewTests(DeviceStandInFixture fixture)
         {
             fx = fixture;
-            // The program reads config/Tiger.sys.xml beside itself (Application.StartupPath), which here is the test
-            // runner's folder: the views get the copy beside the tests.
-            typeof(MainView).Assembly.GetType("Tiger.app.Configuration.DeviceConfig").GetField("SysConfig").SetValue(null,
-                Tiger.bas.Helper.ConfigFile.ReadConfig<SysConfig>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Tiger.sys.xml")));
+            LoadSysConfig();
         }
 
 
