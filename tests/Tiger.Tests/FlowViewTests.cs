@@ -191,6 +191,38 @@ namespace Tiger.Tests
             Assert.Equal(0, mixer.InputGain[2, 0].Value);
         }
 
+        // Hovering band 16 on the output EQ's curve and pressing on its point (the diagram's own mouse path) picks that
+        // band in the view; dragging the point up sends its index and gain.
+        [Fact]
+        public void GeqBandPickedAndDraggedOnCurveSendsItsGain()
+        {
+            BaseView view = Open("GeqViewData");
+            var geq = ((GeqViewData)view.ViewData).GEqParam;
+            var diagram = Find(view, "geqDiagram");
+            int x = 0, y = 0, seen;
+            Action<string, MouseButtons, int> mouse = (name, button, dy) => fx.Ui(() => typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(diagram, new object[] { new MouseEventArgs(button, 1, x, y + dy, 0) }));
+            fx.Ui(() =>
+            {
+                // drawn once, as on screen, so its scale is set
+                diagram.DrawToBitmap(new System.Drawing.Bitmap(diagram.Width, diagram.Height), diagram.ClientRectangle);
+                var points = typeof(Tiger.gui.UserControls.Diagram.DEQBaseDiagram).GetField("EQCircularPointList", BindingFlags.NonPublic | BindingFlags.Instance);
+                var band = ((Tiger.gui.UserControls.Diagram.DEQBaseDiagram.EQCircularPointS[])points.GetValue(diagram))[15 * 3];
+                // on the point, left of its middle
+                x = band.Location.X + 2;
+                y = band.Location.Y + band.diameter / 2;
+            });
+            mouse("OnMouseMove", MouseButtons.None, 0);
+            mouse("OnMouseDown", MouseButtons.Left, 0);
+            Assert.Same(geq.GEQGain[15], ((TurnKnob)Find(view, "turnKnob_Gain")).Value);
+            Assert.Equal("632.5Hz", Find(view, "label_BandFreq").Text);
+            lock (fx.Log) seen = fx.Log.Count;
+            mouse("OnMouseMove", MouseButtons.Left, -30);
+            mouse("OnMouseUp", MouseButtons.Left, -30);
+            Assert.True(geq.GEQGain[15].Value > 0, "band 16 dragged up");
+            string write = "standin: set block " + geq.CompileIndex + " item ";
+            Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith(write) && l.Contains("[15," + geq.GEQGain[15].Value + "]")); }, write + "[15,...]");
+        }
+
         [Fact]
         public void PickingOutputStripReloadsOutputPanels()
         {

@@ -43,6 +43,11 @@ namespace Tiger.gui.UserControls
         /// </summary>
         protected new List<Filter> FilterParamList = new List<Filter>();
 
+        /// <summary>
+        /// Decimal places of Filter.Freq, as levelDecimalOffset is of the gain (1: tenths of a hertz).
+        /// </summary>
+        protected int freqDecimalOffset = 0;
+
         public EQDiagram()
         {
         }
@@ -102,7 +107,7 @@ namespace Tiger.gui.UserControls
                 EqFilterType type = filter.SubType.Value;
                 if (type == EqFilterType.lowShelf || type == EqFilterType.highShelf)
                 {
-                    GetShelfPoints((int)filter.Freq.Value, gain, q, (int)type, filter.ByPass.Value, 0, ref pointsCur);
+                    GetShelfPoints((int)TransferValueToRealValue((int)filter.Freq.Value, freqDecimalOffset), gain, q, (int)type, filter.ByPass.Value, 0, ref pointsCur);
                 }
                 else
                 {
@@ -110,7 +115,7 @@ namespace Tiger.gui.UserControls
                     SetInitPoints(referenceFre, gain, q, filter.ByPass.Value, ref pointsCur);
                     if (pointsCur.Count > 0)
                     {
-                        MoveToTrueFre(filter.Freq.Value, ref pointsCur, i);
+                        MoveToTrueFre(TransferValueToRealValue((int)filter.Freq.Value, freqDecimalOffset), ref pointsCur, i);
                     }
                 }
                 segments.Add(pointsCur);
@@ -161,7 +166,7 @@ namespace Tiger.gui.UserControls
                     EqFilterType type = filter.SubType.Value;
                     parameter[1] = (int)type;
                     Win32.eq_control(EqAdress, 5, parameter);
-                    parameter[1] = filter.Freq.Value;
+                    parameter[1] = TransferValueToRealValue((int)filter.Freq.Value, freqDecimalOffset);
                     Win32.eq_control(EqAdress, 1, parameter);
                     parameter[1] = GetDrawGain(filter);
                     Win32.eq_control(EqAdress, 2, parameter);
@@ -211,7 +216,7 @@ namespace Tiger.gui.UserControls
             int y0 = (int)GetY(0);
             float level = TransferValueToRealValue(filterParam.Gain.Value, levelDecimalOffset);
             float q = TransferValueToRealValue(filterParam.QValue.Value, qValueDecimalOffset);
-            Point center = new Point((int)GetX(filterParam.Freq.Value), (int)GetY(level));
+            Point center = new Point((int)GetX(TransferValueToRealValue((int)filterParam.Freq.Value, freqDecimalOffset)), (int)GetY(level));
             int sideY = filterParam.ByPass.Value ? y0 : center.Y;
             return new Point[]
             {

@@ -138,6 +138,8 @@ namespace Tiger.gui.UserControls
             qValueDecimalOffset = 0;
             // Band gains (GEQGain) are hundredths of a dB, as OnLeftMouseMove writes them.
             levelDecimalOffset = 2;
+            // Band frequencies (Filter.Freq) are tenths of a hertz.
+            freqDecimalOffset = 1;
             // Thirty-one bands are drawn, and no control points appear between bands because the
             // sub points are hidden.
             SegmentNumber = 31;
@@ -447,10 +449,11 @@ namespace Tiger.gui.UserControls
             {
                 EQCircularPointS point = EQCircularPointList[i];
                 if ((point.Location.X <= e.X && point.Location.X + point.diameter >= e.X
-               && (point.Location.Y <= e.Y && point.Location.Y + point.diameter >= e.Y)))
+               && (point.Location.Y <= e.Y && point.Location.Y + point.diameter >= e.Y)) && point.ismidnumber == 0)
                 {
                     // Each band owns three circle points in a row, so dividing the point index by
-                    // 3 gives the band. Later matches override earlier ones.
+                    // 3 gives the band. Only centre points count: the width points are hidden and
+                    // lie on other bands. Later matches override earlier ones.
                     currentEQIndex = (int)i / 3;
                     CurrentEQIndex = (int)currentEQIndex;
                 }

@@ -52,6 +52,9 @@ namespace Tiger.app.View.SimpleView
             // 
             // geqDiagram
             // 
+            this.geqDiagram.BgMargin = new System.Windows.Forms.Padding(36, 4, 21, 16);
+            this.geqDiagram.Filter = "200,-12,2;600,12,20;1000,12,20;2000,0,20;";
+            this.geqDiagram.FilterNum = 5;
             this.geqDiagram.Font = new System.Drawing.Font("微软雅黑", 6F);
             this.geqDiagram.Location = new System.Drawing.Point(2, 26);
             this.geqDiagram.Name = "geqDiagram";
@@ -62,6 +65,8 @@ namespace Tiger.app.View.SimpleView
             // label_Freq
             // 
             this.label_Freq.BackColor = System.Drawing.Color.Transparent;
+            this.label_Freq.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_Freq.ForeColor = System.Drawing.Color.White;
             this.label_Freq.Location = new System.Drawing.Point(12, 222);
             this.label_Freq.Name = "label_Freq";
             this.label_Freq.Size = new System.Drawing.Size(58, 16);
@@ -72,6 +77,8 @@ namespace Tiger.app.View.SimpleView
             // label_BandFreq
             // 
             this.label_BandFreq.BackColor = System.Drawing.Color.Transparent;
+            this.label_BandFreq.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_BandFreq.ForeColor = System.Drawing.Color.White;
             this.label_BandFreq.Location = new System.Drawing.Point(76, 222);
             this.label_BandFreq.Name = "label_BandFreq";
             this.label_BandFreq.Size = new System.Drawing.Size(70, 16);
@@ -81,6 +88,8 @@ namespace Tiger.app.View.SimpleView
             // label_Gain
             // 
             this.label_Gain.BackColor = System.Drawing.Color.Transparent;
+            this.label_Gain.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_Gain.ForeColor = System.Drawing.Color.White;
             this.label_Gain.Location = new System.Drawing.Point(12, 252);
             this.label_Gain.Name = "label_Gain";
             this.label_Gain.Size = new System.Drawing.Size(58, 16);
@@ -120,6 +129,8 @@ namespace Tiger.app.View.SimpleView
             // label_Bandwidth
             // 
             this.label_Bandwidth.BackColor = System.Drawing.Color.Transparent;
+            this.label_Bandwidth.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_Bandwidth.ForeColor = System.Drawing.Color.White;
             this.label_Bandwidth.Location = new System.Drawing.Point(150, 252);
             this.label_Bandwidth.Name = "label_Bandwidth";
             this.label_Bandwidth.Size = new System.Drawing.Size(58, 16);

@@ -68,7 +68,8 @@ namespace Tiger.app.View.SimpleView
         /// <summary>
         /// One filter per band for the diagram: its gain is the band's own gain value, its centre
         /// frequencies are spread evenly on a log scale from 20 Hz to 20 kHz (31 bands give the
-        /// third-octave centres) and its Q is the bandwidth.
+        /// third-octave centres), in tenths of a hertz as Filter.Freq holds them, and its Q is the
+        /// bandwidth.
         /// </summary>
         private void BuildBandFilters()
         {
@@ -83,8 +84,8 @@ namespace Tiger.app.View.SimpleView
             {
                 var filter = new Filter();
                 filter.Freq.Value = gains.Count > 1
-                    ? (uint)Math.Round(20 * Math.Pow(1000, i / (double)(gains.Count - 1)))
-                    : 1000;
+                    ? (uint)Math.Round(200 * Math.Pow(1000, i / (double)(gains.Count - 1)))
+                    : 10000;
                 filter.Gain = gains[i];
                 filter.ByPass.Value = false;
                 filter.QValue.Value = _geqViewData.GEqParam.Bandwidth.Value;
@@ -103,7 +104,7 @@ namespace Tiger.app.View.SimpleView
             }
             turnKnob_Gain.Value = _geqViewData.GEqParam.GEQGain[index];
             myTextBox_Gain.Value = _geqViewData.GEqParam.GEQGain[index];
-            label_BandFreq.Text = _geqViewData.GEQFilter[index].Freq.Value + "Hz";
+            label_BandFreq.Text = _geqViewData.GEQFilter[index].Freq.Value / 10.0 + "Hz";
         }
 
         ///初始化
