@@ -315,6 +315,7 @@ namespace Tiger.app
 				// 不是正常状态
 				toolStripLicenceStatus.Text = Resources.RegisterForm_KeyLock;
 			}
+			toolStripLicenceStatus.Visible = toolStripLicenceStatus.Text != "";
 		}
 
 		/// <summary>

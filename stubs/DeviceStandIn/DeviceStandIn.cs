@@ -678,13 +678,14 @@ namespace Tiger.DeviceStandIn
 
         // Scene upload (a .dat file into scene MsgTag = (group << 4) + preset): header packet 0 carries the total length,
         // packets 1..total the data; each is acknowledged with its number. The last stores the topology in the scene
-        // (and runs it when that scene is running) if it is valid and made for this device's topokey (MsgAck).
+        // (and runs it when that scene is running) if it is valid and made for this device's topokey (MsgAck). Only an
+        // admin's session may upload (the program gives only admins the scene menu): an operator's is refused.
         private void Upload(Session s, TagNetMsg m)
         {
             int slot = m.MsgTag;
             if (m.MsgNum == 0)
             {
-                s.Up = m.MsgAck == topokey ? new byte[m.MsgTotallen] : null;
+                s.Up = m.MsgAck == topokey && s.User.UserType == eUserType.USER_ADMIN ? new byte[m.MsgTotallen] : null;
                 Log(string.Format("scene {0} upload of {1} bytes for topokey {2}: {3}", slot, m.MsgTotallen, m.MsgAck, s.Up == null ? "refused" : "started"));
                 Send(s.Ep, EInfoType.MsgPcTopoUpRes, s.Up == null ? (byte)1 : (byte)0, m.MsgTag, null, m.MsgAck, 0, m.MsgTotalnum);
                 return;

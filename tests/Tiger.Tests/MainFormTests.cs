@@ -33,14 +33,14 @@ namespace Tiger.Tests
         public MainForm Form;
         protected Process device;
 
-        public MainFormFixture() : this(DeviceIp)
+        public MainFormFixture() : this(DeviceIp, " --licence 1")
         {
         }
 
-        protected MainFormFixture(string ip)
+        protected MainFormFixture(string ip, string options = "")
         {
             Ip = ip;
-            device = StartStandIn(ip + " --alias \"Strip DSP\"", Log);
+            device = StartStandIn(ip + " --alias \"Strip DSP\"" + options, Log);
 
             LoadSysConfig();
             // views other test classes made live on their own (ended) threads: the main window makes its own
@@ -208,6 +208,20 @@ namespace Tiger.Tests
             }, "login failed message");
             fx.Ui(box.Close);
             Assert.Null(DevManager.CurrentDevice);
+        }
+
+        // The fixture's device reports its licence locked (--licence 1): the status bar shows the lock.
+        [Fact]
+        public void LockedLicenceShowsInStatusBar()
+        {
+            LoggedIn();
+            var label = fx.Get<ToolStripStatusLabel>("toolStripLicenceStatus");
+            Until(() =>
+            {
+                bool shown = false;
+                fx.Ui(() => shown = label.Visible && label.Text == (string)Res("RegisterForm_KeyLock"));
+                return shown;
+            }, "licence lock shown");
         }
 
         [Fact]

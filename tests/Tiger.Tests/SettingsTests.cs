@@ -442,6 +442,8 @@ namespace Tiger.Tests
             Until(() => On(() => F<RadioButton>(page, "rdoGpioOut").Checked), "output shown after reopen");
         }
 
+        // The id is typed into its cell, which is still in edit when Apply is pressed; the reply rebuilds the rows, and a
+        // click into the grid after that still works.
         [Fact]
         public void PanelConfigSavedShowsAfterReopen()
         {
@@ -450,8 +452,17 @@ namespace Tiger.Tests
             fx.Ui(form.Show);
             Thread.Sleep(500);
             int mark = Mark();
-            fx.Ui(() => { grid.Rows.Insert(0, 2, 5, 1); Call(form, "BtnApply_Click"); form.Close(); });
+            fx.Ui(() =>
+            {
+                grid.Rows.Insert(0, 2, 0, 1);
+                grid.CurrentCell = grid[1, 0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "5";
+                Call(form, "BtnApply_Click");
+            });
             Until(() => Logged(mark, "panel config type 2 id 5"), "panel config saved");
+            Until(() => On(() => !grid.IsCurrentCellInEditMode && Equals(grid[1, 0].Value, 5)), "rows rebuilt");
+            fx.Ui(() => { grid.CurrentCell = grid[0, 0]; grid.BeginEdit(true); grid.EndEdit(); form.Close(); });
             form = new Tiger.app.ThemeForm.PanelForm();
             grid = F<DataGridView>(form, "_gridPanels");
             fx.Ui(form.Show);

@@ -2374,10 +2374,9 @@ namespace Tiger.bas.Core
             dwTopo = (topoNum << 4) + preset;
 
             Topo_S.topomatStruct_t ts = FileTopoConvert.FiletoTopomatStruct(topoFileName);
-            if (DataPack.CheckTopoValid(ts.TopoFileData))
+            if (!DataPack.CheckTopoValid(ts.TopoFileData) || ts.Topokey != topoKey)
             {
-                uint key = topoKey;
-                uint keyNew = ts.Topokey;
+                throw new SmartException(SmartErrorType.Error_Scene_Topo_Type, SmartLogLevel.Log_Information, "topo type is error");
             }
 
             return SendUploadDataMsg(targetIp, ts, EDataType.DataTopoSnd, EInfoType.MsgPcTopoUpReq,
@@ -2556,10 +2555,13 @@ namespace Tiger.bas.Core
         #region 文件
         public static Topo_S.topomatStruct_t OpenLocalTopomatStruct(uint topoKey, string fileDir)
         {
-            SubDevice.DeleteDevFromList(System.Net.IPAddress.Parse("127.0.0.1"));
             Topo_S.topomatStruct_t ts = FileTopoConvert.FiletoTopomatStruct(fileDir);
-            uint key = topoKey;
-            uint keyNew = ts.Topokey;
+            // a file of another topology leaves the local device as it was
+            if (topoKey != ts.Topokey)
+            {
+                throw new SmartException(SmartErrorType.Error_Scene_Topo_Type, SmartLogLevel.Log_Information, "topo type is error");
+            }
+            SubDevice.DeleteDevFromList(System.Net.IPAddress.Parse("127.0.0.1"));
             SubDevice.AddLocalDevToList(ref ts);
             return ts;
         }

@@ -128,8 +128,9 @@ namespace Tiger.bas.Manager
                     break;
 
                 case EInfoType.MsgPcTopoUpRes://上传方案回应消息
-                    // Start and Continue are progress (TopoUpLoading); Failure and Complete end the
-                    // upload (TopoUpLoaded), as MainForm's and SceneView's handlers expect.
+                    // Start and Continue are progress (TopoUpLoading); Failure, Interrupt (the device
+                    // refused a packet) and Complete end the upload (TopoUpLoaded), as MainForm's and
+                    // SceneView's handlers expect.
                     switch (packdata.Result)
                     {
                         case StrCode.Start:
@@ -137,6 +138,7 @@ namespace Tiger.bas.Manager
                             GetPresetList();
                             EventHelper.RaiseNetEvent(TopoUpLoading, this, netArgs);
                             break;
+                        case StrCode.Interrupt:
                         case StrCode.Failure:
                         case StrCode.Complete:
                             EventHelper.RaiseNetEvent(TopoUpLoaded, this, netArgs);

@@ -758,9 +758,16 @@ namespace Tiger.app.SettingForm
                     openFileDialog.FileName.EndsWith(".dat"))
                 {
                     //打开指定配置
-                    DevManager.
-                        CurrentPresetInfo.
-                        UpLoad(selectedIndex, openFileDialog.FileName, BasicConfig.ModuleInfo.TopoKey);
+                    try
+                    {
+                        DevManager.
+                            CurrentPresetInfo.
+                            UpLoad(selectedIndex, openFileDialog.FileName, BasicConfig.ModuleInfo.TopoKey);
+                    }
+                    catch (Tiger.bas.Core.SmartException)
+                    {
+                        MsgBoxEx.Error(Properties.Resources.Error_Scene_Topo_Type);
+                    }
                 }
             }
         }

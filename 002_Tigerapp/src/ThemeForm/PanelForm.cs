@@ -83,6 +83,9 @@ namespace Tiger.app.ThemeForm
             }
             _panels = (PanelCfgT[])e.Obj;
             _shownPanel = -1;
+            // no cell may stay in edit in a row that is cleared
+            _gridPanels.EndEdit();
+            _gridCtrls.EndEdit();
             _gridPanels.Rows.Clear();
             foreach (PanelCfgT p in _panels)
             {
@@ -141,6 +144,9 @@ namespace Tiger.app.ThemeForm
                 return;
             }
             PanelCfgT[] list;
+            // a cell still in edit holds what was typed: it is committed first
+            _gridPanels.EndEdit();
+            _gridCtrls.EndEdit();
             try
             {
                 StoreControls();

@@ -747,8 +747,15 @@ namespace Tiger.app.View.SimpleView
 
                         if (ofDialog.ShowDialog() == DialogResult.OK && ofDialog.FileName.EndsWith(".dat"))
                         {
-                            DevManager.CurrentPresetInfo.UpLoad(i1, ofDialog.FileName,
-                                BasicConfig.ModuleInfo.TopoKey);
+                            try
+                            {
+                                DevManager.CurrentPresetInfo.UpLoad(i1, ofDialog.FileName,
+                                    BasicConfig.ModuleInfo.TopoKey);
+                            }
+                            catch (SmartException)
+                            {
+                                MsgBoxEx.Error(Tiger.app.Properties.Resources.Error_Scene_Topo_Type);
+                            }
                         }
                     }
                     return;
