@@ -413,7 +413,7 @@ namespace Tiger.DeviceStandIn
                     {
                         MeterCustomCmd c;
                         if (!traces.TryGetValue(tag, out c))
-                            c = new MeterCustomCmd(tag) { reserve = new byte[2], buffer = new byte[32] };
+                            c = new MeterCustomCmd(tag) { reserve = new byte[2], buffer = new byte[32], delaytime = 10, threshold = -40 };   // 1 s, -40 dBFS
                         Send(ep, EInfoType.MsgGetTraceRes, 0, m.MsgTag, DataPack.ToBytes(c));
                         break;
                     }
@@ -776,7 +776,9 @@ namespace Tiger.DeviceStandIn
             switch (action)
             {
                 case EDSPTopoAction.DSP_TOPO_ADD:
-                    ok = !ok;
+                    // the device picks the number: the first free one of the request's group
+                    key = Enumerable.Range(req.GroupIndex << 4, 16).Where(k => !presets.ContainsKey(k)).DefaultIfEmpty(-1).First();
+                    ok = key >= 0;
                     if (ok)
                         presets[key] = pr = new Preset { Name = Str(req.PresetName), Topo = topo.ToBytes() };
                     break;

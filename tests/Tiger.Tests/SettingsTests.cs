@@ -204,6 +204,26 @@ namespace Tiger.Tests
             Until(() => Logged(mark, "alias Hall DSP"), "alias set");
         }
 
+        // Scenes and GPIO-1 are centred by their designers, channel config grows with its font under Mono: each page sits
+        // at the top left of the dialog's page panel, and the dialog holds it whole.
+        [Fact]
+        public void PageSitsAtPanelTopLeftWhollyInsideDialog()
+        {
+            foreach (var node in new[] { "SceneForm", "GPIO-1", "ChanConfigForm" })
+            {
+                var page = Page(node);
+                System.Drawing.Point at = System.Drawing.Point.Empty;
+                bool inside = false;
+                fx.Ui(() =>
+                {
+                    at = page.Location;
+                    inside = dialog.ClientRectangle.Contains(dialog.RectangleToClient(page.RectangleToScreen(page.ClientRectangle)));
+                });
+                Assert.Equal(new System.Drawing.Point(1, 1), at);
+                Assert.True(inside, node + " inside the dialog");
+            }
+        }
+
         // Device › Reboot: the device answers and ends every session; the program finds the keep-alives gone, tells the
         // user the device is off (the dialog closes) and logs in again by itself, so the session goes on.
         [Fact]
@@ -317,6 +337,8 @@ namespace Tiger.Tests
             int mark = Mark();
             fx.Ui(() =>
             {
+                // an edit ending on the label column sends nothing
+                Call(page, "OutlookGrid1_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 0));
                 grid[1, 2].Value = "Lectern";
                 Call(page, "OutlookGrid1_CellEndEdit", grid, new DataGridViewCellEventArgs(1, 2));
                 page.Close();
@@ -324,6 +346,7 @@ namespace Tiger.Tests
                 ((DanteChnView)page).MixerViewData.DanteInChanName[2].Value = "";
             });
             Until(() => Logged(mark, "dante rx channel 3 Lectern: saved"), "Dante channel rename sent");
+            Assert.False(Logged(mark, "dante rx channel 1 "));
             page = Dante<DanteChnView>();
             Until(() => On(() => (string)F<DataGridView>(page, "dgvRecv")[1, 2].Value == "Lectern"), "name shown after reopen");
             fx.Ui(page.Close);
@@ -378,6 +401,22 @@ namespace Tiger.Tests
             Until(() => On(() => F<ListView>(page, "listView_Scenes").Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == "Stage")), "renamed scene listed");
         }
 
+        // Scenes › Add: the device numbers the new scene, and the page lists it then and after a reopen.
+        [Fact]
+        public void SceneAddedThroughAddFormIsListed()
+        {
+            var page = Page("SceneForm");
+            var list = F<ListView>(page, "listView_Scenes");
+            Until(() => On(() => list.Items.Count > 0), "scene list");
+            fx.Form.BeginInvoke(new Action(() => Call(page, "btnAdd_Click")));
+            SceneAddForm add = null;
+            Until(() => On(() => (add = Application.OpenForms.OfType<SceneAddForm>().FirstOrDefault()) != null), "add dialog");
+            fx.Ui(() => { F<TextBox>(add, "_txtName").Text = "Lobby"; Call(add, "Ok_Click"); });
+            Until(() => On(() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == "Lobby")), "added scene listed");
+            page = Page("SceneForm");
+            Until(() => On(() => F<ListView>(page, "listView_Scenes").Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == "Lobby")), "added scene listed after reopen");
+        }
+
         // File › Open (connected) and the scene page's "open from file": a .dat saved from the current parameters is
         // uploaded into a scene, which the scene page then lists.
         [Fact]
@@ -401,6 +440,14 @@ namespace Tiger.Tests
                 Thread.Sleep(300);
                 return On(() => F<ListView>(page, "listView_Scenes").Items.ContainsKey("3"));
             }, "scene 3 listed");
+        }
+
+        // The stand-in's mic starts at 1 s action time and -40 dBFS, not the designer's 0.1 s and -32 dBFS.
+        [Fact]
+        public void VoicePageShowsDeviceValuesOnFirstOpen()
+        {
+            var page = Page("VoiceForm");
+            Until(() => On(() => F<TrackBar>(page, "trackBar_cbActTime").Value == 10 && F<TrackBar>(page, "tkbMicThreshold").Value == -40), "voice trace shown");
         }
 
         [Fact]

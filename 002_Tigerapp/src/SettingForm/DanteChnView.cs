@@ -118,8 +118,11 @@ namespace Tiger.app.SettingForm {
         /// adding and deleting rows are all disabled. The grid's Tag ("in" or "out") selects the
         /// array, and any tag other than "in" writes to the transmit names. The card's channel
         /// of that row, as read into DantePresenters.CurDanteLocDev, is sent with the new name.
+        /// Only the name column (1) sends: an edit ended on the label column changes nothing.
         /// </summary>
         private void OutlookGrid1_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
+            if (e.ColumnIndex != 1)
+                return;
             DataGridView dgv = sender as DataGridView;
             string tag = dgv.Tag as string;
             var local = DantePresenters.CurDanteLocDev;

@@ -162,6 +162,8 @@ namespace Tiger.app.SettingForm
             // Windows Forms throws.
             tf.TopLevel = false;//设置非顶级窗体
             tf.FormBorderStyle = FormBorderStyle.None;//不显示任何边框。
+            // Manual, or a page whose designer centres it would be centred again when shown.
+            tf.StartPosition = FormStartPosition.Manual;
             tf.Location = new Point(1, 1);
             uPanel2.Controls.Add(tf);//加入到面板中显示
         }
@@ -316,8 +318,8 @@ namespace Tiger.app.SettingForm
         }
 
         /// <summary>
-        /// Only the width of the dialog follows the page; its height is left as is. For example, a
-        /// 557-wide page gives uPanel2 561, a form 780 wide, uPanel1 750 and configName 559.
+        /// The dialog follows the page's size. For example, a 557 x 391 page gives uPanel2 561 x 395,
+        /// a form 780 wide, uPanel1 750 x 446, a client area 495 high and configName 559.
         /// </summary>
         private void AutoLayout(int inWidth, int inHeight)
         {
@@ -327,8 +329,10 @@ namespace Tiger.app.SettingForm
             this.uPanel2.Location = new Point(176, 36);
 
             this.Width = inWidth + 223;
-            this.uPanel1.Width = this.Width - 30;
+            this.uPanel1.Size = new Size(this.Width - 30, inHeight + 55);
             this.uPanel1.Location = new Point(10, 12);
+            // the close button is anchored to the bottom right and follows
+            this.ClientSize = new Size(this.ClientSize.Width, this.uPanel1.Bottom + 37);
             this.configName.Width = inWidth + 2;
         }
 

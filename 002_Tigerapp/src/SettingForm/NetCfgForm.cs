@@ -28,6 +28,8 @@ namespace Tiger.app.SettingForm
         {
             Text = Resources.DevsetForm_NetCfgForm;
             ClientSize = new Size(386, 400);
+            // the dialog's page panel passes on its light text colour, unreadable on the page's own background
+            ForeColor = SystemColors.ControlText;
             AddRow(0, Resources.ConnectLogin_IP, _txtIp);
             AddRow(1, Resources.NetCfgForm_Mask, _txtMask);
             AddRow(2, Resources.NetCfgForm_GateWay, _txtGateway);

@@ -381,7 +381,7 @@ namespace Tiger.gui.Controls.MyDropDownList
 				}
 				else
 				{
-					Render(die, Convert.ToString(FilterItemOnProperty(Items[die.Index])), foreColor,
+					Render(die, Convert.ToString(FilterItemOnProperty(Items[die.Index], DisplayMember)), foreColor,
 						out mHtmlLinkRegions);
 				}
 			}
