@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Tiger.app.Configuration;
@@ -16,6 +17,7 @@ using Tiger.bas.DspParams;
 using Tiger.bas.Manager;
 using Tiger.bas.NetData;
 using Tiger.gui;
+using Tiger.gui.UserControls;
 using Xunit;
 using static Tiger.Tests.DeviceStandInFixture;
 
@@ -198,6 +200,35 @@ namespace Tiger.Tests
             // the strip shows the channel's name and its level in the meter block
             Assert.Equal("3", ((InputViewData)strip.ViewData).ChanName.Value);
             Assert.Same(DevManager.CurrentVertex.DspParamList.OfType<Meter>().First().LevelValue[2], ((InputViewData)strip.ViewData).MeterValue);
+        }
+
+        // Keys typed into the expander's threshold box reach its text box as the display's key messages do (WM_CHAR a
+        // key, "\r" Enter), leaving the box as WM_KILLFOCUS: each entry reaches the stand-in once, as typed.
+        [Fact]
+        public void TypedNumberReachesDeviceOnceWhenEntryEnds()
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic["ExpanderViewData"];
+            var block = ((ExpanderViewData)view.ViewData).ExpParam;
+            var box = (MyTextBox)view.Controls.Find("myTextBox_ThresHold", true).First();
+            var text = box.Controls[0].Controls.OfType<TextBox>().First();
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            Action<int, char> send = (msg, key) => fx.Ui(() => wndProc.Invoke(text, new object[] { Message.Create(text.Handle, msg, (IntPtr)key, IntPtr.Zero) }));
+            // EThresHold is item 6 of the block
+            string write = "standin: set block " + block.CompileIndex + " item 6 = [";
+            foreach (var entry in new[] { Tuple.Create("-45.5\r", -455), Tuple.Create("-30", -300) })
+            {
+                int seen;
+                lock (fx.Log) seen = fx.Log.Count;
+                fx.Ui(() => { box.SelectionStart = 0; box.SelectionLength = box.MyText.Length; });
+                foreach (char key in entry.Item1)
+                    send(0x102, key);
+                if (!entry.Item1.EndsWith("\r"))
+                    send(0x8, '\0');
+                Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith(write)); }, write);
+                Thread.Sleep(300);
+                lock (fx.Log) Assert.Equal(new[] { write + entry.Item2 + "]: applied" }, fx.Log.Skip(seen).Where(l => l != null && l.StartsWith(write)));
+            }
         }
 
         [Theory]
