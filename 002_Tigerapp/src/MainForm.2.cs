@@ -116,8 +116,8 @@ namespace Tiger.app
                 radioCheckButton8.Value = outputView.EqualizerBypass;
                 radioCheckButton9.Value = outputView.XoverBypass;
                 radioCheckButton10.Value = outputView.DelayBypass;
-                radioCheckButton6.Value = outputView.InvertDisable;
-                radioCheckButton7.Value = outputView.LimitBypass;
+                radioCheckButton6.Value = outputView.LimitBypass;
+                radioCheckButton7.Value = outputView.InvertDisable;
                 radioCheckButton_showTipOut.Value = outputView.ShowTip;
                 _outputContainer.ShowView(outputView);
             }
@@ -128,8 +128,8 @@ namespace Tiger.app
                 radioCheckButton8.Value = outputView.EqualizerBypass;
                 radioCheckButton9.Value = outputView.XoverBypass;
                 radioCheckButton10.Value = outputView.DelayBypass;
-                radioCheckButton6.Value = outputView.InvertDisable;
-                radioCheckButton7.Value = outputView.LimitBypass;
+                radioCheckButton6.Value = outputView.LimitBypass;
+                radioCheckButton7.Value = outputView.InvertDisable;
                 radioCheckButton_showTipOut.Value = outputView.ShowTip;
                 _outputContainer.ShowView(outputView);
             }
@@ -170,7 +170,12 @@ namespace Tiger.app
                 CurrentIoView.Binding("Tel", currentViews);
                 telView.IsSelected = false;
             }
+            // Mono rebuilds the window for this, and before it makes the child controls' windows anew it moves their
+            // old ones into the new window, where they stay, never painted; kept out of the form, the children keep theirs.
+            var children = this.Controls.Cast<Control>().ToArray();
+            this.Controls.Clear();
             this.ShowInTaskbar = true;
+            this.Controls.AddRange(children);
             // Mono rebuilds the window for this and leaves Created false (DevManager then drops every reply, and
             // controls added later get no window); CreateControl sets it again, without raising Load a second time.
             if (!this.Created) { this.Load -= MainFormLoad; this.CreateControl(); this.Load += MainFormLoad; }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Tiger.app;
@@ -111,7 +112,7 @@ namespace Tiger.Tests
             fx.Ui(() => typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fx.Form, args));
         }
 
-        private LogicDevice Search()
+        private LogicDevice Search(string ip = MainFormFixture.DeviceIp)
         {
             LogicDevice dev = null;
             Until(() =>
@@ -119,15 +120,15 @@ namespace Tiger.Tests
                 fx.Ui(DevManager.SearchDevice);
                 Thread.Sleep(300);
                 fx.Ui(() => DevManager.Refresh(Tiger.bas.Configuration.BasicConfig.ModuleInfo.TopoKey));
-                return (dev = DevManager.AvableDevices.FirstOrDefault(d => d.Ip.Equals(IPAddress.Parse(MainFormFixture.DeviceIp)))) != null;
+                return (dev = DevManager.AvableDevices.FirstOrDefault(d => d.Ip.Equals(IPAddress.Parse(ip)))) != null;
             }, "search");
             return dev;
         }
 
         // Logs in the way a double-click on the device list does: the login popup for the device, user and password typed, OK.
-        private void LoginView(string user, string password)
+        private void LoginView(string user, string password, string ip = MainFormFixture.DeviceIp)
         {
-            var dev = Search();
+            var dev = Search(ip);
             Call("DevLoginingHandle", dev);
             var view = fx.Get<LoginView>("_myLoginView");
             fx.Ui(() =>
@@ -138,7 +139,7 @@ namespace Tiger.Tests
             });
         }
 
-        private void LoggedIn()
+        private void LoggedIn(string ip = MainFormFixture.DeviceIp)
         {
             if (DevManager.CurrentDevice != null)
                 return;
@@ -147,7 +148,7 @@ namespace Tiger.Tests
             DevManager.TopoDownLoaded += done;
             try
             {
-                LoginView("admin", "admin");
+                LoginView("admin", "admin", ip);
                 Until(() => loaded, "topology download after login");
             }
             finally
@@ -307,15 +308,63 @@ namespace Tiger.Tests
         public void OutputQuickButtonSwitchesEveryChannelAndSends()
         {
             LoggedIn();
-            var xover = fx.Get<Tiger.gui.UserControls.CheckedButton>("radioCheckButton9").Value;
-            bool bypass = !(bool)xover.Value;
+            var button = fx.Get<Tiger.gui.UserControls.CheckedButton>("radioCheckButton6");
+            Assert.Equal("OL", button.Tag);
+            var limit = button.Value;
+            bool bypass = !(bool)limit.Value;
             int seen;
             lock (fx.Log) seen = fx.Log.Count;
-            fx.Ui(() => xover.Value = bypass);
-            foreach (var block in DevManager.CurrentVertex.DspParamDic["XOVER"])
-                Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + block.CompileIndex + " item 1 = [" + (bypass ? 1 : 0) + "]")); }, "XOVER " + block.CompileIndex);
+            fx.Ui(() => limit.Value = bypass);
+            foreach (var block in DevManager.CurrentVertex.DspParamDic["Limiter"])
+                Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + block.CompileIndex + " item 1 = [" + (bypass ? 1 : 0) + "]")); }, "Limiter " + block.CompileIndex);
             Assert.All(Enumerable.Range(0, 8), i => Assert.Equal(bypass,
-                ((OutputViewData)ViewCollection.GetView<OutputView>("OutputView" + i).ViewData).XoverBypass.Value));
+                ((OutputViewData)ViewCollection.GetView<OutputView>("OutputView" + i).ViewData).LimitBypass.Value));
+        }
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11")]
+        private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        [Fact]
+        public void FourInputDeviceShowsFourInputStrips()
+        {
+            const string ip = "127.0.1.20";
+            var device = StartStandIn(ip + " --in 4 --out 4", new List<string>());
+            try
+            {
+                fx.Ui(DevManager.LoginOff);
+                Until(() => DevManager.CurrentDevice == null, "logged off");
+                LoggedIn(ip);
+                var strips = ViewCollection.GetView<InputView>("InputView0").Parent;
+                Until(() => strips.Controls.OfType<InputView>().Count(v => v.Visible) == 4, "4 input strips");
+                // each X window in the strip area holds a live control's window: none is left from before Mono rebuilt the main window
+                var stale = new List<IntPtr>();
+                fx.Ui(() =>
+                {
+                    IntPtr display = XOpenDisplay(IntPtr.Zero), root, parent, windows, inner;
+                    int count, n;
+                    XQueryTree(display, strips.Handle, out root, out parent, out windows, out count);
+                    for (int i = 0; i < count; i++)
+                    {
+                        IntPtr window = Marshal.ReadIntPtr(windows, i * IntPtr.Size);
+                        XQueryTree(display, window, out root, out parent, out inner, out n);
+                        if (n == 0 || Control.FromHandle(Marshal.ReadIntPtr(inner)) == null)
+                            stale.Add(window);
+                    }
+                    XCloseDisplay(display);
+                });
+                Assert.Empty(stale);
+            }
+            finally
+            {
+                fx.Ui(DevManager.LoginOff);
+                device.Kill();
+            }
         }
     }
 }
