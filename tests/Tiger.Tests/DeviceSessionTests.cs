@@ -208,13 +208,16 @@ namespace Tiger.Tests
         }
 
         [Fact]
-        public void ChangedInputGainComesBackOnNextDownload()
+        public void ChangedInputGainAndDelayComeBackOnNextDownload()
         {
             var first = Login(DeviceStandInFixture.DeviceIp);
             var input = first.TopoFileData.VertexArray.First(v => v.PType == tagProcerType.emInputCtrl);
             var param = (Inputter)DevManager.CurrentVertex.IndexToParamDic[input.PIndex];
             int gain = param.ChanGain.Value == -1500 ? -1200 : -1500;
             fx.Ui(() => param.ChanGain.Value = gain);
+            // a delay of 12.5 ms: its 500 us do not fit a byte
+            var delayVertex = first.TopoFileData.VertexArray.First(v => v.PType == tagProcerType.emDelay);
+            fx.Ui(() => ((Delay)DevManager.CurrentVertex.IndexToParamDic[delayVertex.PIndex]).TotalUSec.Value = 1250);
             Thread.Sleep(500);
 
             topomatStruct_t? again = null;
@@ -231,6 +234,8 @@ namespace Tiger.Tests
             }
             var back = again.Value.TopoFileData.VertexArray.First(v => v.PIndex == input.PIndex);
             Assert.Equal(gain, ((InputCtrl_t)DataPack.ToStruct(back.ProcrAttr, typeof(InputCtrl_t))).ChanGain);
+            var delay = (Delay_t)DataPack.ToStruct(again.Value.TopoFileData.VertexArray.First(v => v.PIndex == delayVertex.PIndex).ProcrAttr, typeof(Delay_t));
+            Assert.Equal(new[] { 12, 500 }, new[] { (int)delay.MSec, delay.USec });
         }
 
         [Fact]

@@ -894,7 +894,7 @@ namespace Tiger.bas.Core
                                 In.MSec = (ushort)cmddata.value[0];
                                 break;
                             case (uint)DelayPara.DE_USec:
-                                In.USec = (byte)cmddata.value[0];
+                                In.USec = (ushort)cmddata.value[0];
                                 break;
                         }
                         topo.VertexArray[index].SetAttribute(In);
