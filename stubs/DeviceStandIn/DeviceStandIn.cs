@@ -828,15 +828,17 @@ namespace Tiger.DeviceStandIn
         }
 
         // One 0x65 report per meter block (MsgTag = its block index): level of each metered channel, inputs then
-        // outputs, in 0.01 dB, from the held channel gains (floor -86 dB when muted or absent).
+        // outputs, in 0.01 dB, from the held channel gains (floor -86 dB when muted or absent); the channels are the
+        // first input and output blocks (after them come the USB and telephone ones).
         private void SendMeters(IPEndPoint ep)
         {
             var verts = topo.TopoFileData.VertexArray;
             if (verts == null)
                 return;
             var gains = verts.Where(v => v.PType == tagProcerType.emInputCtrl).OrderBy(v => v.PIndex)
+                .Take(inCount)
                 .Select(v => (InputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(InputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600)
-                .Concat(verts.Where(v => v.PType == tagProcerType.emOutputCtrl).OrderBy(v => v.PIndex)
+                .Concat(verts.Where(v => v.PType == tagProcerType.emOutputCtrl).OrderBy(v => v.PIndex).Take(outCount)
                 .Select(v => (OutputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(OutputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600)).ToList();
             foreach (var v in verts.Where(v => v.PType == tagProcerType.emMeter))
             {
@@ -911,6 +913,16 @@ namespace Tiger.DeviceStandIn
                 vertex.SetAttribute(block != null && block.GetType() == st ? block : Activator.CreateInstance(st, 0));
                 verts.Add(vertex);
             }
+            // a mixer of more than two outputs keeps its gains in MixerAux vertices (ParmControl, VertexCollection
+            // AnalysisVertex): one per output, after the blocks
+            foreach (Mixer m in blocks.DspParamList.OfType<Mixer>().Where(m => m.OutputNum.Value > 2))
+                for (int o = 0; o < m.OutputNum.Value; o++)
+                {
+                    var aux = new MixerAux_t(0) { TargetId = (ushort)m.CompileIndex, InNum = (ushort)m.InputNum.Value, OutOff = (ushort)o, OutEnd = (ushort)o };
+                    var vertex = new AudProcr_t { PIndex = (ushort)(verts.Max(v => v.PIndex) + 1), PType = tagProcerType.emMixerAux };
+                    vertex.SetAttribute(aux);
+                    verts.Add(vertex);
+                }
             // no wiring is known for the blocks: an all-zero link matrix (vertex count squared)
             var graph = new topoGraph_t { VertexArray = verts.ToArray(), TopoMatrix = new byte[verts.Count * verts.Count] };
             return new topomatStruct_t { Topokey = key, TopoFileData = graph };

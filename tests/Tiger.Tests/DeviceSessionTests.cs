@@ -204,7 +204,8 @@ namespace Tiger.Tests
             var topo = Login(DeviceStandInFixture.DeviceIp);
             Assert.Equal(IPAddress.Parse(DeviceStandInFixture.DeviceIp), DevManager.CurrentDevice.Ip);
             Assert.Equal(BasicConfig.ModuleInfo.TopoKey, topo.Topokey);
-            Assert.Equal(BasicConfig.DspConfigs.Sum(c => c.CompileIndex.Length), topo.TopoFileData.VertexArray.Length);
+            // one vertex per configured block, and the all-mixer's gain (MixerAux) vertices
+            Assert.Equal(BasicConfig.DspConfigs.Sum(c => c.CompileIndex.Length), topo.TopoFileData.VertexArray.Count(v => v.PType != tagProcerType.emMixerAux));
         }
 
         [Fact]

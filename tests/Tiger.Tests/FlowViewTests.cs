@@ -108,6 +108,17 @@ namespace Tiger.Tests
             return blocks[blocks.Count == 1 ? 0 : chan];
         }
 
+        // A new login as after a restart of the program: logged off, the default module shown, logged in again (the
+        // device's topology downloaded); the panel is opened again.
+        private void NewLogin(string dataKey, Action whileOff)
+        {
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logoff");
+            fx.Ui(DevManager.CurrentVertex.LoadDefaultTopo);
+            whileOff();
+            Open(dataKey);
+        }
+
         // Changes a control the way a click does (a button) or a pick/drag does (the value it is bound to), then waits
         // for the stand-in to apply a write to the block.
         private void ChangeAndSee(Control control, object newValue, BaseParam block)
@@ -153,16 +164,42 @@ namespace Tiger.Tests
         }
 
         [Fact]
-        public void MatrixCrossPointIsTheMixerCellAndReachesDevice()
+        public void MatrixCrossPointAndGainAreTheMixerCellsAndReadBackAfterNewLogin()
         {
             BaseView view = Open("MatrixMixerViewData");
             var mixer = (Mixer)Block("Mixer", 0);
-            // the page's buttons are [output][input]
-            var cell = ((CheckedButton[,])typeof(MatrixMixerView).GetField("_checkedButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view))[1, 2];
+            // the page's buttons and gains are [output][input]
+            Func<string, Control> cellOf = name => (Control)((Array)typeof(MatrixMixerView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).GetValue(1, 2);
+            var cell = (CheckedButton)cellOf("_checkedButton");
+            var gain = (MyTextBox)cellOf("_myTextBoxs");
             Assert.Same(mixer.MixMatrix[2, 1], cell.Value);
+            Assert.Same(mixer.InputGain[2, 1], gain.Value);
             bool was = mixer.MixMatrix[2, 1].Value;
+            short level = (short)(mixer.InputGain[2, 1].Value == -600 ? -900 : -600);
             ChangeAndSee(cell, null, mixer);
-            Assert.NotEqual(was, mixer.MixMatrix[2, 1].Value);
+            ChangeAndSee(gain, level, mixer);
+            // the gains of a mixer of more than two outputs are kept in its MixerAux blocks
+            NewLogin("MatrixMixerViewData", () => Assert.Equal(0, mixer.InputGain[2, 1].Value));
+            Until(() => mixer.MixMatrix[2, 1].Value != was && (short)gain.Value.Value == level, "matrix cell and gain after a new login");
+        }
+
+        [Fact]
+        public void AncRoutingCellAndOutputButtonReachDeviceAndReadBackAfterNewLogin()
+        {
+            BaseView view = Open("AncViewData");
+            var router = (Router)Block("InRouter", 0);
+            var mixer = (Mixer)Block("Mixer", 0);
+            // the third input row's router pick (the ANC's sense input) and output 2 of the AM bus (all-mixer input 19)
+            var pick = (CheckedButton)Find(view, "checkedButton_Router2");
+            var output = (CheckedButton)Find(view, "checkedButton_Out1");
+            Assert.Same(mixer.MixMatrix[19, 1], output.Value);
+            ChangeAndSee(pick, null, router);
+            Assert.Equal(2, router.RouterOuterArray[1].Value);
+            bool was = mixer.MixMatrix[19, 1].Value;
+            ChangeAndSee(output, null, mixer);
+            NewLogin("AncViewData", () => Assert.False(pick.Checked));
+            Until(() => pick.Checked && router.RouterOuterArray[1].Value == 2 && mixer.MixMatrix[19, 1].Value != was && output.Checked != was,
+                "router pick and output after a new login");
         }
 
         [Fact]

@@ -13,9 +13,11 @@ using Tiger.app.View.SimpleView;
 using ContactView = Tiger.app.View.ContactView;
 using Tiger.bas;
 using Tiger.bas.Configuration;
+using Tiger.bas.DspParams;
 using static Tiger.bas.Core.Protocal;
 using Tiger.bas.Manager;
 using Tiger.gui;
+using Tiger.gui.UserControls;
 using Xunit;
 using static Tiger.Tests.DeviceStandInFixture;
 
@@ -188,6 +190,26 @@ namespace Tiger.Tests
             var label = Field<Control>(view, "myLabel_cur");
             Until(() => label.Text.EndsWith("/00:18") && !label.Text.StartsWith("00:00"), "play position shown: " + label.Text);
         }
+        [Fact]
+        public void UsbPlayerStripGainReachesDeviceAndReadsBackAfterNewLogin()
+        {
+            LogIn();
+            var gain = Field<MyTextBox>(ViewCollection.GetView<PlayView>("PlayView"), "myTextBox_Gain");
+            var block = (Inputter)DevManager.CurrentVertex.DspParamDic["USB"][0];
+            Assert.Same(block.ChanGain, gain.Value);
+            int level = block.ChanGain.Value == -1500 ? -1200 : -1500;
+            int seen = LogCount();
+            fx.Ui(() => gain.Value.Value = level);
+            Until(() => Logged("set block " + block.CompileIndex + " item 4 = [" + level + "]: applied", seen), "gain at the device");
+            // a new login as after a restart: the default module, then the device's topology
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logoff");
+            fx.Ui(DevManager.CurrentVertex.LoadDefaultTopo);
+            Assert.Equal(0, block.ChanGain.Value);
+            LogIn();
+            Until(() => (int)gain.Value.Value == level, "gain after a new login");
+        }
+
         // Clicks what opens a dialog of type T, and fills and accepts the dialog once it is shown.
         private void ClickThroughDialog<T>(Action click, Action<T> fill) where T : Form
         {

@@ -1205,7 +1205,8 @@ namespace Tiger.bas.Core
                                                     if (InAUX.TargetId == index && InAUX.OutOff >= cmddata.value[1] && InAUX.OutEnd <= cmddata.value[1])
                                                         //第i路通道目标为index混声器的cmddata.value[1]路输出
                                                     {
-                                                        long gainIdx = (cmddata.value[0] - InAUX.OutOff) * InAUX.InNum + cmddata.value[1];
+                                                        // InNum gains per output (Mixer.FillParams): value[0] is the input, value[1] the output
+                                                        long gainIdx = (cmddata.value[1] - InAUX.OutOff) * InAUX.InNum + cmddata.value[0];
                                                         if (0 <= gainIdx && gainIdx < InAUX.Gain.Length)
                                                         {
                                                             InAUX.Gain[gainIdx] = (short)cmddata.value[2];

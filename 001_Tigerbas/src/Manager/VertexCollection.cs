@@ -463,6 +463,10 @@ namespace Tiger.bas.Manager
                 switch (type)
                 {
                     case tagProcerType.emInputCtrl:
+                        // The USB-link commands have slots for the module's own channels only, not for
+                        // the blocks of the USB player/recorder and the telephone.
+                        if (!DspParamDic["InputSource"].Contains(notifyValueInfo.Param))
+                            break;
                         switch (notifyValueInfo.FieldInfo.FieldIndex)
                         {
                             case 4://输入增益
@@ -503,6 +507,8 @@ namespace Tiger.bas.Manager
                         }
                         break;
                     case tagProcerType.emOutputCtrl:
+                        if (!DspParamDic["Output"].Contains(notifyValueInfo.Param))
+                            break;
                         switch (notifyValueInfo.FieldInfo.FieldIndex)
                         {
                             case 3://输出增益

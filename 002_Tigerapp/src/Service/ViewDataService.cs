@@ -67,6 +67,44 @@ namespace Tiger.app.Service
             { "AecViewData.InputChanName", new KeyValuePair<EViewType, string>(EViewType.In, "Alias") },
         };
 
+        /// <summary>
+        /// Fields whose values are cells of a block of the default module found by its list name
+        /// (Tiger.dsp.xml): "DataType.Field" to the cells, from the topology and the data's channel.
+        /// A field whose block the topology lacks keeps a value of its own.
+        /// </summary>
+        private static readonly Dictionary<string, Func<VertexCollection, int, object>> BlockCells =
+            new Dictionary<string, Func<VertexCollection, int, object>>
+        {
+            // the input picked for the ducker's and the ANC's sense (InRouter outputs 0 and 1), the
+            // inputs mixed into the ANC with their gains, and the outputs of the AM bus (all-mixer
+            // input 19, which the ducker and the ANC feed through their routers to the auto-mixer)
+            { "DuckerViewData.RouterValue", (v, c) => RouterCell(Block(v, "InRouter"), 0) },
+            { "AncViewData.RouterValue", (v, c) => RouterCell(Block(v, "InRouter"), 1) },
+            { "AncViewData.MixerValues", (v, c) => Column((Block(v, "ANCMixer") as Mixer)?.MixMatrix, 0) },
+            { "AncViewData.MixerGains", (v, c) => Column((Block(v, "ANCMixer") as Mixer)?.InputGain, 0) },
+            { "AncViewData.OutputMixerValues", (v, c) => BusOutputs(Block(v, "Mixer") as Mixer, 19) },
+            { "DuckerViewData.OutputMixerValues", (v, c) => BusOutputs(Block(v, "Mixer") as Mixer, 19) },
+            // the ANS's inputs, the AEC's local and remote inputs
+            { "InAnsMixerViewData.MixerValues", (v, c) => Column((Block(v, "ANSMixer") as Mixer)?.MixMatrix, 0) },
+            { "AecViewData.LocalMixerValues", (v, c) => Column((Block(v, "AECMixer") as Mixer)?.MixMatrix, 0) },
+            { "AecViewData.RemoteMixerValues", (v, c) => Column((Block(v, "AECMixer") as Mixer)?.MixMatrix, 1) },
+            // the all-mixer as the views index it, [output][input], and the inputs of the AFC, ANS,
+            // AEC and AM buses (all-mixer inputs 16-19)
+            { "AllMixerViewData.MixerValues", (v, c) => Rows((Block(v, "Mixer") as Mixer)?.MixMatrix) },
+            { "AllMixerViewData.Gain", (v, c) => Rows((Block(v, "Mixer") as Mixer)?.InputGain) },
+            { "AllMixerViewData.ExtMixer", (v, c) => new[] { Column((Block(v, "AFCMixer") as Mixer)?.MixMatrix, 0),
+                Column((Block(v, "ANSMixer") as Mixer)?.MixMatrix, 0), Column((Block(v, "AECMixer") as Mixer)?.MixMatrix, 0),
+                (Block(v, "AutoMixer") as AutoMixer)?.ChanList.Select(ch => ch.AutoMix).ToArray() } },
+            // the USB player/recorder and telephone strips: the input (0) and output (1) block of their list
+            { "PlayViewData.ChanGain", (v, c) => (Block(v, "USB", 0) as Inputter)?.ChanGain },
+            { "PlayViewData.Mute", (v, c) => (Block(v, "USB", 0) as Inputter)?.Mute },
+            { "UsbViewData.ChanGain", (v, c) => (Block(v, "USB", 1) as Outputter)?.ChanGain },
+            { "TelQicViewData.InChanGain", (v, c) => (Block(v, "TEL", 0) as Inputter)?.ChanGain },
+            { "TelQicViewData.InMute", (v, c) => (Block(v, "TEL", 0) as Inputter)?.Mute },
+            { "TelQicViewData.OutChanGain", (v, c) => (Block(v, "TEL", 1) as Outputter)?.ChanGain },
+            { "TelQicViewData.OutMute", (v, c) => (Block(v, "TEL", 1) as Outputter)?.Mute },
+        };
+
         private static readonly Dictionary<string, IViewData> ViewDatas = new Dictionary<string, IViewData>();
 
         private static readonly Dictionary<string, IViewData> BackUpViewDatas = new Dictionary<string, IViewData>();
@@ -232,14 +270,16 @@ namespace Tiger.app.Service
         private static readonly Dictionary<string, object> UsbValues = new Dictionary<string, object>();
 
         /// <summary>
-        /// The USB player and recorder (channel 16) have no block in the device's lists, so their
-        /// data share the values a block would hold: a value of the same name on the same side
+        /// The USB player and recorder (channel 16) have no block in the device's channel lists, so
+        /// their data share the values a block would hold: a value of the same name on the same side
         /// (Rec, Stop, RecStatus, ...) and the device-wide slots (UsbMountstatus, RecordEnabled).
-        /// They are bound to no topology, so they stay shared when another login brings another.
+        /// These are bound to no topology, so they stay shared when another login brings another;
+        /// the gain and mute, values of the USB blocks (BlockCells), are not shared.
         /// </summary>
         private static void ShareUsbValues(IViewData data, int chan, EViewType inOrOut)
         {
-            foreach (MemberInfo m in Members(data.GetType()).Where(x => chan == 16 && !MixSides.ContainsKey(x.Name)))
+            foreach (MemberInfo m in Members(data.GetType()).Where(x => chan == 16 && !MixSides.ContainsKey(x.Name)
+                && !(x.GetValue(data) is INotifyValue v && _vertex != null && _vertex.NotifyValueDic.ContainsKey(v))))
             {
                 Type t = MemberType(m);
                 string key = (t.IsArray ? "" : inOrOut + ".") + m.Name + ":" + t;
@@ -316,15 +356,27 @@ namespace Tiger.app.Service
         {
             // A channel no list reaches (the USB player 16, the telephone 17) takes nothing from
             // the shared blocks either: their values belong to the whole device (data of no
-            // channel, the mixer groups, binds to them only).
+            // channel, the mixer groups, binds to them only); their strips' gain and mute are
+            // BlockCells.
             List<BaseParam> chanParams = ChannelParams(vertex, chan, inOrOut, chan < 0 || ChannelParams(vertex, chan, inOrOut, false).Count > 0);
             Type type = data.GetType();
             foreach (MemberInfo m in Members(type))
             {
                 Type memberType = MemberType(m);
-                if (typeof(BaseParam).IsAssignableFrom(memberType))
+                if (BlockCells.TryGetValue(type.Name + "." + m.Name, out Func<VertexCollection, int, object> cells))
                 {
-                    BaseParam param = chanParams.FirstOrDefault(p => memberType.IsInstanceOfType(p));
+                    object value = cells(vertex, chan);
+                    if (value != null && memberType.IsInstanceOfType(value))
+                    {
+                        SetMember(m, data, value);
+                    }
+                }
+                else if (typeof(BaseParam).IsAssignableFrom(memberType))
+                {
+                    // the block whose list has the member's name (the routers AutoMixerDuckerRouter,
+                    // AutoMixerSplRouter), else the channel's block of that type
+                    BaseParam param = memberType.IsInstanceOfType(Block(vertex, m.Name)) ? Block(vertex, m.Name)
+                        : chanParams.FirstOrDefault(p => memberType.IsInstanceOfType(p));
                     if (param != null)
                     {
                         SetMember(m, data, param);
@@ -386,7 +438,8 @@ namespace Tiger.app.Service
         /// <summary>
         /// The channel's row (input) or column (output) of the device's mixer, at least 32 long
         /// (the telephone panel picks input 17 and output 22): cells the mixer has are its own
-        /// values, the others stay local.
+        /// values, the others stay local. The all-mixer's inputs 16-19 are the AFC, ANS, AEC and AM
+        /// buses, so the USB player and the telephone (channels 16, 17) are its inputs 20 and 21.
         /// </summary>
         private static NotifyValue<bool>[] MixRow(VertexCollection vertex, int chan, EViewType inOrOut)
         {
@@ -397,7 +450,7 @@ namespace Tiger.app.Service
             var row = new NotifyValue<bool>[length];
             for (int i = 0; i < length; i++)
             {
-                int r = isOut ? i : chan;
+                int r = isOut ? i : chan >= 16 ? chan + 4 : chan;
                 int c = isOut ? chan : i;
                 bool onMixer = mixer != null && r < mixer.MixMatrix.GetLength(0) && c < mixer.MixMatrix.GetLength(1);
                 row[i] = onMixer ? mixer.MixMatrix[r, c] : new NotifyValue<bool>();
@@ -531,6 +584,11 @@ namespace Tiger.app.Service
             var others = new List<BaseParam>();
             foreach (KeyValuePair<string, List<BaseParam>> list in vertex.DspParamDic)
             {
+                // The USB and telephone lists (blocks of channels 16 and 17) are no channel's.
+                if (list.Value[0].ChnnIndex >= 16)
+                {
+                    continue;
+                }
                 // A list of one block (GEN, Mixer, AutoMixer, ...) is shared by every channel.
                 bool shared = list.Value.Count == 1;
                 if ((shared && !withShared) || (!shared && (chan < 0 || chan >= list.Value.Count)))
@@ -567,7 +625,8 @@ namespace Tiger.app.Service
         /// Entries of a local array: one per input channel the mixer views lay out (16), or the
         /// size listed here, "DataType.Field" to the outer and inner length: the local and Dante
         /// AEC mixers have the 16 inputs plus the auto-mixer, ducker and SPL buses, and the
-        /// all-mixer has the inputs, the USB and telephone rows and the bus columns 16-19.
+        /// all-mixer has 18 output rows (16 channels, the USB recorder and the telephone) of 22
+        /// inputs (16 channels, the buses 16-19, the USB player and the telephone).
         /// </summary>
         private const int LocalArraySize = 16;
 
@@ -575,15 +634,15 @@ namespace Tiger.app.Service
         {
             { "AecViewData.LocalMixerValues", new KeyValuePair<int, int>(19, 0) },
             { "AecViewData.DanteMixerValues", new KeyValuePair<int, int>(19, 0) },
-            { "AllMixerViewData.MixerValues", new KeyValuePair<int, int>(20, 20) },
+            { "AllMixerViewData.MixerValues", new KeyValuePair<int, int>(18, 22) },
             { "AllMixerViewData.ExtMixer", new KeyValuePair<int, int>(4, LocalArraySize) },
             { "AllMixerViewData.ExtBypass", new KeyValuePair<int, int>(4, 0) },
             { "MatrixMixerViewData.ExtBypass", new KeyValuePair<int, int>(4, 0) },
         };
 
         /// <summary>
-        /// Data of no channel (the mixer groups): values no topology block backs (the sub-mixer
-        /// cross-points, effect buses, Dante inputs, the auto-mixer routers) stay in the program.
+        /// Data of no channel (the mixer groups): values no topology block backs (the bus flags,
+        /// the Dante inputs, cells beyond the device's blocks) stay in the program.
         /// A null or shorter NotifyValue array (one- or two-level) is filled up to its local size
         /// with new values, keeping the bound ones, and a null router gets a 4-output ducker
         /// router.
@@ -654,6 +713,76 @@ namespace Tiger.app.Service
                 filled.SetValue(value, i);
             }
             return filled;
+        }
+
+        private static BaseParam Block(VertexCollection vertex, string list, int index = 0)
+        {
+            return vertex.DspParamDic.TryGetValue(list, out List<BaseParam> blocks) && index < blocks.Count ? blocks[index] : null;
+        }
+
+        /// <summary>
+        /// The input a router's output takes.
+        /// </summary>
+        private static NotifyValue<int> RouterCell(BaseParam router, int output)
+        {
+            return router is Router r && output >= 0 && output < r.RouterOuterArray.Length ? r.RouterOuterArray[output] : null;
+        }
+
+        /// <summary>
+        /// One output's cells of a mixer's [input, output] cells.
+        /// </summary>
+        private static T[] Column<T>(T[,] cells, int col)
+        {
+            if (cells == null || col >= cells.GetLength(1))
+            {
+                return null;
+            }
+            var column = new T[cells.GetLength(0)];
+            for (int i = 0; i < column.Length; i++)
+            {
+                column[i] = cells[i, col];
+            }
+            return column;
+        }
+
+        /// <summary>
+        /// A mixer's [input, output] cells as [output][input].
+        /// </summary>
+        private static T[][] Rows<T>(T[,] cells)
+        {
+            if (cells == null)
+            {
+                return null;
+            }
+            var rows = new T[cells.GetLength(1)][];
+            for (int o = 0; o < rows.Length; o++)
+            {
+                rows[o] = Column(cells, o);
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// A bus's cells (an input of the all-mixer) to the module's outputs, then to the USB
+        /// recorder and the telephone (outputs 16, 17) where the device has them, as
+        /// MixerOutputControl lays out its buttons.
+        /// </summary>
+        private static NotifyValue<bool>[] BusOutputs(Mixer mixer, int bus)
+        {
+            if (mixer == null || bus >= mixer.MixMatrix.GetLength(0))
+            {
+                return null;
+            }
+            var outputs = Enumerable.Range(0, (int)BasicConfig.ModuleInfo.OutChnnNum).ToList();
+            if (BasicConfig.ModuleInfo.IsHaveUSB)
+            {
+                outputs.Add(16);
+            }
+            if (BasicConfig.ModuleInfo.IsHaveTEL)
+            {
+                outputs.Add(17);
+            }
+            return outputs.Where(o => o < mixer.MixMatrix.GetLength(1)).Select(o => mixer.MixMatrix[bus, o]).ToArray();
         }
 
         private static object GetPath(object obj, string path)

@@ -53,8 +53,9 @@ namespace Tiger.app.View.SimpleView
                 var blocks = vertex.DspParamDic.Values.SelectMany(l => l).ToList();
                 mixer = blocks.OfType<Mixer>().FirstOrDefault(m => m.Type.Value == eMixerType.AllMixer)
                         ?? blocks.OfType<Mixer>().FirstOrDefault();
-                inputs = blocks.OfType<Inputter>().ToArray();
-                outputs = blocks.OfType<Outputter>().ToArray();
+                // the channels' blocks, not the USB player's/recorder's and the telephone's
+                inputs = blocks.OfType<Inputter>().Where(p => p.ChnnIndex < 16).ToArray();
+                outputs = blocks.OfType<Outputter>().Where(p => p.ChnnIndex < 16).ToArray();
             }
             for (int i = 0; i < MatrixSize; i++)
             {
