@@ -187,7 +187,7 @@ namespace Tiger.Tests
         public void AncRoutingCellAndOutputButtonReachDeviceAndReadBackAfterNewLogin()
         {
             BaseView view = Open("AncViewData");
-            var router = (Router)Block("InRouter", 0);
+            var router = (Router)Block("SenseRouter", 0);
             var mixer = (Mixer)Block("Mixer", 0);
             // the third input row's router pick (the ANC's sense input) and output 2 of the AM bus (all-mixer input 19)
             var pick = (CheckedButton)Find(view, "checkedButton_Router2");

@@ -16,6 +16,7 @@ using Tiger.bas.DspParams;
 using Tiger.bas.Manager;
 using Tiger.bas.NetData;
 using Tiger.gui;
+using Tiger.gui.UserControls;
 using Xunit;
 using static Tiger.Tests.DeviceStandInFixture;
 
@@ -198,6 +199,45 @@ namespace Tiger.Tests
             // the strip shows the channel's name and its level in the meter block
             Assert.Equal("3", ((InputViewData)strip.ViewData).ChanName.Value);
             Assert.Same(DevManager.CurrentVertex.DspParamList.OfType<Meter>().First().LevelValue[2], ((InputViewData)strip.ViewData).MeterValue);
+        }
+
+        [Fact]
+        public void InputSourceChoiceIsEachInputsOwnAndReadsBackAfterNewLogin()
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic["InputSourceViewData"];
+            var router = (Router)DevManager.CurrentVertex.DspParamDic["MeterRefInRouter"][0];
+            var output = (Router)DevManager.CurrentVertex.DspParamDic["OutputRefInRouter"][0];
+            Func<string, RadioCheckButton> radio = name => (RadioCheckButton)view.Controls.Find(name, true).First();
+            RadioCheckButton analog = radio("radioCheckButton_AnalogSign"), test = radio("radioCheckButton_TestSign");
+            // a fresh device shows "Analog" on every input
+            for (int c = 0; c < BasicConfig.ModuleInfo.InChnnNum; c++)
+            {
+                PickInput(c);
+                Assert.True(analog.Checked && !test.Checked, "Analog on input " + (c + 1));
+            }
+            // "Test signal" on input 4 (the generator's feed 3 + 16); on input 5 "Test signal", then "Analog" (input 5 itself)
+            foreach (var choice in new[] { Tuple.Create(3, test, 19), Tuple.Create(4, test, 20), Tuple.Create(4, analog, 4) })
+            {
+                PickInput(choice.Item1);
+                int seen;
+                lock (fx.Log) seen = fx.Log.Count;
+                fx.Ui(() => choice.Item2.Checked = true);
+                // both routers: the input's meter and the rest of its chain
+                string write = " item 3 = [" + choice.Item1 + "," + choice.Item3 + "]: applied";
+                Until(() => { lock (fx.Log) return new[] { router, output }.All(r => fx.Log.Skip(seen).Contains("standin: set block " + r.CompileIndex + write)); }, write);
+            }
+            // a new login as after a restart: the default module, then the device's topology
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logoff");
+            fx.Ui(DevManager.CurrentVertex.LoadDefaultTopo);
+            PickInput(3);
+            Assert.True(analog.Checked);
+            OpenFlow();
+            Until(() => router.RouterOuterArray[3].Value == 19 && router.RouterOuterArray[4].Value == 4, "choices downloaded");
+            Assert.True(test.Checked && !analog.Checked, "Test signal on input 4");
+            PickInput(4);
+            Assert.True(analog.Checked && !test.Checked, "Analog on input 5");
         }
 
         [Theory]

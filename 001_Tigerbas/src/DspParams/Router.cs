@@ -75,8 +75,9 @@ namespace Tiger.bas.DspParams
             {
                 RouterOuterArray[index] = new NotifyValue<int>();
                 RouterOuterArray[index].Min = 0;
-                // Every output starts at 255, the top of the byte range.
-                RouterOuterArray[index].Value = 255;
+                // Every output starts at 255, the top of the byte range; an input router's output N
+                // starts on its input N (InputSourceView reads that as the input's own, analog signal).
+                RouterOuterArray[index].Value = Type.Value == eRouterType.InRouter ? index : 255;
                 RouterOuterArray[index].Max = (byte)255;
             }
 

@@ -39,7 +39,6 @@ namespace Tiger.app.Service
             { "DelayBypass", "Delay:ByPass" },
             { "LimitBypass", "Limiter:Bypass" },
             { "InvertDisable", "Invert" },
-            { "InputSourceViewData.GAvail", "Avail" },
             { "InputSourceViewData.GType", "SignalGenType" },
             { "InputSourceViewData.GFreq", "SignalGenAttr.Freq" },
             { "InputSourceViewData.GLevel", "SignalGenAttr.Level" },
@@ -75,11 +74,11 @@ namespace Tiger.app.Service
         private static readonly Dictionary<string, Func<VertexCollection, int, object>> BlockCells =
             new Dictionary<string, Func<VertexCollection, int, object>>
         {
-            // the input picked for the ducker's and the ANC's sense (InRouter outputs 0 and 1), the
+            // the input picked for the ducker's and the ANC's sense (SenseRouter outputs 0 and 1), the
             // inputs mixed into the ANC with their gains, and the outputs of the AM bus (all-mixer
             // input 19, which the ducker and the ANC feed through their routers to the auto-mixer)
-            { "DuckerViewData.RouterValue", (v, c) => RouterCell(Block(v, "InRouter"), 0) },
-            { "AncViewData.RouterValue", (v, c) => RouterCell(Block(v, "InRouter"), 1) },
+            { "DuckerViewData.RouterValue", (v, c) => RouterCell(Block(v, "SenseRouter"), 0) },
+            { "AncViewData.RouterValue", (v, c) => RouterCell(Block(v, "SenseRouter"), 1) },
             { "AncViewData.MixerValues", (v, c) => Column((Block(v, "ANCMixer") as Mixer)?.MixMatrix, 0) },
             { "AncViewData.MixerGains", (v, c) => Column((Block(v, "ANCMixer") as Mixer)?.InputGain, 0) },
             { "AncViewData.OutputMixerValues", (v, c) => BusOutputs(Block(v, "Mixer") as Mixer, 19) },
@@ -103,6 +102,10 @@ namespace Tiger.app.Service
             { "TelQicViewData.InMute", (v, c) => (Block(v, "TEL", 0) as Inputter)?.Mute },
             { "TelQicViewData.OutChanGain", (v, c) => (Block(v, "TEL", 1) as Outputter)?.ChanGain },
             { "TelQicViewData.OutMute", (v, c) => (Block(v, "TEL", 1) as Outputter)?.Mute },
+            // an input's analog/test-signal choice: its cells of the reference routers
+            { "InputSourceViewData.MeterRefInRouterValue", (v, c) => RouterCell(Block(v, "MeterRefInRouter"), c) },
+            { "InputSourceViewData.OutputRefInRouterValue", (v, c) => RouterCell(Block(v, "OutputRefInRouter"), c) },
+            { "InputSourceViewData.GAvail", (v, c) => AnalogChoice(RouterCell(Block(v, "MeterRefInRouter"), c), c) },
         };
 
         private static readonly Dictionary<string, IViewData> ViewDatas = new Dictionary<string, IViewData>();
@@ -726,6 +729,23 @@ namespace Tiger.app.Service
         private static NotifyValue<int> RouterCell(BaseParam router, int output)
         {
             return router is Router r && output >= 0 && output < r.RouterOuterArray.Length ? r.RouterOuterArray[output] : null;
+        }
+
+        /// <summary>
+        /// An input's choice as InputSourceView shows it (true is "Analog"): its router cell holds
+        /// the input itself for the analog signal, the generator's feed (the input's number +
+        /// MaxChannelCount) for the test signal. It follows the cell, so a download shows the
+        /// device's choice.
+        /// </summary>
+        private static NotifyValue<bool> AnalogChoice(NotifyValue<int> cell, int chan)
+        {
+            if (cell == null)
+            {
+                return null;
+            }
+            var analog = new NotifyValue<bool>(cell.Value == chan);
+            cell.PropertyChanged += (s, e) => analog.Value = cell.Value == chan;
+            return analog;
         }
 
         /// <summary>
