@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Tiger.app.Properties;
 
 namespace Tiger.app
 {
@@ -14,21 +15,21 @@ namespace Tiger.app
 
         public ReConnectForm()
         {
-            Text = "Reconnect";
+            Text = Resources.ReConnectForm_Title;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
             ClientSize = new Size(300, 100);
             _label = new Label
             {
-                Text = "The device connection was lost. Reconnecting...",
+                Text = Resources.ReConnectForm_Lost,
                 Location = new Point(12, 12),
                 Size = new Size(276, 40),
                 TextAlign = ContentAlignment.MiddleCenter
             };
             _btnIgnore = new Button
             {
-                Text = "Ignore",
+                Text = Resources.ReConnectForm_Ignore,
                 DialogResult = DialogResult.Ignore,
                 Location = new Point(112, 62),
                 Size = new Size(76, 24)

@@ -4348,6 +4348,51 @@ namespace Tiger.app.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Command (hex).
+        /// </summary>
+        internal static string PanelForm_Cmd {
+            get {
+                return ResourceManager.GetString("PanelForm_Cmd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Command type.
+        /// </summary>
+        internal static string PanelForm_CmdType {
+            get {
+                return ResourceManager.GetString("PanelForm_CmdType", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Controls.
+        /// </summary>
+        internal static string PanelForm_Controls {
+            get {
+                return ResourceManager.GetString("PanelForm_Controls", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Control id.
+        /// </summary>
+        internal static string PanelForm_CtrlId {
+            get {
+                return ResourceManager.GetString("PanelForm_CtrlId", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Length.
+        /// </summary>
+        internal static string PanelForm_Length {
+            get {
+                return ResourceManager.GetString("PanelForm_Length", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Panel.
         /// </summary>
         internal static string PanelForm_Title {
@@ -4474,6 +4519,33 @@ namespace Tiger.app.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Ignore.
+        /// </summary>
+        internal static string ReConnectForm_Ignore {
+            get {
+                return ResourceManager.GetString("ReConnectForm_Ignore", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The device connection was lost. Reconnecting....
+        /// </summary>
+        internal static string ReConnectForm_Lost {
+            get {
+                return ResourceManager.GetString("ReConnectForm_Lost", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Reconnect.
+        /// </summary>
+        internal static string ReConnectForm_Title {
+            get {
+                return ResourceManager.GetString("ReConnectForm_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Recorder.
         /// </summary>
         internal static string RECTitle {
@@ -4483,11 +4555,38 @@ namespace Tiger.app.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Licence key.
+        /// </summary>
+        internal static string RegisterForm_Key {
+            get {
+                return ResourceManager.GetString("RegisterForm_Key", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Licence locked.
         /// </summary>
         internal static string RegisterForm_KeyLock {
             get {
                 return ResourceManager.GetString("RegisterForm_KeyLock", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Licence valid.
+        /// </summary>
+        internal static string RegisterForm_KeyValid {
+            get {
+                return ResourceManager.GetString("RegisterForm_KeyValid", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Register.
+        /// </summary>
+        internal static string RegisterForm_Title {
+            get {
+                return ResourceManager.GetString("RegisterForm_Title", resourceCulture);
             }
         }
         

@@ -30,8 +30,9 @@ namespace Tiger.app.ThemeForm
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
             ClientSize = new Size(520, 420);
-            SetGrid(_gridPanels, new Rectangle(12, 12, 496, 150), "Type", "Id", "Controls");
-            SetGrid(_gridCtrls, new Rectangle(12, 172, 496, 206), "Control id", "Type", "Command type", "Length", "Command (hex)");
+            SetGrid(_gridPanels, new Rectangle(12, 12, 496, 150), Resources.UserForm_ListviewType, Resources.UserForm_ListviewID, Resources.PanelForm_Controls);
+            SetGrid(_gridCtrls, new Rectangle(12, 172, 496, 206), Resources.PanelForm_CtrlId, Resources.UserForm_ListviewType,
+                Resources.PanelForm_CmdType, Resources.PanelForm_Length, Resources.PanelForm_Cmd);
             _gridPanels.AllowUserToAddRows = true;
             _gridPanels.AllowUserToDeleteRows = true;
             _btnApply.Text = Resources.GPIOForm_btnApply;

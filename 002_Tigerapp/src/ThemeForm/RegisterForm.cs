@@ -21,12 +21,12 @@ namespace Tiger.app.ThemeForm
 
         public RegisterForm()
         {
-            Text = "Register";
+            Text = Resources.RegisterForm_Title;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
             ClientSize = new Size(330, 130);
-            Controls.Add(new Label { Text = "Licence key", Bounds = new Rectangle(12, 16, 80, 20) });
+            Controls.Add(new Label { Text = Resources.RegisterForm_Key, Bounds = new Rectangle(12, 16, 80, 20) });
             _txtKey.Bounds = new Rectangle(98, 14, 220, 21);
             _lblStatus.Bounds = new Rectangle(12, 50, 306, 36);
             _btnOk.Text = Resources.IPLink_OK;
@@ -81,7 +81,7 @@ namespace Tiger.app.ThemeForm
                 return;
             }
             // Status 0 is the only normal state, as in MainForm's status bar.
-            _lblStatus.Text = ((LicenceInfo)e.Obj).Status == (byte)ELicenceStatus.LicenceNormal ? "Licence valid" : Resources.RegisterForm_KeyLock;
+            _lblStatus.Text = ((LicenceInfo)e.Obj).Status == (byte)ELicenceStatus.LicenceNormal ? Resources.RegisterForm_KeyValid : Resources.RegisterForm_KeyLock;
         }
 
         private void RegisterForm_FormClosed(object sender, FormClosedEventArgs e)
