@@ -576,8 +576,8 @@ namespace Tiger.app
                 SysConfig.Language = lan;
                 DeviceConfig.SaveSysConfig();
                 // The UI culture is set before any ChangeLanguage call, so resources are read in
-                // the new language.
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo(SysConfig.Language);
+                // the new language; the default of all threads too, for the device events' handlers.
+                Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo(SysConfig.Language);
                 this.ChangeLanguage();
                 foreach (BaseView v in ViewCollection.Views)
                 {

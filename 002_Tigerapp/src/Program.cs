@@ -59,7 +59,11 @@ namespace Tiger.app
             AppDomain.CurrentDomain.UnhandledException += FormCommons.CurrentDomain_UnhandledException;
 
             // 改变线程的语言
-            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(
+            // The language does not flow into other threads and their BeginInvoke calls (as before
+            // .NET 4.6): the device events' handlers read every thread's default language, which the
+            // Language menu sets too.
+            AppContext.SetSwitch("Switch.System.Globalization.NoAsyncCurrentCulture", true);
+            Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo(
                 DeviceConfig.SysConfig.Language);
             // 确保只有一个实例
             bool createdNew;
