@@ -205,22 +205,36 @@ namespace Tiger.Tests
         }
 
         // Scenes and GPIO-1 are centred by their designers, channel config grows with its font under Mono: each page sits
-        // at the top left of the dialog's page panel, and the dialog holds it whole.
+        // at the top left of the dialog's page panel, and the dialog holds it whole. Mono draws no text in a label or
+        // button lower than the text (the designers' 12-px labels and 22-px buttons): none is left so low.
         [Fact]
         public void PageSitsAtPanelTopLeftWhollyInsideDialog()
         {
-            foreach (var node in new[] { "SceneForm", "GPIO-1", "ChanConfigForm" })
+            foreach (var node in new[] { "SceneForm", "GPIO-1", "ChanConfigForm", "VoiceForm" })
             {
                 var page = Page(node);
                 System.Drawing.Point at = System.Drawing.Point.Empty;
                 bool inside = false;
+                var low = new List<string>();
+                Action<Control> walk = null;
+                walk = c =>
+                {
+                    foreach (Control k in c.Controls)
+                    {
+                        if (k is Label && !k.AutoSize && k.Height <= k.Font.Height || k is Button && k.Height < k.Font.Height + 9)
+                            low.Add(k.Name);
+                        walk(k);
+                    }
+                };
                 fx.Ui(() =>
                 {
                     at = page.Location;
                     inside = dialog.ClientRectangle.Contains(dialog.RectangleToClient(page.RectangleToScreen(page.ClientRectangle)));
+                    walk(page);
                 });
                 Assert.Equal(new System.Drawing.Point(1, 1), at);
                 Assert.True(inside, node + " inside the dialog");
+                Assert.Empty(low);
             }
         }
 
@@ -317,6 +331,8 @@ namespace Tiger.Tests
             var ip = F<Tiger.gui.UserControls.IpTextBox>(page, "ipTextBox_IP");
             var apply = F<Button>(page, "btnApply");
             Until(() => On(() => ip.text == SettingsFixture.DeviceIp), "Dante port read");
+            // the address box is black: its digits are not
+            Assert.True(On(() => ip.Controls[0].ForeColor.ToArgb() != ip.TbackColor.ToArgb()));
             fx.Ui(() => ip.text = "127.0.0.300");
             Assert.False(On(() => apply.Enabled));
             int mark = Mark();
@@ -337,6 +353,9 @@ namespace Tiger.Tests
             int mark = Mark();
             fx.Ui(() =>
             {
+                // the label column opens for no edit (Mono opens a cell on a keystroke whatever the edit mode)
+                grid.CurrentCell = grid[0, 0];
+                Assert.False(grid.BeginEdit(true));
                 // an edit ending on the label column sends nothing
                 Call(page, "OutlookGrid1_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 0));
                 grid[1, 2].Value = "Lectern";
@@ -448,6 +467,9 @@ namespace Tiger.Tests
         {
             var page = Page("VoiceForm");
             Until(() => On(() => F<TrackBar>(page, "trackBar_cbActTime").Value == 10 && F<TrackBar>(page, "tkbMicThreshold").Value == -40), "voice trace shown");
+            // the value boxes are white: their digits are not
+            var box = F<Tiger.gui.UserControls.UTextBox>(page, "txtThreshold");
+            Assert.True(On(() => box.Text == "-40" && box.ForeColor.ToArgb() != box.BackColor.ToArgb()));
         }
 
         [Fact]

@@ -96,6 +96,8 @@ namespace Tiger.app.SettingForm {
             outlookGrid1.AllowUserToResizeRows = false;
             // Cells open for editing only through BeginEdit in the double-click handler.
             outlookGrid1.EditMode = DataGridViewEditMode.EditProgrammatically;
+            // Mono opens a cell on a keystroke all the same: the label column stays unchangeable.
+            outlookGrid1.Columns[0].ReadOnly = true;
             outlookGrid1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             outlookGrid1.CellDoubleClick += OutlookGrid1_CellDClick;
             outlookGrid1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.OutlookGrid1_CellEndEdit);

@@ -166,6 +166,24 @@ namespace Tiger.app.SettingForm
             tf.StartPosition = FormStartPosition.Manual;
             tf.Location = new Point(1, 1);
             uPanel2.Controls.Add(tf);//加入到面板中显示
+            FitTextHeights(tf);
+        }
+
+        /// <summary>
+        /// Under Mono a label or button draws no text at all when its text line does not fit its
+        /// height (the designers' 12-px labels and 22-px buttons under the page's 14-px font): each
+        /// gets the height its font needs.
+        /// </summary>
+        private static void FitTextHeights(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Label && !c.AutoSize && c.Height <= c.Font.Height)
+                    c.Height = c.Font.Height + 1;
+                else if (c is Button && c.Height < c.Font.Height + 9)
+                    c.Height = c.Font.Height + 9;
+                FitTextHeights(c);
+            }
         }
 
         private void ClaerUpanl()

@@ -34,6 +34,8 @@ namespace Tiger.gui.UserControls
             textBox.Leave += (s, e) => Commit();
             Controls.Add(textBox);
             Size = new Size(100, 21);
+            // The designers put it on white without a ForeColor: the text is dark, not the base's white.
+            ForeColor = SystemColors.WindowText;
         }
 
         public string text
@@ -120,9 +122,10 @@ namespace Tiger.gui.UserControls
     }
 
     /// <summary>
-    /// IPv4 address box: four number fields (0..255) on TbackColor with dots in SprColor between
-    /// them. '.' or a third digit moves to the next field. text reads and writes "a.b.c.d";
-    /// IpTextChanged is raised on every edit.
+    /// IPv4 address box: four number fields (0..255) on TbackColor with their digits and the dots
+    /// between them in SprColor (the designers' contrast to TbackColor). '.' or a third digit
+    /// moves to the next field. text reads and writes "a.b.c.d"; IpTextChanged is raised on every
+    /// edit.
     /// </summary>
     public class IPTextBox : UserControl
     {
@@ -159,7 +162,15 @@ namespace Tiger.gui.UserControls
         public Color SprColor
         {
             get { return sprColor; }
-            set { sprColor = value; Invalidate(); }
+            set
+            {
+                sprColor = value;
+                foreach (TextBox box in parts)
+                {
+                    box.ForeColor = value;
+                }
+                Invalidate();
+            }
         }
 
         public Color TbackColor
