@@ -38,9 +38,12 @@ namespace Tiger.Tests
             LoadSysConfig();
             bool started;
             lock (fx.Log) started = fx.Log.Any(l => l != null && l.StartsWith("standin: ready " + Ip));
-            // the stand-in's options follow its address on its command line: a model with every mixer module
+            // the stand-in's options follow its address on its command line: a model with every mixer module, the USB
+            // player/recorder and the telephone
             if (!started)
-                fx.StartDevice(Ip + " --features 0x77");
+                fx.StartDevice(Ip + " --features 0x50077");
+            // as at the program's start: the main view and its panels' data made under the configured model, before a login
+            fx.Ui(() => ViewCollection.GetView<MainView>());
         }
 
         // the other classes' stand-in is the configured model
@@ -189,17 +192,21 @@ namespace Tiger.Tests
             BaseView view = Open("AncViewData");
             var router = (Router)Block("SenseRouter", 0);
             var mixer = (Mixer)Block("Mixer", 0);
-            // the third input row's router pick (the ANC's sense input) and output 2 of the AM bus (all-mixer input 19)
+            // the third input row's router pick (the ANC's sense input), output 2 of the AM bus (all-mixer input 19) and
+            // its recorder button (all-mixer output 16), on a device whose model (with the recorder) came with the login
             var pick = (CheckedButton)Find(view, "checkedButton_Router2");
             var output = (CheckedButton)Find(view, "checkedButton_Out1");
+            var recorder = (CheckedButton)Find(view, "checkedButton_USB");
             Assert.Same(mixer.MixMatrix[19, 1], output.Value);
+            Assert.Same(mixer.MixMatrix[19, 16], recorder.Value);
+            bool was = mixer.MixMatrix[19, 1].Value, recorded = recorder.Checked;
+            ChangeAndSee(recorder, null, mixer);
             ChangeAndSee(pick, null, router);
             Assert.Equal(2, router.RouterOuterArray[1].Value);
-            bool was = mixer.MixMatrix[19, 1].Value;
             ChangeAndSee(output, null, mixer);
             NewLogin("AncViewData", () => Assert.False(pick.Checked));
-            Until(() => pick.Checked && router.RouterOuterArray[1].Value == 2 && mixer.MixMatrix[19, 1].Value != was && output.Checked != was,
-                "router pick and output after a new login");
+            Until(() => pick.Checked && router.RouterOuterArray[1].Value == 2 && mixer.MixMatrix[19, 1].Value != was && output.Checked != was
+                && recorder.Checked != recorded, "router pick, output and recorder after a new login");
         }
 
         [Fact]

@@ -549,6 +549,10 @@ namespace Tiger.bas.Manager
                                 MixCmdData cmd6 = new MixCmdData(0x00);
                                 int mixerIndex = data[0];
                                 int mixerChn = data[1];
+                                // The USB-link mixer command has slots for 8 outputs, none for the
+                                // all-mixer's recorder and telephone outputs (16, 17).
+                                if (mixerChn >= cmd6.Mask.Length)
+                                    break;
                                 // data holds the item indexes (mixer input, output channel)
                                 // followed by the value. A value of 0 sets the matrix bit, so 0
                                 // means routed.

@@ -114,6 +114,8 @@ namespace Tiger.app.Service
 
         private static VertexCollection _vertex;
 
+        private static VersionModuleInfo _module;
+
         public static IViewData GetViewData(Type type)
         {
             return GetViewData(type, -1, EViewType.None, "");
@@ -262,9 +264,11 @@ namespace Tiger.app.Service
         /// </summary>
         private static void CheckVertex()
         {
-            if (!ReferenceEquals(_vertex, DevManager.CurrentVertex))
+            // a login takes the device's model (its outputs, USB and telephone), which BusOutputs lays out
+            if (!ReferenceEquals(_vertex, DevManager.CurrentVertex) || !Equals(_module, BasicConfig.ModuleInfo))
             {
                 _vertex = DevManager.CurrentVertex;
+                _module = BasicConfig.ModuleInfo;
                 ViewDatas.Clear();
                 BackUpViewDatas.Clear();
             }
