@@ -231,6 +231,23 @@ namespace Tiger.Tests
             }
         }
 
+        // The EQ's frequency box is 38 px wide in its designer; 20000 (and -600.0 in the ducker's 33 px boxes) is
+        // wider than that in the font Mono falls back to, yet all its digits are shown inside the box.
+        [Fact]
+        public void WideNumberShowsAllItsDigitsInItsBox()
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic["EqViewData"];
+            var eq = ((EqViewData)view.ViewData).EqParam;
+            var text = view.Controls.Find("myTextBox_Freq0", true).First().Controls[0].Controls.OfType<TextBox>().First();
+            SetAndSee(eq.EQFilter[0].Freq, 20000, eq);
+            fx.Ui(() =>
+            {
+                Assert.Equal("20000", text.Text);
+                Assert.InRange(TextRenderer.MeasureText(text.Text, text.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width, 1, text.ClientSize.Width);
+            });
+        }
+
         [Fact]
         public void InputSourceChoiceIsEachInputsOwnAndReadsBackAfterNewLogin()
         {
