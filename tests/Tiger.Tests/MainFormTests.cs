@@ -229,8 +229,11 @@ namespace Tiger.Tests
         public void StripFaderAndQuickMuteReachDevice()
         {
             LoggedIn();
-            int gain = Strip(1).ChanGain.Value == -1500 ? -1200 : -1500;
+            // a gain off the fader's steps (a typed one) stays as it is, and is not sent again as another
+            int gain = Strip(1).ChanGain.Value == -1530 ? -1230 : -1530;
             SeeWrite(() => Strip(1).ChanGain.Value = gain, "InputSource", 1);
+            Thread.Sleep(300);
+            Assert.Equal(gain, Strip(1).ChanGain.Value);
             var muteAll = fx.Get<Tiger.gui.UserControls.CheckedButton>("radioCheckButton_M");
             bool mute = !(bool)muteAll.Value.Value;
             SeeWrite(() => muteAll.Value.Value = mute, "InputSource", 7);

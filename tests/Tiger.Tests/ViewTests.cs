@@ -103,7 +103,7 @@ namespace Tiger.Tests
                     return d.ExpParam.EThresHold;
                 case EqViewData d:
                     block = d.EqParam;
-                    return d.EqParam.EQFilter[0].Gain;
+                    return d.EqParam.EQFilter[1].QValue;
                 case CompressViewData d:
                     block = d.ComParam;
                     return d.ComParam.CThresHold;

@@ -681,6 +681,9 @@ namespace Tiger.bas.Manager
                         }
                         break;
                     case tagProcerType.emParamEQ:
+                        // The USB-link EQ commands are for the outputs' EQs only, not the inputs'.
+                        if (!DspParamDic["OUTPEQ8"].Contains(notifyValueInfo.Param))
+                            break;
                         int eqIndex = notifyValueInfo.Param.CompileIndex - DspParamDic["OUTPEQ8"][0].CompileIndex;
 
                         EQFCmdData cmdf = new EQFCmdData(0x00);

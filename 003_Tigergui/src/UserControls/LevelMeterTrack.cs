@@ -1092,12 +1092,16 @@ namespace Tiger.gui.UserControls
         }
 
         /// <summary>
-        /// External changes go through the setter, so they are clamped, snapped and reported
-        /// through ValueChanged.
+        /// External changes (a typed value, the device's) go through the setter, so they are clamped
+        /// and reported through ValueChanged; only the fader's own moves snap to the step, so a typed
+        /// value is not sent again as another one.
         /// </summary>
         protected override void Value_Changed(object sender, PropertyChangedEventArgs e)
         {
+            bool step = isCustStep;
+            isCustStep = false;
             CurrentValue = Convert.ToInt32(Value.Value);
+            isCustStep = step;
         }
         #endregion
 
