@@ -74,6 +74,10 @@ namespace Tiger.app.Service
         private static readonly Dictionary<string, Func<VertexCollection, int, object>> BlockCells =
             new Dictionary<string, Func<VertexCollection, int, object>>
         {
+            // the inputs mixed into the AFC, and into the ducker with their gains
+            { "InAfcMixerViewData.MixerValues", (v, c) => Column((Block(v, "AFCMixer") as Mixer)?.MixMatrix, 0) },
+            { "DuckerViewData.MixerValues", (v, c) => Column((Block(v, "DuckerMixer") as Mixer)?.MixMatrix, 0) },
+            { "DuckerViewData.MixerGains", (v, c) => Column((Block(v, "DuckerMixer") as Mixer)?.InputGain, 0) },
             // the input picked for the ducker's and the ANC's sense (SenseRouter outputs 0 and 1), the
             // inputs mixed into the ANC with their gains, and the outputs of the AM bus (all-mixer
             // input 19, which the ducker and the ANC feed through their routers to the auto-mixer)
@@ -218,12 +222,6 @@ namespace Tiger.app.Service
                 }
                 if (chan < 0)
                 {
-                    // cells a data class binds to the topology itself (the AFC and ducker input mixers) get
-                    // default values of their own, or a Reset would paste each cell onto itself
-                    foreach (Array array in Members(type).Select(m => m.GetValue(data)).OfType<Array>().Where(a => a.Rank == 1))
-                        for (int i = 0; i < array.Length; i++)
-                            if (array.GetValue(i) is INotifyValue v && _vertex != null && _vertex.NotifyValueDic.ContainsKey(v))
-                                array.SetValue(null, i);
                     FillLocalValues(data);
                 }
                 BackUpViewDatas.Add(key, data);

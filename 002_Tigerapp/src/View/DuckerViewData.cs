@@ -1,6 +1,4 @@
-using System.Linq;
 using Tiger.bas;
-using Tiger.bas.Manager;
 using Tiger.bas.NetData;
 using DspParams = Tiger.bas.DspParams;
 
@@ -21,28 +19,6 @@ namespace Tiger.app.View.SimpleView
         public NotifyValue<short>[] MixerGains;
         public NotifyValue<string>[] InputChanName;
         public DspParams.Router AutoMixerDuckerRouter;
-
-        /// <summary>
-        /// The inputs mixed into the ducker and their gains are the cells of the topology's ducker
-        /// input mixer (the Mixer block of type INDuckerMixer), so a change goes to the device;
-        /// without that block ViewDataService gives them local values.
-        /// </summary>
-        public DuckerViewData()
-        {
-            VertexCollection vertex = DevManager.CurrentVertex;
-            DspParams.Mixer mixer = vertex == null || vertex.DspParamList == null ? null
-                : vertex.DspParamList.OfType<DspParams.Mixer>().FirstOrDefault(m => m.Type.Value == DspParams.eMixerType.INDuckerMixer);
-            if (mixer != null)
-            {
-                MixerValues = new NotifyValue<bool>[mixer.MixMatrix.GetLength(0)];
-                MixerGains = new NotifyValue<short>[mixer.InputGain.GetLength(0)];
-                for (int i = 0; i < MixerValues.Length; i++)
-                {
-                    MixerValues[i] = mixer.MixMatrix[i, 0];
-                    MixerGains[i] = mixer.InputGain[i, 0];
-                }
-            }
-        }
 
         public override bool CanPaste(IViewData viewData)
         {

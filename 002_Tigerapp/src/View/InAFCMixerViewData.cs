@@ -1,6 +1,4 @@
-using System.Linq;
 using Tiger.bas;
-using Tiger.bas.Manager;
 using Tiger.bas.NetData;
 using DspParams = Tiger.bas.DspParams;
 
@@ -30,26 +28,6 @@ namespace Tiger.app.View.SimpleView
         public NotifyValue<short> AFCLevel = new NotifyValue<short>();
 
         public NotifyValue<string>[] InputChanName;
-
-        /// <summary>
-        /// The inputs mixed into the AFC are the cells of the topology's AFC input mixer (the Mixer
-        /// block of type INAFCMixer), so a change goes to the device; without that block
-        /// ViewDataService gives MixerValues local values.
-        /// </summary>
-        public InAfcMixerViewData()
-        {
-            VertexCollection vertex = DevManager.CurrentVertex;
-            DspParams.Mixer mixer = vertex == null || vertex.DspParamList == null ? null
-                : vertex.DspParamList.OfType<DspParams.Mixer>().FirstOrDefault(m => m.Type.Value == DspParams.eMixerType.INAFCMixer);
-            if (mixer != null)
-            {
-                MixerValues = new NotifyValue<bool>[mixer.MixMatrix.GetLength(0)];
-                for (int i = 0; i < MixerValues.Length; i++)
-                {
-                    MixerValues[i] = mixer.MixMatrix[i, 0];
-                }
-            }
-        }
 
         public override bool CanPaste(IViewData viewData)
         {
