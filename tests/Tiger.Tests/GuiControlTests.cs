@@ -90,5 +90,29 @@ namespace Tiger.Tests
             Assert.Equal(100, track.CurrentValue);
             Assert.Equal(100, value.Value);
         }
+
+        // A gain-reduction meter as the dynamics views set it: points and bound value in hundredths of a dB.
+        [Fact]
+        public void MeterInHundredthsFillsToItsMarkAndLabelsPointsInDb()
+        {
+            var meter = new LevelDisplay { Size = new Size(36, 150), MarkAlign = MarkAlign.Right, MarkWidth = 20, IsUpToDown = true,
+                ValueDecimalOffset = 2, ForeColor = Color.White, DividedPoints = new float[] { -3000, -2400, -1800, -1200, -600, 0 } };
+            meter.Value = new NotifyValue<int>(-3000, 0, -1200);
+            using (var shown = new Bitmap(36, 150))
+            using (var expected = new Bitmap(36, 150))
+            {
+                using (Graphics g = Graphics.FromImage(shown))
+                    meter.PaintIts(new PaintEventArgs(g, new Rectangle(0, 0, 36, 150)));
+                using (Graphics g = Graphics.FromImage(expected))
+                {
+                    // -12 is the third of the six marks from the top: the bar ends 2/5 down the meter
+                    g.FillRectangle(Brushes.White, 0, 0, 16, 60);
+                    DrawHelper.DrawMark(g, new Rectangle(16, 0, 20, 150), new[] { "0", "-6", "-12", "-18", "-24", "-30" }, MarkAlign.Right, meter.Font, Color.White);
+                }
+                for (int y = 0; y < 150; y++)
+                    for (int x = 0; x < 36; x++)
+                        Assert.True(expected.GetPixel(x, y) == shown.GetPixel(x, y), "pixel " + x + "," + y);
+            }
+        }
     }
 }

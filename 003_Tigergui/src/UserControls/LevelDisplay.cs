@@ -9,8 +9,9 @@ namespace Tiger.gui.UserControls
     /// <summary>
     /// Level meter. The bar covers MinValue..CurrentValue from the bottom up, or with IsUpToDown
     /// CurrentValue..MaxValue from the top down, over MeterBackImage, each pair of DividedPoints getting an equal share of the
-    /// height; the scale is drawn in a MarkWidth column on the MarkAlign side. A bound Value is
-    /// read as a whole number scaled by 10^ValueDecimalOffset.
+    /// height; the scale is drawn in a MarkWidth column on the MarkAlign side. The points and a
+    /// bound Value are in one unit, whole numbers scaled by 10^ValueDecimalOffset; the scale
+    /// labels the points divided back, as LevelMeterTrack does.
     /// </summary>
     public class LevelDisplay : UserControlBase
     {
@@ -121,7 +122,7 @@ namespace Tiger.gui.UserControls
         {
             if (Value != null && Value.Value != null)
             {
-                CurrentValue = Convert.ToSingle(Value.Value) / GetMultiple(ValueDecimalOffset);
+                CurrentValue = Convert.ToSingle(Value.Value);
             }
         }
 
@@ -204,7 +205,7 @@ namespace Tiger.gui.UserControls
                 for (int i = 0; i < marks.Length; i++)
                 {
                     // Top to bottom: highest point first.
-                    marks[i] = dividedPoints[dividedPoints.Length - 1 - i].ToString();
+                    marks[i] = (dividedPoints[dividedPoints.Length - 1 - i] / GetMultiple(ValueDecimalOffset)).ToString();
                 }
                 DrawHelper.DrawMark(g, markRect, marks, markAlign, Font, ForeColor);
             }
