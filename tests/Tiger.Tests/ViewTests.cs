@@ -202,21 +202,24 @@ namespace Tiger.Tests
             Assert.Same(DevManager.CurrentVertex.DspParamList.OfType<Meter>().First().LevelValue[2], ((InputViewData)strip.ViewData).MeterValue);
         }
 
-        // Keys typed into the expander's threshold box reach its text box as the display's key messages do (WM_CHAR a
-        // key, "\r" Enter), leaving the box as WM_KILLFOCUS: each entry reaches the stand-in once, as typed.
-        [Fact]
-        public void TypedNumberReachesDeviceOnceWhenEntryEnds()
+        // Keys typed into the expander's and the AGC's threshold box reach its text box as the display's key messages do
+        // (WM_CHAR a key, "\r" Enter), leaving the box as WM_KILLFOCUS: each entry reaches the stand-in once, in the
+        // hundredths of a dB its curve reads.
+        [Theory]
+        [InlineData("ExpanderViewData")]
+        [InlineData("AgcViewData")]
+        public void TypedNumberReachesDeviceOnceWhenEntryEnds(string dataKey)
         {
             OpenFlow();
-            BaseView view = ViewCollection.BaseMainViewDic["ExpanderViewData"];
-            var block = ((ExpanderViewData)view.ViewData).ExpParam;
+            BaseView view = ViewCollection.BaseMainViewDic[dataKey];
+            Value(view.ViewData, out BaseParam block);
             var box = (MyTextBox)view.Controls.Find("myTextBox_ThresHold", true).First();
             var text = box.Controls[0].Controls.OfType<TextBox>().First();
             var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             Action<int, char> send = (msg, key) => fx.Ui(() => wndProc.Invoke(text, new object[] { Message.Create(text.Handle, msg, (IntPtr)key, IntPtr.Zero) }));
-            // EThresHold is item 6 of the block
+            // the threshold is item 6 of both blocks
             string write = "standin: set block " + block.CompileIndex + " item 6 = [";
-            foreach (var entry in new[] { Tuple.Create("-45.5\r", -455), Tuple.Create("-30", -300) })
+            foreach (var entry in new[] { Tuple.Create("-45.5\r", -4550), Tuple.Create("-30", -3000) })
             {
                 int seen;
                 lock (fx.Log) seen = fx.Log.Count;

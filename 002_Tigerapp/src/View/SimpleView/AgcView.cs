@@ -79,7 +79,7 @@ namespace Tiger.app.View.SimpleView {
             agcDiagram.InitCoordRange(-60, 0, 6, 0, -60, -6);
 
             // These points are in hundredths, matching the meters' ValueDecimalOffset of 2, so
-            // -6000 reads as -60.00. They replace the designer's -60 and 0 points.
+            // -6000 is labelled -60. They replace the designer's -60 and 0 points.
             float[] infos = new float[]
                                 {
                                     -6000, -4800, -3600, -2400, -1200, 0, 1200,
@@ -408,7 +408,7 @@ namespace Tiger.app.View.SimpleView {
             this.myTextBox_TargetLevel.ControlId = ((ushort)(0));
             this.myTextBox_TargetLevel.CurrentValue = null;
             this.myTextBox_TargetLevel.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_TargetLevel.DecimalOffset = 1;
+            this.myTextBox_TargetLevel.DecimalOffset = 2;
             this.myTextBox_TargetLevel.FocusBorderColor = System.Drawing.Color.Black;
             this.myTextBox_TargetLevel.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_TargetLevel.ForeColor = System.Drawing.Color.White;
@@ -495,7 +495,7 @@ namespace Tiger.app.View.SimpleView {
             this.myTextBox_ThresHold.ControlId = ((ushort)(0));
             this.myTextBox_ThresHold.CurrentValue = null;
             this.myTextBox_ThresHold.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_ThresHold.DecimalOffset = 1;
+            this.myTextBox_ThresHold.DecimalOffset = 2;
             this.myTextBox_ThresHold.FocusBorderColor = System.Drawing.Color.Black;
             this.myTextBox_ThresHold.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_ThresHold.ForeColor = System.Drawing.Color.White;

@@ -280,7 +280,7 @@ namespace Tiger.app.View.SimpleView
             myTextBox_Ratio.ControlId = 0;
             myTextBox_Ratio.CurrentValue = null;
             myTextBox_Ratio.Cursor = Cursors.Default;
-            myTextBox_Ratio.DecimalOffset = 1;
+            myTextBox_Ratio.DecimalOffset = 2;
             myTextBox_Ratio.FocusBorderColor = Color.Black;
             myTextBox_Ratio.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             myTextBox_Ratio.ForeColor = Color.White;
@@ -330,7 +330,7 @@ namespace Tiger.app.View.SimpleView
             myTextBox_ThresHold.ControlId = 0;
             myTextBox_ThresHold.CurrentValue = null;
             myTextBox_ThresHold.Cursor = Cursors.Default;
-            myTextBox_ThresHold.DecimalOffset = 1;
+            myTextBox_ThresHold.DecimalOffset = 2;
             myTextBox_ThresHold.FocusBorderColor = Color.Black;
             myTextBox_ThresHold.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             myTextBox_ThresHold.ForeColor = Color.White;

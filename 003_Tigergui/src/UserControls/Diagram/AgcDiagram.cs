@@ -157,7 +157,7 @@ namespace Tiger.gui.UserControls.Diagram
 
         int thresHoldDecimalOffset = 2;
         int targetLevelDecimalOffset = 2;
-        int ratioDecimalOffset = 2;
+        int ratioDecimalOffset = 1;
 
         /// <summary>
         /// InitializeComponent
