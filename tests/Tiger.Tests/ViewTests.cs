@@ -231,7 +231,7 @@ namespace Tiger.Tests
             }
         }
 
-        // The EQ's frequency box is 38 px wide in its designer; 20000 (and -600.0 in the ducker's 33 px boxes) is
+        // The EQ's frequency box is 38 px wide in its designer; 20000.0 (and -600.0 in the ducker's 33 px boxes) is
         // wider than that in the font Mono falls back to, yet all its digits are shown inside the box.
         [Fact]
         public void WideNumberShowsAllItsDigitsInItsBox()
@@ -240,12 +240,39 @@ namespace Tiger.Tests
             BaseView view = ViewCollection.BaseMainViewDic["EqViewData"];
             var eq = ((EqViewData)view.ViewData).EqParam;
             var text = view.Controls.Find("myTextBox_Freq0", true).First().Controls[0].Controls.OfType<TextBox>().First();
-            SetAndSee(eq.EQFilter[0].Freq, 20000, eq);
+            SetAndSee(eq.EQFilter[0].Freq, 200000, eq);
             fx.Ui(() =>
             {
-                Assert.Equal("20000", text.Text);
+                Assert.Equal("20000.0", text.Text);
                 Assert.InRange(TextRenderer.MeasureText(text.Text, text.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width, 1, text.ClientSize.Width);
             });
+        }
+
+        // A frequency typed in hertz into an EQ band's box reaches the band (item 10: band, frequency) in its tenths of a
+        // hertz and turns the knob; one past 20 kHz is held there, and reads back after a new login.
+        [Fact]
+        public void EqFrequencyTypedReachesBandInTenthsAndIsHeldAtTheEnd()
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic["EqViewData"];
+            var eq = ((EqViewData)view.ViewData).EqParam;
+            var box = (MyTextBox)view.Controls.Find("myTextBox_Freq1", true).First();
+            var knob = (TurnKnob)view.Controls.Find("turnKnob_Freq1", true).First();
+            foreach (var entry in new[] { Tuple.Create("100", 1000, "100.0"), Tuple.Create("25000", 200000, "20000.0") })
+            {
+                int seen;
+                lock (fx.Log) seen = fx.Log.Count;
+                fx.Ui(() => box.MyText = entry.Item1);
+                string write = "standin: set block " + eq.CompileIndex + " item 10 = [1," + entry.Item2 + "]: applied";
+                Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Contains(write); }, write);
+                fx.Ui(() => Assert.Equal(new object[] { entry.Item2, entry.Item2, entry.Item3 }, new object[] { (int)eq.EQFilter[1].Freq.Value, knob.CurrentValue, box.MyText }));
+            }
+            // a new login reads it back from the device
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logoff");
+            fx.Ui(DevManager.CurrentVertex.LoadDefaultTopo);
+            OpenFlow();
+            Until(() => eq.EQFilter[1].Freq.Value == 200000, "band read back");
         }
 
         [Fact]

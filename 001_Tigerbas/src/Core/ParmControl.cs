@@ -1073,7 +1073,7 @@ namespace Tiger.bas.Core
                                 {
                                     if ((0 <= cmddata.value[0]) && (cmddata.value[0] < 10))
                                     {
-                                        In.PEQFilter[cmddata.value[0]].FilterAttr.Freq = (ushort)cmddata.value[1];
+                                        In.PEQFilter[cmddata.value[0]].FilterAttr.Freq = (uint)cmddata.value[1];
                                     }
                                 }
                                 break;

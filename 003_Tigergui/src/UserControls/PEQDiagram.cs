@@ -70,8 +70,9 @@ namespace Tiger.gui.UserControls
 
         public PeqDiagram()
         {
-            // Filter.Gain is in tenths of a dB (range -150..150).
+            // Filter.Gain is in tenths of a dB (range -150..150), Filter.Freq in tenths of a hertz.
             levelDecimalOffset = 1;
+            freqDecimalOffset = 1;
         }
 
         public Equalizer_P PeqParam
@@ -204,9 +205,9 @@ namespace Tiger.gui.UserControls
                 float f = GetF(e.X);
                 float g = GetD(e.Y);
                 peqParam.EQFilter[MouseEQ.band].Gain.Value = (int)Convert.ToInt16((g) * GetMultiple(levelDecimalOffset));
-                // Frequency is capped at 20000 Hz; the gain is scaled by levelDecimalOffset and
-                // must fit in a short.
-                peqParam.EQFilter[MouseEQ.band].Freq.Value = Convert.ToUInt16(f > 20000 ? 20000 : f);
+                // Frequency is capped at 20000 Hz and scaled by freqDecimalOffset; the gain is
+                // scaled by levelDecimalOffset and must fit in a short.
+                peqParam.EQFilter[MouseEQ.band].Freq.Value = Convert.ToUInt32((f > 20000 ? 20000 : f) * GetMultiple(freqDecimalOffset));
             }
             else if (MouseEQ.ismidnumber == -1 || MouseEQ.ismidnumber == 1)
             {

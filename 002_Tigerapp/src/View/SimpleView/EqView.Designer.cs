@@ -115,7 +115,7 @@ namespace Tiger.app.View.SimpleView
             this.turnKnob_Freq4.ControlId = ((ushort)(0));
             this.turnKnob_Freq4.CurrentValue = -100;
             this.turnKnob_Freq4.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Freq4.DecimalOffset = 0;
+            this.turnKnob_Freq4.DecimalOffset = 1;
             this.turnKnob_Freq4.FocusBorderColor = System.Drawing.Color.Black;
             this.turnKnob_Freq4.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Freq4.ForeColor = System.Drawing.Color.White;
@@ -211,7 +211,7 @@ namespace Tiger.app.View.SimpleView
             this.turnKnob_Freq3.ControlId = ((ushort)(0));
             this.turnKnob_Freq3.CurrentValue = -100;
             this.turnKnob_Freq3.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Freq3.DecimalOffset = 0;
+            this.turnKnob_Freq3.DecimalOffset = 1;
             this.turnKnob_Freq3.FocusBorderColor = System.Drawing.Color.Black;
             this.turnKnob_Freq3.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Freq3.ForeColor = System.Drawing.Color.White;
@@ -334,7 +334,7 @@ namespace Tiger.app.View.SimpleView
             this.myTextBox_Freq4.ControlId = ((ushort)(0));
             this.myTextBox_Freq4.CurrentValue = null;
             this.myTextBox_Freq4.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Freq4.DecimalOffset = 0;
+            this.myTextBox_Freq4.DecimalOffset = 1;
             this.myTextBox_Freq4.FocusBorderColor = System.Drawing.Color.Black;
             this.myTextBox_Freq4.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Freq4.ForeColor = System.Drawing.Color.White;
@@ -393,7 +393,7 @@ namespace Tiger.app.View.SimpleView
             this.turnKnob_Freq2.ControlId = ((ushort)(0));
             this.turnKnob_Freq2.CurrentValue = -100;
             this.turnKnob_Freq2.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Freq2.DecimalOffset = 0;
+            this.turnKnob_Freq2.DecimalOffset = 1;
             this.turnKnob_Freq2.FocusBorderColor = System.Drawing.Color.Black;
             this.turnKnob_Freq2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Freq2.ForeColor = System.Drawing.Color.White;
@@ -516,7 +516,7 @@ namespace Tiger.app.View.SimpleView
             this.myTextBox_Freq3.ControlId = ((ushort)(0));
             this.myTextBox_Freq3.CurrentValue = null;
             this.myTextBox_Freq3.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Freq3.DecimalOffset = 0;
+            this.myTextBox_Freq3.DecimalOffset = 1;
             this.myTextBox_Freq3.FocusBorderColor = System.Drawing.Color.Black;
             this.myTextBox_Freq3.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Freq3.ForeColor = System.Drawing.Color.White;
@@ -575,7 +575,7 @@ namespace Tiger.app.View.SimpleView
             this.turnKnob_Freq1.ControlId = ((ushort)(0));
             this.turnKnob_Freq1.CurrentValue = -100;
             this.turnKnob_Freq1.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Freq1.DecimalOffset = 0;
+            this.turnKnob_Freq1.DecimalOffset = 1;
             this.turnKnob_Freq1.FocusBorderColor = System.Drawing.Color.Black;
             this.turnKnob_Freq1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Freq1.ForeColor = System.Drawing.Color.White;
@@ -718,7 +718,7 @@ namespace Tiger.app.View.SimpleView
             this.myTextBox_Freq2.ControlId = ((ushort)(0));
             this.myTextBox_Freq2.CurrentValue = null;
             this.myTextBox_Freq2.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Freq2.DecimalOffset = 0;
+            this.myTextBox_Freq2.DecimalOffset = 1;
             this.myTextBox_Freq2.FocusBorderColor = System.Drawing.Color.Black;
             this.myTextBox_Freq2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Freq2.ForeColor = System.Drawing.Color.White;
@@ -777,7 +777,7 @@ namespace Tiger.app.View.SimpleView
             this.turnKnob_Freq0.ControlId = ((ushort)(0));
             this.turnKnob_Freq0.CurrentValue = -100;
             this.turnKnob_Freq0.Cursor = System.Windows.Forms.Cursors.Default;
-            this.turnKnob_Freq0.DecimalOffset = 0;
+            this.turnKnob_Freq0.DecimalOffset = 1;
             this.turnKnob_Freq0.FocusBorderColor = System.Drawing.Color.Black;
             this.turnKnob_Freq0.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.turnKnob_Freq0.ForeColor = System.Drawing.Color.White;
@@ -862,7 +862,7 @@ namespace Tiger.app.View.SimpleView
             this.myTextBox_Freq1.ControlId = ((ushort)(0));
             this.myTextBox_Freq1.CurrentValue = null;
             this.myTextBox_Freq1.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Freq1.DecimalOffset = 0;
+            this.myTextBox_Freq1.DecimalOffset = 1;
             this.myTextBox_Freq1.FocusBorderColor = System.Drawing.Color.Black;
             this.myTextBox_Freq1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Freq1.ForeColor = System.Drawing.Color.White;
@@ -920,7 +920,7 @@ namespace Tiger.app.View.SimpleView
             this.myTextBox_Freq0.ControlId = ((ushort)(0));
             this.myTextBox_Freq0.CurrentValue = null;
             this.myTextBox_Freq0.Cursor = System.Windows.Forms.Cursors.Default;
-            this.myTextBox_Freq0.DecimalOffset = 0;
+            this.myTextBox_Freq0.DecimalOffset = 1;
             this.myTextBox_Freq0.FocusBorderColor = System.Drawing.Color.Black;
             this.myTextBox_Freq0.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.myTextBox_Freq0.ForeColor = System.Drawing.Color.White;

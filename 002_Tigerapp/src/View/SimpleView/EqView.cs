@@ -120,9 +120,9 @@ namespace Tiger.app.View.SimpleView
         {
             base.Init();
 
-            // Scale points handed only to the frequency knobs, from 20 up to 20000 (Hz per the
-            // unit label).
-            int[] angle = new[] {20, 50, 100, 200, 500, 1000, 2000, 5000, 10000, 20000};
+            // Scale points handed only to the frequency knobs, 20 Hz up to 20 kHz in the band's
+            // tenths of a hertz (Filter.Freq 200..200000).
+            int[] angle = new[] {200, 500, 1000, 2000, 5000, 10000, 20000, 50000, 100000, 200000};
 
             // Colour i belongs to band i; the marker labels take their colours from this list by
             // index, so it needs at least as many entries as _labelList.
