@@ -855,10 +855,10 @@ namespace Tiger.bas.Core
                                 In.HighGain = (short)cmddata.value[0];
                                 break;
                             case (uint)CrossoverFPara.CR_HFreq:
-                                In.HCorner.Freq = (ushort)cmddata.value[0];
+                                In.HCorner.Freq = (uint)cmddata.value[0];
                                 break;
                             case (uint)CrossoverFPara.CR_LFreq:
-                                In.LCorner.Freq = (ushort)cmddata.value[0];
+                                In.LCorner.Freq = (uint)cmddata.value[0];
                                 break;
                             case (uint)CrossoverFPara.CR_HType:
                                 In.HCorner.Type = (Topo_S.FilterType_e)(uint)cmddata.value[0];
@@ -911,7 +911,7 @@ namespace Tiger.bas.Core
                                 In.ByPass = (byte)cmddata.value[0];
                                 break;
                             case (uint)eFilterPara.FI_Frep:
-                                In.FilterAttr.Freq = (ushort)cmddata.value[0];
+                                In.FilterAttr.Freq = (uint)cmddata.value[0];
                                 break;
                             case (uint)eFilterPara.FI_FType:
                                 In.FilterAttr.FType = (Topo_S.EqFilterType)(byte)cmddata.value[0];
