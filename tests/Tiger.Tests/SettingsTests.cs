@@ -293,6 +293,38 @@ namespace Tiger.Tests
             }
         }
 
+        // The channel file says True for every channel: each Display box reads ticked, and one click on input 3's box with
+        // Apply hides strip 3 (a second brings it back).
+        [Fact]
+        public void DisplayBoxShowsFileFlagAndOneClickHidesStrip()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.InChannel.xml");
+            byte[] saved = File.ReadAllBytes(file);
+            try
+            {
+                var page = Page("ChanConfigForm");
+                fx.Ui(() =>
+                {
+                    var grid = F<DataGridView>(page, "dataGridView_Input");
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, r.Cells[2].Value));
+                    var strips = Tiger.app.Service.ViewCollection.GetView<Tiger.app.View.SimpleView.InputCollectionView>().InputViewAllList;
+                    foreach (bool shown in new[] { false, true })
+                    {
+                        grid.CurrentCell = grid.Rows[2].Cells[2];
+                        Call(grid.CurrentCell, "OnContentClick", new DataGridViewCellEventArgs(2, 2));
+                        grid.EndEdit();
+                        Call(page, "btnApply_Input_Click");
+                        Assert.Equal(shown, strips[2].Visible);
+                        Assert.True(strips[1].Visible);
+                    }
+                });
+            }
+            finally
+            {
+                File.WriteAllBytes(file, saved);
+            }
+        }
+
         // The Dante pages show only with the Dante feature: each is opened as DevsetForm builds it.
         private T Dante<T>() where T : Form, new()
         {

@@ -166,7 +166,8 @@ namespace Tiger.app.SettingForm {
                     }
                     else
                     {
-                       dv.Rows[ir].Cells[i].Value = row[i];
+                       // the display flag as a bool: the check box cell draws the file's text "True" unticked
+                       dv.Rows[ir].Cells[i].Value = Convert.ToBoolean(row[i]);
                     }
                     i=  ++i;
 				}
@@ -212,7 +213,7 @@ namespace Tiger.app.SettingForm {
                     }
                     else
                     {
-                        dv.Rows[ir].Cells[i].Value = row[i];
+                        dv.Rows[ir].Cells[i].Value = Convert.ToBoolean(row[i]);
                     }
                     i = ++i;
                 }
