@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Tiger.bas.NetData;
@@ -89,6 +90,18 @@ namespace Tiger.Tests
             track.Move(-300);
             Assert.Equal(100, track.CurrentValue);
             Assert.Equal(100, value.Value);
+        }
+
+        // A form scales its controls to its font (under Mono the Dante page's address boxes grow): an address set on the
+        // scaled box has its four fields inside the box.
+        [Fact]
+        public void ScaledAddressBoxHoldsItsFourFields()
+        {
+            var box = new IpTextBox { Size = new Size(127, 21) };
+            box.Scale(new SizeF(1.25f, 1.25f));
+            box.text = "127.0.0.94";
+            Assert.Equal("127.0.0.94", box.text);
+            Assert.All(box.Controls.Cast<Control>(), c => Assert.True(box.ClientRectangle.Contains(c.Bounds), c.Bounds.ToString()));
         }
     }
 }

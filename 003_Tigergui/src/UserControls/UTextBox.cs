@@ -148,8 +148,9 @@ namespace Tiger.gui.UserControls
                 box.KeyPress += Part_KeyPress;
                 box.TextChanged += Part_TextChanged;
                 parts[i] = box;
-                Controls.Add(box);
             }
+            // all four at once: a layout lays out all the fields
+            Controls.AddRange(parts);
             Size = new Size(127, 21);
             LayoutParts();
         }
@@ -253,9 +254,10 @@ namespace Tiger.gui.UserControls
             }
         }
 
-        protected override void OnResize(EventArgs e)
+        // On every layout, not only a resize: a form scaling to its font scales the fields again after the box's resize.
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnResize(e);
+            base.OnLayout(e);
             LayoutParts();
         }
 
