@@ -166,18 +166,26 @@ namespace Tiger.app.SettingForm
             tf.StartPosition = FormStartPosition.Manual;
             tf.Location = new Point(1, 1);
             uPanel2.Controls.Add(tf);//加入到面板中显示
-            FitTextHeights(tf);
         }
 
         /// <summary>
         /// Under Mono a label or button draws no text at all when its text line does not fit its
         /// height (the designers' 12-px labels and 22-px buttons under the page's 14-px font): each
-        /// gets the height its font needs.
+        /// gets the height its font needs. A one-line text wider than the room of its label, button or check box (Mono's
+        /// fallback font is wider than the designers') is shown in a smaller size of its font that fits.
         /// </summary>
         private static void FitTextHeights(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
+                if (c is Label && c.Height < 2 * c.Font.Height || c is Button || c is CheckBox && c.AutoSize)
+                {
+                    // up to the next control on its line or the parent's edge
+                    int room = parent.Controls.Cast<Control>().Where(k => k.Visible && k.Left > c.Left && k.Top < c.Bottom && k.Bottom > c.Top)
+                        .Select(k => k.Left).Concat(new[] { parent.ClientSize.Width, c.AutoSize ? int.MaxValue : c.Right }).Min() - c.Left;
+                    while (c.Font.Size > 4 && (c.AutoSize ? c.Width > room : TextRenderer.MeasureText(c.Text, c.Font, Size.Empty, TextFormatFlags.NoPadding).Width > room - (c is Button ? 10 : 2)))
+                        c.Font = new Font(c.Font.FontFamily, c.Font.Size - 0.5f, c.Font.Style, c.Font.Unit);
+                }
                 if (c is Label && !c.AutoSize && c.Height <= c.Font.Height)
                     c.Height = c.Font.Height + 1;
                 else if (c is Button && c.Height < c.Font.Height + 9)
@@ -333,6 +341,8 @@ namespace Tiger.app.SettingForm
             ClaerUpanl();
             tf.BringToFront();//将指定的窗体显示在最前端
             tf.Show();
+            // after the page's Load, which sets its texts
+            FitTextHeights(tf);
         }
 
         /// <summary>
