@@ -362,7 +362,7 @@ namespace Tiger.app
                     if (BasicConfig.ModuleInfo.IsHaveDante && BasicConfig.ModuleInfo.IsHaveDoubleDsp)
                     {
                         var matrixMixerView = ViewCollection.GetView<MatrixMixerView>("MatrixMixerView");
-                        matrixMixerView.ShowSelChnName(i);
+                        matrixMixerView.ShowSelChnName(i + (e.MsgNum * 8));
                     }
                 }
                 // This requests the next packet until MsgTotalnum packets have been handled. It

@@ -3,12 +3,12 @@
 // 127.0.0.1 (127.0.0.1 is the program's offline "local device") on the device port, and on the search multicast
 // group, and answers with Tiger.bas's own message structs: search, login/logout, keep-alive, topology download,
 // parameter writes, presets, users, net config, serial, GPIO, licence, system mute, panel config, voice trace,
-// reboot, meter reports and its Dante card (versions, name, latency, network ports, channel names); its USB
-// player/recorder and telephone line are in MediaTel.cs.
+// reboot, meter reports and its Dante card (versions, name, latency, network ports, channel names, receive
+// subscriptions, the network's devices); its USB player/recorder and telephone line are in MediaTel.cs.
 // It keeps what it is sent and computes every answer from what it holds.
 // Usage: mono Tiger.DeviceStandIn.exe [--ip 127.0.0.2] [--port 5061] [--group 230.0.0.11] [--group-port 5061]
 //   [--topokey N] [--topo file.dat] [--features 0x51] [--alias NAME] [--in 8] [--out 8] [--admin-password admin]
-//   [--user-password user] [--licence 0|1|2] [--parent PID]
+//   [--user-password user] [--licence 0|1|2] [--dante-peers "Stage-1=Mic1,Mic2;..."] [--parent PID]
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -600,13 +600,77 @@ namespace Tiger.DeviceStandIn
                     InitDante();
                     Log("dante config cleared");
                     break;
+                case EMsgDante.DtNetGetDeviceReq:
+                    {
+                        // the Dante network's devices, this card first: a DanteDevice record of three 1024-byte
+                        // packets each; the packet asked for (MsgNum)
+                        byte[] all = Concat(DanteNetwork().Select(d => DataPack.ToBytes(DanteDeviceRecord(d.Key, d.Value))));
+                        total = Packets(all.Length);
+                        data = all.Skip(m.MsgNum * MsgDataLen).Take(MsgDataLen).ToArray();
+                        break;
+                    }
+                case EMsgDante.DtGetRxChannelsReq:
+                    // the card's receive channels with their subscriptions, 8 a packet: the one asked for (MsgNum)
+                    total = (ushort)((danteLocal.RxchannelNum + 7) / 8);
+                    data = Concat(danteLocal.Rxchannel.Take(danteLocal.RxchannelNum).Skip(m.MsgNum * 8).Take(8).Select(c => DataPack.ToBytes(c)));
+                    break;
+                case EMsgDante.DtDevSetRoutingReq:
+                    data = DanteRoute(data, ref err);
+                    break;
                 default:
                     err = EDanteAckType.AudErrNotsupported;
                     data = null;
                     Log("dante request " + kind + ": not supported");
                     break;
             }
-            Send(ep, EInfoType.MsgDanteRes, (byte)(m.MsgSub + 1), m.MsgTag, data, (uint)err, m.MsgNum, total);
+            // answered to the asker's address (MsgSrc), which the program checks on the device list and receive channels
+            Send(ep, EInfoType.MsgDanteRes, (byte)(m.MsgSub + 1), m.MsgTag, data, (uint)err, m.MsgNum, total, 0, m.MsgSrc);
+            // a changed subscription is told to every client (MsgAck = what changed), which then asks for the
+            // receive channels again
+            if (kind == EMsgDante.DtDevSetRoutingReq && err == EDanteAckType.AudSuccess)
+                foreach (var o in sessions.Values)
+                    Send(o.Ep, EInfoType.MsgDanteRes, (byte)EMsgDante.DtCheckChangedRes, 0, null, (uint)EMsgDtChange.DtChangedRxchannels);
+        }
+
+        // A receive channel (by its Id) subscribes to the transmit channel it is sent (Status 1: SubDevice, SubChannel)
+        // or drops its subscription (Status 0); an unknown Id is refused. Returns the channel as it is now.
+        private byte[] DanteRoute(byte[] data, ref EDanteAckType err)
+        {
+            var r = (DanteRxChannel)DataPack.ToStruct(data, typeof(DanteRxChannel));
+            int i = r.Id - 1;
+            if (i < 0 || i >= danteLocal.RxchannelNum)
+            {
+                err = EDanteAckType.AudErrInvalidparameter;
+                Log("dante route rx " + r.Id + ": refused");
+                return data;
+            }
+            var c = danteLocal.Rxchannel[i];
+            c.Status = r.Status;
+            c.SubDevice = r.Status != 0 ? Fixed(Str(r.SubDevice), 16) : new byte[16];
+            c.SubChannel = r.Status != 0 ? Fixed(Str(r.SubChannel), 16) : new byte[16];
+            danteLocal.Rxchannel[i] = c;
+            Log(string.Format("dante route rx {0} <- {1}: saved", r.Id, r.Status != 0 ? Str(c.SubChannel) + "@" + Str(c.SubDevice) : "none"));
+            return DataPack.ToBytes(c);
+        }
+
+        // The Dante network as the card sees it: the card itself with its transmit channels, then the devices of
+        // --dante-peers "Stage-1=Mic1,Mic2;Lectern=Mic" (name = its transmit channels).
+        private IEnumerable<KeyValuePair<string, string[]>> DanteNetwork()
+        {
+            yield return new KeyValuePair<string, string[]>(danteName, danteLocal.Txchannel.Take(danteLocal.TxchannelNum).Select(c => Str(c.ChannelName)).ToArray());
+            foreach (string peer in Get("dante-peers", "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] p = peer.Split('=');
+                yield return new KeyValuePair<string, string[]>(p[0].Trim(), p.Length > 1 ? p[1].Split(',').Select(x => x.Trim()).ToArray() : new string[0]);
+            }
+        }
+
+        private static DanteDevice DanteDeviceRecord(string name, string[] tx)
+        {
+            var d = new DanteDevice { Nchannels = (byte)Math.Min(tx.Length, DtChannelsNum), Reserve = new byte[735], DevName = Fixed(name, 32), TxChannel = new DanteOtherTxChannel[DtChannelsNum] };
+            for (int i = 0; i < DtChannelsNum; i++)
+                d.TxChannel[i] = new DanteOtherTxChannel { id = (byte)(i + 1), enabled = (byte)(i < tx.Length ? 1 : 0), ChannelName = Fixed(i < tx.Length ? tx[i] : "", 32) };
+            return d;
         }
 
         // Net config sent to the search group (device list "change IP"): taken only by the device whose MAC it names,
@@ -876,7 +940,7 @@ namespace Tiger.DeviceStandIn
                 Serial = ser,
                 MCAlias = Fixed(alias, 16),
                 SerialNo = Fixed("SN" + BitConverter.ToString(mac).Replace("-", ""), 32),
-                DanteChannNum = new short[2],
+                DanteChannNum = (features & 1u << 19) != 0 ? new short[] { 16, 16 } : new short[2],   // the Dante card's receive and transmit channels
                 NetChannNum = new short[2],
             };
         }

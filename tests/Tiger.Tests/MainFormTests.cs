@@ -338,6 +338,52 @@ namespace Tiger.Tests
                 ((OutputViewData)ViewCollection.GetView<OutputView>("OutputView" + i).ViewData).LimitBypass.Value));
         }
 
+        // Logs in to a Dante device with a second DSP of its own (the matrix view's Dante pages and receive pickers)
+        // for the job, then off again, as the other tests use the fixture's device.
+        private void OnDanteDevice(string ip, List<string> log, Action<MatrixMixerView> job)
+        {
+            var device = StartStandIn(ip + " --features 0x2D0041 --dante-peers \"Stage-1=Mic1,Mic2;Lectern=Mic\"", log);
+            try
+            {
+                fx.Ui(DevManager.LoginOff);
+                Until(() => DevManager.CurrentDevice == null, "logged off");
+                LoggedIn(ip);
+                job(ViewCollection.GetView<MatrixMixerView>("MatrixMixerView"));
+            }
+            finally
+            {
+                fx.Ui(DevManager.LoginOff);
+                device.Kill();
+            }
+        }
+
+        // A double-click on a peer's channel in the picker of Dante receive channel 10 routes it on the device, whose
+        // change notice makes the program fetch the receive channels again: the picker shows the route from them.
+        [Fact]
+        public void MatrixDantePickRoutesReceiveChannelAndShowsIt()
+        {
+            var log = new List<string>();
+            OnDanteDevice("127.0.1.21", log, view =>
+            {
+                var box = fx.Get<List<Tiger.gui.Controls.ComboBoxTree>>("_danteBoxTrees", view)[9];
+                TreeNode mic = null;
+                Until(() =>
+                {
+                    fx.Ui(() => mic = box.Nodes.Find("Stage-1", false).SelectMany(d => d.Nodes.Cast<TreeNode>()).FirstOrDefault(c => c.Text == "Mic2"));
+                    return mic != null;
+                }, "the peer's channels in the picker");
+                fx.Ui(() => typeof(Tiger.gui.Controls.ComboBoxTree).GetMethod("TreeView_NodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(box, new object[] { box.TvTreeView, new TreeNodeMouseClickEventArgs(mic, MouseButtons.Left, 2, 0, 0) }));
+                Until(() => { lock (log) return log.Contains("standin: dante route rx 10 <- Mic2@Stage-1: saved"); }, "route on the device");
+                Until(() =>
+                {
+                    string shown = null;
+                    fx.Ui(() => shown = box.Text);
+                    return shown == "Stage-1:Mic2";
+                }, "route in picker 10");
+            });
+        }
+
         [DllImport("libX11")]
         private static extern IntPtr XOpenDisplay(IntPtr name);
 

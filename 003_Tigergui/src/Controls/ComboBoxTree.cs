@@ -49,6 +49,8 @@ namespace Tiger.gui.Controls
             ToolStripControlHost host = new ToolStripControlHost(treeView);
             host.Margin = host.Padding = Padding.Empty;
             host.AutoSize = false;
+            // the tree at the list's top: centred, Mono placed it by its height before it was sized and hid its first rows
+            host.ControlAlign = ContentAlignment.TopLeft;
             dropDown.Padding = Padding.Empty;
             dropDown.Items.Add(host);
             // Under Mono a host finalized after the display is gone disposes its control and
