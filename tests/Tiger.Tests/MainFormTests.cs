@@ -384,6 +384,31 @@ namespace Tiger.Tests
             });
         }
 
+        // A click on the matrix view's Dante output selector pages to the Dante transmit channels, the matrix's outputs
+        // after the all-mixer's.
+        [Fact]
+        public void MatrixDanteOutputPageShowsTheDanteOutputs()
+        {
+            OnDanteDevice("127.0.1.22", new List<string>(), view =>
+            {
+                var select = fx.Get<Tiger.gui.UserControls.ToolBar>("_outSel", view);
+                try
+                {
+                    fx.Ui(() => select.SelectedIndex = 1);
+                    var data = (MatrixMixerViewData)view.ViewData;
+                    var cells = fx.Get<Tiger.gui.UserControls.CheckedButton[,]>("_checkedButton", view);
+                    int first = (int)((Tiger.bas.DspParams.Mixer)DevManager.CurrentVertex.DspParamDic["Mixer"][0]).OutputNum.Value;
+                    Assert.Equal(first + 16, data.OutputNum.Value);
+                    for (int i = 0; i < 16; i++)
+                        Assert.Same(data.MixMatrixValues[2, first + i], cells[i, 2].Value);
+                }
+                finally
+                {
+                    fx.Ui(() => select.SelectedIndex = 0);
+                }
+            });
+        }
+
         [DllImport("libX11")]
         private static extern IntPtr XOpenDisplay(IntPtr name);
 

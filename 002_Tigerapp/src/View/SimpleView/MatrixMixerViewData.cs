@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Tiger.bas.Configuration;
 using Tiger.bas.DspParams;
 using Tiger.bas.Manager;
 using Tiger.bas.NetData;
@@ -7,20 +8,22 @@ using Tiger.bas.NetData;
 namespace Tiger.app.View.SimpleView
 {
     /// <summary>
-    /// Data of MatrixMixerView: the whole matrix (MixMatrixValues, MixMatrixGain) of MatrixSize
-    /// inputs by MatrixSize outputs, rows and columns 16 to 19 being the view's effect/send buses,
+    /// Data of MatrixMixerView: the whole matrix (MixMatrixValues, MixMatrixGain) of InputNum
+    /// inputs by OutputNum outputs, rows and columns 16 to 19 being the view's effect/send buses,
     /// and the 16 x 16 page that MatrixMixerView.CurMatrixParm selects (MixerValues, Gain and the
     /// channel numbers shown beside them). The cells the device's mixer block has are that block's
     /// own values, so a change goes to the device through the topology; the other cells stay
-    /// local.
+    /// local. The matrix is MatrixSize by MatrixSize; on a device with Dante pages (Dante and a
+    /// second DSP, as the view shows them) it is the all-mixer's inputs then the Dante receive
+    /// channels by its outputs then the Dante transmit channels, the Dante page being the last.
     /// </summary>
     public class MatrixMixerViewData : ViewData<MatrixMixerViewData>
     {
         private const int PageSize = 16;
         private const int MatrixSize = PageSize + 4;
 
-        public NotifyValue<bool>[,] MixMatrixValues = new NotifyValue<bool>[MatrixSize, MatrixSize];
-        public NotifyValue<short>[,] MixMatrixGain = new NotifyValue<short>[MatrixSize, MatrixSize];
+        public NotifyValue<bool>[,] MixMatrixValues;
+        public NotifyValue<short>[,] MixMatrixGain;
 
         public NotifyValue<int> InputNum = new NotifyValue<int>(MatrixSize);
         public NotifyValue<int> OutputNum = new NotifyValue<int>(MatrixSize);
@@ -57,9 +60,17 @@ namespace Tiger.app.View.SimpleView
                 inputs = blocks.OfType<Inputter>().Where(p => p.ChnnIndex < 16).ToArray();
                 outputs = blocks.OfType<Outputter>().Where(p => p.ChnnIndex < 16).ToArray();
             }
-            for (int i = 0; i < MatrixSize; i++)
+            var module = BasicConfig.ModuleInfo;
+            if (mixer != null && module.IsHaveDante && module.IsHaveDoubleDsp)
             {
-                for (int j = 0; j < MatrixSize; j++)
+                InputNum.Value = (int)(mixer.InputNum.Value + module.InDigitChnNum);
+                OutputNum.Value = (int)(mixer.OutputNum.Value + module.OutDigitChnNum);
+            }
+            MixMatrixValues = new NotifyValue<bool>[InputNum.Value, OutputNum.Value];
+            MixMatrixGain = new NotifyValue<short>[InputNum.Value, OutputNum.Value];
+            for (int i = 0; i < InputNum.Value; i++)
+            {
+                for (int j = 0; j < OutputNum.Value; j++)
                 {
                     bool onDevice = mixer != null && mixer.MixMatrix != null
                                     && i < mixer.MixMatrix.GetLength(0) && j < mixer.MixMatrix.GetLength(1);
@@ -76,8 +87,8 @@ namespace Tiger.app.View.SimpleView
             for (int k = 0; k < ExtMixer.Length; k++)
             {
                 ExtBypass[k] = new NotifyValue<bool>();
-                ExtMixer[k] = new NotifyValue<bool>[MatrixSize];
-                for (int i = 0; i < MatrixSize; i++)
+                ExtMixer[k] = new NotifyValue<bool>[InputNum.Value];
+                for (int i = 0; i < InputNum.Value; i++)
                 {
                     ExtMixer[k][i] = new NotifyValue<bool>();
                 }
@@ -114,15 +125,15 @@ namespace Tiger.app.View.SimpleView
         /// A page starts at index * 16; the last page ends at the matrix end, the way
         /// MatrixMixerView counts its cells.
         /// </summary>
-        private static int PageStart(int index)
+        private static int PageStart(int index, int total)
         {
-            return Math.Max(0, Math.Min(index * PageSize, MatrixSize - PageSize));
+            return Math.Max(0, Math.Min(index * PageSize, total - PageSize));
         }
 
         private void UpdatePage()
         {
-            int pageIn = PageStart(MatrixMixerView.CurMatrixParm.CurInIndex);
-            int pageOut = PageStart(MatrixMixerView.CurMatrixParm.CurOutIndex);
+            int pageIn = PageStart(MatrixMixerView.CurMatrixParm.CurInIndex, InputNum.Value);
+            int pageOut = PageStart(MatrixMixerView.CurMatrixParm.CurOutIndex, OutputNum.Value);
             if (pageIn == _pageIn && pageOut == _pageOut)
             {
                 return;
