@@ -832,16 +832,16 @@ namespace Tiger.DeviceStandIn
 
         // One 0x65 report per meter block (MsgTag = its block index): level of each metered channel, inputs then
         // outputs, in 0.01 dB, from the held channel gains (floor -86 dB when muted or absent); the channels are the
-        // first input and output blocks (after them come the USB and telephone ones).
+        // first input and output blocks in the topology's order (after them come the USB and telephone ones).
         private void SendMeters(IPEndPoint ep)
         {
             var verts = topo.TopoFileData.VertexArray;
             if (verts == null)
                 return;
-            var gains = verts.Where(v => v.PType == tagProcerType.emInputCtrl).OrderBy(v => v.PIndex)
+            var gains = verts.Where(v => v.PType == tagProcerType.emInputCtrl)
                 .Take(inCount)
                 .Select(v => (InputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(InputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600)
-                .Concat(verts.Where(v => v.PType == tagProcerType.emOutputCtrl).OrderBy(v => v.PIndex).Take(outCount)
+                .Concat(verts.Where(v => v.PType == tagProcerType.emOutputCtrl).Take(outCount)
                 .Select(v => (OutputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(OutputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600)).ToList();
             foreach (var v in verts.Where(v => v.PType == tagProcerType.emMeter))
             {
@@ -901,15 +901,27 @@ namespace Tiger.DeviceStandIn
 
         // The default (factory) topology: one vertex per DSP block of the program's config (Tiger.dsp.xml), built as the
         // program builds its local blocks (VertexCollection), each filled with its block struct (VertexCollection.TypeDic).
-        private static topomatStruct_t BuildTopology(uint key)
+        // The config is laid out for 16 inputs and outputs: the device holds the blocks of its own channels (the first
+        // inCount of each list of one block per input, outCount per output), and its mixers of one cell per input and
+        // its meter (a level per input and output) are as wide as its channels.
+        private topomatStruct_t BuildTopology(uint key)
         {
             var blocks = new VertexCollection(false);
+            var absent = new HashSet<BaseParam>(blocks.DspParamDic.Values.Where(l => l.Count == 16)
+                .SelectMany(l => l.Skip(l[0] is Inputter || l[0].Name.StartsWith("IN") ? inCount : outCount)));
+            foreach (Mixer m in blocks.DspParamList.OfType<Mixer>().Where(m => m.InNum.Value == 16))
+            {
+                m.InNum.Value = inCount;
+                m.InitParam();
+            }
+            foreach (Meter m in blocks.DspParamList.OfType<Meter>())
+                m.InputNum.Value = (uint)(inCount + outCount);
             var verts = new List<AudProcr_t>();
             foreach (BaseParam p in blocks.DspParamList)
             {
                 Type st;
                 var pt = (tagProcerType)p.CompileType;
-                if (!VertexCollection.TypeDic.TryGetValue(pt, out st) || verts.Any(v => v.PIndex == p.CompileIndex))
+                if (!VertexCollection.TypeDic.TryGetValue(pt, out st) || verts.Any(v => v.PIndex == p.CompileIndex) || absent.Contains(p))
                     continue;
                 object block = p.FillAudioStruct();
                 var vertex = new AudProcr_t { PIndex = (ushort)p.CompileIndex, PType = pt };

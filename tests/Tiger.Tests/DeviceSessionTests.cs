@@ -204,8 +204,9 @@ namespace Tiger.Tests
             var topo = Login(DeviceStandInFixture.DeviceIp);
             Assert.Equal(IPAddress.Parse(DeviceStandInFixture.DeviceIp), DevManager.CurrentDevice.Ip);
             Assert.Equal(BasicConfig.ModuleInfo.TopoKey, topo.Topokey);
-            // one vertex per configured block, and the all-mixer's gain (MixerAux) vertices
-            Assert.Equal(BasicConfig.DspConfigs.Sum(c => c.CompileIndex.Length), topo.TopoFileData.VertexArray.Count(v => v.PType != tagProcerType.emMixerAux));
+            // one vertex per configured block of the device's 8 channels (a list of one block per channel keeps 8 of its
+            // 16), and the all-mixer's gain (MixerAux) vertices
+            Assert.Equal(DevManager.CurrentVertex.DspParamDic.Values.Sum(l => Math.Min(l.Count, 8)), topo.TopoFileData.VertexArray.Count(v => v.PType != tagProcerType.emMixerAux));
         }
 
         [Fact]

@@ -332,10 +332,31 @@ namespace Tiger.Tests
             int seen;
             lock (fx.Log) seen = fx.Log.Count;
             fx.Ui(() => limit.Value = bypass);
-            foreach (var block in DevManager.CurrentVertex.DspParamDic["Limiter"])
+            // the limiters of the device's 8 outputs (the module has 16)
+            foreach (var block in DevManager.CurrentVertex.DspParamDic["Limiter"].Take(8))
                 Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + block.CompileIndex + " item 1 = [" + (bypass ? 1 : 0) + "]")); }, "Limiter " + block.CompileIndex);
             Assert.All(Enumerable.Range(0, 8), i => Assert.Equal(bypass,
                 ((OutputViewData)ViewCollection.GetView<OutputView>("OutputView" + i).ViewData).LimitBypass.Value));
+        }
+
+        [Fact]
+        public void SixteenChannelDeviceLogsInAndTakesAChangeOnInput16()
+        {
+            const string ip = "127.0.1.21";
+            var device = StartStandIn(ip + " --in 16 --out 16", fx.Log);
+            try
+            {
+                fx.Ui(DevManager.LoginOff);
+                Until(() => DevManager.CurrentDevice == null, "logged off");
+                LoggedIn(ip);
+                bool mute = !Strip(15).Mute.Value;
+                SeeWrite(() => Strip(15).Mute.Value = mute, "InputSource", 15);
+            }
+            finally
+            {
+                fx.Ui(DevManager.LoginOff);
+                device.Kill();
+            }
         }
 
         [DllImport("libX11")]

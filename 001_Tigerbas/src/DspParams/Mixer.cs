@@ -138,9 +138,10 @@ namespace Tiger.bas.DspParams
 					Mixer_t param = (Mixer_t)Aud_struct;
 					for (int col = 0; col < OutputNum.Value; col++)
 					{
+						// inputs the device's mixer lacks (a device of fewer channels) are not routed by it
 						for (int row = 0; row < InputNum.Value; row++)
 						{
-							MixMatrix[row, col].Value = !param.OutputMask[col].UintGetBitValue(row);
+							MixMatrix[row, col].Value = row < param.InputNums && !param.OutputMask[col].UintGetBitValue(row);
 						}
 
 						if (param.OutputNums <= 2)

@@ -440,6 +440,9 @@ namespace Tiger.bas.Manager
             if (NotifyValueDic.ContainsKey(nv))
             {
                 NotifyValueInfo notifyValueInfo = NotifyValueDic[nv];
+                // The USB-link commands have slots for 8 channels: the blocks of channels 9-16 leave the packet empty.
+                if (DspParamDic[notifyValueInfo.Param.Name].IndexOf(notifyValueInfo.Param) >= 8)
+                    return true;
                 object innerValue = notifyValueInfo.Value.Value;
                 // A step value sends the difference from the previous value, not the value itself.
                 // Example: old 10, new 13 sends 3.
