@@ -967,7 +967,8 @@ namespace Tiger.DeviceStandIn
         // program builds its local blocks (VertexCollection), each filled with its block struct (VertexCollection.TypeDic).
         // The config is laid out for 16 inputs and outputs: the device holds the blocks of its own channels (the first
         // inCount of each list of one block per input, outCount per output), and its mixers of one cell per input and
-        // its meter (a level per input and output) are as wide as its channels.
+        // its meter (a level per input and output) are as wide as its channels. The all-mixer's last 16 inputs and
+        // outputs are the Dante card's receive and transmit channels: a device without the Dante feature lacks them.
         private topomatStruct_t BuildTopology(uint key)
         {
             var blocks = new VertexCollection(false);
@@ -976,6 +977,12 @@ namespace Tiger.DeviceStandIn
             foreach (Mixer m in blocks.DspParamList.OfType<Mixer>().Where(m => m.InNum.Value == 16))
             {
                 m.InNum.Value = inCount;
+                m.InitParam();
+            }
+            foreach (Mixer m in blocks.DspParamList.OfType<Mixer>().Where(m => m.Type.Value == eMixerType.AllMixer && (features & 1u << 19) == 0))
+            {
+                m.InNum.Value -= 16;
+                m.OutNum.Value -= 16;
                 m.InitParam();
             }
             foreach (Meter m in blocks.DspParamList.OfType<Meter>())
@@ -987,18 +994,32 @@ namespace Tiger.DeviceStandIn
                 var pt = (tagProcerType)p.CompileType;
                 if (!VertexCollection.TypeDic.TryGetValue(pt, out st) || verts.Any(v => v.PIndex == p.CompileIndex) || absent.Contains(p))
                     continue;
-                object block = p.FillAudioStruct();
+                var mixer = p as Mixer;
+                // a mixer of more than 32 inputs has no room for them in its output masks: its sizes (its cells below)
+                object block = mixer?.InputNum.Value > 32 ? new Mixer_t(0) { InputNums = (ushort)mixer.InputNum.Value,
+                    OutputNums = (ushort)mixer.OutputNum.Value } : p.FillAudioStruct();
                 var vertex = new AudProcr_t { PIndex = (ushort)p.CompileIndex, PType = pt };
                 vertex.SetAttribute(block != null && block.GetType() == st ? block : Activator.CreateInstance(st, 0));
                 verts.Add(vertex);
             }
             // a mixer of more than two outputs keeps its gains in MixerAux vertices (ParmControl, VertexCollection
-            // AnalysisVertex): one per output, after the blocks
+            // AnalysisVertex), one of more than 32 inputs its gains and routing (a set mask bit: not routed) in
+            // HugeMixerAux ones: one per output, after the blocks (those of more than 32 inputs after all of the module's,
+            // as their 34 would reach the channels 9-16 on a device of 8)
             foreach (Mixer m in blocks.DspParamList.OfType<Mixer>().Where(m => m.OutputNum.Value > 2))
                 for (int o = 0; o < m.OutputNum.Value; o++)
                 {
-                    var aux = new MixerAux_t(0) { TargetId = (ushort)m.CompileIndex, InNum = (ushort)m.InputNum.Value, OutOff = (ushort)o, OutEnd = (ushort)o };
-                    var vertex = new AudProcr_t { PIndex = (ushort)(verts.Max(v => v.PIndex) + 1), PType = tagProcerType.emMixerAux };
+                    bool huge = m.InputNum.Value > 32;
+                    object aux = new MixerAux_t(0) { TargetId = (ushort)m.CompileIndex, InNum = (ushort)m.InputNum.Value, OutOff = (ushort)o, OutEnd = (ushort)o };
+                    if (huge)
+                    {
+                        var h = new HugeMixerAux_t(0) { TargetId = (ushort)m.CompileIndex, InNum = (ushort)m.InputNum.Value, OutOff = (ushort)o, OutEnd = (ushort)o };
+                        for (int i = 0; i < h.InNum; i++)
+                            h.Mask[i / 32] |= 1u << (i % 32);
+                        aux = h;
+                    }
+                    int last = Math.Max(verts.Max(v => v.PIndex), huge ? blocks.DspParamList.Max(p => p.CompileIndex) : 0);
+                    var vertex = new AudProcr_t { PIndex = (ushort)(last + 1), PType = huge ? tagProcerType.emHugeMixerAux : tagProcerType.emMixerAux };
                     vertex.SetAttribute(aux);
                     verts.Add(vertex);
                 }

@@ -385,12 +385,13 @@ namespace Tiger.Tests
             });
         }
 
-        // A click on the matrix view's Dante output selector pages to the Dante transmit channels, the matrix's outputs
-        // after the all-mixer's.
+        // A click on the matrix view's Dante output selector pages to the Dante transmit channels, the device's all-mixer
+        // outputs after the others; a cross-point there reaches the device and reads back after a new login.
         [Fact]
         public void MatrixDanteOutputPageShowsTheDanteOutputs()
         {
-            OnDanteDevice("127.0.1.22", new List<string>(), view =>
+            var log = new List<string>();
+            OnDanteDevice("127.0.1.22", log, view =>
             {
                 var select = fx.Get<Tiger.gui.UserControls.ToolBar>("_outSel", view);
                 try
@@ -398,10 +399,19 @@ namespace Tiger.Tests
                     fx.Ui(() => select.SelectedIndex = 1);
                     var data = (MatrixMixerViewData)view.ViewData;
                     var cells = fx.Get<Tiger.gui.UserControls.CheckedButton[,]>("_checkedButton", view);
-                    int first = (int)((Tiger.bas.DspParams.Mixer)DevManager.CurrentVertex.DspParamDic["Mixer"][0]).OutputNum.Value;
-                    Assert.Equal(first + 16, data.OutputNum.Value);
+                    var mixer = (Tiger.bas.DspParams.Mixer)DevManager.CurrentVertex.DspParamDic["Mixer"][0];
+                    int first = (int)mixer.OutputNum.Value - 16;
+                    Assert.Equal((int)mixer.OutputNum.Value, data.OutputNum.Value);
                     for (int i = 0; i < 16; i++)
-                        Assert.Same(data.MixMatrixValues[2, first + i], cells[i, 2].Value);
+                        Assert.Same(mixer.MixMatrix[2, first + i], cells[i, 2].Value);
+                    bool on = !cells[0, 2].Checked;
+                    fx.Ui(() => cells[0, 2].Checked = on);
+                    Until(() => { lock (log) return log.Contains("standin: set block 34 item 3 = [2," + first + "," + (on ? 0 : 1) + "]: applied"); }, "cross-point on the device");
+                    fx.Ui(DevManager.LoginOff);
+                    Until(() => DevManager.CurrentDevice == null, "logged off");
+                    fx.Ui(DevManager.CurrentVertex.LoadDefaultTopo);
+                    LoggedIn("127.0.1.22");
+                    Until(() => mixer.MixMatrix[2, first].Value == on, "cross-point after a new login");
                 }
                 finally
                 {

@@ -1295,17 +1295,19 @@ namespace Tiger.bas.Core
                             {
                                 if (topo.VertexArray[i].PType == Tiger.bas.Core.tagProcerType.emHugeMixerAux)
                                 {
-                                    if (((topo.VertexArray[i].PIndex < 261) && ((i - 227) == cmddata.value[1])) || ((topo.VertexArray[i].PIndex >= 261) && ((i - 261) == cmddata.value[1])))
+                                    Topo_S.HugeMixerAux_t InAUX = new Topo_S.HugeMixerAux_t();
+                                    InAUX = (Topo_S.HugeMixerAux_t)DataPack.ToStruct(topo.VertexArray[i].ProcrAttr, typeof(Topo_S.HugeMixerAux_t));
+                                    // the block of this mixer's output value[1] (one per output), not one at a fixed place of the topology
+                                    if (InAUX.TargetId == cmddata.index && InAUX.OutOff == cmddata.value[1])
                                     {
-                                        Topo_S.HugeMixerAux_t InAUX = new Topo_S.HugeMixerAux_t();
-                                        InAUX = (Topo_S.HugeMixerAux_t)DataPack.ToStruct(topo.VertexArray[i].ProcrAttr, typeof(Topo_S.HugeMixerAux_t));
                                         switch (cmddata.item)
                                         {
                                             case (uint)MixerPara.MI_InputGain:
                                                 {
+                                                    // value[0] is the input, value[1] the output, value[2] the gain (MixerFilter)
                                                     if (0 <= cmddata.value[0] && cmddata.value[0] < InAUX.Gain.Length)
                                                     {
-                                                        InAUX.Gain[cmddata.value[0]] = (short)cmddata.value[1];
+                                                        InAUX.Gain[cmddata.value[0]] = (short)cmddata.value[2];
                                                     }
 
                                                 }

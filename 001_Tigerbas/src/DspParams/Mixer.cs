@@ -132,16 +132,18 @@ namespace Tiger.bas.DspParams
 
 			if (Aud_struct.GetType().Equals(typeof(Mixer_t)))
 			{
-				// Only up to 32 inputs are read, since each output mask is a single 32-bit value.
-				if (InputNum.Value <= 32)
+				// Only a device mixer of up to 32 inputs is read, since each output mask is a single 32-bit value
+				// (a larger one keeps its cells in HugeMixerAux blocks).
+				if (((Mixer_t)Aud_struct).InputNums <= 32)
 				{
 					Mixer_t param = (Mixer_t)Aud_struct;
 					for (int col = 0; col < OutputNum.Value; col++)
 					{
-						// inputs the device's mixer lacks (a device of fewer channels) are not routed by it
+						// inputs and outputs the device's mixer lacks (a device of fewer channels, or without Dante) are
+						// not routed by it
 						for (int row = 0; row < InputNum.Value; row++)
 						{
-							MixMatrix[row, col].Value = row < param.InputNums && !param.OutputMask[col].UintGetBitValue(row);
+							MixMatrix[row, col].Value = row < param.InputNums && col < param.OutputNums && !param.OutputMask[col].UintGetBitValue(row);
 						}
 
 						if (param.OutputNums <= 2)

@@ -14,8 +14,8 @@ namespace Tiger.app.View.SimpleView
     /// channel numbers shown beside them). The cells the device's mixer block has are that block's
     /// own values, so a change goes to the device through the topology; the other cells stay
     /// local. The matrix is MatrixSize by MatrixSize; on a device with Dante pages (Dante and a
-    /// second DSP, as the view shows them) it is the all-mixer's inputs then the Dante receive
-    /// channels by its outputs then the Dante transmit channels, the Dante page being the last.
+    /// second DSP, as the view shows them) it is the device's all-mixer, whose inputs end with the
+    /// Dante receive channels and outputs with the transmit channels, the Dante page being the last.
     /// </summary>
     public class MatrixMixerViewData : ViewData<MatrixMixerViewData>
     {
@@ -61,10 +61,14 @@ namespace Tiger.app.View.SimpleView
                 outputs = blocks.OfType<Outputter>().Where(p => p.ChnnIndex < 16).ToArray();
             }
             var module = BasicConfig.ModuleInfo;
+            // the module's all-mixer ends with 16 Dante receive channels and 16 transmit channels: the device's has
+            // those of its Dante card
+            int devIn = mixer == null ? 0 : (int)(mixer.InputNum.Value - 16 + module.InDigitChnNum);
+            int devOut = mixer == null ? 0 : (int)(mixer.OutputNum.Value - 16 + module.OutDigitChnNum);
             if (mixer != null && module.IsHaveDante && module.IsHaveDoubleDsp)
             {
-                InputNum.Value = (int)(mixer.InputNum.Value + module.InDigitChnNum);
-                OutputNum.Value = (int)(mixer.OutputNum.Value + module.OutDigitChnNum);
+                InputNum.Value = devIn;
+                OutputNum.Value = devOut;
             }
             MixMatrixValues = new NotifyValue<bool>[InputNum.Value, OutputNum.Value];
             MixMatrixGain = new NotifyValue<short>[InputNum.Value, OutputNum.Value];
@@ -72,7 +76,7 @@ namespace Tiger.app.View.SimpleView
             {
                 for (int j = 0; j < OutputNum.Value; j++)
                 {
-                    bool onDevice = mixer != null && mixer.MixMatrix != null
+                    bool onDevice = mixer != null && mixer.MixMatrix != null && i < devIn && j < devOut
                                     && i < mixer.MixMatrix.GetLength(0) && j < mixer.MixMatrix.GetLength(1);
                     MixMatrixValues[i, j] = onDevice ? mixer.MixMatrix[i, j] : new NotifyValue<bool>();
                     MixMatrixGain[i, j] = onDevice ? mixer.InputGain[i, j] : new NotifyValue<short>(-7200, 1200, 0);
