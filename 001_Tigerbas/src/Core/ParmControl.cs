@@ -1202,7 +1202,7 @@ namespace Tiger.bas.Core
                                                     Topo_S.MixerAux_t InAUX = new Topo_S.MixerAux_t();
                                                     InAUX = (Topo_S.MixerAux_t)DataPack.ToStruct(topo.VertexArray[i].ProcrAttr, typeof(Topo_S.MixerAux_t));
 
-                                                    if (InAUX.TargetId == index && InAUX.OutOff >= cmddata.value[1] && InAUX.OutEnd <= cmddata.value[1])
+                                                    if (InAUX.TargetId == cmddata.index && InAUX.OutOff >= cmddata.value[1] && InAUX.OutEnd <= cmddata.value[1])
                                                         //第i路通道目标为index混声器的cmddata.value[1]路输出
                                                     {
                                                         // InNum gains per output (Mixer.FillParams): value[0] is the input, value[1] the output
