@@ -157,7 +157,7 @@ namespace Tiger.Tests
             var dev = Search(ip);
             topomatStruct_t? topo = null;
             EventHandler<NetEventArgs> loaded = (s, e) => topo = (topomatStruct_t)e.Obj;
-            DevManager.TopoDownLoaded += loaded;
+            DevManager.TopoAnalysised += loaded;
             try
             {
                 fx.Ui(() => DevManager.LoginOn(dev, "admin", "admin"));
@@ -165,7 +165,7 @@ namespace Tiger.Tests
             }
             finally
             {
-                DevManager.TopoDownLoaded -= loaded;
+                DevManager.TopoAnalysised -= loaded;
             }
             return topo.Value;
         }
@@ -224,7 +224,7 @@ namespace Tiger.Tests
 
             topomatStruct_t? again = null;
             EventHandler<NetEventArgs> loaded = (s, e) => again = (topomatStruct_t)e.Obj;
-            DevManager.TopoDownLoaded += loaded;
+            DevManager.TopoAnalysised += loaded;
             try
             {
                 fx.Ui(() => DevManager.CurrentPresetInfo.Download(0xff, 0xff, ""));
@@ -232,7 +232,7 @@ namespace Tiger.Tests
             }
             finally
             {
-                DevManager.TopoDownLoaded -= loaded;
+                DevManager.TopoAnalysised -= loaded;
             }
             var back = again.Value.TopoFileData.VertexArray.First(v => v.PIndex == input.PIndex);
             Assert.Equal(gain, ((InputCtrl_t)DataPack.ToStruct(back.ProcrAttr, typeof(InputCtrl_t))).ChanGain);

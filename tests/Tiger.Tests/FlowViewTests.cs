@@ -60,7 +60,7 @@ namespace Tiger.Tests
             {
                 bool loaded = false;
                 EventHandler<NetEventArgs> done = (s, e) => loaded = true;
-                DevManager.TopoDownLoaded += done;
+                DevManager.TopoAnalysised += done;
                 try
                 {
                     fx.Ui(DevManager.LoginOff);
@@ -82,7 +82,7 @@ namespace Tiger.Tests
                 }
                 finally
                 {
-                    DevManager.TopoDownLoaded -= done;
+                    DevManager.TopoAnalysised -= done;
                 }
             }
             BasicConfig.ModuleInfo = DevManager.CurrentDevice.ModuleInfo;

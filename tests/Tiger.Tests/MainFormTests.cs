@@ -145,7 +145,7 @@ namespace Tiger.Tests
                 return;
             bool loaded = false;
             EventHandler<NetEventArgs> done = (s, e) => loaded = true;
-            DevManager.TopoDownLoaded += done;
+            DevManager.TopoAnalysised += done;
             try
             {
                 LoginView("admin", "admin", ip);
@@ -153,7 +153,7 @@ namespace Tiger.Tests
             }
             finally
             {
-                DevManager.TopoDownLoaded -= done;
+                DevManager.TopoAnalysised -= done;
             }
         }
 

@@ -139,7 +139,7 @@ namespace Tiger.Tests
                 EventHandler<NetEventArgs> done = (s, e) => loaded = true;
                 // the login view takes the module of the device it logs in to (LoginView.DevManager_DeviceLogining)
                 EventHandler<NetEventArgs> logining = (s, e) => { if (e.Result == StrCode.OPERATION_SUCCESS) BasicConfig.ModuleInfo = dev.ModuleInfo; };
-                DevManager.TopoDownLoaded += done;
+                DevManager.TopoAnalysised += done;
                 DevManager.DeviceLogining += logining;
                 try
                 {
@@ -156,7 +156,7 @@ namespace Tiger.Tests
                 }
                 finally
                 {
-                    DevManager.TopoDownLoaded -= done;
+                    DevManager.TopoAnalysised -= done;
                     DevManager.DeviceLogining -= logining;
                 }
                 // as MainForm.InitData does after a login

@@ -56,7 +56,7 @@ namespace Tiger.Tests
             }, "search");
             bool loaded = false;
             EventHandler<NetEventArgs> done = (s, e) => loaded = true;
-            DevManager.TopoDownLoaded += done;
+            DevManager.TopoAnalysised += done;
             try
             {
                 Ui(() => DevManager.LoginOn(DevManager.AvableDevices.First(d => d.Ip.Equals(ip)), "admin", "admin"));
@@ -64,7 +64,7 @@ namespace Tiger.Tests
             }
             finally
             {
-                DevManager.TopoDownLoaded -= done;
+                DevManager.TopoAnalysised -= done;
             }
         }
 
@@ -247,7 +247,7 @@ namespace Tiger.Tests
             int mark = Mark();
             bool loaded = false;
             EventHandler<NetEventArgs> done = (s, e) => loaded = true;
-            DevManager.TopoDownLoaded += done;
+            DevManager.TopoAnalysised += done;
             try
             {
                 fx.Ui(() => Call(page, "btnReboot_Click"));
@@ -258,7 +258,7 @@ namespace Tiger.Tests
             }
             finally
             {
-                DevManager.TopoDownLoaded -= done;
+                DevManager.TopoAnalysised -= done;
             }
         }
 

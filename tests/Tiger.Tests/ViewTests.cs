@@ -46,7 +46,7 @@ namespace Tiger.Tests
             {
                 bool loaded = false;
                 EventHandler<NetEventArgs> done = (s, e) => loaded = true;
-                DevManager.TopoDownLoaded += done;
+                DevManager.TopoAnalysised += done;
                 try
                 {
                     Until(() =>
@@ -61,7 +61,7 @@ namespace Tiger.Tests
                 }
                 finally
                 {
-                    DevManager.TopoDownLoaded -= done;
+                    DevManager.TopoAnalysised -= done;
                 }
             }
             MainView view = null;
