@@ -3,8 +3,11 @@
 // 127.0.0.1 (127.0.0.1 is the program's offline "local device") on the device port, and on the search multicast
 // group, and answers with Tiger.bas's own message structs: search, login/logout, keep-alive, topology download,
 // parameter writes, presets, users, net config, serial, GPIO, licence, system mute, panel config, voice trace,
-// reboot, meter reports and its Dante card (versions, name, latency, network ports, channel names, receive
-// subscriptions, the network's devices); its USB player/recorder and telephone line are in MediaTel.cs.
+// reboot, meter reports (0x65 with MsgTag = a block's index and Int16 levels in 0.01 dB: per meter block the levels
+// of its channels, per expander [gain reduction], compressor [gain reduction, output], AGC [input, output] and
+// limiter [gain reduction, output] block its own meters) and its Dante card (versions, name, latency, network ports,
+// channel names, receive subscriptions, the network's devices); its USB player/recorder and telephone line are in
+// MediaTel.cs.
 // It keeps what it is sent and computes every answer from what it holds.
 // Usage: mono Tiger.DeviceStandIn.exe [--ip 127.0.0.2] [--port 5061] [--group 230.0.0.11] [--group-port 5061]
 //   [--topokey N] [--topo file.dat] [--features 0x51] [--alias NAME] [--in 8] [--out 8] [--admin-password admin]
@@ -897,16 +900,18 @@ namespace Tiger.DeviceStandIn
         // One 0x65 report per meter block (MsgTag = its block index): level of each metered channel, inputs then
         // outputs, in 0.01 dB, from the held channel gains (floor -86 dB when muted or absent); the channels are the
         // first input and output blocks in the topology's order (after them come the USB and telephone ones).
+        // Then one per expander, compressor, AGC and limiter block (MsgTag = its block index): its meters (Dynamics).
         private void SendMeters(IPEndPoint ep)
         {
             var verts = topo.TopoFileData.VertexArray;
             if (verts == null)
                 return;
-            var gains = verts.Where(v => v.PType == tagProcerType.emInputCtrl)
+            var ins = verts.Where(v => v.PType == tagProcerType.emInputCtrl)
                 .Take(inCount)
-                .Select(v => (InputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(InputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600)
-                .Concat(verts.Where(v => v.PType == tagProcerType.emOutputCtrl).Take(outCount)
-                .Select(v => (OutputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(OutputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600)).ToList();
+                .Select(v => (InputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(InputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600).ToList();
+            var outs = verts.Where(v => v.PType == tagProcerType.emOutputCtrl).Take(outCount)
+                .Select(v => (OutputCtrl_t)DataPack.ToStruct(v.ProcrAttr, typeof(OutputCtrl_t))).Select(c => c.Mute == 0 ? c.ChanGain : -8600).ToList();
+            var gains = ins.Concat(outs).ToList();
             foreach (var v in verts.Where(v => v.PType == tagProcerType.emMeter))
             {
                 var meter = (Meter_t)DataPack.ToStruct(v.ProcrAttr, typeof(Meter_t));
@@ -919,6 +924,42 @@ namespace Tiger.DeviceStandIn
                     BitConverter.GetBytes(level).CopyTo(levels, i * 2);
                 }
                 Send(ep, EInfoType.MsgLevelReportRes, 0, v.PIndex, levels);
+            }
+            foreach (var kind in new[] { tagProcerType.emExpand, tagProcerType.emCompressor, tagProcerType.emAGC, tagProcerType.emLimiter })
+            {
+                var blocks = verts.Where(v => v.PType == kind).ToList();
+                var chans = kind == tagProcerType.emLimiter ? outs : ins;
+                for (int n = 0; n < blocks.Count && n < chans.Count; n++)
+                    Send(ep, EInfoType.MsgLevelReportRes, 0, blocks[n].PIndex, Dynamics(blocks[n], chans[n])
+                        .SelectMany(l => BitConverter.GetBytes((short)Math.Max(-8600, Math.Min(300, l)))).ToArray());
+            }
+        }
+
+        // A dynamics block's meters at the level x of its channel (the n-th expander, compressor or AGC is on input n,
+        // the n-th limiter on output n), all in 0.01 dB, in the order Tiger.bas's MeterLevelReportProcess reads them,
+        // through the block's curve as the program draws it; a bypassed block reduces nothing:
+        // expander [gain reduction: (x - threshold) * (ratio - 1) below its threshold],
+        // compressor [gain reduction: (x - threshold) * (1 / ratio - 1) above its threshold; output: x + reduction + gain],
+        // AGC [input x; output: target + (x - target) / ratio from its threshold up, x below it],
+        // limiter [gain reduction: threshold - x above its threshold; output: x + reduction].
+        private static int[] Dynamics(AudProcr_t v, int x)
+        {
+            switch (v.PType)
+            {
+                case tagProcerType.emExpand:     // threshold 0.01 dB, ratio 0.01 (100 is 1:1)
+                    var e = (Expander_t)DataPack.ToStruct(v.ProcrAttr, typeof(Expander_t));
+                    return new[] { e.ByPass != 0 || x >= e.EThresHold ? 0 : (x - e.EThresHold) * (e.ERatio - 100) / 100 };
+                case tagProcerType.emCompressor: // threshold 0.1 dB, ratio 0.1, gain 0.01 dB
+                    var c = (Compressor_t)DataPack.ToStruct(v.ProcrAttr, typeof(Compressor_t));
+                    int cr = c.ByPass != 0 || x <= c.CThresHold * 10 ? 0 : (c.CThresHold * 10 - x) * (c.CRatio - 10) / Math.Max(10, c.CRatio);
+                    return new[] { cr, x + cr + (c.ByPass != 0 ? 0 : c.CGain) };
+                case tagProcerType.emAGC:        // threshold and target 0.01 dB, ratio 0.1
+                    var a = (AGC_t)DataPack.ToStruct(v.ProcrAttr, typeof(AGC_t));
+                    return new[] { x, a.ByPass != 0 || x < a.ThreshHold ? x : a.TargetLevel + (x - a.TargetLevel) * 10 / Math.Max(10, a.Ratio) };
+                default:                         // limiter: threshold 0.1 dB
+                    var l = (Limiter_t)DataPack.ToStruct(v.ProcrAttr, typeof(Limiter_t));
+                    int lr = l.ByPass != 0 ? 0 : Math.Min(0, l.LThresHold * 10 - x);
+                    return new[] { lr, x + lr };
             }
         }
 

@@ -166,6 +166,19 @@ namespace Tiger.Tests
             ChangeAndSee(c, newValue, block);
         }
 
+        // The device reports a limiter's meters in a level report tagged with the block's index: a threshold turned
+        // under the output's level shows the reduction in the panel's effect meter.
+        [Fact]
+        public void LimiterEffectMeterShowsTheDevicesReportOfItsBlock()
+        {
+            BaseView view = Open("LimiterViewData");
+            var limiter = Block("Limiter", CurrentIoView.CurrentOutNumber);
+            int level = ((Outputter)Block("Output", CurrentIoView.CurrentOutNumber)).ChanGain.Value, threshold = level / 10 - 100;
+            var meter = (LevelDisplay)Find(view, "levelDisplay_EffectsDis");
+            ChangeAndSee(Find(view, "turnKnob_Threshold"), threshold, limiter);
+            Until(() => meter.CurrentValue == threshold * 10 - level, "gain reduction of about 10 dB");
+        }
+
         [Fact]
         public void MatrixCrossPointAndGainAreTheMixerCellsAndReadBackAfterNewLogin()
         {
