@@ -354,6 +354,8 @@ namespace Tiger.Tests
             finally
             {
                 fx.Ui(DevManager.LoginOff);
+                // the session ends with the device's answer, else the next test would take it for its own
+                Until(() => DevManager.CurrentDevice == null, "logged off");
                 device.Kill();
             }
         }
@@ -426,6 +428,8 @@ namespace Tiger.Tests
             finally
             {
                 fx.Ui(DevManager.LoginOff);
+                // the session ends with the device's answer, else the next test would take it for its own
+                Until(() => DevManager.CurrentDevice == null, "logged off");
                 device.Kill();
             }
         }
@@ -472,6 +476,8 @@ namespace Tiger.Tests
             finally
             {
                 fx.Ui(DevManager.LoginOff);
+                // the session ends with the device's answer, else the next test would take it for its own
+                Until(() => DevManager.CurrentDevice == null, "logged off");
                 device.Kill();
             }
         }
