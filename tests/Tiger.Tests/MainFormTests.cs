@@ -354,6 +354,8 @@ namespace Tiger.Tests
             finally
             {
                 fx.Ui(DevManager.LoginOff);
+                // the session ends with the device's answer, else the next test would take it for its own
+                Until(() => DevManager.CurrentDevice == null, "logged off");
                 device.Kill();
             }
         }
@@ -436,6 +438,8 @@ namespace Tiger.Tests
             finally
             {
                 fx.Ui(DevManager.LoginOff);
+                // the session ends with the device's answer, else the next test would take it for its own
+                Until(() => DevManager.CurrentDevice == null, "logged off");
                 device.Kill();
             }
         }
@@ -482,6 +486,8 @@ namespace Tiger.Tests
             finally
             {
                 fx.Ui(DevManager.LoginOff);
+                // the session ends with the device's answer, else the next test would take it for its own
+                Until(() => DevManager.CurrentDevice == null, "logged off");
                 device.Kill();
             }
         }
