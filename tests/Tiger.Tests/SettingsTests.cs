@@ -265,9 +265,7 @@ namespace Tiger.Tests
         [Fact]
         public void ChannelColourSavedShowsAfterReopen()
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.InChannel.xml");
-            byte[] saved = File.ReadAllBytes(file);
-            try
+            KeepingInChannelFile(() =>
             {
                 var page = Page("ChanConfigForm");
                 fx.Ui(() =>
@@ -286,6 +284,17 @@ namespace Tiger.Tests
                 fx.Ui(() => row = F<DataGridView>(page, "dataGridView_Input").Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
                 Assert.Equal("Red", ((System.Drawing.Color)row[1]).Name);
                 Assert.Equal("False", row[2].ToString());
+            });
+        }
+
+        // The job runs on the program's input channel file, which is put back afterwards.
+        private static void KeepingInChannelFile(Action job)
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.InChannel.xml");
+            byte[] saved = File.ReadAllBytes(file);
+            try
+            {
+                job();
             }
             finally
             {
@@ -298,9 +307,7 @@ namespace Tiger.Tests
         [Fact]
         public void DisplayBoxShowsFileFlagAndOneClickHidesStrip()
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.InChannel.xml");
-            byte[] saved = File.ReadAllBytes(file);
-            try
+            KeepingInChannelFile(() =>
             {
                 var page = Page("ChanConfigForm");
                 fx.Ui(() =>
@@ -318,11 +325,7 @@ namespace Tiger.Tests
                         Assert.True(strips[1].Visible);
                     }
                 });
-            }
-            finally
-            {
-                File.WriteAllBytes(file, saved);
-            }
+            });
         }
 
         // The Dante pages show only with the Dante feature: each is opened as DevsetForm builds it.
