@@ -27,6 +27,8 @@ namespace Tiger.bas.Configuration
         }
 
         public static SerializableDictionary<string, List<LoginUserInfo>> ReadRemPwdConfig(string filePath) {
+            if (!File.Exists(filePath) || new FileInfo(filePath).Length == 0)
+                return new SerializableDictionary<string, List<LoginUserInfo>>();
             using (FileStream fs = new FileStream(filePath, FileMode.OpenOrCreate)) {
                 XmlSerializer xs = new XmlSerializer(typeof(SerializableDictionary<string, List<LoginUserInfo>>), "User");
                 return xs.Deserialize(fs) as SerializableDictionary<string, List<LoginUserInfo>>;
