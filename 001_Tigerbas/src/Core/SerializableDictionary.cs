@@ -23,7 +23,9 @@ namespace Tiger.bas.Core {
             }
         }
         public void ReadXml(XmlReader reader) {
+            bool wasEmpty = reader.IsEmptyElement;
             reader.Read();
+            if (wasEmpty) return;
             XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
             XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
             while (reader.NodeType != XmlNodeType.EndElement) {
