@@ -194,7 +194,7 @@ namespace Tiger.bas.Core
                 {
                     byte[] bytes = Encoding.UTF8.GetBytes(value);
                     UserName = new byte[16];
-                    int length = value.Length > 15 ? 15 : value.Length;
+                    int length = bytes.Length > 15 ? 15 : bytes.Length;
                     Array.Copy(bytes, 0, UserName, 0, length);
                 }
             }
@@ -209,7 +209,7 @@ namespace Tiger.bas.Core
                 {
                     byte[] bytes = Encoding.UTF8.GetBytes(value);
                     Password = new byte[16];
-                    int length = value.Length > 15 ? 15 : value.Length;
+                    int length = bytes.Length > 15 ? 15 : bytes.Length;
                     Array.Copy(bytes, 0, Password, 0, length);
                 }
             }
@@ -1052,7 +1052,7 @@ namespace Tiger.bas.Core
                 // A unit is matched by the MAC of its first active network card rather than by IP,
                 // so a unit that comes back with a new address replaces its old entry instead of
                 // being listed twice.
-                int index = DevList.FindIndex((devinfo d) => ConvertHelpercs.CompByteArray(d.MainCtrlInfo.NetCardArray[0].ncMac, dev.MainCtrlInfo.NetCardArray[0].ncMac));
+                int index = DevList.FindIndex((devinfo d) => dev.MainCtrlInfo.NetCardArray.Length > 0 && d.MainCtrlInfo.NetCardArray != null && d.MainCtrlInfo.NetCardArray.Length > 0 && ConvertHelpercs.CompByteArray(d.MainCtrlInfo.NetCardArray[0].ncMac, dev.MainCtrlInfo.NetCardArray[0].ncMac));
                 if (index >= 0)
                 {
                     // The new entry inherits the old entry's index, online state, topology, timer,
@@ -1062,9 +1062,13 @@ namespace Tiger.bas.Core
                     dev.DevStatus = DevList[index].DevStatus;
                     dev.topomatStruct = DevList[index].topomatStruct;
                     // The old timer is reused, not the one built above, because its Elapsed
-                    // handler and tick count are already live; the reused timer keeps the address
-                    // it was first given as ParamString.
+                    // handler and tick count are already live; the reused timer is given the
+                    // announced address as ParamString.
                     dev.OutTimer = DevList[index].OutTimer;
+                    if (dev.OutTimer != null)
+                    {
+                        dev.OutTimer.ParamString = dev.ip;
+                    }
                     dev.TopoSavePath = DevList[index].TopoSavePath;
                     dev.UserInfo = DevList[index].UserInfo;
                     DevList[index] = dev;
@@ -1117,12 +1121,20 @@ namespace Tiger.bas.Core
 
         /// <summary>
         /// Removes every entry with this IP and returns true if at least one was removed. The
-        /// removed timers are not stopped here.
+        /// removed timers are stopped here.
         /// </summary>
         public static bool DeleteDevFromList(IPAddress targetIP)
         {
             lock (DevList)
             {
+                foreach (devinfo item in DevList.FindAll((devinfo d) => d.ip.Equals(targetIP)))
+                {
+                    if (item.OutTimer != null)
+                    {
+                        item.OutTimer.Stop();
+                        item.OutTimer.Enabled = false;
+                    }
+                }
                 return DevList.RemoveAll((devinfo d) => d.ip.Equals(targetIP)) != 0;
             }
         }
@@ -1140,6 +1152,14 @@ namespace Tiger.bas.Core
         {
             lock (DevList)
             {
+                foreach (devinfo item in DevList)
+                {
+                    if (item.OutTimer != null)
+                    {
+                        item.OutTimer.Stop();
+                        item.OutTimer.Enabled = false;
+                    }
+                }
                 DevList.Clear();
             }
             return true;
