@@ -762,14 +762,14 @@ namespace Tiger.bas
 				case Protocal.eInfoType.MSG_GET_USER_RES:
 					// UserParam reads CurrentDevice.Users without a null check, so this line needs
 					// a current device.
-					if (UserParam != null)
+					if (CurrentDevice != null && UserParam != null)
 						UserParam.Process(packData);
 					break;
 				case Protocal.eInfoType.MSG_SET_TRACE_RES:
 				case Protocal.eInfoType.MSG_GET_TRACE_RES:
 					// VoiceParam reads CurrentDevice.Voice without a null check, so this line
 					// needs a current device.
-					if (VoiceParam != null)
+					if (CurrentDevice != null && VoiceParam != null)
 						VoiceParam.Process(packData);
 					break;
 				case Protocal.eInfoType.MSG_SET_VERTEX_RES:
