@@ -111,9 +111,9 @@ namespace Tiger.bas.DspParams
             this.CompileType = param.CompileType;
             this.ChnnIndex = param.ChnnIndex;
             this.BytesData = param.BytesData;
-            // The cached field list is shared with the source, so its entries still point to the
-            // source object.
-            this.compileFiledList = param.compileFiledList;
+            // The cached field list is not shared with the source; the copy builds its own on
+            // first access so its entries point to the copy.
+            this.compileFiledList = null;
         }
 
         public virtual object Clone()
