@@ -107,7 +107,7 @@ namespace Tiger.bas.DspParams
             DCACtrl_t result = new DCACtrl_t(1);
             result.gainPercent = this.Gain.Value;
             byte[] names = System.Text.Encoding.UTF8.GetBytes(DCAName.Value);
-            Array.Copy(names, result.name, names.Length);
+            Array.Copy(names, result.name, Math.Min(names.Length, result.name.Length));
             result.type = ChanType.Value;
             result.Mute = Convert.ToByte(Mute.Value);
 
