@@ -546,21 +546,20 @@ namespace Tiger.bas.DspParams
                 a[1] = sos[z, 4];
                 a[2] = sos[z, 5];
 
+                Array.Clear(gain1, 0, N);
                 iirfreqz(b, a, N, w, gain1);
 
                 for (m = 0; m < N; m++)
                 {
-                    // iirfreqz returns dB, so multiplying these values does not combine the
-                    // sections as a product of linear gains would.
-                    gain[m] *= gain1[m];
+                    // iirfreqz returns dB, so adding these values combines the sections as a
+                    // product of linear gains would.
+                    gain[m] += gain1[m];
                 }
             }
-            //20log
+            //限幅
             for (int p = 0; p < N; p++)
             {
-                // A value at or below zero gives -infinity or NaN from Log10. The clamp below
-                // turns -infinity into -48, but NaN passes through both comparisons.
-                gain[p] = 20 * Math.Log10(gain[p]);
+                // The values are already in dB, so only the clamp is applied here.
                 if (gain[p] < -48) { gain[p] = -48f; }
                 if (gain[p] > 24) { gain[p] = 24; }
             }
