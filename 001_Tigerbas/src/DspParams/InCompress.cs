@@ -201,10 +201,10 @@ namespace Tiger.bas.DspParams
             {
                 Attack = Attack,
                 Bypass = Bypass,
-                Gain = Gain,
-                Ratio = Ratio,
+                N_Gain = { Value = N_Gain.Value },
+                N_Ratio = { Value = N_Ratio.Value },
                 Release = Release,
-                Threshold = Threshold
+                N_Threshold = { Value = N_Threshold.Value }
             };
         }
 
@@ -215,11 +215,11 @@ namespace Tiger.bas.DspParams
             Bypass = drc_t.ByPass == 0; //byPass为0表示不旁路,1表示旁路
             Attack = (short)drc_t.CAttack;
             Release = (short)drc_t.CDecay;
-            // Device fields are hundredths and the setter multiplies back, so CGain -1250 becomes
-            // -12.5 dB and is stored as -1250 again.
-            Gain = drc_t.CGain / 100.0f;
-            Ratio = drc_t.CRatio / 100.0f;
-            Threshold = drc_t.CThresHold / 100.0f;
+            // Device fields are hundredths and are stored as they are, so CGain -1250 reads as
+            // -12.5 dB and is stored as -1250.
+            N_Gain.Value = (short)drc_t.CGain;
+            N_Ratio.Value = (short)drc_t.CRatio;
+            N_Threshold.Value = (short)drc_t.CThresHold;
             // Meters restart on every load, at -72 (the lower gain bound) and 0.
             OutLevel = -72;
             CLevel = 0;
@@ -270,10 +270,10 @@ namespace Tiger.bas.DspParams
             {
                 Attack = compress.Attack;
                 Bypass = compress.Bypass;
-                Gain = compress.Gain;
-                Ratio = compress.Ratio;
+                N_Gain.Value = compress.N_Gain.Value;
+                N_Ratio.Value = compress.N_Ratio.Value;
                 Release = compress.Release;
-                Threshold = compress.Threshold;
+                N_Threshold.Value = compress.N_Threshold.Value;
             }
         }
 
