@@ -107,7 +107,7 @@ namespace Tiger.bas.DspParams
             };
             for (int i = 0; i < EQSections.Count; i++)
             {
-                p.PEQFilter[i] = (Filter_Info_t)eqSections[i].FillAudioStruct();
+                p.PEQFilter[i] = new Filter_Info_t { FilterAttr = (FilterAtrr_t)eqSections[i].FillAudioStruct() };
             }
             return p;
         }
