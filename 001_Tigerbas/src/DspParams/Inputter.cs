@@ -98,6 +98,9 @@ namespace Tiger.bas.DspParams
             ChanGain.Value = tparam.ChanGain.Value;
             ValidChanGain.Value = tparam.ValidChanGain.Value;
             DisSensitivity.Value = tparam.DisSensitivity.Value;
+            Voice.Value = tparam.Voice.Value;
+            Tel.Value = tparam.Tel.Value;
+            IsPre.Value = tparam.IsPre.Value;
         }
 
         public override object Clone()
