@@ -167,7 +167,7 @@ namespace Tiger.bas.DspParams
             OutputCtrl_t param = (OutputCtrl_t)Aud_struct;
             int i =0;
             // The alias ends at the first zero byte.
-            while(param.OutputAlias[i] != 0)
+            while(i < param.OutputAlias.Length && param.OutputAlias[i] != 0)
             {
                 i++;
             }
