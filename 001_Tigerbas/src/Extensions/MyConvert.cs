@@ -98,9 +98,9 @@ namespace Tiger.bas.Extensions
             }
             else
             {
-                if (isTrue)
+                if (!isTrue)
                 {
-                    // A true isTrue clears the bit and false sets it; an index outside 0..31
+                    // A false isTrue clears the bit and true sets it; an index outside 0..31
                     // returns the value unchanged.
                     value &= ~((uint)(1 << index));
                 }
