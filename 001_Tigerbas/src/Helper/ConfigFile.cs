@@ -37,7 +37,11 @@ namespace Tiger.bas.Helper
         public static SerializableDictionary<string, List<LoginUserInfo>> ReadRemPwdConfig(string filePath)
         {
             filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
-            using (FileStream aFile = new FileStream(filePath, FileMode.OpenOrCreate))
+            if (!File.Exists(filePath) || new FileInfo(filePath).Length == 0)
+            {
+                return new SerializableDictionary<string, List<LoginUserInfo>>();
+            }
+            using (FileStream aFile = new FileStream(filePath, FileMode.Open))
             {
                 XmlSerializer a = new XmlSerializer(typeof(SerializableDictionary<string, List<LoginUserInfo>>), "User");
                 return a.Deserialize(aFile) as SerializableDictionary<string,List<LoginUserInfo>>;
