@@ -30,11 +30,11 @@ namespace Tiger.bas.Helper
         /// <summary>
         /// 日志对象
         /// </summary>
-        private object obj = new object();
+        private static readonly object obj = new object();
 
         public static void WriteLog(object obj)
         {
-            lock (obj)
+            lock (LogHelper.obj)
             {
                 string message = obj as string;
                 if (message == null)
