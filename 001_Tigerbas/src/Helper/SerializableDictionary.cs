@@ -35,7 +35,10 @@ namespace Tiger.bas.Helper
 
         public void ReadXml(XmlReader reader)
         {
+            bool wasEmpty = reader.IsEmptyElement;
             reader.Read();
+            if (wasEmpty)
+                return;
 
             //Xml反序列化
             XmlSerializer KeySerializer = new XmlSerializer(typeof(TKey));
