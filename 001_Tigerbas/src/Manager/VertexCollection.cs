@@ -831,14 +831,20 @@ namespace Tiger.bas.Manager
             // Values filled from a layout are not sent back to the device.
             IsSendToDevice = false;
 
-            if (topo.VertexArray != null)
+            try
             {
-                foreach (AudProcr_t audProcrT in topo.VertexArray)
+                if (topo.VertexArray != null)
                 {
-                    AnalysisVertex(audProcrT);
+                    foreach (AudProcr_t audProcrT in topo.VertexArray)
+                    {
+                        AnalysisVertex(audProcrT);
+                    }
                 }
             }
-            IsSendToDevice = true;
+            finally
+            {
+                IsSendToDevice = true;
+            }
         }
 
         private void AnalysisVertex(AudProcr_t audProcrT)
