@@ -31,14 +31,14 @@ namespace Tiger.bas.NetData.Filter
                     // value[0].
                     if (param.Type.Value == eMixerType.AllMixer && cmdData.value[1] == -1)
                     {
-                        // Rows are looped up to GetLength(1), so this check against the column
-                        // count also bounds the row index only when the matrix is square.
+                        // Rows are looped up to GetLength(0); value[0] is a column, so it is
+                        // checked against the column count.
                         if (!InRange(cmdData.value[0], param.MixMatrix.GetLength(1)))
                         {
                             return true;
                         }
 
-                        for (int i = 0; i < param.MixMatrix.GetLength(1); i++)
+                        for (int i = 0; i < param.MixMatrix.GetLength(0); i++)
                         {
                             param.MixMatrix[i, cmdData.value[0]].Value = temp;
                         }
