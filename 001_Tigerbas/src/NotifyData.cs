@@ -70,7 +70,6 @@ namespace Tiger.bas.NetData
                     case SyncType.SimpleObj:
                         return SyncType.SimpleCollection;
                     case SyncType.ComplexObj:
-                    case SyncType.SimpleCollection:
                         return SyncType.ComplexCollection;
                 }
             }
