@@ -176,8 +176,8 @@ namespace Tiger.bas.NetData
             set
             {
                 
-                // Value must be non-null, or the Equals call throws.
-                if (!Value.Equals(value))
+                // A null current value always counts as a change.
+                if (null == Value || !Value.Equals(value))
                 {
                     TValue nev = MyConvert.ConvertTo<TValue>(value);
                     Value = nev;
