@@ -1677,7 +1677,12 @@ namespace Tiger.bas
             
             while (!ThreadEnd)
             {
-                lock (locker1) { Monitor.Wait(locker1); }
+                lock (locker1)
+                {
+                    bool empty;
+                    lock (NetDataList1) { empty = NetDataList1.Count == 0; }
+                    if (empty && !ThreadEnd) { Monitor.Wait(locker1); }
+                }
                 lock (NetDataList1)
                 {
                     while (NetDataList1.Count > 0)
@@ -2345,6 +2350,11 @@ namespace Tiger.bas
                                 res.objData = msg;
                                 return res;
                             }
+                            else
+                            {
+                                recv.Timer.Enabled = true;
+                                recv.Timer.Start();
+                            }
                         }
                     }
                 }
@@ -2505,6 +2515,10 @@ namespace Tiger.bas
                 String NewName = SetData.NewUser.Name;
                 if (SetData.Type.Equals(SubDevice.UserSet_e.MOD_USER) && UserName.Equals(OldName))
                 {
+                    byte[] nameBytes = new byte[tmpuser.UserName.Length];
+                    byte[] srcName = Encoding.UTF8.GetBytes(NewName);
+                    Array.Copy(srcName, nameBytes, Math.Min(srcName.Length, nameBytes.Length));
+                    tmpuser.UserName = nameBytes;
                     SubDevice.SetUserInfo(tmpip, ref tmpuser);
                 }
                 res.result = strCode.Success;
@@ -3086,10 +3100,14 @@ namespace Tiger.bas
 
             //清楚之前登陆的原始数据
             //查找是否有原先数据包
-            SendReceiveRecord Msg = RecvRecords.Find(rcv => { return rcv.TargetIP.Equals(targetIP) && (rcv.DataType == eInfoType.MSG_PC_TOPO_DOWN_RES); });
-            if (Msg != null)
+            lock (RecvRecords)
             {
-                RecvRecords.Remove(Msg);
+                SendReceiveRecord Msg = RecvRecords.Find(rcv => { return rcv.TargetIP.Equals(targetIP) && (rcv.DataType == eInfoType.MSG_PC_TOPO_DOWN_RES); });
+                if (Msg != null)
+                {
+                    Msg.Timer.Stop();
+                    RecvRecords.Remove(Msg);
+                }
             }
        
             SubDevice.MAX_KEEP_ALIVE_TIME = 10;
@@ -3662,7 +3680,7 @@ namespace Tiger.bas
 
         static public bool SendTelAddrelement(IPAddress targetIP, Protocal.AddrElement addrelement, Protocal.eMSG_TEL eTelType, ushort msgNum)
         {
-            return SendData(targetIP, addrelement, eInfoType.MSG_TEL_REQ, (byte)eTelType, msgNum, 1);
+            return SendData(targetIP, addrelement, eInfoType.MSG_TEL_REQ, (byte)eTelType, 0, msgNum, 1);
         }
 
         static public bool SendTelData(IPAddress targetIP, object data, Protocal.eMSG_TEL eTelType)
