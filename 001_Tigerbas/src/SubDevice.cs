@@ -675,6 +675,14 @@ namespace Tiger.bas
         {
             lock (DevList)
             {
+                foreach (SubDevice.devinfo d in DevList)
+                {
+                    if ((d.ip).Equals(targetIP) && (d.OutTimer != null))
+                    {
+                        d.OutTimer.Stop();
+                        d.OutTimer.Enabled = false;
+                    }
+                }
                 return DevList.RemoveAll(delegate(SubDevice.devinfo d) { return (d.ip).Equals(targetIP); }) > 0 ? true : false;
             }            
         }
@@ -700,6 +708,14 @@ namespace Tiger.bas
         {
             lock (DevList)
             {
+                foreach (SubDevice.devinfo d in DevList)
+                {
+                    if (d.OutTimer != null)
+                    {
+                        d.OutTimer.Stop();
+                        d.OutTimer.Enabled = false;
+                    }
+                }
                 DevList.Clear();
             }
             return true;
@@ -944,10 +960,9 @@ namespace Tiger.bas
                 {
                     byte[] temp = System.Text.Encoding.UTF8.GetBytes(value);
                     UserName = new Byte[16];
-                    // The length here is counted in characters of value, not in bytes of temp.
-                    // Text with multi-byte UTF-8 characters is cut short, while text longer than
-                    // 15 characters is still limited to 15 bytes.
-                    int length = ((value.Length > 15) ? 15 : (value.Length));
+                    // At most 15 bytes of temp are copied, so the 16-byte field always ends in a
+                    // zero. UTF-8 text longer than 15 bytes can be cut in the middle of a character.
+                    int length = ((temp.Length > 15) ? 15 : (temp.Length));
                     Array.Copy(temp, 0, UserName, 0, length);
                 }
             }
