@@ -319,6 +319,8 @@ namespace Tiger.bas
             {
                 //IP不相同时，禁止发送，防止返回的修改值改变时再次转换为命令发送
                 IsSendToDevice = false;
+                try
+                {
                 if (CodeData.messageType == Protocal.eInfoType.MSG_LEVEL_REPORT_RES)  //电平上报数据
                 {
                     if (DevManager.CurrentDevice != null)
@@ -340,7 +342,11 @@ namespace Tiger.bas
                         SetCmdDataToParamValue(data);//将数据设置到参数中的值列表内
                     }
                 }
-                IsSendToDevice = true;//恢复发送到设备
+                }
+                finally
+                {
+                    IsSendToDevice = true;//恢复发送到设备
+                }
             }
         }
         
