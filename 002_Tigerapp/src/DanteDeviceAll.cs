@@ -166,9 +166,9 @@ namespace Tiger.app
             if (DevManager.CurrentDevice != null)
             {
                 object objPointer = DataPack.ToBytes(dEnc);
-                // DanteSetEncoding sends the serialized DanteEnc with MSGID_DANTE_GET_ENCODING as
-                // the message id, the same id DanteGetEncoding uses.
-                Protocal.SendDanteData(DevManager.CurrentDevice.IP, objPointer, Tiger.bas.Protocal.eMSG_DANTE.MSGID_DANTE_GET_ENCODING);
+                // DanteSetEncoding sends the serialized DanteEnc with MSGID_DANTE_SET_ENCODING as
+                // the message id.
+                Protocal.SendDanteData(DevManager.CurrentDevice.IP, objPointer, Tiger.bas.Protocal.eMSG_DANTE.MSGID_DANTE_SET_ENCODING);
             }
         }
 
