@@ -181,7 +181,7 @@ namespace Tiger.app
                           ipTextBox_Mask.text != DantePresenters.StringConvert(curNetconf.Addrs[0].DevMask) ||//Mask
                           ipTextBox_Gw.text != DantePresenters.StringConvert(curNetconf.Addrs[0].DevGw) ||// gw
                           ipTextBox_Dns.text != DantePresenters.StringConvert(curNetconf.Addrs[0].DevDns) ||//dns
-                           autoRbtn.Checked))
+                           autoRbtn.Checked)) ||
                        (IsDynamic[0] && !autoRbtn.Checked));// dyn
             }
             else
@@ -495,8 +495,8 @@ namespace Tiger.app
                 SetStaticIp1();
             }
 
-            // The second interface is sent only while its panel is visible.
-            if (tblnet2.Visible)
+            // The second interface is sent only in dual-interface mode.
+            if (dMode == 1)
             {
                 if (autoRbtn2.Checked)
                 {
