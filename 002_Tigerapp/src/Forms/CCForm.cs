@@ -359,7 +359,7 @@ namespace Tiger.app.Forms
                             {
                                 // Tenths in one byte. For example, 2.5 gives 25, which is "19".
                                 // The 0-25.5 range keeps it at most FF.
-                                Int16 iiv = Convert.ToInt16(Math.Ceiling(param*10));
+                                Int16 iiv = Convert.ToInt16(Math.Ceiling(Math.Round(param*10, 6)));
                                 t_str += iiv.ToString("X2");
                                 continue;
                             }
@@ -367,7 +367,7 @@ namespace Tiger.app.Forms
                             {
                                 // Hundredths as a signed 16-bit value. For example, -72.00 gives
                                 // -7200, which is "E3E0".
-                                Int16 iiv = Convert.ToInt16(Math.Ceiling(param*100));
+                                Int16 iiv = Convert.ToInt16(Math.Ceiling(Math.Round(param*100, 6)));
                                 t_str += iiv.ToString("X4");
                                 continue;
                             }
@@ -389,7 +389,7 @@ namespace Tiger.app.Forms
                             {
                                 // Tenths as 16 bits. For example, -15.0 gives -150, which is
                                 // "FF6A".
-                                Int16 iiv = Convert.ToInt16(Math.Ceiling(param * 10));
+                                Int16 iiv = Convert.ToInt16(Math.Ceiling(Math.Round(param * 10, 6)));
                                 t_str += iiv.ToString("X4");
                                 continue;
                             }
