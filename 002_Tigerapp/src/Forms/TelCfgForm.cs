@@ -40,6 +40,13 @@ namespace Tiger.app.Forms
             rbAutoROpen.CheckedChanged += new System.EventHandler(this.rrbAutoROpenChanged);
             rbLseClose.CheckedChanged += new System.EventHandler(this.rbLseCloseChanged);
             rbLseOpen.CheckedChanged += new System.EventHandler(this.rbLseOpenCloseChanged);
+            this.Disposed += (s, e) => unregisterEvent();
+        }
+        private void unregisterEvent()
+        {
+            DevManager.TelEvent -= TelResPross;
+            TelGetResEvent -= TelGetResHandle;
+            TelSetResEvent -= TelSetResHandle;
         }
         private void uiInit()
         {
