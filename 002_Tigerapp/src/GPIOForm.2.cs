@@ -817,13 +817,14 @@ namespace Tiger.app
                 else
                 {
                     MsgBoxEx.Error(Properties.Resources.GPIO_MessageBox_CmdSaveFail);
+                    return;
                 }
             }
             DevManager.GetGpioInfo();
-            // Dispose runs before Close. FormClosed also calls Dispose, which the framework allows
+            // Close runs before Dispose. FormClosed also calls Dispose, which the framework allows
             // to repeat.
-            this.Dispose();
             this.Close();
+            this.Dispose();
         }
 
         //取消按钮按下时的工作
