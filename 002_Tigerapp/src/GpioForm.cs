@@ -45,6 +45,7 @@ namespace Tiger.app
 
         string szCmdTemp = "";
         bool isCtrlVOrC = false;
+        bool isBackspace = false;
         int disLevel;
         int customTextIndex = -1;
 
@@ -507,7 +508,8 @@ namespace Tiger.app
                 this.trackLevelStep.Value = vol;
                 // Writing the normalized text raises TextChanged again. The second pass finds the
                 // same value and writes the same text, so the recursion ends there.
-                this.txtSetLevelStep.Text = ((float)this.trackLevelStep.Value / 10).ToString();
+                if (Convert.ToDouble(this.txtSetLevelStep.Text.Trim()) != (double)vol / 10)
+                    this.txtSetLevelStep.Text = ((float)this.trackLevelStep.Value / 10).ToString();
                 if (DevManager.GPIOparamList[ActiveGPIOnum].setLevel.Step != vol)
                 {
                     this.btnApply.Enabled = true;
@@ -601,7 +603,11 @@ namespace Tiger.app
                     // was applied. Positions 2, 5, 8 and so on sit right before an inserted space,
                     // so the caret moves forward two places to step over that space, e.g. typing
                     // at index 2 in "A1 B" puts the caret at 4.
-                    if ((this.customTextIndex + 1) % 3 == 0)//光标跳过插入的空格
+                    if (this.isBackspace)
+                    {
+                        this.txtSetCmd.SelectionStart = Math.Max(0, this.customTextIndex - 1);
+                    }
+                    else if ((this.customTextIndex + 1) % 3 == 0)//光标跳过插入的空格
                     {
                         this.txtSetCmd.SelectionStart = this.customTextIndex + 2;
                     }
@@ -642,6 +648,7 @@ namespace Tiger.app
                 e.Handled = true;
             }
             isCtrlVOrC = false;
+            this.isBackspace = (e.KeyChar == 8);
 
             // A non-empty selection means the typed key replaces text, so the length changes in a
             // way the caret arithmetic in TextChanged does not model.
