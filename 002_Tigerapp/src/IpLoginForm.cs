@@ -202,6 +202,11 @@ namespace Tiger.app
                     {
                         DevManager.LoginOn(this.dev, this.userComboBox.Text, this.PwdTextBox.Text);
                     }
+                    else
+                    {
+                        MsgBoxEx.Error(Properties.Resources.DeviceLink_TimeOut);
+                        this.btnOK.Enabled = true;
+                    }
                     this.isLogining = false;
                 }
             }
@@ -214,9 +219,15 @@ namespace Tiger.app
                 MsgBoxEx.Error(Properties.Resources.UserForm_UserNameorPassWordIsNull);
                 return;
             }
+            IPAddress ip;
+            if (!IPAddress.TryParse(this.ipTextBox_IP.text, out ip))
+            {
+                this.ipTextBox_IP.Focus();
+                return;
+            }
             this.btnOK.Enabled = false;
             this.isLogining = true;
-            DevManager.GetSpecialDevInfo(IPAddress.Parse(this.ipTextBox_IP.text));
+            DevManager.GetSpecialDevInfo(ip);
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
