@@ -110,8 +110,8 @@ namespace Ixdenex.app.View
                 return;
             }
 
-            // A negative index (low byte 0) still passes this test.
-            if (currSelectIndex < dataGridView12.Rows.Count)
+            // A negative index (low byte 0) does not pass this test.
+            if (currSelectIndex >= 0 && currSelectIndex < dataGridView12.Rows.Count)
             {
                 DataGridViewDisableCheckBoxCell checkcell = dataGridView12.Rows[currSelectIndex].Cells["checkbox"] as DataGridViewDisableCheckBoxCell;
                 if (!checkcell.Enabled) return;
