@@ -95,9 +95,10 @@ namespace Tiger.app.Lib
                         }
                     }
                 }
-                // The clipboard is replaced even when the list ends up empty; CanPaste is not
-                // refreshed here and waits for the next selection change.
+                // The clipboard is replaced even when the list ends up empty; CanPaste is
+                // refreshed against the current selection.
                 _clipboardData = alist;
+                CanPaste = IsCanPaste();
             }
         }
         
