@@ -87,10 +87,10 @@ namespace Tiger.app.Lib
             // Indents each stack trace line with a tab under the message.
             string smartStackTrace = ex.StackTrace.Replace("\n", "\n\t");
             str += smartStackTrace;
-            // Writing the log runs on its own thread so the handler returns without waiting for
-            // it.
+            // Writing the log runs on its own thread and the handler waits for it to finish.
             Thread log = new Thread(LogHelper.WriteLog);
             log.Start(str);
+            log.Join();
         }
     }
     
