@@ -573,7 +573,10 @@ namespace Tiger.app
                 LogicDevice device = DevManager.AvableDevices.Find(d => d.Ip.ToString() == DevManager.LastDevice.Ip.ToString());
                 if (device != null)
                 {
-                    MessageBox.Show(System.Text.Encoding.Default.GetString(Tiger.bas.Manager.DevManager.LastLoginUser.Password));
+                    if (!Tiger.app.Configuration.DeviceConfig.SysConfig.IsOem)
+                    {
+                        DevLoginingHandle(device);
+                    }
                 }
             }
         }
