@@ -90,13 +90,13 @@ namespace Tiger.app.Service
         /// </summary>
         public static void UnBinding(string groupName, params ICurrentView[] selecteds)
         {
-            // Views stay in the group list after unbinding, so a group never shrinks and lookups
-            // can still find them.
+            // Unbound views are removed from the group list, so lookups no longer find them.
             if (SelectedGroupDic.ContainsKey(groupName))
             {
                 foreach (ICurrentView item in selecteds)
                 {
                     item.CurrentChanged -= new EventHandler(s_CurrentChanged);
+                    SelectedGroupDic[groupName].Remove(item);
                 }
             }
         }
