@@ -303,6 +303,12 @@ namespace Tiger.app.SettingForm {
         #endregion
 
         protected override void Dispose(bool disposing) {
+            if (disposing) {
+                for (int i = 0; i < 16; i++) {
+                    MixerViewData.DanteInChanName[i].PropertyChanged -= InputNameChanged;
+                    MixerViewData.DanteOutChanName[i].PropertyChanged -= OutputNameChanged;
+                }
+            }
             if (disposing && (components != null)) {
                 components.Dispose();
             }
