@@ -411,7 +411,7 @@ namespace Tiger.app.SettingForm
             var addrSt = new DanteLocalAddr();
             addrSt.Index = 1;
             addrSt.Dynamic = 0;
-            IPAddress ip = IPAddress.Parse(ipTextBox_IP.text);
+            IPAddress ip = IPAddress.Parse(ipTextBox_IP2.text);
             addrSt.DevIp = DantePresenters.NetStringToByte(ipTextBox_IP2.text);
             addrSt.DevMask = DantePresenters.NetStringToByte(ipTextBox_Mask2.text);
             addrSt.DevGw = DantePresenters.NetStringToByte(ipTextBox_Gw2.text);
@@ -434,8 +434,8 @@ namespace Tiger.app.SettingForm
                 SetStaticIp1();
             }
 
-            // Port 1 is sent only while its grid is visible. Port 0 is always sent.
-            if (tblnet2.Visible)
+            // Port 1 is sent only in redundant mode. Port 0 is always sent.
+            if (_dMode == 1)
             {
                 if (autoRbtn2.Checked)
                 {
