@@ -280,7 +280,10 @@ namespace Tiger.app.SettingForm
                 trackLevelStep.Value = (int)level;
                 // Writing the clamped value back raises TextChanged again. On that pass the text
                 // already matches, so the value settles.
-                txtSetLevelStep.Text = ((float)((int)trackLevelStep.Value) / 10.0f).ToString();
+                if (Convert.ToDouble(txtSetLevelStep.Text.Trim()) != trackLevelStep.Value / 10.0)
+                {
+                    txtSetLevelStep.Text = ((float)((int)trackLevelStep.Value) / 10.0f).ToString();
+                }
                 if ((int)DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Step != level)
                 {
                     btnApply.Enabled = true;
