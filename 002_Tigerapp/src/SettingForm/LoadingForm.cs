@@ -94,6 +94,8 @@ namespace Tiger.app.SettingForm
             // Loading runs on a separate thread so the form can repaint its progress meanwhile.
             Thread thread = new Thread(() =>
             {
+                try
+                {
                 // Each section is looked up under the topo root. A missing section gives null, and
                 // the next line then throws on this thread.
                 XDocument xd = XDocument.Load(filePath);
@@ -118,9 +120,13 @@ namespace Tiger.app.SettingForm
                 Thread.Sleep(100);
                 EventHandler_InitPeqView(xmlDoc3, null);
                 Thread.Sleep(100);
-                // Reset after all three sections so the next import counts from zero.
+                }
+                catch (Exception)
+                {
+                }
+                // Reset after the import so the next import counts from zero.
                 BaseView.TotalCount = 0;
-                this.Close();
+                this.BeginInvoke(new Action(() => this.Close()));
             });
             thread.Start();
         }
@@ -130,6 +136,7 @@ namespace Tiger.app.SettingForm
             init();
             // The event is static, so each LoadingForm that loads adds one more subscription.
             EventHandler_Load_CurrRate += new System.EventHandler(Load_CurrRate);
+            this.FormClosed += (s, ev) => EventHandler_Load_CurrRate -= new System.EventHandler(Load_CurrRate);
         }
 
     }
