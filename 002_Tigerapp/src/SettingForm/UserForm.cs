@@ -131,7 +131,7 @@ namespace Tiger.app.SettingForm
                 comboBox_UserType.Enabled = false;
                 button_Add.Enabled = CurrentIsAdmin;
                 button_Delete.Enabled = CurrentIsAdmin;
-                label_CurrentUser.Text = Resources.UserForm_CurrentUser+":" + DevManager.CurrentUser.Name + "   " + Resources.UserForm_UserType + ":" + Resources.UserForm_Admin;
+                label_CurrentUser.Text = Resources.UserForm_CurrentUser+":" + DevManager.CurrentUser.Name + "   " + Resources.UserForm_UserType + ":" + (DevManager.CurrentUser.UserType == eUserType.Admin ? Resources.UserForm_Admin : Resources.UserForm_CommonUser);
                 // Handlers are attached before GetAllUser so the reply cannot arrive unhandled.
                 // Without a device nothing is subscribed and the list stays disabled.
                 DevManager.SetUsered += UserInfoManager_SetUsered;
@@ -225,7 +225,7 @@ namespace Tiger.app.SettingForm
                 {
                     if (DevManager.ConnState && _userInfos[i].Name == DevManager.CurrentUser.Name)
                     {
-                        ListView_User.Items[i].Focused = true;
+                        ListView_User.Items[index].Focused = true;
                         // The combo position is the enum value minus one. A value of 1 selects
                         // index 0. Values outside the combo's range clear the selection instead of
                         // throwing.
@@ -242,7 +242,7 @@ namespace Tiger.app.SettingForm
                         SetButtonState(usertype, _userInfos[i].Name, _userInfos[i].pwd);
                     }
                 }
-                else if (ListView_User.FocusedItem.Index == i)
+                else if (!string.IsNullOrEmpty(_userInfos[i].Name) && ListView_User.FocusedItem.Index == index)
                 {
                     SetButtonState(usertype, _userInfos[i].Name, _userInfos[i].pwd);
                 }
