@@ -403,7 +403,7 @@ namespace Tiger.app.ThemeForm
                                     }
                                     else if (suffs1[1] == "is")
                                     {
-                                        byte3 = Convert.ToSByte(Math.Ceiling(num));
+                                        byte3 = unchecked((sbyte)Convert.ToByte(Math.Ceiling(num)));
                                         buf += byte3.ToString("X2");
                                         buf += "00";
                                     }
