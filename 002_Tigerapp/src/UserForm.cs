@@ -219,7 +219,7 @@ namespace Tiger.app
                     {
                         if (userInfos[j].Name == DevManager.CurrentUser.Name)
                         {
-                            ListView_User.Items[j].Focused = true;
+                            ListView_User.Items[IndexListview].Focused = true;
                             // The user type value minus one is taken as the combo index. A value
                             // outside the list clears the selection.
                             int index = (int)userInfos[j].UserType - 1;
@@ -234,7 +234,7 @@ namespace Tiger.app
                 }
                 else
                 {
-                    if (ListView_User.FocusedItem.Index == j)
+                    if (!string.IsNullOrEmpty(userInfos[j].Name) && ListView_User.FocusedItem.Index == IndexListview)
                         this.SetButtonState(TypeString, userInfos[j].Name, userInfos[j].pwd);
                 }
             }
