@@ -591,7 +591,7 @@ namespace Tiger.app.View
 
                     // A channel stays locked while its remote twin is on, even after the mixer is
                     // cleared.
-                    CheckedButtonList[i].Enabled = (!temp || !localAECMixerData.ExtMixerValues[extMixerIndex][i].Value) && (!localAECMixerData.RemoteMixerValues[i].Value);
+                    CheckedButtonList[i].Enabled = Enumerable.Range(0, localAECMixerData.ExtMixerValues.Length).All(k => !localAECMixerData.ExtMixerValues[k][i].Value || !localAECMixerData.LocalMixerValues[RemoteCheckedList.Count + k].Value) && (!localAECMixerData.RemoteMixerValues[i].Value);
                     // When a channel becomes enabled again, its saved value comes back. For
                     // example, channel 3 was on, mixer 16 locked it off, and clearing mixer 16
                     // turns channel 3 back on.
