@@ -386,8 +386,8 @@ namespace Tiger.app.View
 
         /// <summary>
         /// When an extended mixer is bypassed, its button is disabled and its selection is cleared.
-        /// Each local channel is then enabled again unless some other extended mixer that is not
-        /// bypassed still routes it.
+        /// Each local channel is then enabled again unless some other selected extended mixer still
+        /// routes it or its far-end button is selected.
         /// </summary>
         private void ExtMixerBypass_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
@@ -413,10 +413,8 @@ namespace Tiger.app.View
                     {
                         MyCheckButton item = this.CheckedButtonList[j];
                         // Example: channel 3 is routed to mixers 0 and 1. If mixer 0 is bypassed
-                        // but mixer 1 is not, channel 3 stays disabled.
-                        item.Enabled = !(this.localAECMixerData.ExtMixerValues[0][j].Value && !this.localAECMixerData.ExtBypass[0].Value ||
-                           this.localAECMixerData.ExtMixerValues[1][j].Value && !this.localAECMixerData.ExtBypass[1].Value ||
-                            this.localAECMixerData.ExtMixerValues[2][j].Value && !this.localAECMixerData.ExtBypass[2].Value);
+                        // but mixer 1 is selected, channel 3 stays disabled.
+                        item.Enabled = !IsLocalChannelTaken(j);
                     }
                 }
 
@@ -440,9 +438,7 @@ namespace Tiger.app.View
                     this.CheckedButtonList[localCheckedButtonOffset + i].Enabled =
                         Array.Exists(temp, d => d.Value) && !this.localAECMixerData.ExtBypass[i].Value;
                     //2.更新本地混音（主持人）按钮的使能状态
-                    this.CheckedButtonList[j].Enabled =
-                        ((temp[j].Value && this.localAECMixerData.LocalMixerValues[localCheckedButtonOffset + i].Value)
-                        || this.localAECMixerData.RemoteMixerValues[j].Value) ? false : true;
+                    this.CheckedButtonList[j].Enabled = !IsLocalChannelTaken(j);
                 }
             }
         }
@@ -499,9 +495,9 @@ namespace Tiger.app.View
                         this.CheckedButtonList[s].Value.Value = false;
                     }
                     
-                    // The channel stays disabled while mixer m is on and routes it, or while its
-                    // far-end button is selected. Only mixer m is checked here, not the other two.
-                    this.CheckedButtonList[s].Enabled = (!t || !this.localAECMixerData.ExtMixerValues[m][s].Value) && !this.localAECMixerData.RemoteMixerValues[s].Value;
+                    // The channel stays disabled while any selected extended mixer routes it, or
+                    // while its far-end button is selected.
+                    this.CheckedButtonList[s].Enabled = !IsLocalChannelTaken(s);
                     // Restores the saved choice only on a disabled-to-enabled change. A button
                     // that was enabled all along keeps its current value.
                     if (this.CheckedButtonList[s].Enabled && !isEnable)
@@ -510,6 +506,19 @@ namespace Tiger.app.View
                     }
                 }
             }
+        }
+
+        private bool IsLocalChannelTaken(int ch)
+        {
+            int offset = RemoteCheckedList.Count;
+            for (int k = 0; k < this.localAECMixerData.ExtMixerValues.Length; k++)
+            {
+                if (this.localAECMixerData.ExtMixerValues[k][ch].Value && this.localAECMixerData.LocalMixerValues[offset + k].Value)
+                {
+                    return true;
+                }
+            }
+            return this.localAECMixerData.RemoteMixerValues[ch].Value;
         }
 
         public override void ChangeLanguage()
