@@ -417,7 +417,7 @@ namespace Tiger.app.View
                 if (!curMouseOnControl.Enabled && !isLeaveUnEableBtn)
                 {
                     isLeaveUnEableBtn = true;
-                    CheckedButton chkControl = (o as CheckedButton);
+                    CheckedButton chkControl = (curMouseOnControl as CheckedButton);
                     for (int i = 0; i < TotalCol; i++)
                     {
 
@@ -923,20 +923,20 @@ namespace Tiger.app.View
                                                     || (allMixerData.ExtMixer[2][16].Value && allMixerData.MixerValues[j][18].Value && allMixerData.ExtMixer[3][i].Value)
                                                     );
 
-                    // On lock, the user's setting is saved per triggering column k, and the route
+                    // On lock, the user's setting is saved, and the route
                     // is cleared so it is not sent while locked.
                     if (tmpEnabled && !checkedButton[j, i].Enabled)
                     {
-                        saveStatus[k - 16, j, i] = allMixerData.MixerValues[j][i].Value;
+                        saveStatus[0, j, i] = allMixerData.MixerValues[j][i].Value;
 
                         allMixerData.MixerValues[j][i].Value = false;
                     }
-                    // On unlock, the route saved for the same k is restored. A lock that came from
-                    // a different extra column restores whatever that slot held.
+                    // On unlock, the saved route is restored, whichever extra column caused the
+                    // lock.
                     if (!tmpEnabled && checkedButton[j, i].Enabled)
                     {
-                        allMixerData.MixerValues[j][i].Value = saveStatus[k - 16, j, i];
-                        Console.WriteLine("saveStatus[k - 16, j, i]=======" + saveStatus[k - 16, j, i]);
+                        allMixerData.MixerValues[j][i].Value = saveStatus[0, j, i];
+                        Console.WriteLine("saveStatus[k - 16, j, i]=======" + saveStatus[0, j, i]);
                     }
                 }
                 else
@@ -946,7 +946,7 @@ namespace Tiger.app.View
                     // their current state.
                     if (i < 20)
                     {
-                        checkedButton[j, i].Enabled = Array.Exists(allMixerData.ExtMixer[i - 16], d => d.Value);
+                        checkedButton[j, i].Enabled = Array.Exists(allMixerData.ExtMixer[i - 16], d => d.Value) && !allMixerData.ExtBypass[i - 16].Value;
                     }
                     // A path column that became unusable drops its route in this row.
                     if (!checkedButton[j, i].Enabled && allMixerData.MixerValues[j][i].Value)
