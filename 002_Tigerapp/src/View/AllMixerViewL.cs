@@ -71,7 +71,7 @@ namespace Tiger.app.View
             gMem = this.CreateGraphics();
             this.Width = 900;
             // The data is reloaded after every topology download. The handler is static-style and
-            // is never detached in this class.
+            // is detached in ViewDispose.
             DevManager.TopoDownLoaded += new EventHandler<NetEventArgs>(PresetManager_TopoDownLoaded);
         }
 
@@ -1068,6 +1068,7 @@ namespace Tiger.app.View
 
         public override void ViewDispose()
         {
+            DevManager.TopoDownLoaded -= new EventHandler<NetEventArgs>(PresetManager_TopoDownLoaded);
             base.ViewDispose();
             this.Dispose();
         }
