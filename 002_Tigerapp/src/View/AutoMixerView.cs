@@ -212,6 +212,8 @@ namespace Tiger.app.View.SimpleView
                 {
                     autoMixViewData.InputChanName[i].PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(AutoMixerView_PropertyChanged);
                     AutoMixViewData.MixerValues[i].PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Mixer_value_PropertyChanged);
+                    if (allMixerViewData != null)
+                        allMixerViewData.ExtMixer[3][i].PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Mixer_value_PropertyChanged);
                 }
             }
         }
@@ -281,8 +283,12 @@ namespace Tiger.app.View.SimpleView
 
                     // Per-channel ExtMixer[3] entries are watched so the output toggles re-enable
                     // or disable as soon as any channel's flag flips. This handler is attached
-                    // here but is not detached in UnBindValue.
-                    allMixerViewData.ExtMixer[3][i].PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Mixer_value_PropertyChanged);
+                    // here and detached in UnBindValue.
+                    if (allMixerViewData != null)
+                    {
+                        allMixerViewData.ExtMixer[3][i].PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Mixer_value_PropertyChanged);
+                        allMixerViewData.ExtMixer[3][i].PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Mixer_value_PropertyChanged);
+                    }
 
                     view.CamParam = AutoMixViewData.AutoMixerParam.ChanList[i];
                     view.TitleStr = (i + 1).ToString();
@@ -326,6 +332,8 @@ namespace Tiger.app.View.SimpleView
                 }
             }
 
+            if (allMixerViewData != null)
+            {
             for (int i = 0; i < CheckedOutButtonList.Count; i++)
             {
                 // Output, recording and telephone toggles are enabled only while at least one
@@ -335,6 +343,7 @@ namespace Tiger.app.View.SimpleView
             }
             checkedButton_USB.Enabled = Array.Exists(allMixerViewData.ExtMixer[3], (d) => { return d.Value; });
             checkedButton_TEL.Enabled = Array.Exists(allMixerViewData.ExtMixer[3], (d) => { return d.Value; });
+            }
         }
 
         void Mixer_value_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
