@@ -290,6 +290,8 @@ namespace Tiger.app.View
 				myTextBox_Slope.Value = AutoMixViewData.AutoMixerParam.Slope;
 
 				checkedButton_ByPass.Value = AutoMixViewData.AutoMixerParam.ByPass;
+				AutoMixViewData.AutoMixerParam.ByPass.PropertyChanged -= new PropertyChangedEventHandler(ByPass_PropertyChanged);
+				AutoMixViewData.AutoMixerParam.ByPass.PropertyChanged += new PropertyChangedEventHandler(ByPass_PropertyChanged);
 
 				// The knobs are bound in the order gain, slope, response. turnKnob1 and turnKnob2
 				// take slope and response respectively.
@@ -307,6 +309,10 @@ namespace Tiger.app.View
 					listChanAutoMixerControl[indx].CamParam = AutoMixViewData.AutoMixerParam.ChanList[indx];
 					listChanAutoMixerControl[indx].TitleStr = (indx + 1).ToString();
 					listChanAutoMixerControl[indx].ChanToolTip = Resources.InputChanAlias + autoMixViewData.InputChanName[indx].Value;
+					autoMixViewData.InputChanName[indx].PropertyChanged -= new PropertyChangedEventHandler(AutoMixerView_PropertyChanged);
+					autoMixViewData.InputChanName[indx].PropertyChanged += new PropertyChangedEventHandler(AutoMixerView_PropertyChanged);
+					AutoMixViewData.MixerValues[indx].PropertyChanged -= new PropertyChangedEventHandler(Mixer_value_PropertyChanged);
+					AutoMixViewData.MixerValues[indx].PropertyChanged += new PropertyChangedEventHandler(Mixer_value_PropertyChanged);
 				}
 			}
 		}
@@ -314,6 +320,10 @@ namespace Tiger.app.View
 		
 		private void Mixer_value_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
+			if (allMixerViewData == null)
+			{
+				return;
+			}
 			for (int indx = 0; indx < this.CheckedOutButtonList.Count; indx++)
 			{
 				// Every button gets the same state. All outputs are enabled only if some entry in
