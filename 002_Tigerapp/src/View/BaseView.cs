@@ -229,11 +229,11 @@ namespace Tiger.app.View
                     // Each font becomes size * 96 / DpiSize. For example, a 9 pt font becomes 7.2
                     // pt at 120 and stays 9 pt at 96. The recursion only enters children that have
                     // children of their own.
-                    c.Font = new System.Drawing.Font(c.Font.FontFamily, c.Font.SizeInPoints * 96 / DpiSize);
                     if(c.Controls.Count>0)
                     {
                         ChangeFontSize(c);
                     }
+                    c.Font = new System.Drawing.Font(c.Font.FontFamily, c.Font.SizeInPoints * 96 / DpiSize, c.Font.Style);
                 }
             }
         }
@@ -389,7 +389,6 @@ namespace Tiger.app.View
             DrawTitle(e.Graphics);
             DrawBorder(e.Graphics);
             DrawSelectedStatus(e.Graphics);
-            e.Dispose();
         }
 
         private void DrawBack(Graphics g)
