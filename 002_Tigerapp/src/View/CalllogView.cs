@@ -324,7 +324,7 @@ namespace Tiger.app.View
             // not also dial.
             if (e.RowIndex >= 0 && e.ColumnIndex != 4)
             {
-                TelDialEvent(mytablel.Rows[e.RowIndex][1].ToString());
+                TelDialEvent(((DataRowView)dataGridView12.Rows[e.RowIndex].DataBoundItem)[1].ToString());
             }
         }
 
@@ -342,7 +342,7 @@ namespace Tiger.app.View
                     {
                         // The unique id is parsed as UInt16 to match the TelReq signature. An id
                         // above 65535 would make Convert throw.
-                        TelLogCleanEvent(Convert.ToUInt16(mytablel.Rows[e.RowIndex][4].ToString()));
+                        TelLogCleanEvent(Convert.ToUInt16(((DataRowView)dataGridView12.Rows[e.RowIndex].DataBoundItem)[4].ToString()));
                     }
                 }
             }
