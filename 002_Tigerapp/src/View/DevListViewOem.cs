@@ -111,7 +111,7 @@ namespace Tiger.app.View.SimpleView
             DevManager.SetAliased += SetAliased_Handle;
             // DevViewColor is read as comma-separated decimal R,G,B values.
             string[] cs_color = DeviceConfig.SysConfig.DevViewColor.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            if (cs_color.Length >= 2)
+            if (cs_color.Length >= 3)
             {
                 this.BackColor = Color.FromArgb(Convert.ToInt32(cs_color[0]), Convert.ToInt32(cs_color[1]), Convert.ToInt32(cs_color[2]));
                 _ListView.BackColor = this.BackColor;
