@@ -63,9 +63,9 @@ namespace Tiger.app.View.SimpleView
             Ducker.DuckerParam = DuckerParam.Clone() as DspParams.Ducker;
             Ducker.MixerValues = InitCloneData(MixerValues);
             Ducker.MixerGains = InitCloneData(MixerGains);
-            // The output mixer array is shared by reference with the original, not copied. The
-            // Paste below then copies each element onto itself.
-            Ducker.OutputMixerValues = OutputMixerValues;
+            // The output mixer array is allocated like the others, not shared. The
+            // Paste below then copies each element value into it.
+            Ducker.OutputMixerValues = InitCloneData(OutputMixerValues);
             Ducker.AutoMixerDuckerRouter = AutoMixerDuckerRouter.Clone() as DspParams.Router;
             // Must follow the assignments above, because Paste indexes into those arrays.
             Ducker.Paste(this);
