@@ -522,6 +522,11 @@ namespace Tiger.app.View.SimpleView
                 {
                     if (this.afcMixerData.InDuckerMixerValues[i].Value)
                     {
+                        if (this.CheckedButtonList[i].Enabled)
+                        {
+                            this.saveStatus[i] = this.afcMixerData.MixerValues[i].Value;
+                            this.CheckedButtonList[i].Enabled = false;
+                        }
                         this.afcMixerData.MixerValues[i].Value = false;
                     }
                 }
@@ -550,6 +555,11 @@ namespace Tiger.app.View.SimpleView
                 {
                     if (this.afcMixerData.InANCMixerValues[i].Value)
                     {
+                        if (this.CheckedButtonList[i].Enabled)
+                        {
+                            this.saveStatus[i] = this.afcMixerData.MixerValues[i].Value;
+                            this.CheckedButtonList[i].Enabled = false;
+                        }
                         this.afcMixerData.MixerValues[i].Value = false;
                     }
                 }
