@@ -215,6 +215,7 @@ namespace Tiger.app.View {
             // reference again does not refresh the view.
             set {
                 if (this.afcMixerData != value) {
+                    this.UnBindValue();
                     this.afcMixerData = value;
                     this.UpdateParam();
                 }
@@ -228,6 +229,11 @@ namespace Tiger.app.View {
             // allMixerViewData is fetched before AFCMixerData is set, because that setter runs
             // UpdateParam, and UpdateParam reads ExtMixer[0] from allMixerViewData.
             set {
+                if (this.afcMixerData != null) {
+                    foreach (NotifyValue<bool> mixerValue in this.afcMixerData.MixerValues) {
+                        mixerValue.PropertyChanged -= afcMixerData_PropertyChanged;
+                    }
+                }
                 this.allMixerViewData = this.getAllMixDataView();
                 this.AFCMixerData = (InAFCMixerViewLData)value;
                 if (this.afcMixerData != null) {
@@ -238,6 +244,9 @@ namespace Tiger.app.View {
             }
         }
         void afcMixerData_PropertyChanged(object sender, PropertyChangedEventArgs e) {
+            if (this.allMixerViewData == null) {
+                return;
+            }
             for (int i = 0; i < this.CheckedOutButtonList.Count; i++) {
                 // Output buttons are usable only when external mixer 0 has at least one route and
                 // is not bypassed, or when ducker mixing is on. This repeats the rule in
@@ -252,7 +261,6 @@ namespace Tiger.app.View {
             // does not leave duplicate subscriptions.
             set {
                 if (this.allMixerViewData != value) {
-                    this.allMixerViewData = value;
                     if (this.allMixerViewData != null) {
                         foreach (NotifyValue<bool> extbypass in this.allMixerViewData.ExtBypass) {
                             extbypass.PropertyChanged -= this.ExtBypass_PropertyChanged;
@@ -273,6 +281,7 @@ namespace Tiger.app.View {
                             }
                         }
                     }
+                    this.allMixerViewData = value;
                     if (this.allMixerViewData != null) {
                         foreach (NotifyValue<bool> extbypass in this.allMixerViewData.ExtBypass) {
                             extbypass.PropertyChanged += this.ExtBypass_PropertyChanged;
@@ -385,9 +394,9 @@ namespace Tiger.app.View {
                         this.CheckedOutButtonList[i].Value = this.allMixerViewData.MixerValues[i][16];
                     }
                 }
-            }
-            for (int i = 0; i < this.CheckedOutButtonList.Count; i++) {
-                this.CheckedOutButtonList[i].Enabled = Array.Exists(this.allMixerViewData.ExtMixer[0], v => v.Value);
+                for (int i = 0; i < this.CheckedOutButtonList.Count; i++) {
+                    this.CheckedOutButtonList[i].Enabled = Array.Exists(this.allMixerViewData.ExtMixer[0], v => v.Value);
+                }
             }
             // These handlers are called with null arguments to bring the lock state, the enable
             // state and the tooltips in line with the new data before rebinding.
@@ -449,6 +458,9 @@ namespace Tiger.app.View {
         /// a language change so the prefix follows the new language.
         /// </summary>
         private void afcMixerView_PropertyChanged(object sender, PropertyChangedEventArgs e) {
+            if (this.afcMixerData == null) {
+                return;
+            }
             for (int i = 0; i < this.afcMixerData.InputChanName.Length; i++) {
                 this.toolTip.SetToolTip(CheckedButtonList[i], Resources.InputChanAlias + this.afcMixerData.InputChanName[i].Value);
             }
@@ -468,6 +480,11 @@ namespace Tiger.app.View {
         public override void ViewDispose() {
             base.ViewDispose();
             this.UnBindValue();
+            if (this.afcMixerData != null) {
+                foreach (NotifyValue<bool> mixerValue in this.afcMixerData.MixerValues) {
+                    mixerValue.PropertyChanged -= afcMixerData_PropertyChanged;
+                }
+            }
             this.Dispose();
         }
 
@@ -492,6 +509,7 @@ namespace Tiger.app.View {
         /// is removed from this mixer.
         /// </summary>
         private void DuckerMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e) {
+            this.IscheckedButtonAPEnable();
             if (this.afcMixerData != null && this.afcMixerData.DuckerMixerValues.Value) {
                 for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++) {
                     if (this.afcMixerData.InDuckerMixerValues[i].Value) {
@@ -505,13 +523,13 @@ namespace Tiger.app.View {
                     this.afcMixerData.MixerValues[router].Value = false;
                 }
             }
-            this.IscheckedButtonAPEnable();
         }
         /// <summary>
         /// This mirrors the ducker rule for ambient-noise control: claimed inputs and the routed
         /// channel are removed from this mixer.
         /// </summary>
         private void SPLMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e) {
+            this.IscheckedButtonAPEnable();
             if (this.afcMixerData != null && this.afcMixerData.SPLMixerValues.Value) {
                 for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++) {
                     if (this.afcMixerData.InANCMixerValues[i].Value) {
@@ -523,10 +541,12 @@ namespace Tiger.app.View {
                     this.afcMixerData.MixerValues[router].Value = false;
                 }
             }
-            this.IscheckedButtonAPEnable();
         }
         private void AutoMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e) {
             this.IscheckedButtonAPEnable();
+            if (this.allMixerViewData == null) {
+                return;
+            }
             for (int i = 0; i < this.CheckedOutButtonList.Count; i++) {
                 this.CheckedOutButtonList[i].Enabled = (Array.Exists(this.allMixerViewData.ExtMixer[0], d => d.Value) && !this.allMixerViewData.ExtBypass[0].Value) || this.afcMixerData.DuckerMixerValues.Value;
             }
