@@ -286,6 +286,10 @@ namespace Tiger.app.View
         /// </summary>
         private void IsOutButtonEnabledd()
         {
+            if (allMixerViewData == null)
+            {
+                return;
+            }
             for (int i = 0; i < CheckedOutButtonList.Count; i++)
             {
                 CheckedOutButtonList[i].Enabled = Array.Exists(allMixerViewData.ExtMixer[1], d => d.Value) && !allMixerViewData.ExtBypass[1].Value;
@@ -446,6 +450,10 @@ namespace Tiger.app.View
 
         private void ansMixerView_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (ansMixerViewData == null)
+            {
+                return;
+            }
             // Each name goes to the button at the same index, so InputChanName must not be longer
             // than MyCheckButtonList.
             for (int i = 0; i < ansMixerViewData.InputChanName.Length; i++)
@@ -481,6 +489,7 @@ namespace Tiger.app.View
         #region 事件处理
         private void DuckerMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            IsMyCheckButtonAPEnable();
             if (ansMixerViewData != null && ansMixerViewData.DuckerMixerValues.Value)
             {
                 for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
@@ -499,7 +508,6 @@ namespace Tiger.app.View
                 }
 
             }
-            IsMyCheckButtonAPEnable();
             IsOutButtonEnabledd();
         }
 
