@@ -244,6 +244,10 @@ namespace Tiger.app.View
                 if (ansMixerViewData != value)
                 {
                     ansMixerViewData = value;
+                    foreach (var button in MyCheckButtonList)
+                    {
+                        button.Enabled = true;
+                    }
                     UpdateParam();
                 }
             }
@@ -259,22 +263,38 @@ namespace Tiger.app.View
             {
                 // allMixerViewData is fetched before the data is assigned, because assigning
                 // ANSMixerViewData runs UpdateParam, which reads allMixerViewData.
+                DetachMixerValuesHandlers();
                 allMixerViewData = getAllMixDataView();
                 ANSMixerViewData = (InANSMixerViewLData)value;
                 if (null != ansMixerViewData)
                 {
                     foreach (var info in ansMixerViewData.MixerValues)
                     {
-                        // These handlers are added on every ViewData set and are never removed,
-                        // unlike those in BindValue.
+                        // These handlers are removed again before the next ViewData set and when
+                        // the view is disposed.
                         info.PropertyChanged += new PropertyChangedEventHandler(ansMixerViewData_PropertyChanged);
                     }
                 }
             }
         }
 
+        private void DetachMixerValuesHandlers()
+        {
+            if (null != ansMixerViewData)
+            {
+                foreach (var info in ansMixerViewData.MixerValues)
+                {
+                    info.PropertyChanged -= ansMixerViewData_PropertyChanged;
+                }
+            }
+        }
+
         void ansMixerViewData_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (null == allMixerViewData)
+            {
+                return;
+            }
             for (int i = 0; i < CheckedOutButtonList.Count; i++)
             {
                 // Output toggles are usable only when at least one ExtMixer[1] entry is on and
@@ -340,7 +360,7 @@ namespace Tiger.app.View
             }
             for (int i = 0; i < CheckedOutButtonList.Count; i++)
             {
-                CheckedOutButtonList[i].Enabled = Array.Exists(allMixerViewData.ExtMixer[1], d => d.Value) && !allMixerViewData.ExtBypass[1].Value;
+                CheckedOutButtonList[i].Enabled = null != allMixerViewData && Array.Exists(allMixerViewData.ExtMixer[1], d => d.Value) && !allMixerViewData.ExtBypass[1].Value;
             }
             //设置使能状态
 
@@ -412,6 +432,10 @@ namespace Tiger.app.View
         {
             // This loops over InputChanName.Length and indexes MyCheckButtonList with it, so it
             // relies on there being no more names than the 16 buttons.
+            if (null == ansMixerViewData)
+            {
+                return;
+            }
             for (int i = 0; i < ansMixerViewData.InputChanName.Length; i++)
             {
                 toolTip.SetToolTip(MyCheckButtonList[i], Resources.InputChanAlias + ansMixerViewData.InputChanName[i].Value);
@@ -436,6 +460,7 @@ namespace Tiger.app.View
             // disposed view.
             base.ViewDispose();
             UnBindValue();
+            DetachMixerValuesHandlers();
             Dispose();
         }
 
