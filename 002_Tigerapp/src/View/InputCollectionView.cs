@@ -149,6 +149,11 @@ namespace Tiger.app.View.SimpleView
 
             // The login handler is attached to both login and logoff, so the toggle map is rebuilt
             // in both cases.
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined2;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogoff;
+            UFlowLayoutPanel.AutoLayOutEvent -= this.AutoLayOut;
             DevManager.DeviceLogined += this.DevManager_DeviceLogined;
             DevManager.DeviceLogined += this.DevManager_DeviceLogined2;
             DevManager.DeviceLogoff += this.DevManager_DeviceLogined;
@@ -541,6 +546,14 @@ namespace Tiger.app.View.SimpleView
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                DevManager.DeviceLogined -= this.DevManager_DeviceLogined;
+                DevManager.DeviceLogined -= this.DevManager_DeviceLogined2;
+                DevManager.DeviceLogoff -= this.DevManager_DeviceLogined;
+                DevManager.DeviceLogoff -= this.DevManager_DeviceLogoff;
+                UFlowLayoutPanel.AutoLayOutEvent -= this.AutoLayOut;
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
