@@ -500,20 +500,19 @@ namespace Tiger.app.View
             // meter text setting are the same instance.
             ShowTip = meterViewData.ShowInText;
 
-            // The casts to InputViewL assume viewList holds only input strips here; a visible DCA
-            // strip in the list would give null and throw.
+            // Only input strips are taken here; DCA strips in the list are skipped.
             ctrlDic.Clear();
-            ctrlDic.Add(ShowTip, viewList.Where(d => d.Visible).Select(d => (d as InputViewL).InpViewData.ShowTip).ToList());
-            ctrlDic.Add(Agc_bypass, viewList.Where(d => d.Visible).Select(d => (d as InputViewL).InpViewData.Agc_bypass).ToList());
-            ctrlDic.Add(Expander_bypass, viewList.Where(d => d.Visible).Select(d => (d as InputViewL).InpViewData.Expander_bypass).ToList());
-            ctrlDic.Add(Commpress_bypass, viewList.Where(d => d.Visible).Select(d => (d as InputViewL).InpViewData.Commpress_bypass).ToList());
-            ctrlDic.Add(Phant, viewList.Where(d => d.Visible).Select(d => (d as InputViewL).InpViewData.Phant).ToList());
+            ctrlDic.Add(ShowTip, viewList.Where(d => d.Visible && d is InputViewL).Select(d => (d as InputViewL).InpViewData.ShowTip).ToList());
+            ctrlDic.Add(Agc_bypass, viewList.Where(d => d.Visible && d is InputViewL).Select(d => (d as InputViewL).InpViewData.Agc_bypass).ToList());
+            ctrlDic.Add(Expander_bypass, viewList.Where(d => d.Visible && d is InputViewL).Select(d => (d as InputViewL).InpViewData.Expander_bypass).ToList());
+            ctrlDic.Add(Commpress_bypass, viewList.Where(d => d.Visible && d is InputViewL).Select(d => (d as InputViewL).InpViewData.Commpress_bypass).ToList());
+            ctrlDic.Add(Phant, viewList.Where(d => d.Visible && d is InputViewL).Select(d => (d as InputViewL).InpViewData.Phant).ToList());
             // Equalizer bypass covers only the first 16 strips, while the other switches cover
             // every visible strip.
-            ctrlDic.Add(Equalizer_bypass, viewList.GetRange(0, 16).Where(d => d.Visible).Select(d => (d as InputViewL).InpViewData.Equalizer_bypass).ToList());
+            ctrlDic.Add(Equalizer_bypass, viewList.GetRange(0, 16).Where(d => d.Visible && d is InputViewL).Select(d => (d as InputViewL).InpViewData.Equalizer_bypass).ToList());
             List<NotifyValue<bool>> tmp = new List<NotifyValue<bool>>();
             tmp.Clear();
-            tmp = viewList.GetRange(0, 64).Where(d => d.Visible).Select(d => (d as InputViewL).InpViewData.Mute).ToList();
+            tmp = viewList.GetRange(0, 64).Where(d => d.Visible && d is InputViewL).Select(d => (d as InputViewL).InpViewData.Mute).ToList();
             ctrlDic.Add(Mute, tmp); 
 
             foreach (KeyValuePair<NotifyValue<bool>, List<NotifyValue<bool>>> pair in ctrlDic)
