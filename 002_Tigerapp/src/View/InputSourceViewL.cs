@@ -278,8 +278,8 @@ namespace Tiger.app.View
         private void DanteDevSelectChanged2(object sender, TreeNodeMouseClickEventArgs e)
         {
             // Only leaves act. The no-selection node is told apart by its Tag and by being at
-            // index 0; every other leaf is taken as a device's channel, so its parent supplies the
-            // device name.
+            // index 0; every other leaf with a parent is taken as a device's channel, so its parent
+            // supplies the device name.
             if (e.Node.Nodes.Count <= 0) //根节點的兒子
             {
                 // The no-selection entry sends status 0, which clears the route for this input.
@@ -291,6 +291,10 @@ namespace Tiger.app.View
                     rxch.Id = Convert.ToByte(CurrentIOView.CurrentInNumber + 1);
                     rxch.Status = 0;
                     DantePresenters.DanteSetRoute(rxch);
+                    return;
+                }
+                if (e.Node.Parent == null)
+                {
                     return;
                 }
                 DanteRxChannel rxch2 = new DanteRxChannel();
