@@ -191,6 +191,7 @@ namespace Tiger.app.View.SimpleView
             if (DevManager.AvableDevices.Contains(device))
             {
                 this.Visible = true;
+                this.curlogdev = device;
                 this.userComboBox.Text = string.Empty;
                 ipTextBox_IP.Text = device.Ip.ToString();
                 UpdateUserList(device.Ip.ToString());
@@ -275,6 +276,8 @@ namespace Tiger.app.View.SimpleView
                 {
                     MsgBoxEx.Error(Resources.DeviceLink_TimeOut);
                     btnOK.Enabled = true;
+                    isLogining = false;
+                    this.Parent.Visible = true;
                     return;
                 }
                 DevManager.LoginOff();
@@ -296,9 +299,15 @@ namespace Tiger.app.View.SimpleView
                 return;
             }
             
+            IPAddress ip;
+            if (!IPAddress.TryParse(ipTextBox_IP.Text, out ip))
+            {
+                MsgBoxEx.Error(Resources.LoginView_Ip);
+                return;
+            }
             this.Parent.Visible = false;
             this.isLogining = true;
-            DevManager.GetSpecialDevInfo(IPAddress.Parse(ipTextBox_IP.Text));
+            DevManager.GetSpecialDevInfo(ip);
         }
 
         public delegate void SavePwd();
