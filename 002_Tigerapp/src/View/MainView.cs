@@ -1713,6 +1713,7 @@ namespace Tiger.app.View
                         (c1 as BaseView).IsSelected = true;
                     }
                     this.btnControls[i].Size = this.btnControls[i].BackgroundImage.Size;
+                    this.btnControls[i].Visible = true;
                     pnlFlow_Click(this.btnControls[i], null);
                     break;
                 }
@@ -1733,6 +1734,7 @@ namespace Tiger.app.View
 
                     }
                     this.btnControls[i].Size = this.btnControls[i].BackgroundImage.Size;
+                    this.btnControls[i].Visible = true;
                     pnlFlow_Click(this.btnControls[i], null);
                     break;
                 }
