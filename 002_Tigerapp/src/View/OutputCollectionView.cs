@@ -115,8 +115,9 @@ namespace Tiger.app.View.SimpleView
             checkFalse[1] = InvertDisable;
             UpdateQuickDic();
             
-            // These handlers are added on every Init. Calling Init twice makes each device event
-            // run them twice.
+            // These handlers are removed before being added, so calling Init again keeps a single
+            // subscription.
+            UnsubscribeEvents();
             DevManager.DeviceLogined += this.DevManager_DeviceLogined;
             DevManager.DeviceLogined += this.DevManager_DeviceLogined2;
             // Logoff reuses the login handler, so the master groups are rebuilt when the device
@@ -132,6 +133,15 @@ namespace Tiger.app.View.SimpleView
             AutoSetMargin();
             PageFlowLayoutPanel.UpdatePanelStatus();
             ResumeLayout(false);
+        }
+
+        private void UnsubscribeEvents()
+        {
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined2;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogoff;
+            UFlowLayoutPanel.AutoLayOutEvent -= AutoLayOut;
         }
 
         private void DevManager_DeviceLogoff(object sender, NetEventArgs e)
@@ -352,6 +362,7 @@ namespace Tiger.app.View.SimpleView
         /// </summary>
         public override void ViewDispose()
         {
+            UnsubscribeEvents();
             base.ViewDispose();
             // Unbinding runs after the base has disposed, and relies on viewAllList still holding
             // the strips.
