@@ -95,8 +95,13 @@ namespace Tiger.app.View
             checkFalse[1] = Invert_disable;
             UpdateQuickDic();   
             // The same handler is attached to both login and logoff so the switch dictionary and
-            // visibility are rebuilt on either change. Init adds these handlers again on each
-            // call.
+            // visibility are rebuilt on either change. Init removes any earlier handlers before
+            // adding them.
+            DevManager.DeviceLogined -= new EventHandler<NetEventArgs>(DevManager_DeviceLogined);
+            DevManager.DeviceLogined -= new EventHandler<NetEventArgs>(DevManager_DeviceLogined2);
+            DevManager.DeviceLogoff -= new EventHandler<NetEventArgs>(DevManager_DeviceLogined);
+            DevManager.DeviceLogoff -= new EventHandler<NetEventArgs>(DevManager_DeviceLogoff);
+            UFlowLayoutPanel.AutoLayOutEvent -= new UFlowLayoutPanel.AutoLayOut(AutoLayOut);
             DevManager.DeviceLogined += new EventHandler<NetEventArgs>(DevManager_DeviceLogined);
             DevManager.DeviceLogined += new EventHandler<NetEventArgs>(DevManager_DeviceLogined2);
             DevManager.DeviceLogoff += new EventHandler<NetEventArgs>(DevManager_DeviceLogined);
@@ -344,6 +349,11 @@ namespace Tiger.app.View
         {
             base.ViewDispose();
             UnBinding();
+            DevManager.DeviceLogined -= new EventHandler<NetEventArgs>(DevManager_DeviceLogined);
+            DevManager.DeviceLogined -= new EventHandler<NetEventArgs>(DevManager_DeviceLogined2);
+            DevManager.DeviceLogoff -= new EventHandler<NetEventArgs>(DevManager_DeviceLogined);
+            DevManager.DeviceLogoff -= new EventHandler<NetEventArgs>(DevManager_DeviceLogoff);
+            UFlowLayoutPanel.AutoLayOutEvent -= new UFlowLayoutPanel.AutoLayOut(AutoLayOut);
         }
 
         #endregion
