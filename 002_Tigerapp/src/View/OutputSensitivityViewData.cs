@@ -19,15 +19,16 @@ namespace Tiger.app.View.SimpleView
         public override void Paste(IViewData viewData)
         {
             OutputSensitivityViewData osViewData = viewData as OutputSensitivityViewData;
-            // Only mute and invert are copied; sensitivity and the tel values keep their current
+            // Only mute, invert and sensitivity are copied; the tel values keep their current
             // values. The source is cast without a null check.
             this.MuteValue.Value = osViewData.MuteValue.Value;           
             this.InvertValue.Value = osViewData.InvertValue.Value;
+            this.SensitivityValue.Value = osViewData.SensitivityValue.Value;
         }
         public override object Clone()
         {
             OutputSensitivityViewData opViewData = new OutputSensitivityViewData();
-            // The clone gets only mute and invert from this instance; the other values start at
+            // The clone gets only mute, invert and sensitivity from this instance; the other values start at
             // their defaults.
             opViewData.Paste(this);
 
