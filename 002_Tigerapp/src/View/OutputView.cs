@@ -538,9 +538,11 @@ namespace Tiger.app.View
                 radioCheckButton4.Value = outpViewData.Invert_disable;
                 radioCheckButton5.Value = outpViewData.Limit_bypass;
 
-                // Unlike UpdateAllMixerData, this index is not range checked, so CurrentInNumber
-                // must be below 16 here.
-                radioCheckButton6.Value = outpViewData.Mix[CurrentIOView.CurrentInNumber];
+                // As in UpdateAllMixerData, a CurrentInNumber of 16 or higher is skipped.
+                if (CurrentIOView.CurrentInNumber < 16)
+                {
+                    radioCheckButton6.Value = outpViewData.Mix[CurrentIOView.CurrentInNumber];
+                }
 
                 panel_levelTipBg.Visible = outpViewData.ShowTip.Value;
 
