@@ -130,10 +130,10 @@ namespace Tiger.app.View
         public override object Clone()
         {
             OutputViewData ioViewData = new OutputViewData();
-            if (this.MeterValue != null)
+            if (this.Sensitivity != null)
             {
-                // Paste runs only when a meter value exists, so without one the clone gets gain,
-                // valid gain, mute and pre-meter but not sensitivity or the channel number.
+                // Paste copies sensitivity along with the other values, and the channel number
+                // is copied with it.
                 ioViewData.Paste(this);
                 ioViewData.ChanNumber = ChanNumber;
             }
