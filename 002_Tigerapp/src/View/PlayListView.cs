@@ -554,7 +554,7 @@ namespace Tiger.app.View
                 playlistcontent = Encoding.UTF8.GetString(temp);
                 if (playlistcontent.Length > 0 && playlistcontent[playlistcontent.Length - 1] == '\n')
                 {
-                    playlistcontent = playlistcontent.Substring(0, playlistcontent.Length - 2);
+                    playlistcontent = playlistcontent.Substring(0, playlistcontent.Length - 1);
                 }
                 isPlayListGet = true;
                 // The same text is split three times, giving save_list, real_list and a list that
@@ -573,13 +573,14 @@ namespace Tiger.app.View
                 for (int i = 0; i < file_list.Count(); i++)
                 {
                     int row_index = dataGridView12.Rows.Add();
-                    // Display names pass through GB2312. Characters GB2312 cannot represent are
-                    // replaced. Later lookups take the cell text and search file_list for it, so
-                    // they rely on the shown name matching the file_list entry.
-                    dataGridView12.Rows[row_index].Cells[0].Value = utf8_gb2312(file_list[i]);
+                    // Display names are shown exactly as stored in file_list. Later lookups take
+                    // the cell text and search file_list for it, so they rely on the shown name
+                    // matching the file_list entry.
+                    dataGridView12.Rows[row_index].Cells[0].Value = file_list[i];
                 }
 
-                cur_filename = dataGridView12.CurrentRow.Cells["文件名"].Value.ToString();
+                if (dataGridView12.CurrentRow != null)
+                    cur_filename = dataGridView12.CurrentRow.Cells["文件名"].Value.ToString();
                 if (dataGridView12.RowCount > 0)
                 {
                     PlaylViewData.IsPlayListEmpty.Value = false;
