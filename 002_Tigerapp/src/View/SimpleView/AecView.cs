@@ -55,7 +55,8 @@ namespace Tiger.app.View.SimpleView
                     }
                     _danteInBtnList[k].Value.Value = false;
                 }
-                _danteInBtnList[k].Enabled = !_localAecMixerData.DanteRemoteMixerValues[k].Value;
+                _danteInBtnList[k].Enabled = !_localAecMixerData.DanteRemoteMixerValues[k].Value
+                    && !(_localAecMixerData.ExtMixerValues[j][k].Value && b);
                 // The remembered value comes back only when the button goes from locked to enabled
                 // in this pass.
                 if (_danteInBtnList[k].Enabled && !flag)
@@ -329,7 +330,7 @@ namespace Tiger.app.View.SimpleView
                     if (!isEnable)
                     {
                         var value = _saveDanteStatus[i];
-                        _localAecMixerData.DanteMixerValues[i].Value = value;
+                        _danteInBtnList[i].Value.Value = value;
                     }
                     _danteInBtnList[i].Enabled = true;
                 }
