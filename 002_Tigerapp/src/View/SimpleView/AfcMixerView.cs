@@ -122,7 +122,7 @@ namespace Tiger.app.View.SimpleView
             }
             else
             {
-                for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
+                for (int i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                 {
                     bool status = this._danteInBtnList[i].Enabled;
                     if (!status)
@@ -167,10 +167,10 @@ namespace Tiger.app.View.SimpleView
             {
                 bool byPass              =   this._afcMixerData.ByPass.Value;
                 bool HaveOneChanelEnable = false;                
-                bool danterAllChannelFader  = false;
+                bool danterAllChannelFader  = true;
 
-                // With no network-audio inputs both flags stay false. As a result, the reset check
-                // below needs bypass to clear ducking.
+                // With no network-audio inputs no network-audio input counts as selected, so the
+                // reset check below depends on the analog selections and bypass only.
                 if (BasicConfig.ModuleInfo.InDigitChnNum > 0)
                 {
                     // Only the first InDigitChnNum entries are checked. GetRange throws if the
