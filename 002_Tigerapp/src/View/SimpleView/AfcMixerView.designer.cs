@@ -127,8 +127,10 @@ namespace Tiger.app.View.SimpleView
                         _comboBoxList[i].Value = _afcMixerData.EQFilter[i].FType;
                     }
                 }
+                _afcMixerData.AfcLevel.PropertyChanged -= ANSLevel_PropertyChanged;
                 _afcMixerData.AfcLevel.PropertyChanged += ANSLevel_PropertyChanged;
                 ANSLevel_PropertyChanged(null, null);
+                _afcMixerData.AfcType.PropertyChanged -= AfcType_PropertyChanged;
                 _afcMixerData.AfcType.PropertyChanged += AfcType_PropertyChanged;
                 AfcType_PropertyChanged(null, null);
                 for (int i = 0; i < _afcMixerData.EQFilter.Count; i++)
@@ -150,7 +152,10 @@ namespace Tiger.app.View.SimpleView
             }
             if (_allMixerViewData != null)
             {
-                checkedButton_USB.Value = _afcMixerData.UsbMixerValue;
+                if (_afcMixerData != null)
+                {
+                    checkedButton_USB.Value = _afcMixerData.UsbMixerValue;
+                }
                 checkedButton_TEL.Value = _allMixerViewData.MixerValues[17][16];
 
             }
@@ -240,13 +245,13 @@ namespace Tiger.app.View.SimpleView
                 _afcMixerData.ByPass.PropertyChanged += InAutoMixerView_PropertyChanged;
                 for (int i = 0; i < _afcMixerData.InAutoMixerValues.Length; i++)
                 {
-                    _afcMixerData.InAncMixerValues[i].PropertyChanged += InANCMixerView_PropertyChanged;
-                    _afcMixerData.InDuckerMixerValues[i].PropertyChanged += InDuckerMixerView_PropertyChanged;
-                    _afcMixerData.InAutoMixerValues[i].PropertyChanged += InAutoMixerView_PropertyChanged;
+                    _afcMixerData.InAncMixerValues[i].PropertyChanged -= InANCMixerView_PropertyChanged;
+                    _afcMixerData.InDuckerMixerValues[i].PropertyChanged -= InDuckerMixerView_PropertyChanged;
+                    _afcMixerData.InAutoMixerValues[i].PropertyChanged -= InAutoMixerView_PropertyChanged;
                 }
                 for (int i = 0; i < _mixButtonList.Count; i++)
                 {
-                    _afcMixerData.InputChanName[i].PropertyChanged += afcMixerView_PropertyChanged;
+                    _afcMixerData.InputChanName[i].PropertyChanged -= afcMixerView_PropertyChanged;
                 }
 
                 for (int i = 0; i < _afcMixerData.InAutoMixerValues.Length; i++)
@@ -324,6 +329,8 @@ namespace Tiger.app.View.SimpleView
                 _afcMixerData.InAnCrouter.PropertyChanged -= InANCMixerView_PropertyChanged;
                 _afcMixerData.InDuckerrouter.PropertyChanged -= InDuckerMixerView_PropertyChanged;
                 _afcMixerData.ByPass.PropertyChanged -= InAutoMixerView_PropertyChanged;
+                _afcMixerData.AfcLevel.PropertyChanged -= ANSLevel_PropertyChanged;
+                _afcMixerData.AfcType.PropertyChanged -= AfcType_PropertyChanged;
                 for (int i = 0; i < _afcMixerData.InAutoMixerValues.Length; i++)
                 {
                     _afcMixerData.InAncMixerValues[i].PropertyChanged -= InANCMixerView_PropertyChanged;
