@@ -85,7 +85,7 @@ namespace Tiger.app.View.SimpleView
         /// The first index is the processing column minus 16. It holds each crosspoint's value from
         /// before that block blocked it.
         /// </summary>
-        private readonly bool[,,] _saveStatus = new bool[5, TotalCol, TotalRow];
+        private readonly bool[,,] _saveStatus = new bool[5, TotalRow, TotalCol];
 
         private bool _isSaveInit;
 
@@ -612,7 +612,7 @@ namespace Tiger.app.View.SimpleView
                 if (!control.Enabled && !_isLeaveUnEableBtn)
                 {
                     _isLeaveUnEableBtn = true;
-                    CheckedButton tempControl = sender as CheckedButton;
+                    CheckedButton tempControl = control as CheckedButton;
                     for (int col = 0; col < TotalCol; col++)
                     {
                         if (_checkedButton[tempControl.ControlId/TotalCol, col].Enabled)
@@ -968,7 +968,6 @@ namespace Tiger.app.View.SimpleView
                                 for (int channel = 0; channel < 5; channel++)
                                 {
                                     _saveStatus[channel, row, col] = _allMixerData.MixerValues[row][col].Value;
-                                    _isSaveInit = true;
                                 }
                             }
                             _levelTrackBars[row, col].Value = _allMixerData.Gain[row][col];
@@ -992,6 +991,7 @@ namespace Tiger.app.View.SimpleView
                             }
                         }
                     }
+                    _isSaveInit = true;
                 }
                 // The status pass below runs after layout and for every pairing of processing and
                 // extra columns. This covers blocking between blocks that the per-cell pass above
