@@ -89,12 +89,13 @@ namespace Tiger.app.View.SimpleView
                 UpdateData();
                 if (_allMixerData != null)
                 {
-                    // These indices are replaced from the data before UpdateMixerStatus runs
-                    // again, but UpdateData above has already run once with the old values.
+                    // These indices are replaced from the data, and since UpdateData above has
+                    // already run once with the old values, the status is recomputed here.
                     afcIndex = _allMixerData.AfcIndex.Value;
                     ansIndex = _allMixerData.AnsIndex.Value;
                     aecIndex = _allMixerData.AecIndex.Value;
                     amIndex = _allMixerData.AmIndex.Value;
+                    UpdateMixerStatus();
                     for (var i = 0; i < _inNum; i++)
                     {
                         for (var j = 0; j < _outNum; j++)
@@ -339,8 +340,8 @@ namespace Tiger.app.View.SimpleView
                 }
                 // The faders follow the enabled state of the cells at the moment of the click and
                 // are not refreshed when routing changes later.
-                _levelTrackBars[i].Enabled = _listMixerButtons[i][outNum].IsEnabled;
-                _myTextBoxs[i].Enabled=_listMixerButtons[i][outNum].IsEnabled;
+                _levelTrackBars[i].Enabled = _listMixerButtons.Count > i && _listMixerButtons[i][outNum].IsEnabled;
+                _myTextBoxs[i].Enabled = _listMixerButtons.Count > i && _listMixerButtons[i][outNum].IsEnabled;
             }
 
             for (var i = 0; i < _outNum; i++)
@@ -510,7 +511,7 @@ namespace Tiger.app.View.SimpleView
                     // ExtMixer[3]" written by De Morgan, so all seven terms read as "not blocked
                     // by". Keep these terms in step with the colour rules above, or a cell could
                     // be greyed out with no colour, or coloured while still clickable.
-                    _listMixerButtons[j][i].IsEnabled = !(_allMixerData.MixMatrixValues[amIndex, mixIn].Value && _allMixerData.ExtMixer[3][ext].Value)
+                    _listMixerButtons[i][j].IsEnabled = !(_allMixerData.MixMatrixValues[amIndex, mixIn].Value && _allMixerData.ExtMixer[3][ext].Value)
                     && !(_allMixerData.MixMatrixValues[afcIndex, mixIn].Value && _allMixerData.ExtMixer[0][extOut].Value)
                     && !(_allMixerData.MixMatrixValues[ansIndex, mixIn].Value && _allMixerData.ExtMixer[1][extOut].Value)
                     && !(_allMixerData.MixMatrixValues[aecIndex, mixIn].Value && _allMixerData.ExtMixer[2][extOut].Value)
@@ -518,7 +519,7 @@ namespace Tiger.app.View.SimpleView
                     &&!(_allMixerData.ExtMixer[1][32].Value && _allMixerData.MixMatrixValues[ansIndex, mixIn].Value && _allMixerData.ExtMixer[3][ext].Value)
                     && (!_allMixerData.ExtMixer[2][32].Value || !_allMixerData.MixMatrixValues[aecIndex, mixIn].Value || !_allMixerData.ExtMixer[3][ext].Value);
 
-                    _listMixerButtons[j][i].UnEnabledColors = colors;
+                    _listMixerButtons[i][j].UnEnabledColors = colors;
                 }
             }
             this.Invalidate();
