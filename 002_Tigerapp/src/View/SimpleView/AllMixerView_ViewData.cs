@@ -16,7 +16,7 @@ namespace Tiger.app.View.SimpleView
 
         public override Boolean CanPaste(IViewData viewData)
         {
-            AllMixerViewData data = viewData as AllMixerViewData;
+            DanteChnViewData data = viewData as DanteChnViewData;
             return data != null;
         }
         public override void Paste(IViewData viewData)
@@ -24,7 +24,7 @@ namespace Tiger.app.View.SimpleView
         }
         public override Object Clone()
         {
-            return new AllMixerViewData();
+            return new DanteChnViewData();
         }
     }
     public class AllMixerViewData : ViewData<AllMixerViewData>
