@@ -214,7 +214,7 @@ namespace Tiger.app.View.SimpleView.CollectionView
         /// </summary>
         public void RemoveView(int groupId)
         {
-            foreach (var view in PageFlowLayoutPanel.Controls)
+            foreach (var view in PageFlowLayoutPanel.Controls.Cast<Control>().ToList())
             {
                 if (view is BaseView && (view as BaseView).GroupId == groupId)
                 {
@@ -225,7 +225,7 @@ namespace Tiger.app.View.SimpleView.CollectionView
 
         public void SetViewHide(int groupId)
         {
-            foreach (var view in PageFlowLayoutPanel.Controls)
+            foreach (var view in PageFlowLayoutPanel.Controls.Cast<Control>().ToList())
             {
                 if (view is BaseView && (view as BaseView).GroupId == groupId)
                 {
