@@ -462,6 +462,10 @@ namespace Tiger.app.View.SimpleView.DanteView
         /// </summary>
         private void localAECMixerData_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (_allMixerViewData == null)
+            {
+                return;
+            }
             for (int i = 0; i < _checkedOutButtonList.Count; i++)
             {
                 _checkedOutButtonList[i].Enabled =
@@ -519,12 +523,16 @@ namespace Tiger.app.View.SimpleView.DanteView
                     {
                         var tempBtnLocal = _checkedButtonList[j];
                         tempBtnLocal.Enabled =
-                            !((_localAecMixerData.ExtMixerValues[0][j].Value &&
-                               !_localAecMixerData.ExtBypass[0].Value) ||
+                            !(_localAecMixerData.RemoteMixerValues[j].Value ||
+                              (_localAecMixerData.ExtMixerValues[0][j].Value &&
+                               !_localAecMixerData.ExtBypass[0].Value &&
+                               _localAecMixerData.LocalMixerValues[start].Value) ||
                               (_localAecMixerData.ExtMixerValues[1][j].Value &&
-                               !_localAecMixerData.ExtBypass[1].Value)
+                               !_localAecMixerData.ExtBypass[1].Value &&
+                               _localAecMixerData.LocalMixerValues[start + 1].Value)
                               || (_localAecMixerData.ExtMixerValues[2][j].Value &&
-                                  !_localAecMixerData.ExtBypass[2].Value));
+                                  !_localAecMixerData.ExtBypass[2].Value &&
+                                  _localAecMixerData.LocalMixerValues[start + 2].Value));
                     }
                 }
             }
@@ -606,8 +614,13 @@ namespace Tiger.app.View.SimpleView.DanteView
                         // ViewData setter, so this writes the device value, not just the display.
                         _checkedButtonList[j].Value.Value = false;
                     }
-                    _checkedButtonList[j].Enabled = !(toggle && _localAecMixerData.ExtMixerValues[i][j].Value)
-                                           && !_localAecMixerData.RemoteMixerValues[j].Value;
+                    var nowEnabled = !_localAecMixerData.RemoteMixerValues[j].Value;
+                    for (var k = 0; k < _localAecMixerData.ExtMixerValues.Length; k++)
+                    {
+                        nowEnabled &= !(_localAecMixerData.ExtMixerValues[k][j].Value &&
+                                        _localAecMixerData.LocalMixerValues[_remoteCheckedList.Count + k].Value);
+                    }
+                    _checkedButtonList[j].Enabled = nowEnabled;
                     // Restore only on a disabled-to-enabled change. Example: channel 3 is on and
                     // linked to ext mixer 0. Turning mixer 0 on saves true, clears channel 3 and
                     // disables it. Turning mixer 0 off re-enables channel 3 and sets it back to
