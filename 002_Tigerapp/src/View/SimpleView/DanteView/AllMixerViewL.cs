@@ -369,7 +369,7 @@ namespace Tiger.app.View.SimpleView.DanteView
                 for (int i = 0; i < 64; i++)
                 {
                     int sec = 0;
-                    while (i < 64)
+                    while (sec < 64)
                     {
                         sec++;
                     }
@@ -1024,6 +1024,7 @@ namespace Tiger.app.View.SimpleView.DanteView
 
         public override void ViewDispose()
         {
+            DevManager.TopoDownLoaded -= PresetManager_TopoDownLoaded;
             base.ViewDispose();
             base.Dispose();
         }
