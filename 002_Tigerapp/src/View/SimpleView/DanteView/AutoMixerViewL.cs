@@ -72,6 +72,15 @@ namespace Tiger.app.View.SimpleView.DanteView
                 UnBindValue();
                 _autoMixViewData = value;
                 UpdateParam();
+                if (_autoMixViewData != null)
+                {
+                    _autoMixViewData.AutoMixerParam.ByPass.PropertyChanged += ByPass_PropertyChanged;
+                    for (int i = 0; i < 16; i++)
+                    {
+                        _autoMixViewData.InputChanName[i].PropertyChanged += AutoMixerView_PropertyChanged;
+                        _autoMixViewData.MixerValues[i].PropertyChanged += Mixer_value_PropertyChanged;
+                    }
+                }
             }
         }
 
@@ -242,7 +251,7 @@ namespace Tiger.app.View.SimpleView.DanteView
         /// </summary>
         private void UnBindValue()
         {
-            // Only detaches handlers. Nothing in this class attaches them, so the unsubscribes are
+            // Only detaches handlers. The AutoMixViewData setter attaches them; the unsubscribes are
             // harmless if the handlers were never added.
             if (AutoMixViewData != null)
             {
@@ -362,10 +371,14 @@ namespace Tiger.app.View.SimpleView.DanteView
 
         /// <summary>
         /// All 64 buttons share one enabled state: they are enabled only if some entry of
-        /// ExtMixer[3] is true. This throws if _allMixerViewData is null.
+        /// ExtMixer[3] is true. Nothing changes while _allMixerViewData is null.
         /// </summary>
         void Mixer_value_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (_allMixerViewData == null)
+            {
+                return;
+            }
             for (int i = 0; i < _checkedOutButtonList.Count; i++)
             {
                 _checkedOutButtonList[i].Enabled = Array.Exists(_allMixerViewData.ExtMixer[3], d => d.Value);
