@@ -208,7 +208,6 @@ namespace Tiger.app.View.SimpleView.DanteView
             {
                 if (_allMixerViewData != value)
                 {
-                    _allMixerViewData = value;
                     // Handlers are removed before they are added, so assigning the same data again
                     // never subscribes a handler twice.
                     if (_allMixerViewData != null)
@@ -237,6 +236,8 @@ namespace Tiger.app.View.SimpleView.DanteView
                             }
                         }
                     }
+
+                    _allMixerViewData = value;
 
 
 
@@ -356,6 +357,10 @@ namespace Tiger.app.View.SimpleView.DanteView
 
         private void afcMixerData_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (_allMixerViewData == null)
+            {
+                return;
+            }
             for (int i = 0; i < _checkedOutButtonList.Count; i++)
             {
                 // Outputs are usable when external path 0 has a source and is not bypassed, or
@@ -449,9 +454,12 @@ private void UpdateParam()
             }
 
 
-            for (var i = 0; i < _checkedOutButtonList.Count; i++)
+            if (_allMixerViewData != null)
             {
-                _checkedOutButtonList[i].Enabled = Array.Exists(_allMixerViewData.ExtMixer[0], d => d.Value);
+                for (var i = 0; i < _checkedOutButtonList.Count; i++)
+                {
+                    _checkedOutButtonList[i].Enabled = Array.Exists(_allMixerViewData.ExtMixer[0], d => d.Value);
+                }
             }
 
 
@@ -576,6 +584,7 @@ private void UpdateParam()
             // Turning it off only falls through to the enable or restore pass.
             if (_afcMixerData != null && _afcMixerData.DuckerMixerValues.Value)
             {
+                IscheckedButtonApEnable();
                 for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
                 {
                     if (_afcMixerData.InDuckerMixerValues[i].Value)
@@ -604,6 +613,7 @@ private void UpdateParam()
         {
             if (_afcMixerData != null && _afcMixerData.SplMixerValues.Value)
             {
+                IscheckedButtonApEnable();
                 for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
                 {
                     if (_afcMixerData.InAncMixerValues[i].Value)
@@ -630,6 +640,10 @@ private void UpdateParam()
         private void AutoMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             IscheckedButtonApEnable();
+            if (_allMixerViewData == null)
+            {
+                return;
+            }
             for (int i = 0; i < _checkedOutButtonList.Count; i++)
             {
                 _checkedOutButtonList[i].Enabled = (Array.Exists(_allMixerViewData.ExtMixer[0], d => d.Value) &&
