@@ -141,7 +141,7 @@ namespace Tiger.app.View.SimpleView.DanteView
                 for (int i = 0; i < _myCheckButtonList.Count; i++)
                 {
                     bool isEnable = _myCheckButtonList[i].Enabled;
-                    if (!isEnable)
+                    if (!isEnable && _ansMixerViewData != null)
                     {
                         _ansMixerViewData.MixerValues[i].Value = _saveStatus[i];
                     }
