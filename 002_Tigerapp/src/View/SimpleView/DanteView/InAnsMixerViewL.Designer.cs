@@ -824,7 +824,7 @@ namespace Tiger.app.View.SimpleView.DanteView
             this._myCheckButtonDucker.ShowPic = true;
             this._myCheckButtonDucker.ShowRound = false;
             this._myCheckButtonDucker.ShowText = true;
-            this._myCheckButtonDucker.Size = new System.Drawing.Size(75, 22);
+            this._myCheckButtonDucker.Size = new System.Drawing.Size(56, 22);
             this._myCheckButtonDucker.TabIndex = 17;
             this._myCheckButtonDucker.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this._myCheckButtonDucker.TextHAlign = System.Drawing.StringAlignment.Center;
@@ -899,7 +899,7 @@ namespace Tiger.app.View.SimpleView.DanteView
             this._myCheckButtonSpl.IsExternalPaint = false;
             this._myCheckButtonSpl.IsSetp = false;
             this._myCheckButtonSpl.LinkControlId = ((ushort)(0));
-            this._myCheckButtonSpl.Location = new System.Drawing.Point(46, 339);
+            this._myCheckButtonSpl.Location = new System.Drawing.Point(69, 339);
             this._myCheckButtonSpl.Margin = new System.Windows.Forms.Padding(4);
             this._myCheckButtonSpl.MyText = "SPL";
             this._myCheckButtonSpl.Name = "MyCheckButton_SPL";
@@ -907,7 +907,7 @@ namespace Tiger.app.View.SimpleView.DanteView
             this._myCheckButtonSpl.ShowPic = true;
             this._myCheckButtonSpl.ShowRound = false;
             this._myCheckButtonSpl.ShowText = true;
-            this._myCheckButtonSpl.Size = new System.Drawing.Size(75, 22);
+            this._myCheckButtonSpl.Size = new System.Drawing.Size(56, 22);
             this._myCheckButtonSpl.TabIndex = 16;
             this._myCheckButtonSpl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this._myCheckButtonSpl.TextHAlign = System.Drawing.StringAlignment.Center;
