@@ -172,10 +172,11 @@ namespace Tiger.app.View.SimpleView.DanteView {
                 // The all-mixer data is fetched before the cast assignment because the
                 // AnsMixerViewData setter calls UpdateParam, which reads _allMixerViewData.
                 this._allMixerViewData = this.GetAllMixDataView();
+                this.UnBindMixerValues();
                 this.AnsMixerViewData = (InAnsMixerViewLData)value;
                 if (this._ansMixerViewData != null) {
-                    // These subscriptions are not removed in UnBindValue, and assigning the same
-                    // data again adds a second handler to each value.
+                    // These subscriptions are not removed in UnBindValue; UnBindMixerValues
+                    // removes them before each assignment and on dispose.
                     foreach (NotifyValue<bool> c in this._ansMixerViewData.MixerValues) {
                         c.PropertyChanged += this.ansMixerViewData_PropertyChanged;
                     }
@@ -270,6 +271,9 @@ namespace Tiger.app.View.SimpleView.DanteView {
         }
 
         private void ansMixerViewData_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
+            if (this._allMixerViewData == null) {
+                return;
+            }
             for (int i = 0; i < this._checkedOutButtonList.Count; i++) {
                 // Every output button gets the same state: enabled only while at least one
                 // ExtMixer[1] entry is on and ExtBypass[1] is off.
@@ -321,12 +325,13 @@ namespace Tiger.app.View.SimpleView.DanteView {
                 }
             }
 
-            // This loop reads _allMixerViewData without the null check used just above, so the
-            // all-mixer data must be set before any update reaches here.
-            for (int i = 0; i < this._checkedOutButtonList.Count; i++) {
-                this._checkedOutButtonList[i].Enabled = Array.Exists(
-                    this._allMixerViewData.ExtMixer[1],
-                    d => d.Value) && !this._allMixerViewData.ExtBypass[1].Value;
+            // This loop is skipped while the all-mixer data is not set.
+            if (this._allMixerViewData != null) {
+                for (int i = 0; i < this._checkedOutButtonList.Count; i++) {
+                    this._checkedOutButtonList[i].Enabled = Array.Exists(
+                        this._allMixerViewData.ExtMixer[1],
+                        d => d.Value) && !this._allMixerViewData.ExtBypass[1].Value;
+                }
             }
 
             this.InANCMixerView_PropertyChanged(null, null);
@@ -389,8 +394,12 @@ namespace Tiger.app.View.SimpleView.DanteView {
 
         private void ansMixerView_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             // This loop runs over InputChanName.Length and indexes the 16-button list, so it
-            // relies on that array holding no more than 16 names. It also reads _ansMixerViewData
-            // without a null check, so view data must be set before a language change.
+            // relies on that array holding no more than 16 names. It does nothing while
+            // _ansMixerViewData is not set.
+            if (this._ansMixerViewData == null) {
+                return;
+            }
+
             for (int i = 0; i < this._ansMixerViewData.InputChanName.Length; i++) {
                 this._toolTip.SetToolTip(
                     this._myCheckButtonList[i],
@@ -409,9 +418,18 @@ namespace Tiger.app.View.SimpleView.DanteView {
         public override void ViewDispose() {
             base.ViewDispose();
             this.UnBindValue();
+            this.UnBindMixerValues();
             // UnBindValue must run before Dispose so the data objects stop holding references to
             // this disposed view.
             this.Dispose();
+        }
+
+        private void UnBindMixerValues() {
+            if (this._ansMixerViewData != null) {
+                foreach (NotifyValue<bool> c in this._ansMixerViewData.MixerValues) {
+                    c.PropertyChanged -= this.ansMixerViewData_PropertyChanged;
+                }
+            }
         }
     }
 }
