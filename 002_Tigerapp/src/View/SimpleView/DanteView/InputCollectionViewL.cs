@@ -116,8 +116,13 @@ namespace Tiger.app.View.SimpleView.DanteView
             UpdateQuickDic();
 
             // Both login and logoff rebuild the master lists. On logoff the rebuild runs first and
-            // the colour reset second, in subscription order. Each call to Init adds these
-            // subscriptions again.
+            // the colour reset second, in subscription order. Earlier subscriptions are removed
+            // first, so each handler is attached once.
+            DevManager.DeviceLogined -= DevManager_DeviceLogined;
+            DevManager.DeviceLogined -= DevManager_DeviceLogined2;
+            DevManager.DeviceLogoff -= DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= DevManager_DeviceLogoff;
+            UFlowLayoutPanel.AutoLayOutEvent -= AutoLayOut;
             DevManager.DeviceLogined += DevManager_DeviceLogined;
             DevManager.DeviceLogined += DevManager_DeviceLogined2;
             DevManager.DeviceLogoff += DevManager_DeviceLogined;
@@ -198,7 +203,7 @@ namespace Tiger.app.View.SimpleView.DanteView
         /// </summary>
         public void RemoveDcaView(int gId)
         {
-            var mdca = ViewCollection.DcaViewList.Find(d => d.GroupId == gId);
+            var mdca = ViewCollection.DcaViewList.Find(d => d != null && d.GroupId == gId);
             // Find returns null when no DCA has this GroupId; Contains is then false and nothing
             // is removed.
             if (!ViewList.Contains(mdca)) return;
@@ -359,6 +364,11 @@ namespace Tiger.app.View.SimpleView.DanteView
             // Detaches the selection bindings for the strips in InputViewAllList once the base
             // resources are released.
             UnBinding();
+            DevManager.DeviceLogined -= DevManager_DeviceLogined;
+            DevManager.DeviceLogined -= DevManager_DeviceLogined2;
+            DevManager.DeviceLogoff -= DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= DevManager_DeviceLogoff;
+            UFlowLayoutPanel.AutoLayOutEvent -= AutoLayOut;
         }
 
         /// <summary>
@@ -431,20 +441,20 @@ namespace Tiger.app.View.SimpleView.DanteView
             ShowTip = v.ShowInText;
             _ctrlDic.Clear();
             // Only visible channels join each list, so the masters track just the channels below
-            // InChnnNum. Every visible entry must be an InputViewL, or the cast yields null.
-            _ctrlDic.Add(ShowTip, ViewList.Where(d => d.Visible)
+            // InChnnNum. Only InputViewL entries are taken, so the cast never yields null.
+            _ctrlDic.Add(ShowTip, ViewList.Where(d => d.Visible && d is InputViewL)
                 .Select(d => (d as InputViewL).InpViewData.ShowTip)
                 .ToList());
-            _ctrlDic.Add(AgcBypass, ViewList.Where(d => d.Visible)
+            _ctrlDic.Add(AgcBypass, ViewList.Where(d => d.Visible && d is InputViewL)
                 .Select(d => (d as InputViewL).InpViewData.Agc_bypass)
                 .ToList());
-            _ctrlDic.Add(ExpanderBypass, ViewList.Where(d => d.Visible)
+            _ctrlDic.Add(ExpanderBypass, ViewList.Where(d => d.Visible && d is InputViewL)
                 .Select(d => (d as InputViewL).InpViewData.Expander_bypass)
                 .ToList());
-            _ctrlDic.Add(CommpressBypass, ViewList.Where(d => d.Visible)
+            _ctrlDic.Add(CommpressBypass, ViewList.Where(d => d.Visible && d is InputViewL)
                 .Select(d => (d as InputViewL).InpViewData.Commpress_bypass)
                 .ToList());
-            _ctrlDic.Add(Phant, ViewList.Where(d => d.Visible)
+            _ctrlDic.Add(Phant, ViewList.Where(d => d.Visible && d is InputViewL)
                 .Select(d => (d as InputViewL).InpViewData.Phant)
                 .ToList());
             // The EQ master covers only the first 16 strips.
