@@ -312,7 +312,7 @@ namespace Tiger.app.View.SimpleView.DanteView
                     };
                     Presenters.DantePresenters.DanteSetRoute(txchn);
                 }
-                else
+                else if (e.Node.Parent != null)
                 {
                     var txchn = new Core.Protocal.DanteRxChannel()
                     {
@@ -593,6 +593,9 @@ namespace Tiger.app.View.SimpleView.DanteView
         {
             base.ViewDispose();
             UnBindValue();
+            Manager.DevManager.DanteEvent -= DanteEventPro;
+            Manager.DevManager.DeviceLogined -= DevLoginedHandle;
+            Manager.DevManager.DeviceLogoff -= DevLogoffedHandle;
             Dispose();
         }
 
