@@ -137,6 +137,11 @@ namespace Tiger.app.View.SimpleView.DanteView
             this._checkFalse[0] = this.Mute;
             this._checkFalse[1] = this.InvertDisable;
             this.UpdateQuickDic();
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined2;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogoff;
+            UFlowLayoutPanel.AutoLayOutEvent -= this.AutoLayOut;
             DevManager.DeviceLogined += this.DevManager_DeviceLogined;
             DevManager.DeviceLogined += this.DevManager_DeviceLogined2;
             // The login handler is reused on logoff, so switches and visibility are rebuilt on
@@ -321,9 +326,12 @@ namespace Tiger.app.View.SimpleView.DanteView
         public void ViewLayOut(int index)
         {
             int width = 0;
-            // At least one of the first 16 strips must be visible, because Last throws on an empty
-            // sequence.
-            var view = this.ViewList.GetRange(0, 16).Where(d => d.Visible).Last();
+            // When none of the first 16 strips is visible, there is no anchor and nothing is placed.
+            var view = this.ViewList.GetRange(0, 16).Where(d => d.Visible).LastOrDefault();
+            if (view == null)
+            {
+                return;
+            }
 
             for (int i = 0; i < this.DcaviewList.Count; i++)
             {
@@ -576,6 +584,15 @@ namespace Tiger.app.View.SimpleView.DanteView
         /// <param name="disposing">是否释放托管资源</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                DevManager.DeviceLogined -= this.DevManager_DeviceLogined;
+                DevManager.DeviceLogined -= this.DevManager_DeviceLogined2;
+                DevManager.DeviceLogoff -= this.DevManager_DeviceLogined;
+                DevManager.DeviceLogoff -= this.DevManager_DeviceLogoff;
+                UFlowLayoutPanel.AutoLayOutEvent -= this.AutoLayOut;
+            }
+
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
