@@ -158,14 +158,14 @@ namespace Tiger.app.View.SimpleView
                     // Draws straight onto the grid surface outside the normal paint cycle. Because
                     // the background is not cleared, the highlighted image is drawn over the old
                     // one.
-                    PrivatePaint(DataGridView.CreateGraphics(), cellRect, e.RowIndex, DataGridView.RowTemplate.DefaultCellStyle, false);
+                    PaintHover(cellRect, e.RowIndex);
                     DataGridView.Cursor = Cursors.Hand;
                 }
             }
             else if (_mouseOnUpButton)
             {
                 _mouseOnUpButton = false;
-                PrivatePaint(DataGridView.CreateGraphics(), cellRect, e.RowIndex, DataGridView.RowTemplate.DefaultCellStyle, false);
+                PaintHover(cellRect, e.RowIndex);
                 DataGridView.Cursor = Cursors.Default;
             }
             if (IsInRect(e.X, e.Y, deleteRect))
@@ -173,14 +173,14 @@ namespace Tiger.app.View.SimpleView
                 if (!_mouseOnDeleteButton)
                 {
                     _mouseOnDeleteButton = true;
-                    PrivatePaint(DataGridView.CreateGraphics(), cellRect, e.RowIndex, DataGridView.RowTemplate.DefaultCellStyle, false);
+                    PaintHover(cellRect, e.RowIndex);
                     DataGridView.Cursor = Cursors.Hand;
                 }
             }
             else if (_mouseOnDeleteButton)
             {
                 _mouseOnDeleteButton = false;
-                PrivatePaint(DataGridView.CreateGraphics(), cellRect, e.RowIndex, DataGridView.RowTemplate.DefaultCellStyle, false);
+                PaintHover(cellRect, e.RowIndex);
                 DataGridView.Cursor = Cursors.Default;
             }
             if (IsInRect(e.X, e.Y, downRect))
@@ -188,14 +188,14 @@ namespace Tiger.app.View.SimpleView
                 if (!_mouseOnDownButton)
                 {
                     _mouseOnDownButton = true;
-                    PrivatePaint(DataGridView.CreateGraphics(), cellRect, e.RowIndex, DataGridView.RowTemplate.DefaultCellStyle, false);
+                    PaintHover(cellRect, e.RowIndex);
                     DataGridView.Cursor = Cursors.Hand;
                 }
             }
             else if (_mouseOnDownButton)
             {
                 _mouseOnDownButton = false;
-                PrivatePaint(DataGridView.CreateGraphics(), cellRect, e.RowIndex, DataGridView.RowTemplate.DefaultCellStyle, false);
+                PaintHover(cellRect, e.RowIndex);
                 DataGridView.Cursor = Cursors.Default;
             }
         }
@@ -213,7 +213,7 @@ namespace Tiger.app.View.SimpleView
                 var cellRect = DataGridView.GetCellDisplayRectangle(_nowColIndex, _nowRowIndex, true);
                 cellRect.Width = DataGridView.Columns[_nowColIndex].Width;
                 cellRect.Height = DataGridView.Rows[_nowRowIndex].Height;
-                PrivatePaint(DataGridView.CreateGraphics(), cellRect, _nowRowIndex, DataGridView.RowTemplate.DefaultCellStyle, false);
+                PaintHover(cellRect, _nowRowIndex);
                 DataGridView.Cursor = Cursors.Default;
             }
         }
@@ -312,6 +312,14 @@ namespace Tiger.app.View.SimpleView
                 return true;
             }
             return false;
+        }
+
+        private void PaintHover(Rectangle cellRect, int rowIndex)
+        {
+            using (var graphics = DataGridView.CreateGraphics())
+            {
+                PrivatePaint(graphics, cellRect, rowIndex, DataGridView.RowTemplate.DefaultCellStyle, false);
+            }
         }
     }
 }
