@@ -17,6 +17,8 @@ namespace Tiger.app.View.SimpleView
         private static int _nowColIndex;
         private static int _nowRowIndex;
 
+        private static DataGridViewCustomer1ButtonCell _clickHandlerOwner;
+
         private readonly List<Image> _colButtonImage;
 
         private readonly List<bool> _mouseOn = new List<bool>();
@@ -24,8 +26,8 @@ namespace Tiger.app.View.SimpleView
         private readonly List<Pen> _pen = new List<Pen>();
 
         /// <summary>
-        /// Adds IsButtonClick to CalllogView.BtnClickEvent once for every cell object constructed,
-        /// templates and clones included.
+        /// Adds IsButtonClick to CalllogView.BtnClickEvent, replacing the handler of the previously
+        /// constructed cell, templates and clones included.
         /// </summary>
         public DataGridViewCustomer1ButtonCell()
         {
@@ -40,6 +42,11 @@ namespace Tiger.app.View.SimpleView
                 _colButtonImage.Add(Resources.TEL_del);
             }
 
+            if (_clickHandlerOwner != null)
+            {
+                CalllogView.BtnClickEvent -= _clickHandlerOwner.IsButtonClick;
+            }
+            _clickHandlerOwner = this;
             CalllogView.BtnClickEvent += IsButtonClick;
         }
 
