@@ -18,6 +18,8 @@ namespace Tiger.app.View.SimpleView
         private static int _nowColIndex;
         private static int _nowRowIndex;
 
+        private static DataGridViewCustomer2ButtonCell _clickHandlerOwner;
+
         private readonly List<Image> _colButtonImage;
 
         private readonly List<bool> _mouseOn = new List<bool>();
@@ -25,8 +27,8 @@ namespace Tiger.app.View.SimpleView
         private readonly List<Pen> _pen = new List<Pen>();
 
         /// <summary>
-        /// Subscribes to SceneView.BtnClickEvent once for every cell object constructed, so clones
-        /// add more handlers.
+        /// Adds IsButtonClick to SceneView.BtnClickEvent, replacing the handler of the previously
+        /// constructed cell, templates and clones included.
         /// </summary>
         public DataGridViewCustomer2ButtonCell()
         {
@@ -43,6 +45,11 @@ namespace Tiger.app.View.SimpleView
             _colButtonImage.Add(Resources.new_sence_download);
             _colButtonImage.Add(Resources.new_connect_save);
 
+            if (_clickHandlerOwner != null)
+            {
+                SceneView.BtnClickEvent -= _clickHandlerOwner.IsButtonClick;
+            }
+            _clickHandlerOwner = this;
             SceneView.BtnClickEvent += IsButtonClick;
         }
 
