@@ -161,8 +161,11 @@ namespace Tiger.app.View.SimpleView
                     if (!_mouseOn[i])
                     {
                         _mouseOn[i] = true;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (Graphics g = DataGridView.CreateGraphics())
+                        {
+                            PrivatePaint(g, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        }
                         DataGridView.Cursor = Cursors.Hand;
                     }
                 }
@@ -171,8 +174,11 @@ namespace Tiger.app.View.SimpleView
                     if (_mouseOn[i])
                     {
                         _mouseOn[i] = false;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (Graphics g = DataGridView.CreateGraphics())
+                        {
+                            PrivatePaint(g, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        }
                         DataGridView.Cursor = Cursors.Default;
                     }
                 }
