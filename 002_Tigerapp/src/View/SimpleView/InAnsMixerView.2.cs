@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,6 +12,8 @@ namespace Tiger.app.View.SimpleView
     /// </summary>
     public partial class InAnsMixerView : BaseView
     {
+        private readonly Dictionary<int, bool> _danteSaveStatus = new Dictionary<int, bool>();
+
         #region Event handler
         /// <summary>
         /// 增幅控制是否可编辑
@@ -160,9 +163,9 @@ namespace Tiger.app.View.SimpleView
                     {
                         if (myBoolImgSwitch)
                         {
-                            // Network-audio inputs save into the same _saveStatus array as the
-                            // analog inputs, using the same index i.
-                            _saveStatus[i] = _ansMixerViewData.DanteMixerValues[i].Value;
+                            // Network-audio inputs save into their own _danteSaveStatus store,
+                            // keyed by index i.
+                            _danteSaveStatus[i] = _ansMixerViewData.DanteMixerValues[i].Value;
                             _ansMixerViewData.DanteMixerValues[i].Value = false;
                         }
                         _danteInBtnList[i].Enabled = false;
@@ -171,7 +174,7 @@ namespace Tiger.app.View.SimpleView
                     {
                         if (!myBoolImgSwitch)
                         {
-                            _ansMixerViewData.DanteMixerValues[i].Value = _saveStatus[i];
+                            _ansMixerViewData.DanteMixerValues[i].Value = _danteSaveStatus.ContainsKey(i) && _danteSaveStatus[i];
                         }
                         _danteInBtnList[i].Enabled = true;
                     }
@@ -179,12 +182,12 @@ namespace Tiger.app.View.SimpleView
             }
             else
             {
-                for (var i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
+                for (var i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                 {
                     var myBoolImgSwitch = _danteInBtnList[i].Enabled;
                     if (!myBoolImgSwitch)
                     {
-                        _ansMixerViewData.DanteMixerValues[i].Value = _saveStatus[i];
+                        _ansMixerViewData.DanteMixerValues[i].Value = _danteSaveStatus.ContainsKey(i) && _danteSaveStatus[i];
                     }
                     _danteInBtnList[i].Enabled = true;
                 }
