@@ -245,7 +245,7 @@ namespace Tiger.app.View.SimpleView
 
         /// <summary>
         /// Only leaf nodes act. The no-select node at index 0 sends Status 0 to clear the route.
-        /// Any other leaf sends Status 1, with its parent's text as the device and its own text as
+        /// Any other channel leaf sends Status 1, with its parent's text as the device and its own text as
         /// the channel, each packed into 16 bytes. Convert.ToByte throws OverflowException when
         /// CurDanteChnNum is outside 0..255.
         /// </summary>
@@ -261,6 +261,10 @@ namespace Tiger.app.View.SimpleView
                         Presenters.DantePresenters.DanteSetRoute(danteRxChannel);
                         return;
                     }
+                }
+                if (e.Node.Parent == null)
+                {
+                    return;
                 }
                 DanteRxChannel danteRxChannel2 = new DanteRxChannel() { Id = Convert.ToByte(CurDanteChnNum), Status = 1, SubDevice = Presenters.DantePresenters.StringToBytes(16, e.Node.Parent.Text), SubChannel = Presenters.DantePresenters.StringToBytes(16, e.Node.Text) };
                 Presenters.DantePresenters.DanteSetRoute(danteRxChannel2);
@@ -576,6 +580,9 @@ namespace Tiger.app.View.SimpleView
             base.ViewDispose();
             // Bindings are removed before the control is disposed.
             UnBindValue();
+            DevManager.DanteEvent -= DanteEventPro;
+            DevManager.DeviceLogined -= DevLoginedHandle;
+            DevManager.DeviceLogoff -= DevLogoffedHandle;
             base.Dispose();
         }
         public override void ChangeLanguage()
