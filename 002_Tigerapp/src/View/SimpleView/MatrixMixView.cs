@@ -1388,13 +1388,13 @@ namespace Tiger.app.View.SimpleView
 					List<Color> list = new List<Color>();
 					// Maps page column i to a global input index. Pages before the last are plain:
 					// page 1, column 3 gives 16 + 3 = 19. On the last page the index is shifted
-					// back by 16 - TotalInNum % 16. With TotalInNum 40, the last page is (40 - 1)
+					// back by (16 - TotalInNum % 16) % 16. With TotalInNum 40, the last page is (40 - 1)
 					// / 16 = 2, and column i gives 32 + i - 8 = 24 + i, so that page shows inputs
 					// 24 to 39.
-					int num = ((CurMatrixParm.CurInIndex < (CurMatrixParm.TotalInNum - 1) / 16) ? (CurMatrixParm.CurInIndex * _outCol + i) : (CurMatrixParm.CurInIndex * _outCol + i - (_outCol - CurMatrixParm.TotalInNum % _outCol)));
+					int num = ((CurMatrixParm.CurInIndex < (CurMatrixParm.TotalInNum - 1) / 16) ? (CurMatrixParm.CurInIndex * _outCol + i) : (CurMatrixParm.CurInIndex * _outCol + i - (_outCol - CurMatrixParm.TotalInNum % _outCol) % _outCol));
 					// The same mapping for outputs: page row j against TotalOutnum, with the last
 					// page shifted back in the same way.
-					int num2 = ((CurMatrixParm.CurOutIndex < (CurMatrixParm.TotalOutnum - 1) / 16) ? (CurMatrixParm.CurOutIndex * _inRow + j) : (CurMatrixParm.CurOutIndex * _inRow + j - (_inRow - CurMatrixParm.TotalOutnum % _inRow)));
+					int num2 = ((CurMatrixParm.CurOutIndex < (CurMatrixParm.TotalOutnum - 1) / 16) ? (CurMatrixParm.CurOutIndex * _inRow + j) : (CurMatrixParm.CurOutIndex * _inRow + j - (_inRow - CurMatrixParm.TotalOutnum % _inRow) % _inRow));
 					int value = num;
 					int value2 = value;
 					int value3 = num2;
@@ -1495,7 +1495,7 @@ namespace Tiger.app.View.SimpleView
 		{
 			CurMatrixParm.CurInIndex = ((CurMatrixParm.CurInIndex > 0) ? (CurMatrixParm.CurInIndex - 1) : CurMatrixParm.CurInIndex);
 			InBtnStatus();
-			ViewData = ViewDataService.GetViewData(typeof(MatrixMixerView), CurMatrixParm, CurViList);
+			UpdateViewData();
 			UpdateMixerStatus();
 		}
 
