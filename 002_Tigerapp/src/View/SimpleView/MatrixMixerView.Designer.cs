@@ -1340,7 +1340,7 @@ namespace Tiger.app.View.SimpleView
                     if (preInchnnIndex >= 16 && preInchnnIndex < 23)
                     {
                         _checkedButton[i, j].Enabled = true;
-                        break;
+                        continue;
                     }
 
                     //需要置灰或者闪烁的条件
