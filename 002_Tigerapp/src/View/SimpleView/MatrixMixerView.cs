@@ -391,6 +391,7 @@ namespace Tiger.app.View.SimpleView
 
             _outSel.Items[0].Text = Resources.Local_OUT_Text;
             _outSel.Items[1].Text = Resources.Dante_OUT_Text;
+            this.ResumeLayout();
         }
 
         /// <summary>
