@@ -154,6 +154,7 @@ namespace Tiger.app.View.SimpleView
                     ansIndex = _allMixerData.AnsIndex.Value;
                     aecIndex = _allMixerData.AecIndex.Value;
                     amIndex = _allMixerData.AmIndex.Value;
+                    UpdateMixerStatus();
 
 
 
