@@ -655,6 +655,10 @@ namespace Tiger.app.View.SimpleView
         #region Method
         void UnBindValue()
         {
+            DevManager.DeviceLogined -= DevLoginedHandle;
+            DevManager.DeviceLogined -= DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= DevManager_DeviceLogined;
+            CurrentIoView.InOrOutChannelChange -= UpdateAllMixerData;
         }
 
         public void UpdateParam()
