@@ -581,7 +581,7 @@ namespace Tiger.app.View.SimpleView
                     for (int ix = 0; ix < _fileList.Count(); ix++)
                     {
                         int n = dataGridView12.Rows.Add();
-                        dataGridView12.Rows[n].Cells[0].Value = (utf8_gb2312(_fileList[ix]));
+                        dataGridView12.Rows[n].Cells[0].Value = _fileList[ix];
 
                     }
                     _curFilename = dataGridView12.RowCount == 0 ? null : (dataGridView12.CurrentRow ?? dataGridView12.Rows[0]).Cells["文件名"].Value.ToString();
@@ -1361,7 +1361,7 @@ namespace Tiger.app.View.SimpleView
         public static string utf8_gb2312(string text)
         {
             // This makes a round trip through GB2312 bytes, so characters outside GB2312 are
-            // replaced. Rows loaded from a full list are passed through it before display.
+            // replaced. Rows loaded from a full list are displayed without passing through it.
             Encoding utf8 = Encoding.GetEncoding("utf-8");
             //gb2312   
             Encoding gb2312 = Encoding.GetEncoding("gb2312");
