@@ -244,7 +244,10 @@ namespace Tiger.app.View.SimpleView
                 turnKnob1.Value = PlayViewData.ChanGain;
                 myTextBox_Gain.Value = PlayViewData.ChanGain;
                 checkedButton3.Value = PlayViewData.Playpau;
-                radioCheckButton6.Value = PlayViewData.Mix[CurrentIoView.CurrentOutNumber];
+                if (CurrentIoView.CurrentOutNumber < 16)
+                {
+                    radioCheckButton6.Value = PlayViewData.Mix[CurrentIoView.CurrentOutNumber];
+                }
                 checkedButton1.Value = PlayViewData.Nextbtn;
                 checkedButton2.Value = PlayViewData.Prebtn;
                 checkedButton4.Value = PlayViewData.Stopbtn;
