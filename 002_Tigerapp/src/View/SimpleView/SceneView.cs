@@ -360,7 +360,7 @@ namespace Tiger.app.View.SimpleView
                 return;
             }
 
-            if (CurrSelectIndex < dataGridView12.Rows.Count)
+            if (CurrSelectIndex >= 0 && CurrSelectIndex < dataGridView12.Rows.Count)
             {
                 var cell = dataGridView12.Rows[CurrSelectIndex].Cells["checkbox"] as DataGridViewDisableCheckBoxCell;
                 // A disabled cell leaves every mark unchanged even though CurrSelectIndex has
@@ -694,8 +694,11 @@ namespace Tiger.app.View.SimpleView
                 }
                 else
                 {
-                    var pid = (ushort)dataGridView12.Rows[i].Cells["Pid"].Value;
-                    pListView.SetSceneIndex(pid);
+                    var pidValue = dataGridView12.Rows[i].Cells["Pid"].Value;
+                    if (pidValue != null)
+                    {
+                        pListView.SetSceneIndex((ushort)pidValue);
+                    }
                 }
             }
         }
