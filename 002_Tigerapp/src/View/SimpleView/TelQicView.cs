@@ -166,6 +166,7 @@ namespace Tiger.app.View.SimpleView
             var obj = (CallInfo[]) e.Obj;
             foreach (CallInfo callInfo in obj)
             {
+                _curCallinfo = callInfo;
                 TelView.TelCallState = callInfo.callState;
                 switch (callInfo.callState)
                 {
@@ -320,7 +321,7 @@ namespace Tiger.app.View.SimpleView
         private void checkedButton3_Click(object sender, EventArgs e)
         {
             // Only the ringing state rejects and only the off-hook state hangs up; in any other
-            // state this button sends nothing. _curCallinfo is assigned only in TelStatusHandle.
+            // state this button sends nothing. _curCallinfo is assigned in TelStatusHandle and TelGetStatusHandle.
             if (_curCallinfo.callState == CallState.CallStateRing)
             {
                 // The cast to ushort keeps only the low 16 bits of sessionId.
