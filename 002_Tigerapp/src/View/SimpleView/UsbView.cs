@@ -241,6 +241,13 @@ namespace Tiger.app.View.SimpleView
         {
             base.ViewDispose();
             UnBindValue();
+            DevManager.DeviceLogoff -= DevManager_DeviceLogoff;
+            DevManager.DeviceLogined -= DevManager_DeviceLogined;
+            DevManager.UsbPlayStatusGetted -= DevManager_USBPlayStatusGetted;
+            Service.CurrentIoView.InOrOutChannelChange -= UpdateAllMixerData;
+            _recButtonTim.Stop();
+            _recButtonTim.Elapsed -= OnTimedEvent;
+            _recButtonTim.Dispose();
             Dispose();
         }
 
@@ -324,6 +331,7 @@ namespace Tiger.app.View.SimpleView
                         {
                             // The chosen name is kept so that later pause, resume and stop
                             // commands send the same file name.
+                            Array.Clear(_sendName, 0, _sendName.Length);
                             Array.Copy(t.RecName, _sendName, t.RecName.Length);
                             OpRec(0, t.RecName);
 
