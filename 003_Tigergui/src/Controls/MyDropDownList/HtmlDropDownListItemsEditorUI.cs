@@ -121,6 +121,7 @@ namespace Tiger.gui.Controls.MyDropDownList
 			toolBarUnderline.Tag = new Forms.ToolBarButtonClickEventHandler(toolBarUnderline_Click);
 			toolBarStrikeThough.Tag = new Forms.ToolBarButtonClickEventHandler(toolBarStrikeThough_Click);
 			toolBarImage.Tag = new Forms.ToolBarButtonClickEventHandler(toolBarImage_Click);
+			toolBarAnchor.Tag = new Forms.ToolBarButtonClickEventHandler(toolBarAnchor_Click);
 			toolBarLinearGradientBrush.Tag = new Forms.ToolBarButtonClickEventHandler(toolBarLinearGradientBrush_Click);
 			toolBarShadowBrush.Tag = new Forms.ToolBarButtonClickEventHandler(toolBarShadowBrush_Click);
 
