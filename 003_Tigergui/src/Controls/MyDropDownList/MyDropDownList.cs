@@ -590,6 +590,7 @@ namespace Tiger.gui.Controls.MyDropDownList
 						case ElementType.Anchor:
 							// The anchor's bounds start at the current x offset with zero width.
 							// The width is filled in when the matching end element is read.
+							linkRegion = new LinkRegion();
 							linkRegion.Id =
 								((StackItem)stack.Peek()).Id;
 							linkRegion.Bounds = new RectangleF(offsetX,
@@ -598,6 +599,7 @@ namespace Tiger.gui.Controls.MyDropDownList
 							linkRegion.InnerHtml = string.Empty;
 							break;
 						case ElementType.Image:
+							if (!((StackItem)stack.Peek()).IsImage) break;
 							offsetX += RenderImage(
 								(StackItem)stack.Peek(), die, offsetX);
 							// The image item is pushed by RenderElementImage and popped right
@@ -809,9 +811,16 @@ namespace Tiger.gui.Controls.MyDropDownList
 						if (xmlReader.ReadAttributeValue())
 						{
 							// The type is parsed case-insensitively against BrushType names.
-							stackItem.BrushType = (BrushType)
-								Enum.Parse(typeof(BrushType),
-								xmlReader.Value, true);
+							try
+							{
+								stackItem.BrushType = (BrushType)
+									Enum.Parse(typeof(BrushType),
+									xmlReader.Value, true);
+							}
+							catch (ArgumentException)
+							{
+								// An unknown type keeps the inherited brush type.
+							}
 						}
 
 						break;
@@ -859,8 +868,16 @@ namespace Tiger.gui.Controls.MyDropDownList
 					case "offset":
 						if (xmlReader.ReadAttributeValue())
 						{
-							stackItem.Offset = float.Parse(xmlReader.Value,
-								CultureInfo.InvariantCulture);
+							try
+							{
+								stackItem.Offset = float.Parse(xmlReader.Value,
+									CultureInfo.InvariantCulture);
+							}
+							catch (FormatException)
+							{
+								// An unparsable offset falls back to 0.
+								stackItem.Offset = 0;
+							}
 						}
 
 						break;
