@@ -417,12 +417,11 @@ namespace Tiger.gui.UserControls
         {
             SuspendLayout();
             // Moves one step on only while the last child still reaches past the panel's right or
-            // bottom edge. This compares the child's client coordinates with the panel's
-            // coordinates in its parent.
+            // bottom edge. Both are taken in the panel's client coordinates.
             if (BeginShowIndex < Controls.Count)
             {
                 if ((OrientationHV == System.Windows.Forms.Orientation.Horizontal ?
-                      Controls[Controls.Count - 1].Right > Right : Controls[Controls.Count - 1].Bottom > Bottom))
+                      Controls[Controls.Count - 1].Right > ClientSize.Width : Controls[Controls.Count - 1].Bottom > ClientSize.Height))
                 {
                     BeginShowIndex++;
                 }
@@ -571,14 +570,16 @@ namespace Tiger.gui.UserControls
 
             if (IsAutoMargin)
             {
-                UpdateControlsLocation();
+                AutoAdjustMargin();
             }
             else
             {
                 // Children are centred only when the view is at the start and the last visible
-                // child ends short of the right edge. Otherwise the run is pushed to the right
+                // child ends short of the far edge. Otherwise the run is pushed to the far
                 // edge, unless IsHideOutOfRect is set.
-                if (BeginShowIndex == 0 && (lastVisibleControl.Right + lastVisibleControl.Margin.Right + this.Padding.Right) < Width && IsSetCenter)
+                if (BeginShowIndex == 0 && (orientationHV == System.Windows.Forms.Orientation.Horizontal ?
+                    (lastVisibleControl.Right + lastVisibleControl.Margin.Right + this.Padding.Right) < Width :
+                    (lastVisibleControl.Bottom + lastVisibleControl.Margin.Bottom + this.Padding.Bottom) < Height) && IsSetCenter)
                 {
                     SetCenterIfShowOver();
                 }
@@ -784,13 +785,12 @@ namespace Tiger.gui.UserControls
                 }
                 int widthSpace = orientationHV == System.Windows.Forms.Orientation.Horizontal ?
                     this.Width - (lastControl.Right + lastControl.Margin.Right + this.Padding.Right) :
-                    this.Height - (lastControl.Top + lastControl.Margin.Bottom + this.Padding.Bottom);
+                    this.Height - (lastControl.Bottom + lastControl.Margin.Bottom + this.Padding.Bottom);
 
-                // Despite the name, every visible child is moved along by the size of the first
-                // child, not by half of the free space.
+                // Every visible child is moved along by half of the free space.
                 if (BeginShowIndex == 0 && widthSpace > 0)
                 {
-                    widthSpace = this.Controls[0].Width;
+                    widthSpace = widthSpace / 2;
                     if (orientationHV == System.Windows.Forms.Orientation.Horizontal)
                     {
                         for (int i = 0; i < this.Controls.Count; i++)
@@ -1202,15 +1202,15 @@ namespace Tiger.gui.UserControls
             {
                 if (this.Controls.IndexOf(sourceControl) > this.Controls.IndexOf(targetControl))
                 {
-                    pointBegin = new Point(targetControl.Top - targetControl.Margin.Top, targetControl.Left);
-                    pointEnd = new Point(targetControl.Top - targetControl.Margin.Top, targetControl.Left + targetControl.Width);
-                    rectangle = new Rectangle(targetControl.Top - targetControl.Margin.Top, targetControl.Left, 2, targetControl.Width);
+                    pointBegin = new Point(targetControl.Left, targetControl.Top - targetControl.Margin.Top);
+                    pointEnd = new Point(targetControl.Left + targetControl.Width, targetControl.Top - targetControl.Margin.Top);
+                    rectangle = new Rectangle(targetControl.Left, targetControl.Top - targetControl.Margin.Top, targetControl.Width, 2);
                 }
                 else
                 {
-                    pointBegin = new Point(targetControl.Bottom + targetControl.Margin.Bottom, targetControl.Left);
-                    pointEnd = new Point(targetControl.Bottom + targetControl.Margin.Bottom, targetControl.Left + targetControl.Width);
-                    rectangle = new Rectangle(targetControl.Bottom + targetControl.Margin.Bottom, targetControl.Top, 2, targetControl.Width);
+                    pointBegin = new Point(targetControl.Left, targetControl.Bottom + targetControl.Margin.Bottom);
+                    pointEnd = new Point(targetControl.Left + targetControl.Width, targetControl.Bottom + targetControl.Margin.Bottom);
+                    rectangle = new Rectangle(targetControl.Left, targetControl.Bottom + targetControl.Margin.Bottom, targetControl.Width, 2);
                 }
             }
             // The old marker strip is repainted at once before the new line is drawn directly on
@@ -1232,13 +1232,13 @@ namespace Tiger.gui.UserControls
         {
             int sourceIndex = this.Controls.IndexOf(sourceControl);
             int targetIndex = this.Controls.IndexOf(targetControl);
-            // If the target is off screen, the view pages toward it first. The comparison mixes
-            // the child's client coordinates with the panel's coordinates in its parent.
-            if (targetIndex >= 0 && Controls[targetIndex].Left < Left)
+            // If the target is off screen, the view pages toward it first. The comparison uses
+            // the panel's client coordinates.
+            if (targetIndex >= 0 && Controls[targetIndex].Left < 0)
             {
                 PageUp();
             }
-            else if (targetIndex >= 0 && Controls[targetIndex].Right > Right)
+            else if (targetIndex >= 0 && Controls[targetIndex].Right > ClientSize.Width)
             {
                 PageDown();
             }
@@ -1596,8 +1596,8 @@ namespace Tiger.gui.UserControls
             else if (HorizontalScroll.Visible && OrientationHV == Orientation.Horizontal)
             {
                 // Wheel turns that would go past the start, or stay stuck at the last reached end,
-                // are ignored. Any other turn in either direction moves the scroll 10 further
-                // along.
+                // are ignored. Any other turn moves the scroll 10 back or forward with the wheel,
+                // kept within the scroll range.
                 if (HorizontalScroll.Visible)
                     if (this.HorizontalScroll.Value == 0 && e.Delta > 0
                         || this.HorizontalScroll.Value == lastRightPanelHorizontalScrollValue && e.Delta < 0)
@@ -1605,7 +1605,8 @@ namespace Tiger.gui.UserControls
                 }
                 else
                 {
-                    this.HorizontalScroll.Value += 10;
+                    int newValue = this.HorizontalScroll.Value + (e.Delta > 0 ? -10 : 10);
+                    this.HorizontalScroll.Value = Math.Max(this.HorizontalScroll.Minimum, Math.Min(this.HorizontalScroll.Maximum, newValue));
                     this.lastRightPanelHorizontalScrollValue = this.HorizontalScroll.Value;
                     this.Refresh();
                 }
