@@ -15,9 +15,8 @@ namespace Tiger.gui.Lib
         public static float ConvertToAngle(float radian)
         {
             const double epsilon = 180 / Math.PI;
-            // Takes the arctangent of the input before scaling, so the result always lies between
-            // -90 and 90 degrees; for example, 1 gives 45.
-            return (float)(epsilon * Math.Atan(radian));
+            // Multiplies by 180/pi and narrows to float, so pi gives about 180.
+            return (float)(radian * epsilon);
         }
 
         /// <summary>
