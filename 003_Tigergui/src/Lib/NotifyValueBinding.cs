@@ -240,7 +240,7 @@ namespace Tiger.gui.Lib
                 INotifyValue value = sender as INotifyValue;
                 // Object.Equals on boxed values needs the same runtime type. For example, a boxed
                 // int 1 matches a DesiredValue of int 1 but not long 1 or "1".
-                Radio.Checked = Target.Value.Equals(Radio.DesiredValue);
+                Radio.Checked = object.Equals(Target.Value, Radio.DesiredValue);
                 isMutuallyExclusiveChanged = false;
             }
 
