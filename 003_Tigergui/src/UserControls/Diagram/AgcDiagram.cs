@@ -104,6 +104,10 @@ namespace Tiger.gui.UserControls.Diagram
         /// </summary>
         protected override void UpdateLineAndPoint()
         {
+            if (agcParam == null)
+            {
+                return;
+            }
             Rectangle gridRect = GridValueRect;
             // Stored values are scaled by 10^offset. With offset 2, 5000 becomes 50.00.
             float threshold = (float)(agcParam.Threshold.Value) / GetMultiple(thresHoldDecimalOffset); // 换算到0--1的范围
