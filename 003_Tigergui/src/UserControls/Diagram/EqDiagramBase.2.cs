@@ -190,7 +190,7 @@ namespace Tiger.gui.UserControls.Diagram
             }
         }
 
-        private BiquadParam[] _mBpFilter = new BiquadParam[5];
+        private BiquadParam[] _mBpFilter = Enumerable.Range(0, 5).Select(i => new BiquadParam()).ToArray();
 
         [Category("CurveDiagram")]
         public int FilterNum
@@ -202,6 +202,7 @@ namespace Tiger.gui.UserControls.Diagram
                 // string's entries keep their defaults: 1000 Hz, 0 dB, Q 2.
                 _mFilterNum = value;
                 _mBpFilter = new BiquadParam[_mFilterNum];
+                if (ActivedFilter >= _mFilterNum) ActivedFilter = Math.Max(0, _mFilterNum - 1);
                 var strlist = _mSFilter.Split(';');
                 for (var i = 0; i < _mFilterNum; i++)
                 {
