@@ -14,6 +14,7 @@ namespace Tiger.gui.UserControls.Diagram
         public LimiterDiagram()
             : base()
         {
+            InitializeComponent();
         }
 
         /// <summary>
