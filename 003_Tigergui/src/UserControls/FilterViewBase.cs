@@ -1198,6 +1198,7 @@ namespace Tiger.gui.UserControls
             //判断在各频段的位置
             for (int i = 0; i < m_bpFilter.Length; i++)
             {
+                if (m_bpFilter[i] == null) continue;
                 Rectangle rect = new Rectangle((int)GetX(m_bpFilter[i].freq) - 3, (int)GetY(m_bpFilter[i].gain) - 3, 6, 6);
                 if (rect.Contains(pt))
                 {
