@@ -825,7 +825,7 @@ namespace Tiger.gui.UserControls
                 int pointTemp;
                 // At or above the top, the value takes the full travel (MaxValue). At or below the
                 // bottom, it takes 0 (MinValue).
-                if (point.Y <= buttonImage.Height / 2 - PointDeff)
+                if (point.Y <= clientRect.Top + buttonImage.Height / 2 + PointDeff)
                 {
                     pointTemp = pointOnTrack;
                 }
@@ -838,7 +838,7 @@ namespace Tiger.gui.UserControls
                     // Distance of the knob centre from the bottom of the travel. With height 170,
                     // knob 20, Y 85 and PointDeff 0, this gives 170 - 10 - 85 = 75, half of the
                     // 150 px travel.
-                    pointTemp = clientRect.Height - buttonImage.Height / 2 - point.Y+PointDeff;
+                    pointTemp = clientRect.Bottom - buttonImage.Height / 2 - point.Y+PointDeff;
                 }
                 if (isCustStep)
                 {
@@ -1071,6 +1071,7 @@ namespace Tiger.gui.UserControls
             {
                 Point loc = markRect.Location;
                 loc.Offset(e.ClipRectangle.Location);
+                markRect.Location = loc;
             }
             DrawHelper.DrawMark(e.Graphics, markRect, markArray, markAlign, Font, ForeColor);
         }
