@@ -18,6 +18,7 @@ namespace Tiger.gui.UserControls
     {
         public LimiterDiagram()
         {
+            InitializeComponent();
         }
 
         protected override int CtrlPointNumber
