@@ -557,8 +557,6 @@ namespace Tiger.gui.UserControls
             {
                 DrawText(e);
             }
-
-            e.Dispose();
         }
 
         private void DrawBackColor(PaintEventArgs e)
