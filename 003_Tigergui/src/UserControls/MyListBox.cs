@@ -39,7 +39,7 @@ namespace Tiger.gui.UserControls
                 fillColor = (this.Items[i] == this.SelectedItem) ? Color.Black : this.ForeColor; 
                 // Text is drawn only when DataSource is a List<DorpDownPair<string, object>> in
                 // the same order as Items. Any other non-null source makes the cast null.
-                if(this.DataSource!=null)
+                if(this.DataSource is List<DorpDownPair<string , object>>)
                 e.Graphics.DrawString(((this.DataSource as List<DorpDownPair<string , object>>)[i]).Name, this.Font, new SolidBrush(fillColor), this.GetItemRectangle(i), format);  
             }
             //底部绘制 
