@@ -184,7 +184,7 @@ namespace Tiger.gui.UserControls
                 if (uText.Text != "")
                 {
                     float ret = 0;
-                    if (float.TryParse(uText.Text, out ret))
+                    if (float.TryParse(uText.Text, out ret) && Math.Abs((double)(ret * GetMultiple(decimalOffset))) < int.MaxValue)
                     {
                         // Turns the shown decimal back into the stored whole number. It multiplies
                         // by the same GetMultiple factor that ShowMValueText divides by.
