@@ -114,7 +114,7 @@ namespace Tiger.gui.UserControls
 
         Description("获得或设置一个值，指示当鼠标经过控件时控件边框是否发生变化。只在控件的BorderStyle为FixedSingle时有效"),
 
-        DefaultValue(true)]
+        DefaultValue(false)]
 
         public bool FocusHotTrack
         {
@@ -292,8 +292,13 @@ namespace Tiger.gui.UserControls
                     // Starting at Location minus 1 with Size plus 1 places the rectangle just
                     // outside the control's bounds on the parent.
                     g.DrawRectangle(borderpen, this.Location.X - 1, this.Location.Y - 1, this.Size.Width + 1, this.Size.Height + 1);
+                    g.Dispose();
 
-                    this.CreateGraphics().DrawRectangle(new Pen(borderpen.Color, 1), 0, 0, this.Size.Width - 1, this.Size.Height - 1);
+                    using (Graphics cg = this.CreateGraphics())
+                    using (Pen edgePen = new Pen(borderpen.Color, 1))
+                    {
+                        cg.DrawRectangle(edgePen, 0, 0, this.Size.Width - 1, this.Size.Height - 1);
+                    }
 
                     borderpen.Dispose();
                 }
