@@ -354,10 +354,25 @@ namespace Tiger.gui.UserControls
                 }
                 // Scrolling must happen on the UI thread. BeginInvoke queues it without waiting,
                 // so this loop's timing depends only on the sleeps.
-                this.BeginInvoke((Action)(() =>
+                if (this.IsDisposed || !this.IsHandleCreated)
                 {
-                    SlideControl(startPoint, tmpPoint, slideOrient, dSlideSpeed, true);
-                }));
+                    return;
+                }
+                try
+                {
+                    this.BeginInvoke((Action)(() =>
+                    {
+                        SlideControl(startPoint, tmpPoint, slideOrient, dSlideSpeed, true);
+                    }));
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
             }
 
         }
@@ -441,6 +456,10 @@ namespace Tiger.gui.UserControls
         /// <param name="e"></param>
         public void SmartPanel_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.None)
+            {
+                return;
+            }
             endPoint = Cursor.Position;
 
             EnumSlideOrient slideOrient = GetSlideOrient(endPoint, startPoint);
