@@ -53,10 +53,10 @@ namespace Tiger.gui.UserControls
 				        
 				        // StepValue follows the range only when no explicit step mode is set. It
 				        // uses integer division: a range of 100 over 60 steps gives 1, and a range
-				        // below StepCount gives 0.
+				        // below StepCount also gives 1.
 				        if(!isStepChangeValue)
 				        {
-				            StepValue = (MaxValue - MinValue) / StepCount;
+				            StepValue = Math.Max(1, (MaxValue - MinValue) / StepCount);
 				        }
 				    }
 				base.Value = value;
@@ -438,7 +438,7 @@ namespace Tiger.gui.UserControls
 						// points each segment gets 15 steps, so a 0..300 segment steps by 20.
 						// StepCount below the point count divides by zero. The loop does not
 						// break, so a value on a shared point takes the later segment.
-						StepValue = (Max - Min) / (StepCount / DividedPoint.Length);
+						StepValue = Math.Max(1, (Max - Min) / (StepCount / DividedPoint.Length));
 					}
 				}
 			}
