@@ -120,7 +120,7 @@ namespace Tiger.bas.DspParams
             // PEQSectionNum is not consulted.
             foreach (EQSection e in eqSections)
             {
-                e.FillParams(ss.PEQFilter[i]);
+                e.FillParams(ss.PEQFilter[i].FilterAttr);
                 i++;
             }
             BypassAll = (ss.ByPassAll == 0);
