@@ -119,7 +119,7 @@ namespace Tiger.bas.DspParams
             byte[] bytes1 = Encoding.UTF8.GetBytes(Alias.Value);
             // Copies the UTF-8 bytes without a terminator. The zero-filled tail of InputAlias ends
             // the string.
-            Array.Copy(bytes1, Aud_struct.InputAlias, bytes1.Length);
+            Array.Copy(bytes1, Aud_struct.InputAlias, Math.Min(bytes1.Length, Aud_struct.InputAlias.Length));
 
             Aud_struct.IType = Convert.ToByte(IType.Value);
 

@@ -148,9 +148,9 @@ namespace Tiger.bas.DspParams
         {
             OutputCtrl_t param = new OutputCtrl_t(0);
             // Alias is written as UTF-8 into the fixed OutputAlias buffer; an alias longer than
-            // that buffer makes Array.Copy throw.
+            // that buffer is cut at its end.
             byte[] name = System.Text.Encoding.UTF8.GetBytes(Alias.Value);
-            Array.Copy(name, param.OutputAlias, name.Length);
+            Array.Copy(name, param.OutputAlias, Math.Min(name.Length, param.OutputAlias.Length));
             param.ChanGain = ChanGain.Value;
             param.Mute = Convert.ToByte(Mute.Value);
             param.Sensitivity = Sensitivity.Value;
