@@ -154,9 +154,8 @@ namespace Tiger.bas.DspParams
             var Type = Aud_struct.GetType();
             var UIstructure = (InputCtrl_t)Aud_struct;
             Int32 strlen = 0;
-            // Scans for the first zero byte. The buffer must contain one, or indexing runs past
-            // its end.
-            for (; UIstructure.InputAlias[strlen] != 0; strlen++) ;
+            // Scans for the first zero byte, or to the end of a buffer that holds none.
+            for (; strlen < UIstructure.InputAlias.Length && UIstructure.InputAlias[strlen] != 0; strlen++) ;
             Alias.Value = System.Text.Encoding.UTF8.GetString(UIstructure.InputAlias, 0, strlen);
 
             // Enum.ToObject accepts values outside the defined InputType members without error.
