@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text;
 using Tiger.bas.Core;
 using Tiger.bas.Core.Topo_S;
@@ -79,6 +80,15 @@ namespace Tiger.Tests
             Assert.Equal(7, back.MsgTag);
             Assert.Equal(0xA1B2C3D4u, back.MsgAck);
             Assert.Equal(new byte[] { 1, 2, 3 }, back.msg_data);
+        }
+
+        [Fact]
+        public void DcaNameOfSixteenChineseCharactersIsCutToItsField()
+        {
+            var dca = new Tiger.bas.DspParams.DCAer();
+            dca.DCAName.Value = "\u4E00\u4E8C\u4E09\u56DB\u4E94\u516D\u4E03\u516B\u4E5D\u5341\u4E00\u4E8C\u4E09\u56DB\u4E94\u516D";
+            var dca_t = (DCACtrl_t)dca.FillAudioStruct();
+            Assert.Equal(Encoding.UTF8.GetBytes(dca.DCAName.Value.Substring(0, 10)), dca_t.name.Take(30).ToArray());
         }
     }
 }
