@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -22,6 +23,12 @@ namespace Tiger.Tests
         private class PressRadio : RadioCheckButton
         {
             public void Press() { OnMouseDown(LeftAt55); }
+        }
+
+        private class DragKnob : TurnKnob
+        {
+            public void Down(int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 20, y, 0)); }
+            public void Move(int y) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 20, y, 0)); }
         }
 
         private class DragTrack : LevelTrackBar
@@ -114,6 +121,46 @@ namespace Tiger.Tests
                     for (int x = 0; x < 36; x++)
                         Assert.True(expected.GetPixel(x, y) == shown.GetPixel(x, y), "pixel " + x + "," + y);
             }
+        }
+
+        // A knob bound to a range narrower than its 60 steps still turns when dragged up.
+        [Fact]
+        public void KnobOnNarrowRangeTurnsWhenDragged()
+        {
+            Win32.LockControl = false;
+            Win32.IsAdmin = true;
+            var value = new NotifyValue<int>(0, 50, 0);
+            var knob = new DragKnob { Value = value };
+
+            knob.Down(40);
+            Thread.Sleep(20);
+            knob.Move(20);
+            Assert.Equal(1, knob.CurrentValue);
+        }
+
+        // A number too large for the setting is typed into the box: the box keeps the stored value.
+        [Fact]
+        public void UpdownBoxKeepsItsValueWhenAHugeNumberIsTyped()
+        {
+            var value = new NotifyValue<int>(-100, 100, 5);
+            var box = new MyUpdownControl { Value = value };
+            box.MyText = "99999999999";
+            Assert.Equal(5, value.Value);
+        }
+
+        // Two strips in a wide panel that centres them: the free space is split evenly on both sides.
+        [Fact]
+        public void FlowPanelCentresStripsThatFit()
+        {
+            var panel = new UFlowLayoutPanel { Size = new Size(400, 100) };
+            var first = new Panel { Size = new Size(50, 50) };
+            var last = new Panel { Size = new Size(50, 50) };
+            panel.AddControl(first);
+            panel.AddControl(last);
+            panel.UpdatePanelStatus();
+            int before = first.Left - first.Margin.Left - panel.Padding.Left;
+            int after = panel.Width - (last.Right + last.Margin.Right + panel.Padding.Right);
+            Assert.True(Math.Abs(before - after) <= 1, before + " left of the strips, " + after + " right of them");
         }
 
         // A form scales its controls to its font (under Mono the Dante page's address boxes grow): an address set on the
