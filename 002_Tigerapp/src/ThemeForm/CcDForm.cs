@@ -377,12 +377,12 @@ namespace Tiger.app.ThemeForm
                                     }
                                     else if (suffs1[1] == "f1")
                                     {
-                                        word1 = Convert.ToInt16(Math.Ceiling((num * 10)));
+                                        word1 = Convert.ToInt16(Math.Ceiling(Math.Round(num * 10, 6)));
                                         buf += word1.ToString("X2");
                                     }
                                     else if (suffs1[1] == "f2")
                                     {
-                                        word1 = Convert.ToInt16(Math.Ceiling((num * 100)));
+                                        word1 = Convert.ToInt16(Math.Ceiling(Math.Round(num * 100, 6)));
                                         buf += word1.ToString("X4");
                                     }
                                     else if (suffs1[1] == "ix")
@@ -398,7 +398,7 @@ namespace Tiger.app.ThemeForm
                                     }
                                     else if (suffs1[1] == "ff1")
                                     {
-                                        word1 = Convert.ToInt16(Math.Ceiling(num * 10));
+                                        word1 = Convert.ToInt16(Math.Ceiling(Math.Round(num * 10, 6)));
                                         buf += word1.ToString("X4");
                                     }
                                     else if (suffs1[1] == "is")
