@@ -370,7 +370,11 @@ namespace Tiger.app.SettingForm
                     // the spaces sit at positions 2, 5, 8, which are those where (index + 1) % 3
                     // == 0. When the typed character lands just before an inserted space, the
                     // caret skips two places so that it ends up after the space.
-                    if ((_customTextIndex + 1) % 3 == 0)
+                    if (_isBackspace)
+                    {
+                        txtSetCmd.SelectionStart = Math.Max(0, _customTextIndex - 1);
+                    }
+                    else if ((_customTextIndex + 1) % 3 == 0)
                     {
                         txtSetCmd.SelectionStart = _customTextIndex + 2;
                     }
@@ -416,6 +420,7 @@ namespace Tiger.app.SettingForm
             // The Ctrl flag covers a single KeyPress only. It is cleared here whether or not it
             // was used.
             _isCtrlVorC = false;
+            _isBackspace = e.KeyChar == (char)8;
             if (txtSetCmd.SelectionLength > 0)
             {
                 _isChangedLength = true;

@@ -426,6 +426,7 @@ namespace Tiger.app.SettingForm
 
         private string _szCmdTemp = "";
         private int _customTextIndex = -1;
+        private bool _isBackspace;
 
 
         /// <summary>
