@@ -168,6 +168,11 @@ namespace Tiger.app.ThemeForm
                     _dev = DevManager.AvableDevices.Find(d => d.Ip.ToString() == ipTextBox_IP.text);
                     if (_dev != null)
                         DevManager.LoginOn(_dev, userComboBox.Text, PwdTextBox.Text);
+                    else
+                    {
+                        MsgBoxEx.Error(Resources.DeviceLink_TimeOut);
+                        btnOK.Enabled = true;
+                    }
 
                     _isLogining = false;
                 }
