@@ -623,6 +623,28 @@ namespace Tiger.Tests
             Assert.Equal((byte)sum, Convert.ToByte(code.Substring(14), 16));
         }
 
+        // Scene 200 lies in the allowed 1-255, and an input volume of 1.1 dB is 110 hundredths.
+        [Fact]
+        public void CcGeneratorEncodesHighSceneAndHundredths()
+        {
+            var form = new Tiger.app.ThemeForm.CcForm();
+            string scene = null, volume = null;
+            fx.Ui(() =>
+            {
+                form.Show();
+                F<ComboBox>(form, "m_cbCommand1").SelectedIndex = 0;
+                F<TextBox>(form, "m_cbParam").Text = "200";
+                scene = F<TextBox>(form, "textBox1").Text;
+                F<ComboBox>(form, "m_cbCommand1").SelectedIndex = 1;
+                F<ComboBox>(form, "m_cbCommand2").SelectedIndex = 7;
+                F<TextBox>(form, "m_cbParam").Text = "1.1";
+                volume = F<TextBox>(form, "textBox1").Text;
+                form.Close();
+            });
+            Assert.StartsWith("A5AB013001C800", scene);
+            Assert.StartsWith("A5AB023701006E", volume);
+        }
+
         [Fact]
         public void AboutShowsDeviceSerial()
         {
