@@ -373,6 +373,8 @@ namespace Tiger.Tests
             int mark = Mark();
             fx.Ui(() => { ip.text = "127.0.0.79"; Assert.True(apply.Enabled); Call(page, "btnApply_Click"); page.Close(); });
             Until(() => Logged(mark, "dante port 0 127.0.0.79: waits for reset"), "Dante address sent");
+            // the card is in switched mode: its second port is not in use and gets nothing
+            Assert.False(Logged(mark, "dante port 1 "));
             page = Dante<DanteNet>();
             Until(() => On(() => F<Tiger.gui.UserControls.IpTextBox>(page, "ipTextBox_IP").text == "127.0.0.79" && F<Label>(page, "labelTIp2").Visible), "pending address shown");
             fx.Ui(() => { Call(page, "btnReboot_Click"); page.Close(); });
