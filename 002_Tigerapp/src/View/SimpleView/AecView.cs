@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Tiger.app.Properties;
@@ -89,9 +90,10 @@ namespace Tiger.app.View.SimpleView
                     }
                     _checkedButtonList[k].Value.Value = false;
                 }
-                if (b)
+                bool lockedByOther = Enumerable.Range(0, _localAecMixerData.ExtMixerValues.Length).Any(m => m != j && _localAecMixerData.ExtMixerValues[m][k].Value && _localAecMixerData.LocalMixerValues[_remoteCheckedList.Count + m].Value);
+                if (b || lockedByOther)
                 {
-                    if (_localAecMixerData.ExtMixerValues[j][k].Value)
+                    if ((b && _localAecMixerData.ExtMixerValues[j][k].Value) || lockedByOther)
                     {
                         // A channel that feeds an active external path loses both its local and
                         // remote buttons.
