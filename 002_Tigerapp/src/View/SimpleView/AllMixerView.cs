@@ -1285,17 +1285,16 @@ namespace Tiger.app.View.SimpleView
                                   && _allMixerData.ExtMixer[3][i].Value));
                         if (isOldEnabled && !_checkedButton[j, i].Enabled)
                         {
-                            // When a crosspoint becomes blocked, its current value is saved in the
-                            // slot for the processing column that caused the change (k - 16), and
-                            // then it is switched off. When it is freed again, the saved value
-                            // from that same slot is restored. So a blocked route comes back as it
+                            // When a crosspoint becomes blocked, its current value is saved, and
+                            // then it is switched off. When it is freed again, the saved value is
+                            // restored, whichever processing column caused the change. So a blocked route comes back as it
                             // was before, not always on or always off.
-                            _saveStatus[k - 16, j, i] = _allMixerData.MixerValues[j][i].Value;
+                            _saveStatus[0, j, i] = _allMixerData.MixerValues[j][i].Value;
                             _allMixerData.MixerValues[j][i].Value = false;
                         }
                         if (!isOldEnabled && _checkedButton[j, i].Enabled)
                         {
-                            _allMixerData.MixerValues[j][i].Value = _saveStatus[k - 16, j, i];
+                            _allMixerData.MixerValues[j][i].Value = _saveStatus[0, j, i];
                         }
                     }
                     else
@@ -1306,7 +1305,7 @@ namespace Tiger.app.View.SimpleView
                         // disabled column that is still switched on is forced off.
                         if (i < 20)
                         {
-                            _checkedButton[j, i].Enabled = Array.Exists(_allMixerData.ExtMixer[i - 16], d => d.Value);
+                            _checkedButton[j, i].Enabled = Array.Exists(_allMixerData.ExtMixer[i - 16], d => d.Value) && !_allMixerData.ExtBypass[i - 16].Value;
                         }
                         if (!_checkedButton[j, i].Enabled && _allMixerData.MixerValues[j][i].Value)
                         {
