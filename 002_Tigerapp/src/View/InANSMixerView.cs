@@ -513,6 +513,7 @@ namespace Tiger.app.View
 
         private void SPLMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            IsMyCheckButtonAPEnable();
             if (ansMixerViewData != null && ansMixerViewData.SPLMixerValues.Value)
             {
                 for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
@@ -529,7 +530,6 @@ namespace Tiger.app.View
                     ansMixerViewData.MixerValues[router].Value = false;
                 }
             }
-            IsMyCheckButtonAPEnable();
             IsOutButtonEnabledd();
         }
 

@@ -425,6 +425,7 @@ namespace Tiger.app.View.SimpleView
 
         private void DuckerMixerValues_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            IscheckedButtonApEnable();
             if (_afcMixerData != null)
             {
                 if (_afcMixerData.DuckerMixerValues.Value)
@@ -443,12 +444,12 @@ namespace Tiger.app.View.SimpleView
                     }
                 }
             }
-            IscheckedButtonApEnable();
             IsOutButtonEnabledd();
         }
 
         private void SPLMixerValues_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            IscheckedButtonApEnable();
             if (_afcMixerData != null)
             {
                 if (_afcMixerData.SplMixerValues.Value)
@@ -468,7 +469,6 @@ namespace Tiger.app.View.SimpleView
 
                 }
             }
-            IscheckedButtonApEnable();
             IsOutButtonEnabledd();
         }
 

@@ -20,6 +20,8 @@ namespace Tiger.app.View.SimpleView
         /// </summary>
         private void DuckerMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            //音频路由互斥逻辑处理
+            IsMyCheckButtonApEnable();
             if (_ansMixerViewData != null && _ansMixerViewData.DuckerMixerValues.Value)
             {
                 for (var i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
@@ -37,8 +39,6 @@ namespace Tiger.app.View.SimpleView
                     _ansMixerViewData.MixerValues[duckRouter].Value = false;
                 }
             }
-            //音频路由互斥逻辑处理
-            IsMyCheckButtonApEnable();
             //输出通道按键是否可以编辑
             IsOutButtonEnabledd();
         }
@@ -47,6 +47,8 @@ namespace Tiger.app.View.SimpleView
         /// </summary>
         private void SPLMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            //音频路由互斥逻辑处理
+            IsMyCheckButtonApEnable();
             if (_ansMixerViewData != null && _ansMixerViewData.SPLMixerValues.Value)
             {
                 for (var i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
@@ -63,8 +65,6 @@ namespace Tiger.app.View.SimpleView
                     _ansMixerViewData.MixerValues[splRouter].Value = false;
                 }
             }
-            //音频路由互斥逻辑处理
-            IsMyCheckButtonApEnable();
             //输出通道按键是否可以编辑
             IsOutButtonEnabledd();
         }
