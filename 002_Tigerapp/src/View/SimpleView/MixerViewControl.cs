@@ -422,8 +422,8 @@ namespace Tiger.app.View.SimpleView
                     _myTextBoxs[i].Visible = true;
                 }
                 // Sliders for locked cells are shown but cannot be changed.
-                _levelTrackBars[i].Enabled = _listMixerButtons[i][num].IsEnabled;
-                _myTextBoxs[i].Enabled = _listMixerButtons[i][num].IsEnabled;
+                _levelTrackBars[i].Enabled = _listMixerButtons.Count > i && _listMixerButtons[i][num].IsEnabled;
+                _myTextBoxs[i].Enabled = _listMixerButtons.Count > i && _listMixerButtons[i][num].IsEnabled;
 
             }
 
@@ -608,7 +608,7 @@ namespace Tiger.app.View.SimpleView
                     // A cell is locked whenever at least one of the conditions that added a colour
                     // above holds. The colour list and this flag must therefore be kept in step
                     // when a condition is added or removed.
-                    _listMixerButtons[j][i].IsEnabled = !((_allMixerData.MixMatrixValues[amIndex, extIn].Value &&
+                    _listMixerButtons[i][j].IsEnabled = !((_allMixerData.MixMatrixValues[amIndex, extIn].Value &&
                                                           _allMixerData.ExtMixer[3][index].Value) ||
                                                           (_allMixerData.MixMatrixValues[afcIndex, extIn].Value &&
                                                            _allMixerData.ExtMixer[0][mixoutindex].Value) ||
@@ -625,7 +625,7 @@ namespace Tiger.app.View.SimpleView
                                                           (_allMixerData.ExtMixer[2][32].Value &&
                                                            _allMixerData.MixMatrixValues[aecIndex, extIn].Value &&
                                                            _allMixerData.ExtMixer[3][index].Value));
-                    _listMixerButtons[j][i].UnEnabledColors = colors;
+                    _listMixerButtons[i][j].UnEnabledColors = colors;
 
                 }
             }
