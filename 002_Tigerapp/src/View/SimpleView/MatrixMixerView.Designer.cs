@@ -1326,11 +1326,11 @@ namespace Tiger.app.View.SimpleView
                     var preInchnnIndex = CurMatrixParm.CurInIndex < (CurMatrixParm.TotalInNum - 1) / 16
                                         ? CurMatrixParm.CurInIndex * _outCol + j
                                         : CurMatrixParm.CurInIndex * _outCol + j
-                                        - (_outCol - (CurMatrixParm.TotalInNum % _outCol));
+                                        - (_outCol - (CurMatrixParm.TotalInNum % _outCol)) % _outCol;
                     var preOutchnnIndex = CurMatrixParm.CurOutIndex < (CurMatrixParm.TotalOutnum - 1) / 16
                                         ? CurMatrixParm.CurOutIndex * _inRow + i
                                         : CurMatrixParm.CurOutIndex * _inRow + i
-                                        - (_inRow - (CurMatrixParm.TotalOutnum % _inRow));
+                                        - (_inRow - (CurMatrixParm.TotalOutnum % _inRow)) % _inRow;
 
                     var inchnnOby1 = preInchnnIndex < 16 ? preInchnnIndex : preInchnnIndex - 7;
                     var inchnnOby2 = inchnnOby1 < 16 ? inchnnOby1 : inchnnOby1 + 2;
