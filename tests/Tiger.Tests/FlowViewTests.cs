@@ -232,6 +232,30 @@ namespace Tiger.Tests
             ChangeAndSee(input, null, mixer);
         }
 
+        // An AFC input routed and given to the ducker: switching the ducker on takes its routing off, switching it off
+        // gives the routing back.
+        [Fact]
+        public void DuckerOffGivesAfcInputItsRoutingBack()
+        {
+            var data = (InAfcMixerViewData)Open("InAfcMixerViewData").ViewData;
+            bool[] was = { data.MixerValues[2].Value, data.InDuckerMixerValues[2].Value };
+            fx.Ui(() =>
+            {
+                data.MixerValues[2].Value = true;
+                data.InDuckerMixerValues[2].Value = true;
+                data.DuckerMixerValues.Value = true;
+            });
+            Assert.False(data.MixerValues[2].Value);
+            fx.Ui(() => data.DuckerMixerValues.Value = false);
+            bool back = data.MixerValues[2].Value;
+            fx.Ui(() =>
+            {
+                data.InDuckerMixerValues[2].Value = was[1];
+                data.MixerValues[2].Value = was[0];
+            });
+            Assert.True(back);
+        }
+
         [Fact]
         public void DuckerInputAndGainAreTheDuckerMixerCellsAndReachDevice()
         {
