@@ -192,13 +192,13 @@ namespace Tiger.app.View.SimpleView
         }
 
         /// <summary>
-        /// Paste and ChanNumber run only when MeterValue is set. Without it, the clone gets default
-        /// sensitivity and ChanNumber.
+        /// Paste copies sensitivity along with the other values, and the channel number is copied
+        /// with it.
         /// </summary>
         public override object Clone()
         {
             var tempdata = new OutputViewData();
-            if (this.MeterValue != null)
+            if (this.Sensitivity != null)
             {
                 tempdata.Paste(this);
                 tempdata.ChanNumber = this.ChanNumber;
