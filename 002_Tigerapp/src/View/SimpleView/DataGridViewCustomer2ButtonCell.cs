@@ -156,8 +156,11 @@ namespace Tiger.app.View.SimpleView
                     if (!_mouseOn[i])
                     {
                         _mouseOn[i] = true;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (Graphics g = DataGridView.CreateGraphics())
+                        {
+                            PrivatePaint(g, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        }
                         DataGridView.Cursor = Cursors.Hand;
                     }
                 }
@@ -166,8 +169,11 @@ namespace Tiger.app.View.SimpleView
                     if (_mouseOn[i])
                     {
                         _mouseOn[i] = false;
-                        PrivatePaint(DataGridView.CreateGraphics(), cellBounds, e.RowIndex,
-                            DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        using (Graphics g = DataGridView.CreateGraphics())
+                        {
+                            PrivatePaint(g, cellBounds, e.RowIndex,
+                                DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                        }
                         DataGridView.Cursor = Cursors.Default;
                     }
                 }
@@ -201,8 +207,11 @@ namespace Tiger.app.View.SimpleView
                 cellBounds.Width = DataGridView.Columns[_nowColIndex].Width;
                 cellBounds.Height = DataGridView.Rows[_nowRowIndex].Height;
 
-                PrivatePaint(DataGridView.CreateGraphics(), cellBounds, _nowRowIndex,
-                    DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                using (Graphics g = DataGridView.CreateGraphics())
+                {
+                    PrivatePaint(g, cellBounds, _nowRowIndex,
+                        DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                }
                 DataGridView.Cursor = Cursors.Default;
             }
         }

@@ -213,8 +213,11 @@ namespace Tiger.app.View.SimpleView
                 cellBounds.Width = DataGridView.Columns[_nowColIndex].Width;
                 cellBounds.Height = DataGridView.Rows[_nowRowIndex].Height;
 
-                PrivatePaint(DataGridView.CreateGraphics(), cellBounds, _nowRowIndex,
-                    DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                using (Graphics g = DataGridView.CreateGraphics())
+                {
+                    PrivatePaint(g, cellBounds, _nowRowIndex,
+                        DataGridView.RowTemplate.DefaultCellStyle, false, ButtonNum);
+                }
                 DataGridView.Cursor = Cursors.Default;
             }
         }
