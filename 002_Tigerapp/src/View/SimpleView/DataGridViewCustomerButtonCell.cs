@@ -18,6 +18,8 @@ namespace Tiger.app.View.SimpleView
         private static int _nowColIndex;
         private static int _nowRowIndex;
 
+        private static DataGridViewCustomerButtonCell _clickHandlerOwner;
+
         private readonly List<Image> _colButtonImage;
 
         private readonly List<bool> _mouseOn = new List<bool>();
@@ -25,8 +27,8 @@ namespace Tiger.app.View.SimpleView
         private readonly List<Pen> _pen = new List<Pen>();
 
         /// <summary>
-        /// Hooks IsButtonClick to ContactView.BtnClickEvent once per cell object constructed, so
-        /// each template and each clone adds another handler.
+        /// Hooks IsButtonClick to ContactView.BtnClickEvent, replacing the handler of the previously
+        /// constructed cell, templates and clones included.
         /// </summary>
         public DataGridViewCustomerButtonCell()
         {
@@ -45,6 +47,11 @@ namespace Tiger.app.View.SimpleView
             _colButtonImage.Add(Resources.TEL_edit);
             _colButtonImage.Add(Resources.TEL_del);
 
+            if (_clickHandlerOwner != null)
+            {
+                ContactView.BtnClickEvent -= _clickHandlerOwner.IsButtonClick;
+            }
+            _clickHandlerOwner = this;
             ContactView.BtnClickEvent += IsButtonClick;
         }
 
