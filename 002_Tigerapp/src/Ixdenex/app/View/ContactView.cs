@@ -459,7 +459,7 @@ namespace Tiger.app.View
                 default:
                     if (e.RowIndex >= 0 && e.ColumnIndex <= 1)
                     {
-                        TelDialEvent(Mytablel.Rows[e.RowIndex][1].ToString()); //下发呼叫请求
+                        TelDialEvent(((DataRowView)dataGridView12.Rows[e.RowIndex].DataBoundItem)[1].ToString()); //下发呼叫请求
                     }
                     break;
             }
