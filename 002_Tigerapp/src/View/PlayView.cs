@@ -130,8 +130,11 @@ namespace Tiger.app.View
 
         public void UpdateAllMixerData(object sender, EventArgs e)
         {
-            // Mix is indexed by the current output number, which must be a valid index into it.
-            radioCheckButton6.Value = PlayViewData.Mix[CurrentIOView.CurrentOutNumber];
+            // Mix holds 16 entries; a higher output number is skipped.
+            if (CurrentIOView.CurrentOutNumber < 16)
+            {
+                radioCheckButton6.Value = PlayViewData.Mix[CurrentIOView.CurrentOutNumber];
+            }
         }
 
         void DevManager_DeviceLogoff(object sender, NetEventArgs e)
@@ -229,7 +232,10 @@ namespace Tiger.app.View
                 levelTrackBar_Gain.Value = playViewData.ChanGain;
                 myTextBox_Gain.Value = PlayViewData.ChanGain;
                 checkedButton3.Value = PlayViewData.playpau;
-                radioCheckButton6.Value = PlayViewData.Mix[CurrentIOView.CurrentOutNumber];
+                if (CurrentIOView.CurrentOutNumber < 16)
+                {
+                    radioCheckButton6.Value = PlayViewData.Mix[CurrentIOView.CurrentOutNumber];
+                }
                 checkedButton1.Value = PlayViewData.nextbtn;
                 checkedButton2.Value = PlayViewData.prebtn;
                 checkedButton4.Value = PlayViewData.stopbtn;
