@@ -417,8 +417,9 @@ namespace Tiger.app.View
                         if (mdr == DialogResult.OK)
                         {
                             // SendName keeps the chosen name for later pause, resume and stop
-                            // commands, which all resend it. Bytes past the new name's length keep
-                            // whatever an earlier, longer name left there.
+                            // commands, which all resend it. It is cleared first, so no bytes of an
+                            // earlier, longer name stay behind.
+                            Array.Clear(SendName, 0, SendName.Length);
                             Array.Copy(UsbRec.RecName, SendName, UsbRec.RecName.Length);
                             OPRec(0, UsbRec.RecName);
                             USBRecView.FirstPacket = true;
