@@ -150,8 +150,8 @@ namespace Tiger.app.View.SimpleView
                 // Divides point sizes by DPI/96 so text keeps its pixel size. At 120 DPI a 9pt
                 // font becomes 7.2pt, which is 12 px, the same as 9pt at 96 DPI. Child controls
                 // are handled recursively.
-                c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * 96 / DpiSize);
                 if (c.Controls.Count > 0) ChangeFontSize(c);
+                c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * 96 / DpiSize, c.Font.Style);
             }
         }
 

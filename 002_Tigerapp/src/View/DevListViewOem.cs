@@ -93,12 +93,12 @@ namespace Tiger.app.View.SimpleView
                 // Scales each font by 96/DPI so text keeps its 96-DPI pixel size. At 144 DPI a 9
                 // pt font becomes 6 pt, which is 12 px, as 9 pt is at 96 DPI. Recurses into child
                 // controls.
-                c.Font = new Font(c.Font.FontFamily, (c.Font.SizeInPoints * 96) / DpiSize);
-
                 if (c.Controls.Count > 0)
                 {
                     ChangeFontSize(c);
                 }
+
+                c.Font = new Font(c.Font.FontFamily, (c.Font.SizeInPoints * 96) / DpiSize, c.Font.Style);
             }
         }
         #endregion

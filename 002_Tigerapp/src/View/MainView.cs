@@ -292,11 +292,11 @@ namespace Tiger.app.View
             {
                 foreach (Control c in parent.Controls)
                 {
-                    c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * 96 / DpiSize);
                     if (c.Controls.Count > 0)
                     {
                         ChangeFontSize(c);
                     }
+                    c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * 96 / DpiSize, c.Font.Style);
                 }
             }
         }
