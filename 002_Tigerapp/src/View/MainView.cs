@@ -364,24 +364,24 @@ namespace Tiger.app.View
                 }
             }
             // The colours for input views, output views, the button bar and the background come
-            // from "r,g,b" settings. A value with fewer than two parts is skipped.
+            // from "r,g,b" settings. A value with fewer than three parts is skipped.
             string[] colorconfig = DeviceConfig.SysConfig.InViewColor.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            if (colorconfig.Length >= 2)
+            if (colorconfig.Length >= 3)
             {
                 inViewColor = Color.FromArgb(Convert.ToInt32(colorconfig[0]), Convert.ToInt32(colorconfig[1]), Convert.ToInt32(colorconfig[2]));
             }
             colorconfig = DeviceConfig.SysConfig.OutViewColor.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            if (colorconfig.Length >= 2)
+            if (colorconfig.Length >= 3)
             {
                 outViewColor = Color.FromArgb(Convert.ToInt32(colorconfig[0]), Convert.ToInt32(colorconfig[1]), Convert.ToInt32(colorconfig[2]));
             }
             colorconfig = DeviceConfig.SysConfig.FlowViewColor.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            if (colorconfig.Length >= 2)
+            if (colorconfig.Length >= 3)
             {
                 this.btnPanel.BackColor = Color.FromArgb(Convert.ToInt32(colorconfig[0]), Convert.ToInt32(colorconfig[1]), Convert.ToInt32(colorconfig[2]));
             }
             colorconfig = DeviceConfig.SysConfig.MainViewColor.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            if (colorconfig.Length >= 2)
+            if (colorconfig.Length >= 3)
             {
                 this.BackColor = Color.FromArgb(Convert.ToInt32(colorconfig[0]), Convert.ToInt32(colorconfig[1]), Convert.ToInt32(colorconfig[2]));
                 this.pnlFlow.BackColor = Color.FromArgb(Convert.ToInt32(colorconfig[0]), Convert.ToInt32(colorconfig[1]), Convert.ToInt32(colorconfig[2]));

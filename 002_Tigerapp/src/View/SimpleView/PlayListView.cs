@@ -259,7 +259,7 @@ namespace Tiger.app.View.SimpleView
             this.checkedButton6.MouseLeave += checkbtn6_mouseleave;
             this.levelTrackBar_Gain.MouseLeave += levelTrackBar_Gain_mouseleave;
             string[] c = DeviceConfig.SysConfig.InViewColor.Split(new[] {','}, StringSplitOptions.RemoveEmptyEntries);
-            if (c.Length >= 2)
+            if (c.Length >= 3)
                 this.BackColor = Color.FromArgb(Convert.ToInt32(c[0]), Convert.ToInt32(c[1]), Convert.ToInt32(c[2]));
         }
 
