@@ -11,6 +11,7 @@ using Tiger.app.Forms;
 using Tiger.app.Service;
 using Tiger.app.View.SimpleView;
 using ContactView = Tiger.app.View.ContactView;
+using CalllogView = Tiger.app.View.CalllogView;
 using Tiger.bas;
 using Tiger.bas.Configuration;
 using Tiger.bas.DspParams;
@@ -323,6 +324,55 @@ namespace Tiger.Tests
                 f => Field<Button>(f, "button1").PerformClick());
             Until(() => Logged("contact deleted", seen), "delete at the device");
             Until(() => !ContactView.Mytablel.Rows.Cast<System.Data.DataRow>().Any(r => r[1].ToString().TrimEnd('\0') == "5550123"), "contact gone from the list");
+        }
+
+        [Fact]
+        public void CallLogDoubleClickDialsTheNumberShownAfterSorting()
+        {
+            var main = LogIn();
+            TelView tel = null;
+            fx.Ui(() =>
+            {
+                main.OpenView("tel");
+                tel = ViewCollection.GetView<TelView>("TelView");
+            });
+            var dial = tel.Controls.OfType<DialView>().Single();
+            Control hangUp = Field<Control>(ViewCollection.GetView<TelQicView>("TelQicView"), "checkedButton3");
+            foreach (var number in new[] { "5551111", "5552222" })
+            {
+                fx.Ui(() =>
+                {
+                    Field<Control>(dial, "myTextBox1").Text = number;
+                    Click(Field<Control>(dial, "checkedButton13"));
+                });
+                Until(() => TelView.TelCallState == CallState.CallStateTalking && hangUp.Enabled, "talking to " + number);
+                fx.Ui(() => Click(hangUp, false));
+                Until(() => TelView.TelCallState == CallState.CallStateIdle, "hung up " + number);
+                Until(() => CalllogView.mytablel.Rows.Cast<System.Data.DataRow>().Any(r => r[1].ToString().TrimEnd('\0') == number), number + " logged");
+            }
+            // newest first in the table; sorted by number the older call comes first in the grid
+            var grid = Field<DataGridView>(tel.Controls.OfType<CalllogView>().Single(), "dataGridView12");
+            string shown = null, dialed = null;
+            CalllogView.TelDial capture = n => dialed = n;
+            CalllogView.TelDialEvent += capture;
+            try
+            {
+                fx.Ui(() =>
+                {
+                    grid.Sort(grid.Columns["Number"], System.ComponentModel.ListSortDirection.Ascending);
+                    int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Number"].Value.ToString().TrimEnd('\0') == "5551111").Index;
+                    shown = grid.Rows[row].Cells["Number"].Value.ToString();
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, row) });
+                });
+            }
+            finally
+            {
+                CalllogView.TelDialEvent -= capture;
+            }
+            Assert.Equal(shown, dialed);
+            Until(() => TelView.TelCallState == CallState.CallStateTalking && hangUp.Enabled, "redial");
+            fx.Ui(() => Click(hangUp, false));
+            Until(() => TelView.TelCallState == CallState.CallStateIdle, "hung up");
         }
     }
 }
