@@ -343,5 +343,16 @@ namespace Tiger.Tests
             Assert.Equal(from.Value, to.Value);
             Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + toBlock.CompileIndex + " item ")); }, "paste write");
         }
+
+        [Fact]
+        public void OutputSensitivityPasteAndCloneCarryTheSensitivity()
+        {
+            var from = new OutputSensitivityViewData();
+            from.SensitivityValue.Value = 3;
+            var to = new OutputSensitivityViewData();
+            to.Paste(from);
+            Assert.Equal(3, to.SensitivityValue.Value);
+            Assert.Equal(3, ((OutputSensitivityViewData)from.Clone()).SensitivityValue.Value);
+        }
     }
 }
