@@ -552,13 +552,15 @@ namespace Tiger.app.View.SimpleView.DanteView
                     _checkedButtonList[start + i].Enabled =
                         Array.Exists(extMixerValue, d => d.Value) &&
                         !_localAecMixerData.ExtBypass[i].Value;
-                    // The channel button is disabled while this mixer links it and the mixer is
-                    // selected locally, or while the channel is selected remotely. Only the mixer
-                    // that raised the change is checked here.
-                    _checkedButtonList[index].Enabled =
-                        !(extMixerValue[index].Value &&
-                          _localAecMixerData.LocalMixerValues[start + i].Value)
-                        && !_localAecMixerData.RemoteMixerValues[index].Value;
+                    // The channel button is disabled while any ext mixer that links it is
+                    // selected locally, or while the channel is selected remotely.
+                    var nowEnabled = !_localAecMixerData.RemoteMixerValues[index].Value;
+                    for (var k = 0; k < _localAecMixerData.ExtMixerValues.Length; k++)
+                    {
+                        nowEnabled &= !(_localAecMixerData.ExtMixerValues[k][index].Value &&
+                                        _localAecMixerData.LocalMixerValues[start + k].Value);
+                    }
+                    _checkedButtonList[index].Enabled = nowEnabled;
                 }
             }
         }
