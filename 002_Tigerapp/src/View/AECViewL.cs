@@ -338,6 +338,10 @@ namespace Tiger.app.View
         /// </summary>
         private void localAECMixerData_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            if (this.allMixerViewData == null)
+            {
+                return;
+            }
             for (int i = 0; i < this.CheckedOutButtonList.Count; i++)
             {
                 this.CheckedOutButtonList[i].Enabled = Array.Exists(this.allMixerViewData.ExtMixer[2], d => d.Value) && (!allMixerViewData.ExtBypass[2].Value);
