@@ -243,6 +243,7 @@ namespace Tiger.app.View
             {
                 if (ansMixerViewData != value)
                 {
+                    UnBindValue();
                     ansMixerViewData = value;
                     foreach (var button in MyCheckButtonList)
                     {

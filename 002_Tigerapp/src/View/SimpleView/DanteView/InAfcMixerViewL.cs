@@ -172,6 +172,7 @@ namespace Tiger.app.View.SimpleView.DanteView
                 // UpdateParam runs only when a different data object is assigned.
                 if (_afcMixerData != value)
                 {
+                    UnBindValue();
                     _afcMixerData = value;
                     UpdateParam();
                 }
@@ -185,6 +186,7 @@ namespace Tiger.app.View.SimpleView.DanteView
             {
                 // Fetched before AfcMixerData is assigned, because that setter runs UpdateParam,
                 // which reads _allMixerViewData.ExtMixer.
+                UnBindMixerValues();
                 _allMixerViewData = GetAllMixDataView();
                 AfcMixerData = (InAfcMixerViewLData) value;
                 if (_afcMixerData!=null)
@@ -540,6 +542,10 @@ private void UpdateParam()
         private void afcMixerView_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // InputChanName must not be longer than the 16-button list.
+            if (_afcMixerData == null)
+            {
+                return;
+            }
             for (int i = 0; i < _afcMixerData.InputChanName.Length; i++)
             {
                 _toolTip.SetToolTip(_checkedButtonList[i],
@@ -561,7 +567,19 @@ private void UpdateParam()
             // Detaching from the data objects before Dispose keeps them from calling back into a
             // disposed control.
             UnBindValue();
+            UnBindMixerValues();
             Dispose();
+        }
+
+        private void UnBindMixerValues()
+        {
+            if (_afcMixerData != null)
+            {
+                foreach (var v in _afcMixerData.MixerValues)
+                {
+                    v.PropertyChanged -= afcMixerData_PropertyChanged;
+                }
+            }
         }
 
         public override void ChangeLanguage()

@@ -157,6 +157,7 @@ namespace Tiger.app.View.SimpleView.DanteView {
                 // Reassigning the same instance skips the rebind, so in-place changes to the
                 // current data do not refresh the buttons.
                 if (!ReferenceEquals(this._ansMixerViewData, value)) {
+                    this.UnBindValue();
                     this._ansMixerViewData = value;
                     this.UpdateParam();
                 }
