@@ -217,6 +217,9 @@ namespace Tiger.app.View {
                 if (this.afcMixerData != value) {
                     this.UnBindValue();
                     this.afcMixerData = value;
+                    foreach (var button in this.CheckedButtonList) {
+                        button.Enabled = true;
+                    }
                     this.UpdateParam();
                 }
             }

@@ -174,6 +174,10 @@ namespace Tiger.app.View.SimpleView.DanteView
                 {
                     UnBindValue();
                     _afcMixerData = value;
+                    foreach (var button in _checkedButtonList)
+                    {
+                        button.Enabled = true;
+                    }
                     UpdateParam();
                 }
             }

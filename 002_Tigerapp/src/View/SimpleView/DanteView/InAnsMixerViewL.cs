@@ -159,6 +159,9 @@ namespace Tiger.app.View.SimpleView.DanteView {
                 if (!ReferenceEquals(this._ansMixerViewData, value)) {
                     this.UnBindValue();
                     this._ansMixerViewData = value;
+                    foreach (CheckedButton button in this._myCheckButtonList) {
+                        button.Enabled = true;
+                    }
                     this.UpdateParam();
                 }
             }
