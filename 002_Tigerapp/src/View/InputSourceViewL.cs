@@ -562,6 +562,9 @@ namespace Tiger.app.View
         {
             base.ViewDispose();
             UnBindValue();
+            DevManager.DanteEvent -= DanteEventPro;
+            DevManager.DeviceLogined -= DevLoginedHandle;
+            DevManager.DeviceLogoff -= DevLogoffedHandle;
             // Unbinding runs before Dispose, while the data model is still reachable.
             this.Dispose();
         }
