@@ -155,11 +155,14 @@ namespace Tiger.app.View
             //调音台根据右边最后一个视图重新布局
             int iWidth = 0;
             // Group-fader strips are placed one strip width apart to the right of the last visible
-            // strip among the first 16. If none of those are visible, Last throws
-            // InvalidOperationException, and GetRange throws if viewList holds fewer than 16
-            // items. Example: last visible strip at X 300 and width 80 puts the first fader at 380
-            // and the second at 460.
-            BaseView view = viewList.GetRange(0, 16).Where(d => d.Visible).Last();
+            // strip among the first 16. If none of those are visible, nothing is placed, and
+            // GetRange throws if viewList holds fewer than 16 items. Example: last visible strip
+            // at X 300 and width 80 puts the first fader at 380 and the second at 460.
+            BaseView view = viewList.GetRange(0, 16).Where(d => d.Visible).LastOrDefault();
+            if (view == null)
+            {
+                return;
+            }
 
             // The index parameter is not used; placement depends only on the current visible
             // strips.

@@ -134,8 +134,12 @@ namespace Tiger.app.View
             int orginWid = 0;
             
             // Group strips are placed to the right of the last visible strip among the first 16;
-            // Last throws if none of them is visible.
-            BaseView view = viewList.GetRange(0, 16).Where(d => d.Visible == true).Last();
+            // nothing is placed if none of them is visible.
+            BaseView view = viewList.GetRange(0, 16).Where(d => d.Visible == true).LastOrDefault();
+            if (view == null)
+            {
+                return;
+            }
             for (int i = 0; i < dcaviewList.Count; i++)
             {
                 dcaviewList[i].Location = new Point(view.Location.X + view.Width + orginWid, view.Location.Y);

@@ -166,8 +166,12 @@ namespace Tiger.app.View.SimpleView.DanteView
             int Width = 0;
             // DCA strips are placed in a row right after the last visible strip among the first
             // 16, each one strip-width further. Example: last visible at X=300 with width 60 puts
-            // DCA 0 at 360 and DCA 1 at 420. Last() throws if none of the first 16 is visible.
-            BaseView Lastview2 = ViewList.GetRange(0, 16).Where(d => d.Visible).Last();
+            // DCA 0 at 360 and DCA 1 at 420. Nothing is placed if none of the first 16 is visible.
+            BaseView Lastview2 = ViewList.GetRange(0, 16).Where(d => d.Visible).LastOrDefault();
+            if (Lastview2 == null)
+            {
+                return;
+            }
             // 布局8个DCA
             for (int i = 0; i < DcaviewList.Count; i++)
             {
