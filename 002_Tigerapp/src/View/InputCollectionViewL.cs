@@ -103,7 +103,13 @@ namespace Tiger.app.View
             UpdateQuickDic();
 
             // Login and logoff both rebuild visibility and the group lists, since the number of
-            // supported channels can change with the device.
+            // supported channels can change with the device. Earlier subscriptions are removed
+            // first, so each handler is attached once.
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined2;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogoff;
+            UFlowLayoutPanel.AutoLayOutEvent -= AutoLayOut;
             DevManager.DeviceLogined += this.DevManager_DeviceLogined;
             DevManager.DeviceLogined += this.DevManager_DeviceLogined2;
             DevManager.DeviceLogoff += this.DevManager_DeviceLogined;
@@ -425,6 +431,11 @@ namespace Tiger.app.View
             base.ViewDispose();
 
             UnBinding();
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogined -= this.DevManager_DeviceLogined2;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogined;
+            DevManager.DeviceLogoff -= this.DevManager_DeviceLogoff;
+            UFlowLayoutPanel.AutoLayOutEvent -= AutoLayOut;
         }
 
         private void QuickControl_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
