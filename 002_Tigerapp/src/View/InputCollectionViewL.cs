@@ -211,7 +211,7 @@ namespace Tiger.app.View
         {
             // Find returns null when no fader has this gId; Contains then is false and nothing is
             // changed.
-            DcaView dcaView = ViewCollection.DcaViewList.Find(d => d.GroupID == gId);
+            DcaView dcaView = ViewCollection.DcaViewList.Find(d => d != null && d.GroupID == gId);
 
             if (viewList.Contains(dcaView))
             {

@@ -183,7 +183,7 @@ namespace Tiger.app.View
         {
             // Find returns null when no group has this gId; Contains is then false and nothing is
             // removed.
-            DcaView view = ViewCollection.DcaViewList.Find(d => { return d.GroupID == gId; });
+            DcaView view = ViewCollection.DcaViewList.Find(d => { return d != null && d.GroupID == gId; });
             if (viewList.Contains(view))
             {
                 dcaviewList.Remove(view);

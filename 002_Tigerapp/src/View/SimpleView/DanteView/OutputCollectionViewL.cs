@@ -378,7 +378,7 @@ namespace Tiger.app.View.SimpleView.DanteView
         public void RemoveDcaView(int gId)
         {
             // An unknown gId leaves data null, and Contains then fails, so nothing is removed.
-            var data = ViewCollection.DcaViewList.Find(d => d.GroupId == gId);
+            var data = ViewCollection.DcaViewList.Find(d => d != null && d.GroupId == gId);
             if (this.ViewList.Contains(data))
             {
                 this.DcaviewList.Remove(data);
