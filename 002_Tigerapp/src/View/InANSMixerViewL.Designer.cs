@@ -831,7 +831,7 @@ namespace Tiger.app.View
             this.MyCheckButton_Ducker.ShowPic = true;
             this.MyCheckButton_Ducker.ShowRound = false;
             this.MyCheckButton_Ducker.ShowText = true;
-            this.MyCheckButton_Ducker.Size = new System.Drawing.Size(75, 22);
+            this.MyCheckButton_Ducker.Size = new System.Drawing.Size(56, 22);
             this.MyCheckButton_Ducker.TabIndex = 17;
             this.MyCheckButton_Ducker.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.MyCheckButton_Ducker.TextHAlign = System.Drawing.StringAlignment.Center;
@@ -906,7 +906,7 @@ namespace Tiger.app.View
             this.MyCheckButton_SPL.IsExternalPaint = false;
             this.MyCheckButton_SPL.IsSetp = false;
             this.MyCheckButton_SPL.LinkControlID = ((ushort)(0));
-            this.MyCheckButton_SPL.Location = new System.Drawing.Point(46, 339);
+            this.MyCheckButton_SPL.Location = new System.Drawing.Point(69, 339);
             this.MyCheckButton_SPL.Margin = new System.Windows.Forms.Padding(4);
             this.MyCheckButton_SPL.MyText = "SPL";
             this.MyCheckButton_SPL.Name = "MyCheckButton_SPL";
@@ -914,7 +914,7 @@ namespace Tiger.app.View
             this.MyCheckButton_SPL.ShowPic = true;
             this.MyCheckButton_SPL.ShowRound = false;
             this.MyCheckButton_SPL.ShowText = true;
-            this.MyCheckButton_SPL.Size = new System.Drawing.Size(75, 22);
+            this.MyCheckButton_SPL.Size = new System.Drawing.Size(56, 22);
             this.MyCheckButton_SPL.TabIndex = 16;
             this.MyCheckButton_SPL.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.MyCheckButton_SPL.TextHAlign = System.Drawing.StringAlignment.Center;
