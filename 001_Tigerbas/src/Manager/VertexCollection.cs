@@ -297,9 +297,11 @@ namespace Tiger.bas.Manager
                     return;
                 }
                 // Values written below come from the device. Clearing IsSendToDevice stops
-                // Value_PropertyChanged from echoing them back, and it must be set true again
-                // afterwards. An exception before the reset leaves sending off.
+                // Value_PropertyChanged from echoing them back, and it is set true again
+                // afterwards, also when an exception is thrown.
                 IsSendToDevice = false;
+                try
+                {
                 if (codeData.MessageType == EInfoType.MsgLevelReportRes)
                 {
                     if (DevManager.CurrentDevice != null)
@@ -320,8 +322,11 @@ namespace Tiger.bas.Manager
                         SetCmdDataToParamValue(data);
                     }
                 }
-
-                IsSendToDevice = true;
+                }
+                finally
+                {
+                    IsSendToDevice = true;
+                }
             }
         }
 
