@@ -1119,7 +1119,7 @@ namespace Tiger.bas.Core
             {
                 lock (_locker1)
                 {
-                    if (_netDataList1.Count == 0)
+                    if (_netDataList1.Count == 0 && !_threadEnd)
                         Monitor.Wait(_locker1);
                 }
 
@@ -1862,6 +1862,8 @@ namespace Tiger.bas.Core
                             cd.ObjData = msg;
                             return cd;
                         }
+                        rcv.Timer.Enabled = true;
+                        rcv.Timer.Start();
                     }
                 }
             }
@@ -2016,6 +2018,7 @@ namespace Tiger.bas.Core
                 {
                     if (curName.Equals(dosName))
                     {
+                        info.UserName = us.NewUser.UserName;
                         SubDevice.SetUserInfo(i, ref info);
                     }
                 }
