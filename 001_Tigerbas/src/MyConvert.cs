@@ -107,8 +107,8 @@ namespace Tiger.bas
            {
                return value;
            }
-           // The polarity is inverted here: true clears the bit and false sets it.
-           if (isTrue)
+           // True sets the bit and false clears it.
+           if (!isTrue)
            {
                value &= (~(uint)(1 << index));
            }
