@@ -595,7 +595,7 @@ namespace Tiger.bas
             lock (DevList)
             {
                 //NOTE:网卡1信息都是固定出厂的，全部是唯一的，所以根据Mac地址进行判断
-                int index = DevList.FindIndex(delegate(SubDevice.devinfo d) { return Tiger.bas.Protocal.CompByteArray(d.MainCtrlInfo.NetCardArray[0].ncMac, devinf.MainCtrlInfo.NetCardArray[0].ncMac); });   //寻找相应的IP地址
+                int index = DevList.FindIndex(delegate(SubDevice.devinfo d) { return devinf.MainCtrlInfo.NetCardArray.Length > 0 && d.MainCtrlInfo.NetCardArray != null && d.MainCtrlInfo.NetCardArray.Length > 0 && Tiger.bas.Protocal.CompByteArray(d.MainCtrlInfo.NetCardArray[0].ncMac, devinf.MainCtrlInfo.NetCardArray[0].ncMac); });   //寻找相应的IP地址
                 if (index >= 0)//已经存在，修改信息
                 {
                     // When replacing, the existing timer, status, topology struct, save path and
@@ -606,6 +606,10 @@ namespace Tiger.bas
                     devinf.DevStatus = DevList[index].DevStatus;
                     devinf.topomatStruct = DevList[index].topomatStruct;
                     devinf.OutTimer = DevList[index].OutTimer;
+                    if (devinf.OutTimer != null)
+                    {
+                        devinf.OutTimer.ParamString = devinf.ip;
+                    }
                     devinf.TopoSavePath = DevList[index].TopoSavePath;
                     devinf.UserInfo = DevList[index].UserInfo;
 
