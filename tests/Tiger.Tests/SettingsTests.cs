@@ -196,6 +196,34 @@ namespace Tiger.Tests
         }
 
         [Fact]
+        public void OwnPasswordInChineseIsKeptWhole()
+        {
+            try
+            {
+                SetAdminPassword("密码");
+            }
+            finally
+            {
+                SetAdminPassword("admin");
+            }
+        }
+
+        private void SetAdminPassword(string pwd)
+        {
+            var page = Page("UserForm");
+            var list = F<ListView>(page, "ListView_User");
+            Until(() => On(() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "admin")), "user list");
+            fx.Ui(() =>
+            {
+                list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "admin").Focused = true;
+                Call(page, "ListView_User_SelectedIndexChanged");
+                F<TextBox>(page, "textBox_Pwd").Text = pwd;
+                Call(page, "button_Eidt_Click");
+            });
+            Until(() => On(() => DevManager.CurrentUser.pwd == pwd), "password kept as " + pwd);
+        }
+
+        [Fact]
         public void DeviceRenameReachesDevice()
         {
             var page = Page("DevSetting");
