@@ -467,6 +467,7 @@ namespace Tiger.app.View
 
         void DuckerMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            IsMyCheckButtonAPEnable();
             if (ansMixerViewData != null && ansMixerViewData.DuckerMixerValues.Value)
             {
                 for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
@@ -486,11 +487,11 @@ namespace Tiger.app.View
                     ansMixerViewData.MixerValues[num].Value = false;
                 }
             }
-            IsMyCheckButtonAPEnable();
         }
 
         void SPLMixerValues_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            IsMyCheckButtonAPEnable();
             if (ansMixerViewData != null && ansMixerViewData.SPLMixerValues.Value)
             {
                 for (int i = 0; i < BasicConfig.ModuleInfo.InChnnNum; i++)
@@ -508,7 +509,6 @@ namespace Tiger.app.View
                     ansMixerViewData.MixerValues[num].Value = false;
                 }
             }
-            IsMyCheckButtonAPEnable();
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace Tiger.app.View.SimpleView.DanteView
 
         private void DuckerMixerValues_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            IsMyCheckButtonApEnable();
             if (_ansMixerViewData != null)
             {
                 if (_ansMixerViewData.DuckerMixerValues.Value)
@@ -27,11 +28,11 @@ namespace Tiger.app.View.SimpleView.DanteView
                     if (p < 255) _ansMixerViewData.MixerValues[p].Value = false;
                 }
             }
-            IsMyCheckButtonApEnable();
         }
 
         private void SPLMixerValues_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            IsMyCheckButtonApEnable();
             if (_ansMixerViewData != null)
             {
                 if (_ansMixerViewData.SplMixerValues.Value)
@@ -45,7 +46,6 @@ namespace Tiger.app.View.SimpleView.DanteView
                     if (p < 255) _ansMixerViewData.MixerValues[p].Value = false;
                 }
             }
-            IsMyCheckButtonApEnable();
         }
 
         private void AutoMixerValues_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
