@@ -178,7 +178,6 @@ namespace Tiger.gui.UserControls
                 DrawBorder(e.Graphics);
 
             }
-            e.Dispose();
 
         }
         /// <summary>

@@ -414,7 +414,6 @@ namespace Tiger.app.View.SimpleView
             this.DrawTitle(e.Graphics);
             this.DrawBorder(e.Graphics);
             this.DrawSelectedStatus(e.Graphics);
-            e.Dispose();
         }
 
         private void DrawTitle(Graphics g)
