@@ -271,12 +271,12 @@ namespace Tiger.app
             {
                 // This rescales each font to 96 DPI. A 9pt font with _dpiSize 120 becomes 9*96/120
                 // = 7.2pt.
-                item.Font = new Font(item.Font.FontFamily, item.Font.SizeInPoints*96/_dpiSize);
                 if (item.HasChildren)
                 {
                     // Recursion reaches controls nested at any depth inside containers.
                     ChangeFontSize(item.Controls);
                 }
+                item.Font = new Font(item.Font.FontFamily, item.Font.SizeInPoints*96/_dpiSize, item.Font.Style);
             }
         }
 

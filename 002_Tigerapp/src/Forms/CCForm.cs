@@ -80,9 +80,9 @@ namespace Tiger.app.Forms
             {
                 foreach (Control c in parent.Controls)
                 {
-                    c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * 96 / DpiSize);
                     if (c.Controls.Count > 0)
                         ChangeFontSize(c);
+                    c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * 96 / DpiSize, c.Font.Style);
                 }
             }
         }
