@@ -120,15 +120,15 @@ namespace Tiger.app.View
         }
 
         /// <summary>
-        /// When MeterValue is set, Paste first copies sensitivity and the other values into the new
+        /// Paste first copies sensitivity and the other values into the new
         /// instance's own objects. The clones below then replace gain, valid gain, mute and
         /// pre-meter with copies of this instance's objects.
         /// </summary>
         public override object Clone()
         {
             DanteOutViewData inputData = new DanteOutViewData();
-            // ChanNumber, like Sensitivity, is copied only when a meter is present.
-            if (MeterValue != null)
+            // ChanNumber is copied along with Sensitivity.
+            if (Sensitivity != null)
             {
                 inputData.Paste(this);
                 inputData.ChanNumber = this.ChanNumber;

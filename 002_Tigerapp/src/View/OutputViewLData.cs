@@ -186,15 +186,15 @@ namespace Tiger.app.View
         }
 
         /// <summary>
-        /// Paste and ChanNumber run only when MeterValue is non-null. MeterValue has no
-        /// initializer, so both are skipped until a meter value is assigned. After that, gain,
+        /// Paste copies sensitivity along with the other values, and ChanNumber with it.
+        /// After that, gain,
         /// valid gain and mute are replaced by Clone() results, so the copy does not share those
         /// instances with this object.
         /// </summary>
         public override object Clone()
         {
             var clone = new OutputViewLData();
-            if (MeterValue != null)
+            if (Sensitivity != null)
             {
                 clone.Paste(this);
                 clone.ChanNumber = this.ChanNumber;

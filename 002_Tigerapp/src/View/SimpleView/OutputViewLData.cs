@@ -185,8 +185,8 @@ namespace Tiger.app.View.SimpleView
         public override object Clone()
         {
             var tempdata = new OutputViewLData();
-            // Without MeterValue, neither Paste nor ChanNumber is applied to the clone.
-            if (this.MeterValue != null)
+            // Paste copies sensitivity along with the other values, and ChanNumber with it.
+            if (this.Sensitivity != null)
             {
                 tempdata.Paste(this);
                 tempdata.ChanNumber = this.ChanNumber;
