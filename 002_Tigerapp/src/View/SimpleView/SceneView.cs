@@ -143,9 +143,8 @@ namespace Tiger.app.View.SimpleView
             //修改显示列表
             for (var i = 0; i < dataGridView12.Rows.Count; i++)
             {
-                // Every row needs a ushort in Pid here. Rows made by UiInit carry none until
-                // UpdateData fills them, and unboxing null throws.
-                var pid = (ushort)dataGridView12.Rows[i].Cells["Pid"].Value;
+                // Rows made by UiInit carry no Pid until UpdateData fills them, and never match.
+                var pid = dataGridView12.Rows[i].Cells["Pid"].Value as ushort?;
                 if (pid == PresetInfo.PresetIndex)
                 {
                     dataGridView12.Rows[i].Cells[1].Value = Pname;//修改显示记录中的scene name
@@ -156,11 +155,12 @@ namespace Tiger.app.View.SimpleView
         }
 
         /// <summary>
-        /// A row out of range gives 0, which callers cannot tell apart from a real Pid of 0.
+        /// A row out of range or without a Pid gives 0, which callers cannot tell apart from a
+        /// real Pid of 0.
         /// </summary>
         public ushort GetId(int sel)
         {
-            if (sel >= 0 && sel < dataGridView12.Rows.Count)
+            if (sel >= 0 && sel < dataGridView12.Rows.Count && dataGridView12.Rows[sel].Cells["Pid"].Value != null)
             {
                 return (ushort)dataGridView12.Rows[sel].Cells["Pid"].Value;
             }
@@ -220,7 +220,7 @@ namespace Tiger.app.View.SimpleView
             //修改显示列表
             for (var i = 0; i < dataGridView12.Rows.Count; i++)
             {
-                var pid = (ushort)dataGridView12.Rows[i].Cells["Pid"].Value;
+                var pid = dataGridView12.Rows[i].Cells["Pid"].Value as ushort?;
                 if (pid == presetInfo.PresetIndex)
                 {
                     // Stop right after removing, since removal shifts the rows below up by one.
@@ -271,7 +271,7 @@ namespace Tiger.app.View.SimpleView
             //判断是否重复
             for (var i = 0; i < dataGridView12.RowCount; i++)
             {
-                var pid = (ushort)dataGridView12.Rows[i].Cells["Pid"].Value;
+                var pid = dataGridView12.Rows[i].Cells["Pid"].Value as ushort?;
                 if (pid == presetInfo.PresetIndex)
                 {
                     return;
