@@ -16,7 +16,7 @@ namespace Tiger.app.View.SimpleView
     /// Dante-64 sibling DanteView/InAnsMixerViewL, which has the same control names; the
     /// _checkedButtonIn1..16 buttons of this design are the network (Dante) inputs. The designer
     /// parts lay out the controls (the sibling's Uiinit, made for its own layout, is not taken),
-    /// InAnsMixerView.2.cs holds the routing handlers.
+    /// InAnsMixerView.Routing.cs holds the routing handlers.
     /// </summary>
     public partial class InAnsMixerView
     {
