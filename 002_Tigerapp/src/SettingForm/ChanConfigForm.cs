@@ -21,8 +21,8 @@ namespace Tiger.app.SettingForm {
 			SetStyle(dataGridView_Output);
 			_inData = new DataSet();
 			_outData = new DataSet();
-			LoadInData(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.InChannel.xml"));
-			LoadOutData(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.OutChannel.xml"));
+			LoadInData(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", InFileName));
+			LoadOutData(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", OutFileName));
 			DataTable inData = _inData.Tables["Config"];
 			LoadGridValuesFromTable(ref dataGridView_Input, inData);
 			DataTable outData = _outData.Tables["Config"];
@@ -312,7 +312,7 @@ namespace Tiger.app.SettingForm {
 			_inData.Tables.Clear();
 			DataTable inData = SaveGridValuesToDataTable(dataGridView_Input, "Config");
 			_inData.Tables.Add(inData);
-			_inData.WriteXml(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.InChannel.xml"));
+			_inData.WriteXml(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", InFileName));
 			var collection = ViewCollection.GetView<InputCollectionView>();
 			collection.ReflashView(_inData);
 		}
@@ -331,13 +331,13 @@ namespace Tiger.app.SettingForm {
 			DataTable inData = SaveGridValuesToDataTable(dataGridView_Input, "Config");
 			_inData.Tables.Add(inData);
 			// WriteXml replaces the whole file with the grid contents.
-			_inData.WriteXml(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.InChannel.xml"));
+			_inData.WriteXml(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", InFileName));
 			var collection = ViewCollection.GetView<InputCollectionView>();
 			collection.ReflashView(_inData);
 			_outData.Tables.Clear();
 			DataTable outData = SaveGridValuesToDataTable(dataGridView_Output, "Config");
 			_outData.Tables.Add(outData);
-			_outData.WriteXml(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.OutChannel.xml"));
+			_outData.WriteXml(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", OutFileName));
 			var collection1 = ViewCollection.GetView<OutputCollectionView>();
 			collection1.ReflashView(_outData);
 		}
@@ -361,8 +361,8 @@ namespace Tiger.app.SettingForm {
             // already loaded.
             _inData = new DataSet();
             _outData = new DataSet();
-            LoadInData(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.In.Default.xml"));
-            LoadOutData(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "Ixdenex.Out.Default.xml"));
+            LoadInData(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", InDefFileName));
+            LoadOutData(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", OutDefFileName));
             DataTable inData = _inData.Tables["Config"];
             LoadDefGridValuesFromTable(ref dataGridView_Input, inData);
             DataTable outData = _outData.Tables["Config"];
