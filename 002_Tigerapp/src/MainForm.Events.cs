@@ -443,7 +443,7 @@ namespace Tiger.app
                 TagNetMsg data = (TagNetMsg)e.Obj;
                 // Whole-percent progress, truncated: message 37 of 120 gives 3700 / 120 = 30. The
                 // result stays within 0..100 only while MsgNum does not exceed MsgTotalnum.
-                int ProgressPercent = (int)((data.MsgNum * 100) / data.MsgTotalnum);
+                int ProgressPercent = (data.MsgNum * 100) / data.MsgTotalnum;
                 ShowProgressStatus(Resources.MainForm_DspUpgrade, ProgressPercent);
             }
         }
@@ -479,7 +479,7 @@ namespace Tiger.app
             TagNetMsg now = (TagNetMsg)e.Obj;
             // Same truncating percentage as the upgrade progress, e.g. message 5 of 8 gives 500 /
             // 8 = 62.
-            int ProgressPercent = (int)((now.MsgNum * 100) / now.MsgTotalnum);
+            int ProgressPercent = (now.MsgNum * 100) / now.MsgTotalnum;
             ShowProgressStatus(Resources.MainForm_DownLoadTopo, ProgressPercent);
         }
 
@@ -492,7 +492,7 @@ namespace Tiger.app
         {
             TagNetMsg now = (TagNetMsg)e.Obj;
             // Same truncating percentage as the download progress; 8 of 8 gives exactly 100.
-            int ProgressPercent = (int)((now.MsgNum * 100) / now.MsgTotalnum);
+            int ProgressPercent = (now.MsgNum * 100) / now.MsgTotalnum;
             ShowProgressStatus(Resources.MainForm_UploadTopo, ProgressPercent);
         }
 

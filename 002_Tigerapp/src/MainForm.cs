@@ -547,7 +547,7 @@ namespace Tiger.app
 					// bytes are used, and any extra bytes are ignored. Masking with 255 only
 					// strips sign extension. val[3] is shifted by 24 unmasked, so a top byte of
 					// 128 or more gives a negative load.
-					int sSysCpuLoad = (int)((val[0] & 255) | ((val[1] & 255) << 8) | ((val[2] & 255) << 16) | val[3]  << 24);
+					int sSysCpuLoad = (val[0] & 255) | ((val[1] & 255) << 8) | ((val[2] & 255) << 16) | val[3]  << 24;
 					// The device reports the load in hundredths of a percent, so 4321 is shown as
 					// 43.21 %.
 					float num = sSysCpuLoad / 100.00f;

@@ -427,7 +427,7 @@ namespace Tiger.app
             isUpdate = true;
             MeterCustomCmd info = DevManager.VoiceParam.CustomCmd;
             trackBar_cbTime.Value = (int)info.TurnDefaultMicTime;
-            trackBar_cbActTime.Value = (int)info.delaytime;
+            trackBar_cbActTime.Value = info.delaytime;
             chkVidicon.Checked = (info.autoTrace & 0x1) == 0x1;
             chkTrial.Checked = (info.autoTrace & 0x2) == 0x2;
             // Combo index is defaultChan + 1 because index 0 holds "None". For example,

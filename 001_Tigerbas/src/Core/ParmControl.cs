@@ -383,7 +383,7 @@ namespace Tiger.bas.Core
             {
                 if (topo.VertexArray[i].PIndex == (ushort)cmddata.index)
                 {
-                    ptype = (tagProcerType)topo.VertexArray[i].PType;
+                    ptype = topo.VertexArray[i].PType;
                     index = i;
                     break;
                 }

@@ -690,24 +690,24 @@ namespace Tiger.bas.Core
             stNetMsgHead.MsgBuflen = 0;
             stNetMsgHead.MsgTotallen = totalLen;
             stNetMsgHead.MsgSrc = BitConverter.ToUInt32(UDP.LocalIP.GetAddressBytes(), 0);
-            stNetMsgHead.MsgType = (Byte)type;
-            stNetMsgHead.MsgSub = (Byte)sub;
-            stNetMsgHead.MsgTag = (UInt16)tag;
-            stNetMsgHead.MsgNum = (UInt16)num;
-            stNetMsgHead.MsgTotalnum = (UInt16)totalNum;
-            stNetMsgHead.MsgAck = (UInt32)ack;
+            stNetMsgHead.MsgType = type;
+            stNetMsgHead.MsgSub = sub;
+            stNetMsgHead.MsgTag = tag;
+            stNetMsgHead.MsgNum = num;
+            stNetMsgHead.MsgTotalnum = totalNum;
+            stNetMsgHead.MsgAck = ack;
             stNetMsgHead.MsgCrc = 0;
 
             byte[] buffer = DataPack.ToBytes(stNetMsgHead);
             stNetMsgHead.MsgCrc = DataPack.CalCrc32(buffer, stNetMsgHead.MsgLen);
 
-            return (int)0;
+            return 0;
         }
 
         public static int  SetUSBMsg(ref TagUSBMsg stUSBMsg)
         {
             stUSBMsg.Head = 0x87;
-            return (int)0;
+            return 0;
         }
 
         public static int SetNetMsg(ref TagNetMsg stNetMsg, uint bufferLen, uint totalLen, 
@@ -717,12 +717,12 @@ namespace Tiger.bas.Core
             stNetMsg.MsgBuflen = bufferLen;
             stNetMsg.MsgTotallen = totalLen;
             stNetMsg.MsgSrc = BitConverter.ToUInt32(UDP.LocalIP.GetAddressBytes(), 0);
-            stNetMsg.MsgType = (Byte)type;
-            stNetMsg.MsgSub = (Byte)sub;
-            stNetMsg.MsgTag = (UInt16)tag;
-            stNetMsg.MsgNum = (UInt16)num;
-            stNetMsg.MsgTotalnum = (UInt16)totalNum;
-            stNetMsg.MsgAck = (UInt32)ack;
+            stNetMsg.MsgType = type;
+            stNetMsg.MsgSub = sub;
+            stNetMsg.MsgTag = tag;
+            stNetMsg.MsgNum = num;
+            stNetMsg.MsgTotalnum = totalNum;
+            stNetMsg.MsgAck = ack;
             stNetMsg.MsgCrc = 0;
             stNetMsg.msg_data = new byte[MsgDataLen];
             Array.ConstrainedCopy(data, 0, stNetMsg.msg_data, 0, (int)bufferLen);
@@ -730,7 +730,7 @@ namespace Tiger.bas.Core
             byte[] buffer = DataPack.ToBytes(stNetMsg);
             stNetMsg.MsgCrc = DataPack.CalCrc32(buffer, stNetMsg.MsgLen);
 
-            return (int)0;
+            return 0;
         }
 
         public static void AddDataToList1(IPEndPoint ipinf, ref byte[] data, int sourceIndex)
@@ -1050,7 +1050,7 @@ namespace Tiger.bas.Core
                     };
                     break;
                 case EInfoType.MsgRepGpioRes:        //Gpio状态上报
-                    cd = new CorePackData(ref stMsg) { ObjData = (TagNetMsg)stMsg };
+                    cd = new CorePackData(ref stMsg) { ObjData = stMsg };
                     break;
                 case EInfoType.MsgGetLicenceRes:        //获取licence信息
                     cd = new CorePackData(ref stMsg);
@@ -1185,11 +1185,11 @@ namespace Tiger.bas.Core
                     byte[] tmpData = new byte[MsgDataLen];
                     snd.CurrNum = (UInt16)(netmsgdata.MsgNum + 1);
                     int currNum = (UInt16)(netmsgdata.MsgNum + (firstMsgNoData ? 1 : 0));
-                    uint msgLen = (UInt32)(snd.CurrNum == totalnum ? (uint)snd.DataLen - currNum * MsgDataLen : MsgDataLen);
+                    uint msgLen = (UInt32)(snd.CurrNum == totalnum ? snd.DataLen - currNum * MsgDataLen : MsgDataLen);
                     Array.ConstrainedCopy(snd.Data, currNum * MsgDataLen, tmpData, 0, (int)msgLen);
 
-                    Protocal.SetNetMsg(ref stMsg, msgLen, (uint)snd.DataLen, (byte)(message), 0,
-                                (UInt16)(snd.DataTag), (UInt16)(snd.CurrNum), (UInt16)(snd.TotalNum), (UInt32)(snd.OtherInfo), ref tmpData);
+                    Protocal.SetNetMsg(ref stMsg, msgLen, snd.DataLen, (byte)(message), 0,
+                                (UInt16)(snd.DataTag), snd.CurrNum, snd.TotalNum, snd.OtherInfo, ref tmpData);
 
                     int resendCount = 1;                      //重发设定次数
                     snd.Timer.SetParamObject(0, stMsg);
@@ -1280,14 +1280,14 @@ namespace Tiger.bas.Core
             if (isHaveHeader)
             {
                 SetNetMsgHead(ref netmsg, (uint)daLen, (byte)msgReqType, 0,
-                         (UInt16)msgTag, (UInt16)0, (UInt16)totalNum, (UInt32)msgAck);
+                         (UInt16)msgTag, 0, (UInt16)totalNum, msgAck);
 
             }
             else
             {
                 //准备第一包数据
                 SetNetMsg(ref netmsg, (uint)okLen, (uint)daLen, (byte)msgReqType, 0,
-                        (UInt16)msgTag, (UInt16)0, (UInt16)totalNum, (UInt32)msgAck, ref da);
+                        (UInt16)msgTag, 0, (UInt16)totalNum, msgAck, ref da);
             }
             int resendCount = 1;
             snd.Timer.SetParamObject(0, netmsg);
@@ -1600,7 +1600,7 @@ namespace Tiger.bas.Core
         {
            
             TagNetMsg stMsg = new TagNetMsg();
-            SetNetMsgHead(ref stMsg, (uint)0, (byte)msgType, 0, 0, 0, 0, 0);
+            SetNetMsgHead(ref stMsg, 0, (byte)msgType, 0, 0, 0, 0, 0);
             byte[] sendData = DataPack.ToBytes(stMsg);
             UDP.MutilCastSend(multAddr, sendData, (int)stMsg.MsgLen);
             return true;
@@ -2220,7 +2220,7 @@ namespace Tiger.bas.Core
                         break;
 
                     case EMsgDante.DtGetRxChannelsRes:
-                        cd.ObjData = (DanteRxChannel[])DataPack.ToArray<DanteRxChannel>(stNetMsg.msg_data, stNetMsg.MsgBuflen);
+                        cd.ObjData = DataPack.ToArray<DanteRxChannel>(stNetMsg.msg_data, stNetMsg.MsgBuflen);
                         break;
                     case EMsgDante.DtGetDeviceNameRes:
                         cd.ObjData = stNetMsg.msg_data;
@@ -2295,13 +2295,13 @@ namespace Tiger.bas.Core
                     case ESubMsgAs.AsControlRes:
                         break;
                     case ESubMsgAs.AsGetConnectMsgRes:
-                        cd.ObjData = (AudioConnectMsg)DataPack.ToStruct<AudioConnectMsg>(stNetMsg.msg_data);
+                        cd.ObjData = DataPack.ToStruct<AudioConnectMsg>(stNetMsg.msg_data);
                         break;
                     case ESubMsgAs.AsStatusChangeNotify:
-                        cd.ObjData = (AudioNotify)DataPack.ToStruct<AudioNotify>(stNetMsg.msg_data);
+                        cd.ObjData = DataPack.ToStruct<AudioNotify>(stNetMsg.msg_data);
                         break;
                     case ESubMsgAs.AsTotalByteNotify:
-                        cd.ObjData = (AudioTotalByte)DataPack.ToStruct<AudioTotalByte>(stNetMsg.msg_data);
+                        cd.ObjData = DataPack.ToStruct<AudioTotalByte>(stNetMsg.msg_data);
                         break;
                 }
             }
@@ -2539,8 +2539,8 @@ namespace Tiger.bas.Core
             byte[] tmpData = new byte[MsgDataLen];
             uint msgLen = (UInt32)(snd.TotalNum == 0 ? (uint)snd.DataLen : MsgDataLen);
             Array.ConstrainedCopy(snd.Data, snd.CurrNum * MsgDataLen, tmpData, 0, (int)msgLen);
-            Protocal.SetNetMsg(ref stMsg, msgLen, (uint)snd.DataLen, (byte)EInfoType.MsgPcImageUpReq, 0,
-                        (UInt16)(snd.DataTag), (UInt16)(snd.CurrNum), (UInt16)(snd.TotalNum), (UInt32)(snd.OtherInfo), ref tmpData);
+            Protocal.SetNetMsg(ref stMsg, msgLen, snd.DataLen, (byte)EInfoType.MsgPcImageUpReq, 0,
+                        (UInt16)(snd.DataTag), snd.CurrNum, snd.TotalNum, snd.OtherInfo, ref tmpData);
 
             AddRecordtoSndlist(snd);
 

@@ -50,7 +50,7 @@ namespace Tiger.bas.DspParams
 		{
 			// Threshold range -260..220, that is -26.0 dB to +22.0 dB.
 			LThresHold.Max = 220;
-			LThresHold.min = (Int16)(-260);
+			LThresHold.min = -260;
 			LDecay.Max = 23;
 			LDecay.Min = 5;
 			GR.Max = 0;
@@ -64,13 +64,13 @@ namespace Tiger.bas.DspParams
 			EffectsDis.Value = 0;
 			LAttack.Value = 0;
 			LDecay.Value = 10;
-			LThresHold.Value = (Int16)220;
-			LGain.Value = (Int32)0;
-			LRatio.Value = (Int32)0;
+			LThresHold.Value = 220;
+			LGain.Value = 0;
+			LRatio.Value = 0;
 			GR.Value = -30;
 			RMSThresHold.Max = 220;
 			RMSThresHold.Min = -260;
-			RMSThresHold.Value = (Int16)220;
+			RMSThresHold.Value = 220;
 			RMSAttack.Max = 500;
 			RMSAttack.Min = 1;
 			RMSAttack.Value = 10;

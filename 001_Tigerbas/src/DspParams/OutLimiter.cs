@@ -155,8 +155,8 @@ namespace Tiger.bas.DspParams
         {
             // Only the ranges of threshold and release are set here, not their values.
             Bypass = true;
-            N_Release.Min = (int)1;
-            N_Release.Max = (int)1000;
+            N_Release.Min = 1;
+            N_Release.Max = 1000;
             N_Threshold.Min = -4800; //-48
             N_Threshold.Max = 0; //0
             CLevel = 0;

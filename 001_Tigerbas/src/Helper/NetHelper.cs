@@ -188,10 +188,10 @@ namespace Tiger.bas.Helper
             }
 
             string[] ss = ipaddr.Split('.');
-            return (uint)((Convert.ToUInt32(ss[0]) << 24) & 0xFF000000) |
-                (uint)((Convert.ToUInt32(ss[1]) << 16) & 0x00FF0000) |
-                (uint)((Convert.ToUInt32(ss[2]) << 8) & 0x0000FF00) |
-                (uint)(Convert.ToUInt32(ss[3]));
+            return ((Convert.ToUInt32(ss[0]) << 24) & 0xFF000000) |
+                ((Convert.ToUInt32(ss[1]) << 16) & 0x00FF0000) |
+                ((Convert.ToUInt32(ss[2]) << 8) & 0x0000FF00) |
+                Convert.ToUInt32(ss[3]);
         }
 
         /// <summary>

@@ -710,7 +710,7 @@ namespace Tiger.bas.Manager
                     {
                         if (GpiOparamList[i].Onoff == false)
                         {
-                            data.Add((byte)0);
+                            data.Add(0);
                         }
                         else
                         {

@@ -59,7 +59,7 @@ namespace Tiger.bas.Manager
         /// </summary>
         public void GetPresetList() 
         {
-            Protocal.GetPresetInfo(Ip, (uint)0);
+            Protocal.GetPresetInfo(Ip, 0);
             Protocal.GetPresetNewInfo(0);
         }
 
@@ -76,7 +76,7 @@ namespace Tiger.bas.Manager
 
         public void UpLoad(int index, string path, uint topoKey)
         {
-            Protocal.UploadTopoMat(Ip, 0, (uint)index, path, (uint)topoKey);
+            Protocal.UploadTopoMat(Ip, 0, (uint)index, path, topoKey);
         }
 
         public void Download(uint topo, int index, string path)

@@ -39,7 +39,7 @@ namespace Tiger.app.SettingForm
                 // This compares the stored ControlType with SelectedIndex + 1, the input-range
                 // code, so an output event whose code carries the +129 offset never matches it
                 // here and the apply button is enabled.
-                if ((long)Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (cmbEventType.SelectedIndex + 1))
+                if (Manager.DevManager.GpiOparamList[ActiveGpiOnum].ControlType != (cmbEventType.SelectedIndex + 1))
                 {
                     btnApply.Enabled = true;
                 }

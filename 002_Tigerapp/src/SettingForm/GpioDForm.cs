@@ -230,7 +230,7 @@ namespace Tiger.app.SettingForm
                 // example, position 2 gives 3 for an input, which is Level, and 3 + 128 = 131
                 // (0x83) for an output, which is Dismute. The case labels below depend on this
                 // offset.
-                ActiveGpioType = (uint)(ActiveGpioType + 128);
+                ActiveGpioType = ActiveGpioType + 128;
             }
             DevManager.GpiOparamList[ActiveGpiOnum].ControlType = ActiveGpioType;
             switch (ActiveGpioType)

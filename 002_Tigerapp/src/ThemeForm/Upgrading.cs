@@ -46,7 +46,7 @@ namespace Tiger.app.ThemeForm
                 TagNetMsg data = (TagNetMsg)e.Obj;
                 if (data.MsgTotalnum != 0)
                 {
-                    _progress.Value = Math.Min(100, (int)((data.MsgNum * 100) / data.MsgTotalnum));
+                    _progress.Value = Math.Min(100, (data.MsgNum * 100) / data.MsgTotalnum);
                 }
             }
         }

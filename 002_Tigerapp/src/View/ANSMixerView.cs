@@ -99,7 +99,7 @@ namespace Tiger.app.View.SimpleView
                 // metered itself; otherwise it is shifted up by MaxChannelCount. Example: with
                 // MaxChannelCount 16, pasting onto channel 3 gives 3 or 19. The output reference
                 // always takes the same value.
-                int value = ChanNumber + (_sourceData.MeterRefInRouterValue.Value == _sourceData.ChanNumber ? 0 : (int)BasicConfig.MaxChannelCount);
+                int value = ChanNumber + (_sourceData.MeterRefInRouterValue.Value == _sourceData.ChanNumber ? 0 : BasicConfig.MaxChannelCount);
                 MeterRefInRouterValue.Value = value;
                 OutputRefInRouterValue.Value = value;
                 Invert.Value = _sourceData.Invert.Value;
@@ -197,7 +197,7 @@ namespace Tiger.app.View.SimpleView.DanteView
                 // Same mapping as the non-L input data: this channel's number when the source
                 // metered itself, else this number plus MaxChannelCount, written to both the meter
                 // and output references.
-                int value = ChanNumber + (_sourceData.MeterRefInRouterValue.Value == _sourceData.ChanNumber ? 0 : (int)BasicConfig.MaxChannelCount);
+                int value = ChanNumber + (_sourceData.MeterRefInRouterValue.Value == _sourceData.ChanNumber ? 0 : BasicConfig.MaxChannelCount);
                 MeterRefInRouterValue.Value = value;
                 OutputRefInRouterValue.Value = value;
                 Invert.Value = _sourceData.Invert.Value;

@@ -436,7 +436,7 @@ namespace Tiger.gui.UserControls
             {
                 // Only a band's centre point can be dragged; gain is stored times 100, so the
                 // multiplier here is fixed rather than taken from levelDecimalOffset.
-                geqParam.GEQGain[MouseEQ.band].Value = (int)Convert.ToInt16((GetD(e.Location.Y)) * 100);
+                geqParam.GEQGain[MouseEQ.band].Value = Convert.ToInt16((GetD(e.Location.Y)) * 100);
             }
             return true;
         }
@@ -454,8 +454,8 @@ namespace Tiger.gui.UserControls
                     // Each band owns three circle points in a row, so dividing the point index by
                     // 3 gives the band. Only centre points count: the width points are hidden and
                     // lie on other bands. Later matches override earlier ones.
-                    currentEQIndex = (int)i / 3;
-                    CurrentEQIndex = (int)currentEQIndex;
+                    currentEQIndex = i / 3;
+                    CurrentEQIndex = currentEQIndex;
                 }
             }
         }

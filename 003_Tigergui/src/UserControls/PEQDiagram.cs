@@ -204,7 +204,7 @@ namespace Tiger.gui.UserControls
                 Point point = PointToClient(Control.MousePosition);
                 float f = GetF(e.X);
                 float g = GetD(e.Y);
-                peqParam.EQFilter[MouseEQ.band].Gain.Value = (int)Convert.ToInt16((g) * GetMultiple(levelDecimalOffset));
+                peqParam.EQFilter[MouseEQ.band].Gain.Value = Convert.ToInt16((g) * GetMultiple(levelDecimalOffset));
                 // Frequency is capped at 20000 Hz and scaled by freqDecimalOffset; the gain is
                 // scaled by levelDecimalOffset and must fit in a short.
                 peqParam.EQFilter[MouseEQ.band].Freq.Value = Convert.ToUInt32((f > 20000 ? 20000 : f) * GetMultiple(freqDecimalOffset));

@@ -407,9 +407,9 @@ namespace Tiger.app.View.SimpleView
         /// </summary>
         void AECNsLevel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (_localAecMixerData != null && _levelNsDic.ContainsKey((int)_localAecMixerData.AECNsLevel.Value))
+            if (_localAecMixerData != null && _levelNsDic.ContainsKey(_localAecMixerData.AECNsLevel.Value))
             {
-                comboBox_ns_level.MyText = _levelNsDic[(int)_localAecMixerData.AECNsLevel.Value];
+                comboBox_ns_level.MyText = _levelNsDic[_localAecMixerData.AECNsLevel.Value];
             }
         }
 
@@ -418,9 +418,9 @@ namespace Tiger.app.View.SimpleView
         /// </summary>
         void AECLevel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (_localAecMixerData != null && _levelDic.ContainsKey((int)_localAecMixerData.AECLevel.Value))
+            if (_localAecMixerData != null && _levelDic.ContainsKey(_localAecMixerData.AECLevel.Value))
             {
-                comboBox_level.MyText = _levelDic[(int)_localAecMixerData.AECLevel.Value];
+                comboBox_level.MyText = _levelDic[_localAecMixerData.AECLevel.Value];
             }
 
         }

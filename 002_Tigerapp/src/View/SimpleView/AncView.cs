@@ -124,7 +124,7 @@ namespace Tiger.app.View.SimpleView
             levelDisplay_LevelSense.DividedPoints = new float[] { (float)-600.0 * 10, (float)-480.0 * 10, (float)-360.0 * 10, (float)-240.0 * 10, (float)-120.0 * 10, (float)0.0 * 10, (float)120.0 * 10, (float)240.0 * 10 };
             // Same tenth-unit scale as the level meter, with the top tick at 1200 instead of 2400
             // because the threshold slider's range in the designer ends at 1200.
-            levelTrackBar_Threshold.DividedPoints = new int[] { (int)(int)-600.0 * 10, (int)-480.0 * 10, (int)-360.0 * 10, (int)-240.0 * 10, (int)-120.0 * 10, (int)0.0 * 10, (int)120.0 * 10 };
+            levelTrackBar_Threshold.DividedPoints = new int[] { (int)-600.0 * 10, (int)-480.0 * 10, (int)-360.0 * 10, (int)-240.0 * 10, (int)-120.0 * 10, (int)0.0 * 10, (int)120.0 * 10 };
         }
 
         /// <summary>

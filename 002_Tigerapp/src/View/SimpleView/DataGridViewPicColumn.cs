@@ -73,7 +73,7 @@ namespace Tiger.app.View.SimpleView
             }
             // Centres the image in the cell at its natural size. A 16-pixel image in a 30x22 cell
             // is placed at offset (7, 3).
-            Rectangle cellImageBound = new Rectangle(new Point(cellBounds.Location.X + (int)(cellBounds.Width - _imageUp.Width) / 2, cellBounds.Location.Y + (int)(cellBounds.Height - _imageUp.Height) / 2),
+            Rectangle cellImageBound = new Rectangle(new Point(cellBounds.Location.X + (cellBounds.Width - _imageUp.Width) / 2, cellBounds.Location.Y + (cellBounds.Height - _imageUp.Height) / 2),
                 new Size(_imageUp.Width, _imageUp.Height));
             graphics.DrawImage(_imageUp, cellImageBound);
             return cellBounds;

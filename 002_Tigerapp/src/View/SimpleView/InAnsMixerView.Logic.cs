@@ -418,8 +418,8 @@ namespace Tiger.app.View.SimpleView
         /// Only levels listed in _levelDic update the text.
         /// </summary>
         private void ANSLevel_PropertyChanged(object sender, PropertyChangedEventArgs e) {
-            if (this._ansMixerViewData != null && this._levelDic.ContainsKey((int)this._ansMixerViewData.ANSLevel.Value)) {
-                this._comboBoxLevel.MyText = this._levelDic[(int)this._ansMixerViewData.ANSLevel.Value];
+            if (this._ansMixerViewData != null && this._levelDic.ContainsKey(this._ansMixerViewData.ANSLevel.Value)) {
+                this._comboBoxLevel.MyText = this._levelDic[this._ansMixerViewData.ANSLevel.Value];
             }
         }
 

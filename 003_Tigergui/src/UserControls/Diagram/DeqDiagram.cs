@@ -360,11 +360,11 @@ namespace Tiger.gui.UserControls.Diagram
             // A threshold off the grid is placed along the diagonal, so it stays on the unity line
             // outside the visible area.
             if (dTHratio < MinScale)
-                thresholdPoint = new Point(rect.Left - (int)(System.Math.Abs(dTHratio - MinScale) * num),
-                    rect.Bottom + (int)(System.Math.Abs(dTHratio - MinScale) * num));
+                thresholdPoint = new Point(rect.Left - System.Math.Abs(dTHratio - MinScale) * num,
+                    rect.Bottom + System.Math.Abs(dTHratio - MinScale) * num);
             else if (dTHratio > MaxScale)
-                thresholdPoint = new Point(rect.Right + (int)(System.Math.Abs(dTHratio - MaxScale) * num),
-                    rect.Top - (int)(System.Math.Abs(dTHratio - MaxScale) * num));
+                thresholdPoint = new Point(rect.Right + System.Math.Abs(dTHratio - MaxScale) * num,
+                    rect.Top - System.Math.Abs(dTHratio - MaxScale) * num);
             switch (DEQMode_place)
             {
                 case DEQFilter.DEQMode.CutBelow:

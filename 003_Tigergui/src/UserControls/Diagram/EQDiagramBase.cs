@@ -949,8 +949,8 @@ namespace Tiger.gui.UserControls.Diagram
                     {
                         double cosVal, sinVal;
 
-                        cosVal = Math.Cos((double)-k * wT);
-                        sinVal = Math.Sin((double)-k * wT);
+                        cosVal = Math.Cos(-k * wT);
+                        sinVal = Math.Sin(-k * wT);
 
                         numerReal += B[k] * cosVal;
                         numerImag += B[k] * sinVal;
