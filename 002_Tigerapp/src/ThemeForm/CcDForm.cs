@@ -456,7 +456,7 @@ namespace Tiger.app.ThemeForm
             int m;
             int n;
             int num;
-            int num2;
+            int step;
             int sel1 = m_cbCommand1.SelectedIndex;
             int sel2 = m_cbCommand2.SelectedIndex;
             m_cbChannel.Items.Clear();
@@ -559,17 +559,17 @@ namespace Tiger.app.ThemeForm
                     }
                     else if (suffs[1] == "hex")
                     {
-                        for (num2 = 0; num2 < 8; num2++)
+                        for (step = 0; step < 8; step++)
                         {
-                            m_cbChannel2.Items.Add(_divData[0] + ((num2 + 1) * 6) + "dB");
+                            m_cbChannel2.Items.Add(_divData[0] + ((step + 1) * 6) + "dB");
                         }
-                        for (num2 = 0; num2 < 8; num2++)
+                        for (step = 0; step < 8; step++)
                         {
-                            m_cbChannel2.Items.Add(_divData[1] + ((num2 + 1) * 6) + "dB");
+                            m_cbChannel2.Items.Add(_divData[1] + ((step + 1) * 6) + "dB");
                         }
-                        for (num2 = 0; num2 < 4; num2++)
+                        for (step = 0; step < 4; step++)
                         {
-                            m_cbChannel2.Items.Add(_divData[2] + ((num2 + 1) * 12) + "dB");
+                            m_cbChannel2.Items.Add(_divData[2] + ((step + 1) * 12) + "dB");
                         }
 
                         m_cbChannel2.Enabled = true;
