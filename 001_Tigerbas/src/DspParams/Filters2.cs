@@ -264,7 +264,7 @@ namespace Tiger.bas.DspParams
         {
             double b, c, d;
             double pi = 3.1415926535897932384626433832795;
-            double wca = Math.Tan(2 * pi * (double)fc / (double)fs / 2);
+            double wca = Math.Tan(2 * pi * (double)fc / fs / 2);
 
             double[] realpart = new double[8];
             double[] imagpart = new double[8];
@@ -325,10 +325,10 @@ namespace Tiger.bas.DspParams
 
                         sos[i, 0] = (float)(wca / b);
                         sos[i, 1] = (float)(-wca / b);
-                        sos[i, 2] = (float)0;
+                        sos[i, 2] = 0;
                         sos[i, 3] = 1;
                         sos[i, 4] = (float)((wca * wca + realpart[i]) / b);
-                        sos[i, 5] = (float)0;
+                        sos[i, 5] = 0;
                     }
                     else
                     {
@@ -688,12 +688,12 @@ namespace Tiger.bas.DspParams
 
             for (int i = 0; i < section; i++)
             {
-                double t1 = (double)sos[i, 0];
-                double t2 = (double)sos[i, 1];
-                double t3 = (double)sos[i, 2];
-                double t4 = (double)sos[i, 3];
-                double t5 = (double)sos[i, 4];
-                double t6 = (double)sos[i, 5];
+                double t1 = sos[i, 0];
+                double t2 = sos[i, 1];
+                double t3 = sos[i, 2];
+                double t4 = sos[i, 3];
+                double t5 = sos[i, 4];
+                double t6 = sos[i, 5];
 
                 sos1[i][0] = t3 * beta * beta - t2 * beta + t1;
                 sos1[i][1] = t2 + t2 * beta * beta - 2 * t1 * beta - 2 * t3 * beta;

@@ -246,12 +246,12 @@ namespace Tiger.bas.DspParams
             // Only ranges and the ratio default are set here; threshold and gain keep their
             // current raw values.
             Bypass = true;
-            N_Attack.Min = (int)1;
-            N_Attack.Max = (int)500;
-            N_Release.Min = (int)1;
-            N_Release.Max = (int)1000;
-            N_Ratio.Min = (int)100; //1.0
-            N_Ratio.Max = (int)2000; //20.0
+            N_Attack.Min = 1;
+            N_Attack.Max = 500;
+            N_Release.Min = 1;
+            N_Release.Max = 1000;
+            N_Ratio.Min = 100; //1.0
+            N_Ratio.Max = 2000; //20.0
             // Raw 100 is ratio 1.0.
             N_Ratio.Value = 100; //设置默认为1.0
             N_Threshold.Min = -4800; //-48

@@ -213,7 +213,7 @@ namespace Tiger.bas.DspParams
                 e.N_Q.Min = 2;
                 e.N_Q.Max = 5000;
                 // Raw 2 is Q 0.02, the lower limit, until ResetParam sets 20.
-                e.N_Q.Value = (float)2;
+                e.N_Q.Value = 2;
                 EQSections.Add(e);
             }
             N_BypassAll.PropertyChanged += N_BypassAll_PropertyChanged;

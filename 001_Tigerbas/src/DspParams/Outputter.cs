@@ -81,11 +81,11 @@ namespace Tiger.bas.DspParams
             toltime.max = 86400 * 100;
             Alias.Value = "Output";
             // Range -7200..1200, that is -72.00 dB to +12.00 dB.
-            ChanGain.Max = (int)1200;
-            ChanGain.Min = (int)-7200;
-            ValidChanGain.Max = (int)1200;
-            ValidChanGain.Min = (int)-7200;
-            ValidChanGain.Value = (int)0;
+            ChanGain.Max = 1200;
+            ChanGain.Min = -7200;
+            ValidChanGain.Max = 1200;
+            ValidChanGain.Min = -7200;
+            ValidChanGain.Value = 0;
             Sensitivity.Max = 12;
             Sensitivity.min = 0;
             Sensitivity.Value = 0;
