@@ -80,7 +80,7 @@ namespace Tiger.bas.NetData
         {
             if(item == null)
                 return null;
-            object[] compileAttributes = (object[])item.GetCustomAttributes(typeof(CompileAttribute), true);
+            object[] compileAttributes = item.GetCustomAttributes(typeof(CompileAttribute), true);
             if (compileAttributes.Length > 0)
             {
                 return (CompileAttribute)compileAttributes[0];

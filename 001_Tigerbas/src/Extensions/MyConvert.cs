@@ -63,7 +63,7 @@ namespace Tiger.bas.Extensions
             // Input over 16 bytes is cut to 15; the last byte is always 0, so it is
             // null-terminated.
             Array.Copy(strArray, 0, temp, 0, strArray.Length > (4 * 4) ? ((4 * 4) - 1) : strArray.Length);
-            temp[(4 * 4) - 1] = (byte)0;
+            temp[(4 * 4) - 1] = 0;
             int[] result = new int[4];
             for (int i = 0; i < 4; i++)
             {

@@ -823,7 +823,7 @@ namespace Tiger.bas.Manager
                 data = new int[info.FieldInfo.ItemIndexs.Length + 1];
                 for (int i = 0; i < info.FieldInfo.ItemIndexs.Length; i++)
                 {
-                    data[i] = (int)info.FieldInfo.ItemIndexs[i];
+                    data[i] = info.FieldInfo.ItemIndexs[i];
                 }
             }
             // Any other field type leaves data null, and this line then throws.
@@ -873,13 +873,13 @@ namespace Tiger.bas.Manager
                 {
                     MixerAux_t mixerAuxT = (MixerAux_t)obj;
 
-                    IndexToParamDic[(int)mixerAuxT.TargetId].FillParams(obj);
+                    IndexToParamDic[mixerAuxT.TargetId].FillParams(obj);
                 }
                 else if (audProcrT.PType == tagProcerType.emHugeMixerAux)
                 {
                     HugeMixerAux_t mixerAuxT = (HugeMixerAux_t)obj;
 
-                    IndexToParamDic[(int)mixerAuxT.TargetId].FillParams(obj);
+                    IndexToParamDic[mixerAuxT.TargetId].FillParams(obj);
                 }
                 else
                 {
