@@ -211,7 +211,7 @@ namespace Tiger.app.SettingForm
                 }
                 else
                 {
-                    cmbSetLevelChn.SelectedIndex = (int)DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Channel;
+                    cmbSetLevelChn.SelectedIndex = DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Channel;
                 }
 
             }
@@ -238,7 +238,7 @@ namespace Tiger.app.SettingForm
                 }
                 else
                 {
-                    cmbSetLevelChn.SelectedIndex = (int)DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Channel;
+                    cmbSetLevelChn.SelectedIndex = DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Channel;
                 }
             }
         }
@@ -277,14 +277,14 @@ namespace Tiger.app.SettingForm
                     convValue = 0.1;
                 }
                 int level = (int)(convValue * 10);
-                trackLevelStep.Value = (int)level;
+                trackLevelStep.Value = level;
                 // Writing the clamped value back raises TextChanged again. On that pass the text
                 // already matches, so the value settles.
                 if (Convert.ToDouble(txtSetLevelStep.Text.Trim()) != trackLevelStep.Value / 10.0)
                 {
                     txtSetLevelStep.Text = ((float)((int)trackLevelStep.Value) / 10.0f).ToString();
                 }
-                if ((int)DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Step != level)
+                if (DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Step != level)
                 {
                     btnApply.Enabled = true;
                 }
@@ -314,8 +314,8 @@ namespace Tiger.app.SettingForm
                     convValue = 0.1;
                 }
                 int level = (int)(convValue * 10);
-                trackLevelStep.Value = (int)level;
-                if ((int)DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Step != level)
+                trackLevelStep.Value = level;
+                if (DevManager.GpiOparamList[ActiveGpiOnum].SetLevel.Step != level)
                 {
                     btnApply.Enabled = true;
                 }
@@ -470,7 +470,7 @@ namespace Tiger.app.SettingForm
             string str = "";
             if (bytes != null)
             {
-                for (int iidx = 0; iidx < (int)len; ++iidx)
+                for (int iidx = 0; iidx < len; ++iidx)
                 {
                     str += bytes[iidx].ToString("X02");
                 }
@@ -523,7 +523,7 @@ namespace Tiger.app.SettingForm
                 }
                 else
                 {
-                    cmbSetMuteChn.SelectedIndex = (int)DevManager.GpiOparamList[ActiveGpiOnum].SetMute.Channel;
+                    cmbSetMuteChn.SelectedIndex = DevManager.GpiOparamList[ActiveGpiOnum].SetMute.Channel;
                 }
             }
         }
@@ -545,7 +545,7 @@ namespace Tiger.app.SettingForm
                 }
                 else
                 {
-                    cmbSetMuteChn.SelectedIndex = (int)DevManager.GpiOparamList[ActiveGpiOnum].SetMute.Channel;
+                    cmbSetMuteChn.SelectedIndex = DevManager.GpiOparamList[ActiveGpiOnum].SetMute.Channel;
                 }
             }
         }
@@ -570,7 +570,7 @@ namespace Tiger.app.SettingForm
                 }
                 else
                 {
-                    cmbDisMuteChn.SelectedIndex = (int)DevManager.GpiOparamList[ActiveGpiOnum].DisMute.Channel;
+                    cmbDisMuteChn.SelectedIndex = DevManager.GpiOparamList[ActiveGpiOnum].DisMute.Channel;
                 }
             }
         }
@@ -592,7 +592,7 @@ namespace Tiger.app.SettingForm
                 }
                 else
                 {
-                    cmbDisMuteChn.SelectedIndex = (int)DevManager.GpiOparamList[ActiveGpiOnum].DisMute.Channel;
+                    cmbDisMuteChn.SelectedIndex = DevManager.GpiOparamList[ActiveGpiOnum].DisMute.Channel;
                 }
             }
         }
@@ -617,7 +617,7 @@ namespace Tiger.app.SettingForm
                 }
                 else
                 {
-                    cmbDisLevelChn.SelectedIndex = (int)DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Channel;
+                    cmbDisLevelChn.SelectedIndex = DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Channel;
                 }
             }
         }
@@ -639,7 +639,7 @@ namespace Tiger.app.SettingForm
                 }
                 else
                 {
-                    cmbDisLevelChn.SelectedIndex = (int)DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Channel;
+                    cmbDisLevelChn.SelectedIndex = DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Channel;
                 }
             }
         }
