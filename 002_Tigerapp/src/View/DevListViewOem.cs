@@ -660,7 +660,7 @@ namespace Tiger.app.View.SimpleView
                 if (string.IsNullOrEmpty(ctx)) { ctx = sceneDefaultName[i]; }
 
 
-                DorpDownPair<string, object> item = new DorpDownPair<string, object>(ctx, (object)i);
+                DorpDownPair<string, object> item = new DorpDownPair<string, object>(ctx, i);
                 comboBoxScene1Items.Add(item);
             }
 
@@ -668,9 +668,9 @@ namespace Tiger.app.View.SimpleView
             comboBox_sceneName.DataSource = comboBoxScene1Items;
             if (comboBox_sceneName.DataSource != null)
             {
-                if (current_scene > 0 && current_scene <= ((List<DorpDownPair<string, object>>)comboBox_sceneName.DataSource).Count)
+                if (current_scene > 0 && current_scene <= comboBox_sceneName.DataSource.Count)
                 {
-                    comboBox_sceneName.DorpDownSelectItem = ((List<DorpDownPair<string, object>>)comboBox_sceneName.DataSource)[current_scene - 1];
+                    comboBox_sceneName.DorpDownSelectItem = comboBox_sceneName.DataSource[current_scene - 1];
                 }
             }
             comboBox_sceneName.SelectItemChanged += new EventHandler(comboBox_sceneName_SelectItemChanged);

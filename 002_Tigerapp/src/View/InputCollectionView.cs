@@ -527,7 +527,7 @@ namespace Tiger.app.View.SimpleView
             chanlMute = viewList.GetRange(0, 16).Where(d => d.Visible).Select(d => (d as InputView).InpViewData.Mute).ToList();
             TelQicView telView = ViewCollection.GetView<TelQicView>("TelQicView");
             telView.ViewData = ViewDataService.GetViewData(typeof(TelQicViewData), 17);
-            chanlMute.Add((telView.TelQViewData as TelQicViewData).InMute);
+            chanlMute.Add(telView.TelQViewData.InMute);
             ctrlDic.Add(this.Mute, chanlMute);
             //更新快键控制
             foreach (var ctrl in ctrlDic)

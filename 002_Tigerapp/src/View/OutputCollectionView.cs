@@ -57,19 +57,19 @@ namespace Tiger.app.View.SimpleView
         private void Binding()
         {
             //绑定计量台
-            SelectedBinding.Binding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is OutputView).ToArray());
+            SelectedBinding.Binding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
             Service.CurrentIoView.Binding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
             //绑定USB计量台
-            SelectedBinding.Binding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is UsbView).ToArray());
+            SelectedBinding.Binding("Outputs", viewAllList.Where((info) => info is UsbView).ToArray());
             Service.CurrentIoView.Binding("Outputs", viewAllList.Where((info) => info is UsbView).ToArray());
         }
         private void UnBinding()
         {
             //绑定计量台
-            SelectedBinding.UnBinding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is OutputView).ToArray());
+            SelectedBinding.UnBinding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
             Service.CurrentIoView.UnBinding("Outputs", viewAllList.Where((info) => info is OutputView).ToArray());
             //绑定USB计量台
-            SelectedBinding.UnBinding("Outputs", (ISelectedable[])viewAllList.Where((info) => info is UsbView).ToArray());
+            SelectedBinding.UnBinding("Outputs", viewAllList.Where((info) => info is UsbView).ToArray());
             Service.CurrentIoView.UnBinding("Outputs", viewAllList.Where((info) => info is UsbView).ToArray());
         }
         #region 公有方法

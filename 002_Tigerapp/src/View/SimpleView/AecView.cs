@@ -150,7 +150,7 @@ namespace Tiger.app.View.SimpleView
             {
                 _levelDic.Add(levelValue[i], _levelName[i]);
             }
-            var levelSource = (List<DorpDownPair<string, object>>)comboBox_level.DataSource;
+            var levelSource = comboBox_level.DataSource;
             // The list must not hold more items than there are names, or the index runs past
             // _levelName.
             for (int i = 0; i < levelSource.Count; i++)
@@ -165,7 +165,7 @@ namespace Tiger.app.View.SimpleView
                 // Noise levels are keyed in steps of 6, so the names map to 0, 6, 12 and so on.
                 _levelNsDic.Add(i * 6, _levelNsName[i]);
             }
-            var levelNsSource = (List<DorpDownPair<string, object>>)comboBox_ns_level.DataSource;
+            var levelNsSource = comboBox_ns_level.DataSource;
             for (int i = 0; i < levelNsSource.Count; i++)
             {
                 levelNsSource[i].Name = _levelNsName[i];
@@ -173,12 +173,12 @@ namespace Tiger.app.View.SimpleView
 
             // Renaming the items does not change the text already shown, so the selected item's
             // new name is written back to the box.
-            var nsSelectItem = (DorpDownPair<string, object>)comboBox_ns_level.DorpDownSelectItem;
+            var nsSelectItem = comboBox_ns_level.DorpDownSelectItem;
             if (nsSelectItem != null)
             {
                 comboBox_ns_level.MyText = nsSelectItem.Name;
             }
-            var levelSelectItem = (DorpDownPair<string, object>)comboBox_level.DorpDownSelectItem;
+            var levelSelectItem = comboBox_level.DorpDownSelectItem;
             if (levelSelectItem != null)
             {
                 comboBox_level.MyText = levelSelectItem.Name;

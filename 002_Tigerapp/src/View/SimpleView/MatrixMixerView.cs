@@ -561,7 +561,7 @@ namespace Tiger.app.View.SimpleView
 
                 // The index is boxed into Tag, and the double-click handler reads it back with
                 // Convert.ToInt32.
-                _danteBoxTrees[i].TvTreeView.Tag = (object)i;
+                _danteBoxTrees[i].TvTreeView.Tag = i;
                 _danteBoxTrees[i].Nodes.Clear();
                 _danteBoxTrees[i].Nodes.Add(node);
                 _danteBoxTrees[i].Text = node.Text;
@@ -626,7 +626,7 @@ namespace Tiger.app.View.SimpleView
             switch (e.Result)
             {
                 case StrCode.Exec_OK:
-                    uint devip = (uint)e.MsgSrc;
+                    uint devip = e.MsgSrc;
                     uint localip = BitConverter.ToUInt32(UDP.LocalIP.GetAddressBytes(), 0);
                     break;
                 default:

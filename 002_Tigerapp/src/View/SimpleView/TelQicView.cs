@@ -245,8 +245,8 @@ namespace Tiger.app.View.SimpleView
             }
             // InMix is indexed by the selected output and OutMix by the selected input, so both
             // numbers must lie within their arrays.
-            radioCheckButton6.Value = (INotifyValue) _telQViewData.InMix[CurrentIoView.CurrentOutNumber];
-            checkedButton1.Value = (INotifyValue) _telQViewData.OutMix[CurrentIoView.CurrentInNumber];
+            radioCheckButton6.Value = _telQViewData.InMix[CurrentIoView.CurrentOutNumber];
+            checkedButton1.Value = _telQViewData.OutMix[CurrentIoView.CurrentInNumber];
         }
 
         private void TelViewMouseEnter(object sender, EventArgs e)
@@ -277,14 +277,14 @@ namespace Tiger.app.View.SimpleView
         {
             if (_telQViewData != null)
             {
-                radioCheckButtonM1.Value = (INotifyValue) _telQViewData.InMute;
-                radioCheckButtonM2.Value = (INotifyValue) _telQViewData.OutMute;
-                levelTrackBar_Gain.Value = (INotifyValue) _telQViewData.inChanGain;
-                levelTrackBar1.Value = (INotifyValue) _telQViewData.outChanGain;
-                myTextBox_Gain.Value = (INotifyValue) _telQViewData.inChanGain;
-                myTextBox1.Value = (INotifyValue) _telQViewData.outChanGain;
-                radioCheckButton6.Value = (INotifyValue) _telQViewData.InMix[CurrentIoView.CurrentOutNumber];
-                checkedButton1.Value = (INotifyValue) _telQViewData.OutMix[CurrentIoView.CurrentInNumber];
+                radioCheckButtonM1.Value = _telQViewData.InMute;
+                radioCheckButtonM2.Value = _telQViewData.OutMute;
+                levelTrackBar_Gain.Value = _telQViewData.inChanGain;
+                levelTrackBar1.Value = _telQViewData.outChanGain;
+                myTextBox_Gain.Value = _telQViewData.inChanGain;
+                myTextBox1.Value = _telQViewData.outChanGain;
+                radioCheckButton6.Value = _telQViewData.InMix[CurrentIoView.CurrentOutNumber];
+                checkedButton1.Value = _telQViewData.OutMix[CurrentIoView.CurrentInNumber];
 
             }
         }

@@ -385,7 +385,7 @@ namespace Tiger.app.View.SimpleView.DanteView
                 this.ViewList.Remove(data);
                 data.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
                 this.AutoSetMargin();
-                SelectedBinding.UnBinding("OutDCAs", (ISelectedable)data);
+                SelectedBinding.UnBinding("OutDCAs", data);
                 CurrentIoView.UnBinding("OutDCAs", new ICurrentView[] { data });
                 base.RemoveView(data);
                 this.ViewLayOut(gId);
@@ -541,7 +541,7 @@ namespace Tiger.app.View.SimpleView.DanteView
                 // Visibility comes from the module's output channel count. With OutChnnNum 8,
                 // strips with GroupId 0 to 7 are shown and the rest are hidden, and only shown
                 // strips join a group switch.
-                item.Visible = item.GroupId < (long)BasicConfig.ModuleInfo.OutChnnNum;
+                item.Visible = item.GroupId < BasicConfig.ModuleInfo.OutChnnNum;
             }
 
             MeterViewData meterViewData = ViewDataService.GetViewData(typeof(MeterViewData)) as MeterViewData;
