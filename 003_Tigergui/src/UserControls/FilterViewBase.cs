@@ -1001,7 +1001,7 @@ namespace Tiger.gui.UserControls
                 lhptype = 1;
                 // The frequency is divided by 10 and truncated, so HighFrep 12345 gives 1234. The
                 // response is computed at a fixed 48000 sample rate, not the fs field.
-                freqz_xover(filter_type,lhptype, (int)(highFrep/10.0), 48000, ax,ay,(int)iCount);
+                freqz_xover(filter_type,lhptype, (int)(highFrep/10.0), 48000, ax,ay,iCount);
             }
             if (lBypass)
             {
@@ -1010,14 +1010,14 @@ namespace Tiger.gui.UserControls
                 if (lFilterType == FilterType.Bessel) filter_type = 3;
                 section = lowOct;
                 lhptype = 2;
-                freqz_xover(filter_type, lhptype, (int)(lowFrep / 10.0), 48000, ax, az, (int)iCount);
+                freqz_xover(filter_type, lhptype, (int)(lowFrep / 10.0), 48000, ax, az, iCount);
             }
 
 
             // Adding the two dB curves multiplies their magnitudes.
             for (i = 0; i < ay.Length; i++)
             {
-                ay[i] =(float)( az[i] + ay[i]);
+                ay[i] = az[i] + ay[i];
             }
 
             m_ptCurve = new Point[iCount];
@@ -1157,7 +1157,7 @@ namespace Tiger.gui.UserControls
         /// </summary>
         protected float GetX(double Frequen)
         {
-            return (float)(((System.Math.Log((Frequen)) / System.Math.Log(10)) - 1) * 1d / (double)MaxF * (Width - bgMargin.Left)) + bgMargin.Left;
+            return (float)(((System.Math.Log((Frequen)) / System.Math.Log(10)) - 1) * 1d / MaxF * (Width - bgMargin.Left)) + bgMargin.Left;
         }
         /// <summary>
         /// MaxDb maps to bgMargin.Top and MinDb to graphHeight below it, so with ±15 the 0 dB line
@@ -1166,14 +1166,14 @@ namespace Tiger.gui.UserControls
         /// </summary>
         protected float GetY(double db)
         {
-            return (float)((MaxDb - db) / ((double)MaxDb - (double)MinDb) * (double)graphHeight) + bgMargin.Top;
+            return (float)((MaxDb - db) / ((double)MaxDb - (double)MinDb) * graphHeight) + bgMargin.Top;
         }
         /// <summary>
         /// Inverse of GetX: GetF(bgMargin.Left) is 10.
         /// </summary>
         protected float GetF(double X)
         {
-            double t2 = (X - (double)bgMargin.Left) * (double)MaxF / (double)(Width - bgMargin.Left) + 1;
+            double t2 = (X - (double)bgMargin.Left) * MaxF / (double)(Width - bgMargin.Left) + 1;
             double F = Math.Pow(10, t2);
             return (float)(F);
         }
@@ -1182,7 +1182,7 @@ namespace Tiger.gui.UserControls
         /// </summary>
         protected float GetD(double Y)
         {
-            return (float)(-((Y - bgMargin.Top) / (double)graphHeight * ((double)MaxDb - (double)MinDb) + (double)MinDb));
+            return (float)(-((Y - bgMargin.Top) / (double)graphHeight * ((double)MaxDb - (double)MinDb) + MinDb));
         }
 
         /// <summary>

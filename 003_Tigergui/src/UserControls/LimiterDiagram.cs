@@ -87,7 +87,7 @@ namespace Tiger.gui.UserControls
             Rectangle rect = GridValueRect;
 
             // LimitParam must be set before this runs; there is no null check here.
-            float lThresHold = (float)limitParam.LThresHold.Value / (float)GetMultiple(lThresHoldDecimalOffset);
+            float lThresHold = (float)limitParam.LThresHold.Value / GetMultiple(lThresHoldDecimalOffset);
 
             LinePoints[0] = new Point(rect.Left, rect.Bottom);
             // The same value is used for both axes, so the knee sits on the input equals output

@@ -44,7 +44,7 @@ namespace Tiger.gui.UserControls
         {
             // The fraction is truncated, not rounded: 50 gives 127 (127.5), 100 gives 255. Values
             // outside 0 to 100 give results outside 0 to 255.
-            return (int)(((double)percentage / 100.0) * 255.0);
+            return (int)((percentage / 100.0) * 255.0);
         }
     }
 }

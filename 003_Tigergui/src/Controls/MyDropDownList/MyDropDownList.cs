@@ -1072,8 +1072,8 @@ namespace Tiger.gui.Controls.MyDropDownList
 				{
 					// Images taller than the item are scaled to the item height and keep their
 					// aspect ratio. For example, a 32x32 image in a 16px item is drawn 16 wide.
-					width = (float)((float)image.Width * ((float)die.Bounds.Height
-						/ (float)image.Height));
+					width = ((float)image.Width * ((float)die.Bounds.Height
+						/ image.Height));
 					die.Graphics.DrawImage(image, new RectangleF(
 						die.Bounds.X + offsetX, die.Bounds.Y, width,
 						die.Bounds.Height));

@@ -426,7 +426,7 @@ namespace Tiger.gui.UserControls.Diagram
                 // Only the band's main point (ismidnumber 0) changes a gain. The gain is the
                 // cursor's value times 100, and Convert.ToInt16 throws OverflowException if that
                 // leaves the Int16 range.
-                geqParam.GEQGain[MouseEQ.band].Value = (int)Convert.ToInt16(GetD(e.Location.Y) * 100);
+                geqParam.GEQGain[MouseEQ.band].Value = Convert.ToInt16(GetD(e.Location.Y) * 100);
                 
             }
             return true;

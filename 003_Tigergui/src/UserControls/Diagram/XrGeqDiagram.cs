@@ -744,7 +744,7 @@ namespace Tiger.gui.UserControls.Diagram
             {
                 // Gain is stored as dB×100 in a 16-bit range; Convert.ToInt16 throws outside
                 // ±32767.
-                geqParam.GEQGain[MouseEQ.band].Value = (int)Convert.ToInt16((GetD(e.Location.Y) * 100));
+                geqParam.GEQGain[MouseEQ.band].Value = Convert.ToInt16((GetD(e.Location.Y) * 100));
             }
             return true;
         }
@@ -760,7 +760,7 @@ namespace Tiger.gui.UserControls.Diagram
                 {
                     // Each band has three circular points, so dividing the index by 3 gives the
                     // band. A later hit overrides an earlier one.
-                    CurrentEQIndex = (int)i / 3;
+                    CurrentEQIndex = i / 3;
                 }
             }
         }
