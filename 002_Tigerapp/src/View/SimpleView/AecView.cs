@@ -47,10 +47,10 @@ namespace Tiger.app.View.SimpleView
                 // Enabled state before this pass. The saved value is taken only on the
                 // enabled-to-locked step, so a repeated lock never overwrites it with the forced
                 // false.
-                bool flag = _danteInBtnList[k].Enabled;
+                bool wasEnabled = _danteInBtnList[k].Enabled;
                 if (_localAecMixerData.ExtMixerValues[j][k].Value && b)
                 {
-                    if (flag)
+                    if (wasEnabled)
                     {
                         _saveDanteStatus[k] = _localAecMixerData.DanteMixerValues[k].Value;
                     }
@@ -60,7 +60,7 @@ namespace Tiger.app.View.SimpleView
                     && !(_localAecMixerData.ExtMixerValues[j][k].Value && b);
                 // The remembered value comes back only when the button goes from locked to enabled
                 // in this pass.
-                if (_danteInBtnList[k].Enabled && !flag)
+                if (_danteInBtnList[k].Enabled && !wasEnabled)
                 {
                     _danteInBtnList[k].Value.Value = _saveDanteStatus[k];
                 }
@@ -81,10 +81,10 @@ namespace Tiger.app.View.SimpleView
             {
                 // Enabled state before this pass. It decides when _saveStatus is written and when
                 // it is read back.
-                bool flag = _checkedButtonList[k].Enabled;
+                bool wasEnabled = _checkedButtonList[k].Enabled;
                 if (_localAecMixerData.ExtMixerValues[j][k].Value && b)
                 {
-                    if (flag)
+                    if (wasEnabled)
                     {
                         _saveStatus[k] = _localAecMixerData.LocalMixerValues[k].Value;
                     }
@@ -113,7 +113,7 @@ namespace Tiger.app.View.SimpleView
                     _checkedButtonList[k].Enabled = false == _localAecMixerData.RemoteMixerValues[k].Value;
                     _remoteCheckedList[k].Enabled = false == (bool)_checkedButtonList[k].Value.Value;
                 }
-                if (_checkedButtonList[k].Enabled && !flag)
+                if (_checkedButtonList[k].Enabled && !wasEnabled)
                 {
                     _checkedButtonList[k].Value.Value = _saveStatus[k];
                 }
