@@ -562,22 +562,22 @@ namespace Tiger.app.View.SimpleView
             for (int i = 0; i < 8; i++)
             {
                 bool ischeck;
-                bool flag;
+                bool showRemove;
                 // The add entry shows when this channel is not yet a member of a DCA-type master,
                 // or when the master is unused.
                 ischeck = (!ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 1))
                                         || (!ViewCollection.DcaViewList[i].IsDcaUse());
                 // The remove entry shows only for an existing membership whose type matches.
-                flag = (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value) && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 1);
+                showRemove = (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value) && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 1);
 
                 (((RightMenu.Items["AddToDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = ischeck;
-                (((RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = flag;
+                (((RightMenu.Items["DelFromDcaInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = showRemove;
                 ischeck = (!ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 3))
                       || (!ViewCollection.DcaViewList[i].IsDcaUse());
-                flag = (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value) && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 3);
+                showRemove = (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanValueList[this.GroupId].Value) && (ViewCollection.DcaViewList[i].DViewData.DCAerParam.ChanType.Value == 3);
 
                 (((RightMenu.Items["AddToGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = ischeck;
-                (((RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = flag;
+                (((RightMenu.Items["DelFromGroupInput"] as UToolStripMenuItem).DropDownItems[(i + 21).ToString()]) as UToolStripMenuItem).Visible = showRemove;
             }
         }
         #endregion
