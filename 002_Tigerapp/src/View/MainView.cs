@@ -1878,7 +1878,7 @@ namespace Tiger.app.View
         public void BtnAutoLayout()
         {
             int maxallWidth = 0;
-            int num = 0;
+            int visibleCount = 0;
             // With more than 25 controls, the visiting order is control 0, then controls 25 to 30,
             // then 1 to 24. The buttons of blocks 13 to 15 are placed right after block 0.
             if (btnPanel.Controls.Count > 25)
@@ -1902,13 +1902,13 @@ namespace Tiger.app.View
                     if (p.Visible && p.Text != null && p.Text != "")
                     {
                         maxallWidth += p.maxWidth;
-                        num += 1;
+                        visibleCount += 1;
                     }
                 }
                 // If no button with text is visible, maxallWidth is 0 and the scale is infinite.
-                float bl = ((float)btnPanel.Width - (num - 1) * Resources.main_arrow.Width) / maxallWidth;
+                float bl = ((float)btnPanel.Width - (visibleCount - 1) * Resources.main_arrow.Width) / maxallWidth;
 
-                bool sy = ((maxallWidth + (num - 1) * Resources.main_arrow.Width - 5) > btnPanel.Width);
+                bool sy = ((maxallWidth + (visibleCount - 1) * Resources.main_arrow.Width - 5) > btnPanel.Width);
                 maxallWidth = 3;
 
                 for (int i = 0; i < btnPanel.Controls.Count; i++)
@@ -1951,12 +1951,12 @@ namespace Tiger.app.View
                     if (p.Visible && p.Text != null && p.Text != "")
                     {
                         maxallWidth += p.maxWidth;
-                        num += 1;
+                        visibleCount += 1;
                     }
                 }
-                float bl = ((float)btnPanel.Width - (num - 1) * Resources.main_arrow.Width) / maxallWidth;
+                float bl = ((float)btnPanel.Width - (visibleCount - 1) * Resources.main_arrow.Width) / maxallWidth;
 
-                bool sy = ((maxallWidth + (num - 1) * Resources.main_arrow.Width - 5) > btnPanel.Width);
+                bool sy = ((maxallWidth + (visibleCount - 1) * Resources.main_arrow.Width - 5) > btnPanel.Width);
                 maxallWidth = 3;
                 foreach (UPanel p in this.btnPanel.Controls)
                 {
