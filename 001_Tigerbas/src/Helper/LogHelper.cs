@@ -222,11 +222,11 @@ namespace Tiger.bas.Helper
                 else if (count == 3)
                 {
                     int index = fileName.LastIndexOf(underLine);
-                    string str1 = fileName.Substring(index + 1);
-                    int num = Convert.ToInt32(str1);
-                    num++;
-                    str1 = num.ToString();
-                    fileName = fileName.Substring(0, index + 1) + str1;
+                    string suffix = fileName.Substring(index + 1);
+                    int fileNumber = Convert.ToInt32(suffix);
+                    fileNumber++;
+                    suffix = fileNumber.ToString();
+                    fileName = fileName.Substring(0, index + 1) + suffix;
                     filePath = dicPath + PathSymbol.ToString() + fileName + pattern;
                 }
                 else
