@@ -357,14 +357,14 @@ namespace Tiger.app.Configuration
         public bool IsHideSerialNum { get; set; }
         public string GetDevMainVersion()
         {
-            int num = 0;
+            int dotCount = 0;
             for (int i = 0; i < DevMainVersion.Length; i++)
             {
                 if (DevMainVersion[i] == '.')
                 {
-                    num++;
+                    dotCount++;
                 }
-                if (num == 2)
+                if (dotCount == 2)
                 {
                     return DevMainVersion.Substring(0, i);
                 }
