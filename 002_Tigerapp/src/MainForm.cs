@@ -550,9 +550,9 @@ namespace Tiger.app
 					int sSysCpuLoad = (val[0] & 255) | ((val[1] & 255) << 8) | ((val[2] & 255) << 16) | val[3]  << 24;
 					// The device reports the load in hundredths of a percent, so 4321 is shown as
 					// 43.21 %.
-					float num = sSysCpuLoad / 100.00f;
+					float loadPercent = sSysCpuLoad / 100.00f;
 					label_DSPStatus.Visible = true;
-					label_DSPStatus.Text = num.ToString() + "  %";
+					label_DSPStatus.Text = loadPercent.ToString() + "  %";
 				}
 			}
 		}
