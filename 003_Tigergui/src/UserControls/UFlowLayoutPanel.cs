@@ -899,18 +899,18 @@ namespace Tiger.gui.UserControls
 
         private int GetVisiableNum(int id)
         {
-            int num = 0;
+            int visibleCount = 0;
             for (int i = 0; i < this.Controls.Count; i++)
             {
                 if (this.Controls[i].Tag is int)
                 {
                     if ((int)this.Controls[i].Tag < id && this.Controls[i].Visible)
                     {
-                        num++;
+                        visibleCount++;
                     }
                 }
             }
-            return num;
+            return visibleCount;
         }
 
         /// <summary>
