@@ -347,24 +347,24 @@ namespace Tiger.gui.UserControls.Diagram
             // Ratio is also in hundredths. For example, 250 becomes 2.5.
             float dEQRegulatorRatio = deqParam.dEQFilter[currentPoint].Ratio.Value / 100f;
             DEQFilter.DEQMode DEQMode_place = (DEQFilter.DEQMode)deqParam.dEQFilter[currentPoint].Mode.Value;
-            // num is the pixel width of one dB on the grid.
-            int num = GetPointByFreqGain(MaxScale, MaxScale).X - GetPointByFreqGain(MaxScale - 1, MaxScale).X;
+            // dbWidth is the pixel width of one dB on the grid.
+            int dbWidth = GetPointByFreqGain(MaxScale, MaxScale).X - GetPointByFreqGain(MaxScale - 1, MaxScale).X;
             Point Point1, Point2, Point3, Point4;
             // Point1 to Point4 are the top-left, bottom-left, bottom-right and top-right corners
             // of the extended -32 to 22 dB area.
-            Point1 = new Point(rect.Left - (int)(System.Math.Abs(mindB - MinScale) * num), rect.Top - (int)(System.Math.Abs(maxdB - MaxScale) * num));
-            Point2 = new Point(rect.Left - (int)(System.Math.Abs(mindB - MinScale) * num), rect.Bottom + (int)(System.Math.Abs(mindB - MinScale) * num));
-            Point3 = new Point(rect.Right + (int)(System.Math.Abs(maxdB - MaxScale) * num), rect.Bottom + (int)(System.Math.Abs(mindB - MinScale) * num));
-            Point4 = new Point(rect.Right + (int)(System.Math.Abs(maxdB - MaxScale) * num), rect.Top - (int)(System.Math.Abs(maxdB - MaxScale) * num));
+            Point1 = new Point(rect.Left - (int)(System.Math.Abs(mindB - MinScale) * dbWidth), rect.Top - (int)(System.Math.Abs(maxdB - MaxScale) * dbWidth));
+            Point2 = new Point(rect.Left - (int)(System.Math.Abs(mindB - MinScale) * dbWidth), rect.Bottom + (int)(System.Math.Abs(mindB - MinScale) * dbWidth));
+            Point3 = new Point(rect.Right + (int)(System.Math.Abs(maxdB - MaxScale) * dbWidth), rect.Bottom + (int)(System.Math.Abs(mindB - MinScale) * dbWidth));
+            Point4 = new Point(rect.Right + (int)(System.Math.Abs(maxdB - MaxScale) * dbWidth), rect.Top - (int)(System.Math.Abs(maxdB - MaxScale) * dbWidth));
             Point thresholdPoint = GetPointByFreqGain(dTHratio, dTHratio);
             // A threshold off the grid is placed along the diagonal, so it stays on the unity line
             // outside the visible area.
             if (dTHratio < MinScale)
-                thresholdPoint = new Point(rect.Left - System.Math.Abs(dTHratio - MinScale) * num,
-                    rect.Bottom + System.Math.Abs(dTHratio - MinScale) * num);
+                thresholdPoint = new Point(rect.Left - System.Math.Abs(dTHratio - MinScale) * dbWidth,
+                    rect.Bottom + System.Math.Abs(dTHratio - MinScale) * dbWidth);
             else if (dTHratio > MaxScale)
-                thresholdPoint = new Point(rect.Right + System.Math.Abs(dTHratio - MaxScale) * num,
-                    rect.Top - System.Math.Abs(dTHratio - MaxScale) * num);
+                thresholdPoint = new Point(rect.Right + System.Math.Abs(dTHratio - MaxScale) * dbWidth,
+                    rect.Top - System.Math.Abs(dTHratio - MaxScale) * dbWidth);
             switch (DEQMode_place)
             {
                 case DEQFilter.DEQMode.CutBelow:
@@ -396,9 +396,9 @@ namespace Tiger.gui.UserControls.Diagram
                     Point_D = new Point(Point3.X, Point1.Y);
                     break;
                 case DEQFilter.DEQMode.BoostBelow:
-                    // The 2 * num shift moves A two dB further along the diagonal.
-                    Point_A = new Point(GetPointByFreqGain(20 - dEQRegulatorLevel, 20).X + 2 * num,
-                     GetPointByFreqGain(20 - dEQRegulatorLevel, 20).Y - 2 * num);
+                    // The 2 * dbWidth shift moves A two dB further along the diagonal.
+                    Point_A = new Point(GetPointByFreqGain(20 - dEQRegulatorLevel, 20).X + 2 * dbWidth,
+                     GetPointByFreqGain(20 - dEQRegulatorLevel, 20).Y - 2 * dbWidth);
                     Point_C = thresholdPoint;
                     Point_D = new Point(Point1.X, Point2.Y);
                     int pointX_D = (int)(Point_C.X + (Point_C.Y - Point1.Y) / dEQRegulatorRatio);
@@ -420,10 +420,10 @@ namespace Tiger.gui.UserControls.Diagram
                     }
                     break;
                 case DEQFilter.DEQMode.CutAbove:
-                    // The 12 * num shift moves A twelve dB further along the diagonal towards the
+                    // The 12 * dbWidth shift moves A twelve dB further along the diagonal towards the
                     // lower left.
-                    Point_A = new Point(GetPointByFreqGain(-20, dEQRegulatorLevel - 20).X - 12 * num,
-                        GetPointByFreqGain(-20, dEQRegulatorLevel - 20).Y + 12 * num);
+                    Point_A = new Point(GetPointByFreqGain(-20, dEQRegulatorLevel - 20).X - 12 * dbWidth,
+                        GetPointByFreqGain(-20, dEQRegulatorLevel - 20).Y + 12 * dbWidth);
                     Point_C = thresholdPoint;
                     Point_D = new Point(Point3.X, Point1.Y);
                     int pointY_D = (int)(Point_C.Y + (Point_C.X - Point1.X) / dEQRegulatorRatio);
@@ -447,8 +447,8 @@ namespace Tiger.gui.UserControls.Diagram
                 case DEQFilter.DEQMode.BoostAbove:
                     // A is placed from the level measured downward from the top-right corner, then
                     // shifted two dB along the diagonal.
-                    Point_A = new Point(GetPointByFreqGain(20, 20 - dEQRegulatorLevel).X + 2 * num,
-                        GetPointByFreqGain(20, 20 - dEQRegulatorLevel).Y - 2 * num);
+                    Point_A = new Point(GetPointByFreqGain(20, 20 - dEQRegulatorLevel).X + 2 * dbWidth,
+                        GetPointByFreqGain(20, 20 - dEQRegulatorLevel).Y - 2 * dbWidth);
                     Point_C = thresholdPoint;
                     Point_D = new Point(Point1.X, Point2.Y);
                     int pointY_D1 = (int)(Point_C.Y - (Point3.X - Point_C.X) / dEQRegulatorRatio);
