@@ -329,12 +329,12 @@ namespace Tiger.app.SettingForm
                         // the earlier command stays in place.
                         if (IsHex(txtSetCmd.Text))
                         {
-                            string[] str1 = txtSetCmd.Text.Trim().Split(' ');
-                            byte[] data1 = new byte[str1.Length];
+                            string[] cmdTokens = txtSetCmd.Text.Trim().Split(' ');
+                            byte[] cmdBytes = new byte[cmdTokens.Length];
                             // The command length counts the space-separated tokens and is capped
                             // at 32. For example, "01 A0 FF" gives 3. Text with more tokens still
                             // stores 32.
-                            int length=data1.Length>32?32:data1.Length;
+                            int length=cmdBytes.Length>32?32:cmdBytes.Length;
                             DevManager.GpiOparamList[ActiveGpiOnum].SetCmd.Length = length;
                             DevManager.GpiOparamList[ActiveGpiOnum].SetCmd.Cmd = StrToToByte(txtSetCmd.Text);
                         }
