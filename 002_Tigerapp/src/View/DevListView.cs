@@ -683,7 +683,7 @@ namespace Tiger.app.View.SimpleView
             var preset = (GroupPresetInfoT)e.Obj;
             // The low byte of msg_tag is the active scene, e.g. 0x0103 gives 3.
             current_scene = (ushort)(e.MsgTag & 0xff);
-            DorpDownPair<string, object> item1;
+            DorpDownPair<string, object> sceneItem;
             List<DorpDownPair<string, object>> data = new List<DorpDownPair<string, object>>();
             ScenManagerNumber = preset.PresetInfo.Length;
             // Slot 0 is not listed. Entry k holds slot k+1, hence current_scene - 1 below.
@@ -698,8 +698,8 @@ namespace Tiger.app.View.SimpleView
                 {
                     str = this.sceneDefaultName[i];
                 }
-                item1 = new DorpDownPair<string, object>(str, i);
-                data.Add(item1);
+                sceneItem = new DorpDownPair<string, object>(str, i);
+                data.Add(sceneItem);
             }
             comboBox_sceneName.DataSource = data;
             // A scene of 0, or one beyond the list, leaves the selection unchanged.
