@@ -230,9 +230,9 @@ namespace Tiger.app.View.SimpleView
                         //取消对AECMixerData的侦听
                         foreach (var item in _localAecMixerData.ExtMixerValues)
                         {
-                            foreach (var item2 in item)
+                            foreach (var mixerValue in item)
                             {
-                                item2.PropertyChanged -= ExtMixerValues_PropertyChanged;
+                                mixerValue.PropertyChanged -= ExtMixerValues_PropertyChanged;
                             }
                         }
 
@@ -270,9 +270,9 @@ namespace Tiger.app.View.SimpleView
                     {
                         foreach (var item in _localAecMixerData.ExtMixerValues)
                         {
-                            foreach (var item2 in item)
+                            foreach (var mixerValue in item)
                             {
-                                item2.PropertyChanged += ExtMixerValues_PropertyChanged;
+                                mixerValue.PropertyChanged += ExtMixerValues_PropertyChanged;
                             }
                         }
 
