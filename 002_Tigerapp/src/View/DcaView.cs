@@ -154,10 +154,10 @@ namespace Tiger.app.View
             {
                 inViewColor = Color.FromArgb(Convert.ToInt32(str[0]), Convert.ToInt32(str[1]), Convert.ToInt32(str[2]));
             }
-            string[] str2 = SysConfig.OutViewColor.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            if (str2.Length >= 3)
+            string[] rgb = SysConfig.OutViewColor.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            if (rgb.Length >= 3)
             {
-                outViewColor = Color.FromArgb(Convert.ToInt32(str2[0]), Convert.ToInt32(str2[1]), Convert.ToInt32(str2[2]));
+                outViewColor = Color.FromArgb(Convert.ToInt32(rgb[0]), Convert.ToInt32(rgb[1]), Convert.ToInt32(rgb[2]));
             }
         }
         /// <summary>
