@@ -90,5 +90,15 @@ namespace Tiger.Tests
             var dca_t = (DCACtrl_t)dca.FillAudioStruct();
             Assert.Equal(Encoding.UTF8.GetBytes(dca.DCAName.Value.Substring(0, 10)), dca_t.name.Take(30).ToArray());
         }
+
+        [Fact]
+        public void DynamicEqFilterKeepsBypassOnCopyAndLoad()
+        {
+            var deq = new Tiger.bas.DspParams.Equalizer_D();
+            deq.dEQFilter[0].Attack.Value = 20;
+            deq.dEQFilter[0].ByPass.Value = true;
+            var copy = (Tiger.bas.DspParams.Equalizer_D)deq.Clone();
+            Assert.True(copy.dEQFilter[0].ByPass.Value);
+        }
     }
 }

@@ -208,7 +208,6 @@ namespace Tiger.bas.DspParams
             this.Freq.Value = value.Freq.Value;
             this.Max_Effect.Value = value.Max_Effect.Value;
             this.QValue.Value = value.QValue.Value;
-            this.ByPass.Value = value.ByPass.Value;
             this.Mode.Value = value.Mode.Value;
             this.Filter.Value = value.Filter.Value;
             this.Attack.Value = value.Attack.Value;
@@ -216,6 +215,8 @@ namespace Tiger.bas.DspParams
             this.Threshold.Value = value.Threshold.Value;
             this.Ratio.Value = value.Ratio.Value;
             this.MixerGain.Value = value.MixerGain.Value;
+            // Copied last, as the frequency, effect, Q and attack handlers clear it.
+            this.ByPass.Value = value.ByPass.Value;
         }
 
         public override object Clone()
