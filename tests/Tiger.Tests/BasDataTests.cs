@@ -99,6 +99,12 @@ namespace Tiger.Tests
             deq.dEQFilter[0].ByPass.Value = true;
             var copy = (Tiger.bas.DspParams.Equalizer_D)deq.Clone();
             Assert.True(copy.dEQFilter[0].ByPass.Value);
+
+            var dev = new DynamicEqualizer_t(0);
+            dev.DEQFilter[0] = new DEQAttr_t { Mode = 1, Threshold = 0, Ratio = 200, Effect = 12, Attack = 10, Release = 250, Frequency = 2000, QValue = 300, ByPass = 1 };
+            var loaded = new Tiger.bas.DspParams.Equalizer_D();
+            loaded.FillParams(dev);
+            Assert.True(loaded.dEQFilter[0].ByPass.Value);
         }
     }
 }

@@ -246,7 +246,6 @@ namespace Tiger.bas.DspParams
         {
             DEQAttr_t param = (DEQAttr_t)Aud_struct;
             this.Attack.Value = param.Attack;
-            this.ByPass.Value = Convert.ToBoolean(param.ByPass);
             this.Filter.Value = param.Filter;
             this.Freq.Value = param.Frequency;
             this.Mode.Value = param.Mode;
@@ -255,6 +254,8 @@ namespace Tiger.bas.DspParams
             this.Release.Value = param.Release;
             this.Threshold.Value = param.Threshold;
             this.Max_Effect.Value = param.Effect;
+            // Read last, as the attack, frequency, Q and effect handlers clear it.
+            this.ByPass.Value = Convert.ToBoolean(param.ByPass);
 
         }
     }
