@@ -106,5 +106,14 @@ namespace Tiger.Tests
             loaded.FillParams(dev);
             Assert.True(loaded.dEQFilter[0].ByPass.Value);
         }
+
+        [Fact]
+        public void ParametricEqCopyKeepsSectionCount()
+        {
+            var peq = new Tiger.bas.DspParams.Equalizer_P();
+            peq.FillParams(new ParamEqualizer_t(0) { PEQSectionNum = 5 });
+            var copy = (Tiger.bas.DspParams.Equalizer_P)peq.Clone();
+            Assert.Equal(5, ((ParamEqualizer_t)copy.FillAudioStruct()).PEQSectionNum);
+        }
     }
 }

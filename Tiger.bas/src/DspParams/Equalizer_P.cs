@@ -62,11 +62,11 @@ namespace Tiger.bas.DspParams
         public Equalizer_P(Equalizer_P param)
             : base(param)
         {
-            // InitParam runs next and sets SectionNum back to MaxSection. The filter list is
-            // therefore always full length before the values are copied.
+            // InitParam builds the full list of MaxSection filters and sets SectionNum to
+            // MaxSection, so the source's section count is copied after it.
             MaxSection = param.MaxSection;
-            SectionNum.Value = param.SectionNum.Value;
             InitParam();
+            SectionNum.Value = param.SectionNum.Value;
             SetParamValue(param);
         }
 
