@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Tiger.bas.DspParams;
 using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
+using Tiger.gui.UserControls.Diagram;
 using Xunit;
 
 namespace Tiger.Tests
@@ -52,6 +53,20 @@ namespace Tiger.Tests
             OneBandEq peak = new OneBandEq(6);
             Assert.InRange(peak.DbAt(1000), 5.4f, 6.4f);
             Assert.InRange(peak.DbAt(30), -0.3f, 0.5f);
+        }
+
+        private static void Paint(Control diagram)
+        {
+            using (Bitmap bmp = new Bitmap(diagram.Width, diagram.Height))
+            {
+                diagram.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+            }
+        }
+
+        [Fact]
+        public void BiquadChartPaintsBeforeItsBandsAreSet()
+        {
+            Paint(new BiquadsDiagram { Size = new Size(400, 200) });
         }
 
         private class DragLimiter : LimiterDiagram

@@ -91,7 +91,7 @@ namespace Tiger.gui.UserControls.Diagram
         private Padding gridPadding = new Padding(0, 0, 0, 0);
 
         private Point[] m_ptCurve = new Point[2];
-        protected BiquadParam[] m_bpFilter = new BiquadParam[5];
+        protected BiquadParam[] m_bpFilter = Enumerable.Range(0, 5).Select(i => new BiquadParam()).ToArray();
         private string m_sFilter = "";
         private int m_filterNum = 5; // num for order of filter
         private int m_activedFilter = 0;
