@@ -69,6 +69,14 @@ namespace Tiger.Tests
             Paint(new BiquadsDiagram { Size = new Size(400, 200) });
         }
 
+        [Fact]
+        public void BiquadChartPaintsAfterItsBandCountIsLowered()
+        {
+            BiquadsDiagram diagram = new BiquadsDiagram { Size = new Size(400, 200), ActivedFilter = 4 };
+            diagram.FilterNum = 2;
+            Paint(diagram);
+        }
+
         private class DragLimiter : LimiterDiagram
         {
             public DragLimiter()

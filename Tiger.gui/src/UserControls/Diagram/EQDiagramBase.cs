@@ -497,6 +497,8 @@ namespace Tiger.gui.UserControls.Diagram
             {
                 m_filterNum = value;
                 m_bpFilter = new BiquadParam[m_filterNum];
+                if (m_activedFilter >= m_filterNum)
+                    m_activedFilter = Math.Max(0, m_filterNum - 1);
                 string[] spBiArray = m_sFilter.Split(';');
                 for (int i = 0; i < m_filterNum; i++)
                 {
