@@ -20,8 +20,8 @@ namespace Tiger.gui.Lib
         }
 
         /// <summary>
-        /// The diagrams create a fresh instance for every curve they draw and never free one, so
-        /// only the MaxEqInstances most recently used are kept; a dropped handle reads as flat.
+        /// The diagrams never free an instance, so only the MaxEqInstances most recently used are
+        /// kept; a dropped handle reads as flat.
         /// </summary>
         private const int MaxEqInstances = 256;
         private static readonly Dictionary<int, EqBand[]> eqInstances = new Dictionary<int, EqBand[]>();

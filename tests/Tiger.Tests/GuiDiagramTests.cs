@@ -55,12 +55,35 @@ namespace Tiger.Tests
             Assert.InRange(peak.DbAt(30), -0.3f, 0.5f);
         }
 
+        /// <summary>One-band EQ chart with its band points, painted whole as a view paints it.</summary>
+        private class PaintedEq : OneBandEq
+        {
+            public PaintedEq(int gain) : base(gain)
+            {
+                EQColorList = new List<Color> { Color.Red };
+                InitEQCircularPointList();
+            }
+        }
+
         private static void Paint(Control diagram)
         {
             using (Bitmap bmp = new Bitmap(diagram.Width, diagram.Height))
             {
                 diagram.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
             }
+        }
+
+        [Fact]
+        public void EqResponseOutlastsRepaintsOfAnotherChart()
+        {
+            PaintedEq shown = new PaintedEq(6);
+            PaintedEq dragged = new PaintedEq(6);
+            for (int i = 0; i < 300; i++)
+            {
+                Paint(dragged);
+            }
+            Paint(shown);
+            Assert.InRange(shown.DbAt(1000), 5.4f, 6.4f);
         }
 
         [Fact]

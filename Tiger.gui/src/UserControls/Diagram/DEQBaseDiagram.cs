@@ -77,8 +77,9 @@ namespace Tiger.gui.UserControls.Diagram
             set
             {
                 segmentNumber = value;
-                // Setting the band count re-creates the native EQ instance for the new count.
+                // Setting the band count re-creates the native EQ instances for the new count.
                 Tiger.gui.Lib.Win32.eq_create(ref EqAdress, segmentNumber);
+                Tiger.gui.Lib.Win32.eq_create(ref curveEqAdress, segmentNumber);
             }
 
             get { return segmentNumber; }
@@ -130,6 +131,11 @@ namespace Tiger.gui.UserControls.Diagram
         protected int EqAdress = 0;
 
         /// <summary>
+        /// EQ instance of the one-band curves (SetInitPoints, GetShelfPoints)
+        /// </summary>
+        private int curveEqAdress = 0;
+
+        /// <summary>
         /// IIR求取点的精度 1为按20Hz画一个点,精度按2次幂进行增加，必须大于等于
         /// </summary>
         private int precision = 1;
@@ -161,6 +167,7 @@ namespace Tiger.gui.UserControls.Diagram
             InitializeComponent();
             SetdefautSize();
             InitData();
+            Win32.eq_create(ref curveEqAdress, segmentNumber);
         }
         private void InitData()
         {
@@ -538,10 +545,9 @@ namespace Tiger.gui.UserControls.Diagram
 
         protected void SetInitPoints(int initFre, float initGain, float initQValue, bool byPass, ref ArrayList pts)
         {
-            int eqAddress = 0;
-            // Each call creates a separate native EQ instance whose handle is local to the call,
-            // so the response does not depend on the shared EqAdress.
-            Win32.eq_create(ref eqAddress, segmentNumber);
+            // The curves share one native EQ instance, apart from EqAdress. Each call sets one band
+            // and sets it back to a 0 dB peaking band after use, so the next curve starts flat.
+            int eqAddress = curveEqAdress;
             int referenceFre = 10;
             int maxReferenceFre = 20000;
             int maxPointNumber = 2048; //表示输出点的个数
@@ -592,6 +598,8 @@ namespace Tiger.gui.UserControls.Diagram
 
             Win32.eq_control(eqAddress, 4, ParameterP); //参数byPass处理函数
             Win32.eq_freqz(eqAddress, maxPointNumber, h, w, fs);                        //取出参数后求出IIR滤波器的频率响应
+            ParameterP[1] = 0;
+            Win32.eq_control(eqAddress, 2, ParameterP); //增益复位为0
             EQDiagram.EQLinePoint LastPoint = new EQDiagram.EQLinePoint();
             //将求出的点 线性插值 添加至点的集合
             for (int i = 0; i < h.Length; i++)
@@ -717,8 +725,7 @@ namespace Tiger.gui.UserControls.Diagram
         /// <param name="pts"></param>
         public void GetShelfPoints(int fre, float gain, float qValue, int filterType, bool byPass, int currentPoint, ref ArrayList pts)
         {
-            int eqAddress = 0;
-            Win32.eq_create(ref eqAddress, segmentNumber);
+            int eqAddress = curveEqAdress;
             int referenceFre = 10;
             int maxReferenceFre = 20000;
             int maxPointNumber = 2048; //表示输出点的个数
@@ -761,6 +768,9 @@ namespace Tiger.gui.UserControls.Diagram
             ParameterP[1] = byPass ? 0 : 1;//设置0表示关闭 1表示开启 
             Win32.eq_control(eqAddress, 4, ParameterP); //参数byPass处理函数
             Win32.eq_freqz(eqAddress, maxPointNumber, h, w, fs);                        //取出参数后求出IIR滤波器的频率响应
+            ParameterP[1] = 0;
+            Win32.eq_control(eqAddress, 5, ParameterP); //类型复位为参数均衡
+            Win32.eq_control(eqAddress, 2, ParameterP); //增益复位为0
             EQDiagram.EQLinePoint LastPoint = new EQDiagram.EQLinePoint();
             //将求出的点 线性插值 添加至点的集合
             for (int i = 0; i < h.Length; i++)
