@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Tiger.bas.DspParams;
 using Tiger.gui.Lib;
 using Tiger.gui.UserControls;
+using Tiger.gui.UserControls.Diagram;
 using Xunit;
 
 namespace Tiger.Tests
@@ -52,6 +53,51 @@ namespace Tiger.Tests
             OneBandEq peak = new OneBandEq(6);
             Assert.InRange(peak.DbAt(1000), 5.4f, 6.4f);
             Assert.InRange(peak.DbAt(30), -0.3f, 0.5f);
+        }
+
+        /// <summary>One-band EQ chart with its band points, painted whole as a view paints it.</summary>
+        private class PaintedEq : OneBandEq
+        {
+            public PaintedEq(int gain) : base(gain)
+            {
+                EQColorList = new List<Color> { Color.Red };
+                InitEQCircularPointList();
+            }
+        }
+
+        private static void Paint(Control diagram)
+        {
+            using (Bitmap bmp = new Bitmap(diagram.Width, diagram.Height))
+            {
+                diagram.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+            }
+        }
+
+        [Fact]
+        public void EqResponseOutlastsRepaintsOfAnotherChart()
+        {
+            PaintedEq shown = new PaintedEq(6);
+            PaintedEq dragged = new PaintedEq(6);
+            for (int i = 0; i < 300; i++)
+            {
+                Paint(dragged);
+            }
+            Paint(shown);
+            Assert.InRange(shown.DbAt(1000), 5.4f, 6.4f);
+        }
+
+        [Fact]
+        public void BiquadChartPaintsBeforeItsBandsAreSet()
+        {
+            Paint(new BiquadsDiagram { Size = new Size(400, 200) });
+        }
+
+        [Fact]
+        public void BiquadChartPaintsAfterItsBandCountIsLowered()
+        {
+            BiquadsDiagram diagram = new BiquadsDiagram { Size = new Size(400, 200), ActivedFilter = 4 };
+            diagram.FilterNum = 2;
+            Paint(diagram);
         }
 
         private class DragLimiter : LimiterDiagram

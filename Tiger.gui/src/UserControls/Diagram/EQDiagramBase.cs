@@ -91,7 +91,7 @@ namespace Tiger.gui.UserControls.Diagram
         private Padding gridPadding = new Padding(0, 0, 0, 0);
 
         private Point[] m_ptCurve = new Point[2];
-        protected BiquadParam[] m_bpFilter = new BiquadParam[5];
+        protected BiquadParam[] m_bpFilter = Enumerable.Range(0, 5).Select(i => new BiquadParam()).ToArray();
         private string m_sFilter = "";
         private int m_filterNum = 5; // num for order of filter
         private int m_activedFilter = 0;
@@ -497,6 +497,8 @@ namespace Tiger.gui.UserControls.Diagram
             {
                 m_filterNum = value;
                 m_bpFilter = new BiquadParam[m_filterNum];
+                if (m_activedFilter >= m_filterNum)
+                    m_activedFilter = Math.Max(0, m_filterNum - 1);
                 string[] spBiArray = m_sFilter.Split(';');
                 for (int i = 0; i < m_filterNum; i++)
                 {
