@@ -139,7 +139,7 @@ namespace Tiger.Tests
             });
         }
 
-        private void LoggedIn(string ip = MainFormFixture.DeviceIp)
+        private void LoggedIn(string ip = MainFormFixture.DeviceIp, string user = "admin", string password = "admin")
         {
             if (DevManager.CurrentDevice != null)
                 return;
@@ -148,7 +148,7 @@ namespace Tiger.Tests
             DevManager.TopoAnalysised += done;
             try
             {
-                LoginView("admin", "admin", ip);
+                LoginView(user, password, ip);
                 Until(() => loaded, "topology download after login");
             }
             finally
@@ -209,6 +209,46 @@ namespace Tiger.Tests
             }, "login failed message");
             fx.Ui(box.Close);
             Assert.Null(DevManager.CurrentDevice);
+        }
+
+        // A user (not an admin) locks the controls and unlocks them with the password: the device list's add and search
+        // stay off, as the login left them.
+        [Fact]
+        public void UnlockLeavesAddAndSearchOffForAUser()
+        {
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null, "logged off");
+            var list = fx.Get<DevListView>("_devListView");
+            Control add = fx.Get<Control>("button1_AddDev", list), search = fx.Get<Control>("Bt_Search", list);
+            try
+            {
+                LoggedIn(user: "user", password: "user");
+                Assert.False(add.Enabled || search.Enabled);
+                Call("lockBtn_Click", null, EventArgs.Empty);
+                Assert.True(Tiger.gui.Lib.Win32.LockControl);
+                int tries = 0;
+                Action unlock = null;
+                unlock = () =>
+                {
+                    var f = Application.OpenForms.OfType<Tiger.app.Forms.UnlockForm>().FirstOrDefault(x => x.Visible);
+                    if (f != null)
+                    {
+                        fx.Get<TextBox>("_pwdTextBox", f).Text = "user";
+                        f.AcceptButton.PerformClick();
+                    }
+                    else if (tries++ < 2000)
+                        fx.Form.BeginInvoke(unlock);
+                };
+                fx.Ui(() => fx.Form.BeginInvoke(unlock));
+                Call("lockBtn_Click", null, EventArgs.Empty);
+                Assert.False(Tiger.gui.Lib.Win32.LockControl);
+                Assert.False(add.Enabled || search.Enabled);
+            }
+            finally
+            {
+                fx.Ui(DevManager.LoginOff);
+                Until(() => DevManager.CurrentDevice == null, "logged off");
+            }
         }
 
         // The fixture's device reports its licence locked (--licence 1): the status bar shows the lock.

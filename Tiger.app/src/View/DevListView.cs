@@ -767,8 +767,8 @@ namespace Tiger.app.View.SimpleView
                     {
                         Win32.LockControl = false;
                         Button_SaveSence.Enabled = true;
-                        button1_AddDev.Enabled = true;
-                        Bt_Search.Enabled = true;
+                        button1_AddDev.Enabled = Win32.IsAdmin;
+                        Bt_Search.Enabled = Win32.IsAdmin;
                         Program.MainForm.SetLockImg(false);
                     }
                 }
