@@ -735,8 +735,8 @@ namespace Tiger.app.View.SimpleView
                     {
                         Tiger.gui.Lib.Win32.LockControl = false;
                         Button_SaveSence.Enabled = true;
-                        this.button1_AddDev.Enabled = true;
-                        this.Bt_Search.Enabled = true;
+                        this.button1_AddDev.Enabled = Win32.IsAdmin;
+                        this.Bt_Search.Enabled = Win32.IsAdmin;
                         Button_lock.BackgroundImage = Resources.unlock;
                     }
                 }
