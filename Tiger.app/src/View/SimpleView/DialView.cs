@@ -79,9 +79,9 @@ namespace Tiger.app.View.SimpleView
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            dataGridView12.Rows.Clear();
             if (dataTable.Rows.Count > 0)
             {
-                dataGridView12.Rows.Clear();
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     // The first two columns of Mytablel are taken as contact and number, in that
