@@ -77,10 +77,10 @@ namespace Tiger.app.View
                 MessageBox.Show("Error!  " + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            this.dataGridView12.Rows.Clear(); //不清除掉原先数据的话下面添加时将会重复添加
             //  查询结果不为0
             if (dt.Rows.Count > 0)
             {
-                this.dataGridView12.Rows.Clear(); //不清除掉原先数据的话下面添加时将会重复添加
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     // Column 0 is the contact name and column 1 the number, in the grid's column
