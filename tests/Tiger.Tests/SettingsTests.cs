@@ -576,6 +576,25 @@ namespace Tiger.Tests
             Until(() => On(() => F<RadioButton>(page, "rdoGpioOut").Checked), "output shown after reopen");
         }
 
+        // A pin the device holds as the system fault output (0x85), which the page's output list has no entry for, opens.
+        [Fact]
+        public void GpioFaultOutputPinOpens()
+        {
+            int mark = Mark();
+            fx.Ui(() =>
+            {
+                DevManager.GpiOparamList[3].Index = 3;
+                DevManager.GpiOparamList[3].GpioDirect = 1;
+                DevManager.GpiOparamList[3].Onoff = true;
+                DevManager.GpiOparamList[3].ControlType = 0x85;
+                DevManager.GpiOparamList[3].OutLevel = 1;
+                DevManager.GpiOparamList[3].SetDevGpioChnnInfo();
+            });
+            Until(() => Logged(mark, "gpio 3 on 1 direct 1 type 0x85: saved"), "fault output saved");
+            var page = Page("GPIO-4");
+            Assert.True(On(() => F<RadioButton>(page, "rdoGpioOut").Checked && F<RadioButton>(page, "rdoDisFailHL").Checked));
+        }
+
         // The id is typed into its cell, which is still in edit when Apply is pressed; the reply rebuilds the rows, and a
         // click into the grid after that still works.
         [Fact]

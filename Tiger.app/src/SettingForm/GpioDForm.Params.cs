@@ -535,11 +535,11 @@ namespace Tiger.app.SettingForm
             {
                 this.cmbEventType.SelectedIndex = (int)tmptype - 1;
             }
-            else if (tmptype >= 129) //2、GPIO输出
+            else if (tmptype >= 129 && tmptype - 129 < this.cmbEventType.Items.Count) //2、GPIO输出
             {
-                // Output control types start at 129, so 129 (scene) gives index 0 and 133 (fault)
-                // gives index 4. This matches the order in which ChangedGpioPara fills the list
-                // for outputs.
+                // Output control types start at 129, so 129 (scene) gives index 0 and 132 (system
+                // mute) gives index 3, the order in which ChangedGpioPara fills the list for
+                // outputs. 133 (fault) has no entry in that list and leaves it unselected.
                 this.cmbEventType.SelectedIndex = (int)tmptype - 129;
             }//END EventType
             //1)GPIO开关功查看初始设置/关闭标签
