@@ -25,14 +25,15 @@ namespace Tiger.app
         private void ChangedGPIORunPara()
         {
             uint controlType = DevManager.GPIOparamList[this.ActiveGPIOnum].ControlType;
-            // Input action types 1..6 map to list rows 0..5 and output types 0x81..0x85 to rows
-            // 0..4, so the same list serves both directions. Types 7..0x80 leave the selection as
-            // it was. A type of 0 gives index -1, which clears the selection.
+            // Input action types 1..6 map to list rows 0..5 and output types 0x81..0x84 to rows
+            // 0..3, so the same list serves both directions. Types 7..0x80 and the fault output
+            // 0x85, which has no row, leave the selection as it was. A type of 0 gives index -1,
+            // which clears the selection.
             if (controlType < 7)
             {
                 this.cmbEventType.SelectedIndex = ((int) controlType) - 1;
             }
-            else if (controlType >= 0x81)
+            else if (controlType >= 0x81 && controlType - 0x81 < this.cmbEventType.Items.Count)
             {
                 this.cmbEventType.SelectedIndex = ((int) controlType) - 0x81;
             }
