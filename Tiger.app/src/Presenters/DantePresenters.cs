@@ -157,7 +157,7 @@ namespace Tiger.app.Presenters
             if (DevManager.CurrentDevice != null)
             {
                 byte[] bytes = DataPack.ToBytes(dEnc);
-                // This sends the GET_ENCODING message id together with the encoding payload.
+                // The encoding payload goes out with the encoding control (set) message id.
                 Protocal.SendDanteData(DevManager.CurrentDevice.Ip, bytes, EMsgDante.DtEncControlReq);
             }
         }
