@@ -576,6 +576,25 @@ namespace Tiger.Tests
             Until(() => On(() => F<RadioButton>(page, "rdoGpioOut").Checked), "output shown after reopen");
         }
 
+        // The limiter display's level (-10 dB) is saved and shows the same after a reopen.
+        [Fact]
+        public void GpioLimiterLevelShowsAfterReopen()
+        {
+            var page = Page("GPIO-5");
+            Thread.Sleep(500);
+            int mark = Mark();
+            fx.Ui(() =>
+            {
+                F<RadioButton>(page, "rdoGpioOut").Checked = true;
+                F<ComboBox>(page, "cmbEventType").SelectedIndex = 1;
+                F<TrackBar>(page, "trackDisLevel").Value = -10;
+                Call(page, "btnApply_Click");
+            });
+            Until(() => Logged(mark, "gpio 4 on 1 direct 1 type 0x82: saved"), "limiter display saved");
+            page = Page("GPIO-5");
+            Until(() => On(() => F<TrackBar>(page, "trackDisLevel").Value == -10), "-10 dB shown after reopen");
+        }
+
         // A pin the device holds as the system fault output (0x85), which the page's output list has no entry for, opens.
         [Fact]
         public void GpioFaultOutputPinOpens()

@@ -779,12 +779,12 @@ namespace Tiger.app.SettingForm
 
                     //4)设置刻度
                     int tempDisLevel = DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Limit;
-                    // The limit is scaled down by 100 and then shifted by 24 to get the scale
-                    // position. For example, -1200 gives -12 and then 12. Integer division
-                    // truncates toward zero, so -1250 also gives -12.
+                    // The limit is scaled down by 100 and then shifted by 20 to get the scale
+                    // position, the reverse of UItoStruct. For example, -1200 gives -12 and then
+                    // 8. Integer division truncates toward zero, so -1250 also gives -12.
                     int revDisLevel = tempDisLevel / 100;
-                    // DisLevel gets the shifted value, so a limit of 0 lands at 24 on the scale.
-                    DisLevel = revDisLevel + 24;
+                    // DisLevel gets the shifted value, so a limit of 0 lands at 20 on the scale.
+                    DisLevel = revDisLevel + 20;
 
                     break;
                     #endregion
