@@ -222,12 +222,12 @@ namespace Tiger.app
                         this.rdoDisLevelOut.Checked = true;
                     }
                     this.cmbDisLevelChn.SelectedIndex = (int) DevManager.GPIOparamList[this.ActiveGPIOnum].disLevel.Channel;
-                    // The stored limit is scaled down by 100 and offset by 0x18 before it becomes
-                    // the display level. For example, 2000 gives 20 + 24 = 44, and -2000 gives -20
-                    // + 24 = 4, because integer division truncates toward zero.
+                    // The stored limit is scaled down by 100 and offset by 0x14, the 20 the save
+                    // takes off, before it becomes the display level. For example, 400 gives 4 + 20
+                    // = 24, and -2000 gives -20 + 20 = 0, as integer division truncates toward zero.
                     int limit = DevManager.GPIOparamList[this.ActiveGPIOnum].disLevel.Limit;
                     int num2 = limit / 100;
-                    this.DisLevel = num2 + 0x18;
+                    this.DisLevel = num2 + 0x14;
                     return;
 
                 case 0x83:
