@@ -25,14 +25,15 @@ namespace Tiger.app
         private void ChangedGPIORunPara()
         {
             uint controlType = DevManager.GPIOparamList[this.ActiveGPIOnum].ControlType;
-            // Input action types 1..6 map to list rows 0..5 and output types 0x81..0x85 to rows
-            // 0..4, so the same list serves both directions. Types 7..0x80 leave the selection as
-            // it was. A type of 0 gives index -1, which clears the selection.
+            // Input action types 1..6 map to list rows 0..5 and output types 0x81..0x84 to rows
+            // 0..3, so the same list serves both directions. Types 7..0x80 and the fault output
+            // 0x85, which has no row, leave the selection as it was. A type of 0 gives index -1,
+            // which clears the selection.
             if (controlType < 7)
             {
                 this.cmbEventType.SelectedIndex = ((int) controlType) - 1;
             }
-            else if (controlType >= 0x81)
+            else if (controlType >= 0x81 && controlType - 0x81 < this.cmbEventType.Items.Count)
             {
                 this.cmbEventType.SelectedIndex = ((int) controlType) - 0x81;
             }
@@ -221,12 +222,12 @@ namespace Tiger.app
                         this.rdoDisLevelOut.Checked = true;
                     }
                     this.cmbDisLevelChn.SelectedIndex = (int) DevManager.GPIOparamList[this.ActiveGPIOnum].disLevel.Channel;
-                    // The stored limit is scaled down by 100 and offset by 0x18 before it becomes
-                    // the display level. For example, 2000 gives 20 + 24 = 44, and -2000 gives -20
-                    // + 24 = 4, because integer division truncates toward zero.
+                    // The stored limit is scaled down by 100 and offset by 0x14, the 20 the save
+                    // takes off, before it becomes the display level. For example, 400 gives 4 + 20
+                    // = 24, and -2000 gives -20 + 20 = 0, as integer division truncates toward zero.
                     int limit = DevManager.GPIOparamList[this.ActiveGPIOnum].disLevel.Limit;
                     int num2 = limit / 100;
-                    this.DisLevel = num2 + 0x18;
+                    this.DisLevel = num2 + 0x14;
                     return;
 
                 case 0x83:

@@ -535,11 +535,11 @@ namespace Tiger.app.SettingForm
             {
                 this.cmbEventType.SelectedIndex = (int)tmptype - 1;
             }
-            else if (tmptype >= 129) //2、GPIO输出
+            else if (tmptype >= 129 && tmptype - 129 < this.cmbEventType.Items.Count) //2、GPIO输出
             {
-                // Output control types start at 129, so 129 (scene) gives index 0 and 133 (fault)
-                // gives index 4. This matches the order in which ChangedGpioPara fills the list
-                // for outputs.
+                // Output control types start at 129, so 129 (scene) gives index 0 and 132 (system
+                // mute) gives index 3, the order in which ChangedGpioPara fills the list for
+                // outputs. 133 (fault) has no entry in that list and leaves it unselected.
                 this.cmbEventType.SelectedIndex = (int)tmptype - 129;
             }//END EventType
             //1)GPIO开关功查看初始设置/关闭标签
@@ -779,12 +779,12 @@ namespace Tiger.app.SettingForm
 
                     //4)设置刻度
                     int tempDisLevel = DevManager.GpiOparamList[ActiveGpiOnum].DisLevel.Limit;
-                    // The limit is scaled down by 100 and then shifted by 24 to get the scale
-                    // position. For example, -1200 gives -12 and then 12. Integer division
-                    // truncates toward zero, so -1250 also gives -12.
+                    // The limit is scaled down by 100 and then shifted by 20 to get the scale
+                    // position, the reverse of UItoStruct. For example, -1200 gives -12 and then
+                    // 8. Integer division truncates toward zero, so -1250 also gives -12.
                     int revDisLevel = tempDisLevel / 100;
-                    // DisLevel gets the shifted value, so a limit of 0 lands at 24 on the scale.
-                    DisLevel = revDisLevel + 24;
+                    // DisLevel gets the shifted value, so a limit of 0 lands at 20 on the scale.
+                    DisLevel = revDisLevel + 20;
 
                     break;
                     #endregion
