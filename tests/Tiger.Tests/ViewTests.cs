@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Tiger.app.Configuration;
+using Tiger.app.Lib;
 using Tiger.app.Service;
 using InputView = Tiger.app.View.InputView;
 using InputViewData = Tiger.app.View.InputViewData;
@@ -342,6 +343,28 @@ namespace Tiger.Tests
             Menu(view, "Paste");
             Assert.Equal(from.Value, to.Value);
             Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + toBlock.CompileIndex + " item ")); }, "paste write");
+        }
+
+        // Ctrl+C on the picked ANS mixer view takes its routing, and Ctrl+V puts it back after a change.
+        [Fact]
+        public void AnsMixerCopyPastesItsRoutingBack()
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic["InAnsMixerViewData"];
+            var cell = ((InAnsMixerViewData)view.ViewData).MixerValues[1];
+            BaseParam block = Block("ANSMixer", 0);
+            bool copied = cell.Value;
+            fx.Ui(() =>
+            {
+                view.OnControlAndChild_MouseDown(view, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                ClipboardOperate.Copy();
+            });
+            SetAndSee(cell, !copied, block);
+            int seen;
+            lock (fx.Log) seen = fx.Log.Count;
+            fx.Ui(ClipboardOperate.Paste);
+            Assert.Equal(copied, cell.Value);
+            Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + block.CompileIndex + " item ")); }, "paste write");
         }
 
         [Fact]

@@ -5,8 +5,8 @@ using DspParams = Tiger.bas.DspParams;
 namespace Tiger.app.View.SimpleView
 {
     /// <summary>
-    /// Per-input ANS mixer routing. Its paste and clone methods work on InAfcMixerViewData rather
-    /// than this type.
+    /// Per-input ANS mixer routing. Paste and Clone carry only MixerValues plus the ducker and SPL
+    /// flags.
     /// </summary>
     public class InAnsMixerViewData : ChanViewData<InAnsMixerViewData>
     {
@@ -28,24 +28,19 @@ namespace Tiger.app.View.SimpleView
 
         public NotifyValue<string>[] InputChanName;
 
-        /// <summary>
-        /// This returns true only for an InAfcMixerViewData source. An InAnsMixerViewData source is
-        /// refused.
-        /// </summary>
         public override bool CanPaste(IViewData viewData)
         {
-            InAfcMixerViewData data = viewData as InAfcMixerViewData;
+            InAnsMixerViewData data = viewData as InAnsMixerViewData;
             return (data != null);
         }
 
         /// <summary>
-        /// This reads from an InAfcMixerViewData. Any other argument, including this type, throws
-        /// on the null data inside the loop, unless MixerValues is empty, in which case it throws
-        /// at the flag copy below.
+        /// There is no null check, so the argument must be an InAnsMixerViewData. The loop uses
+        /// this instance's length.
         /// </summary>
         public override void Paste(IViewData viewData)
         {
-            InAfcMixerViewData data = viewData as InAfcMixerViewData;
+            InAnsMixerViewData data = viewData as InAnsMixerViewData;
 
             for (int i = 0; i < MixerValues.Length; i++)
             {
@@ -57,12 +52,11 @@ namespace Tiger.app.View.SimpleView
         }
 
         /// <summary>
-        /// This returns an InAfcMixerViewData, not an InAnsMixerViewData, so ANSLevel, ByPass and
-        /// the routers are not carried over.
+        /// ANSLevel, ByPass and the routers are not carried over.
         /// </summary>
         public override object Clone()
         {
-            InAfcMixerViewData inputData = new InAfcMixerViewData();
+            InAnsMixerViewData inputData = new InAnsMixerViewData();
             inputData.MixerValues = InitCloneData(MixerValues);
             inputData.Paste(this);
             return inputData;
