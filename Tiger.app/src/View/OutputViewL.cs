@@ -514,9 +514,11 @@ namespace Tiger.app.View
                 radioCheckButton3.Value = outpViewData.Equalizer_bypass;
                 radioCheckButton4.Value = outpViewData.Invert_disable;
                 radioCheckButton5.Value = outpViewData.Limit_bypass;
-                // CurrentInNumber is used as an index into Mix without a bound check here, unlike
-                // UpdateAllMixerData.
-                radioCheckButton6.Value = outpViewData.Mix[Service.CurrentIoView.CurrentInNumber];
+                // As in UpdateAllMixerData, a CurrentInNumber of 16 or higher is skipped.
+                if (Service.CurrentIoView.CurrentInNumber < 16)
+                {
+                    radioCheckButton6.Value = outpViewData.Mix[Service.CurrentIoView.CurrentInNumber];
+                }
 
 
                 panel_levelTipBg.Visible = outpViewData.ShowTip.Value;
