@@ -29,6 +29,8 @@ namespace Tiger.Tests
         {
             public void Down(int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 20, y, 0)); }
             public void Move(int y) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 20, y, 0)); }
+            public void Key(Keys key) { ProcessDialogKey(key); }
+            public void Wheel(int delta) { OnMouseWheel(new HandledMouseEventArgs(MouseButtons.None, 0, 20, 20, delta)); }
         }
 
         private class DragTrack : LevelTrackBar
@@ -136,6 +138,36 @@ namespace Tiger.Tests
             Thread.Sleep(20);
             knob.Move(20);
             Assert.Equal(1, knob.CurrentValue);
+        }
+
+        // A non-admin user (user/user) turns a focused knob neither with the arrow keys nor with the wheel, as with the
+        // mouse; an admin turns it with both.
+        [Fact]
+        public void KnobTurnsByKeysAndWheelOnlyForAnAdmin()
+        {
+            Win32.LockControl = false;
+            var value = new NotifyValue<int>(0, 50, 10);
+            var knob = new DragKnob { Value = value };
+            using (var form = new Form())
+            {
+                form.Controls.Add(knob);
+                form.Show();
+                knob.Focus();
+                Win32.IsAdmin = false;
+                try
+                {
+                    knob.Key(Keys.Up);
+                    knob.Wheel(120);
+                    Assert.Equal(10, value.Value);
+                }
+                finally
+                {
+                    Win32.IsAdmin = true;
+                }
+                knob.Key(Keys.Up);
+                knob.Wheel(120);
+                Assert.Equal(12, value.Value);
+            }
         }
 
         // A number too large for the setting is typed into the box: the box keeps the stored value.

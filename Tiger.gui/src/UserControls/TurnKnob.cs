@@ -485,6 +485,10 @@ namespace Tiger.gui.UserControls
             if (keyData == Keys.Up || keyData == Keys.Down ||
                  keyData == Keys.Left || keyData == Keys.Right)
             {
+                // As with the mouse, only an admin turns the knob; for others the arrows are consumed.
+                if (!Win32.IsAdmin)
+                    return true;
+
                 if (keyData == Keys.Up)
                 {
 				
@@ -607,7 +611,7 @@ namespace Tiger.gui.UserControls
         /// </summary>
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            if (Win32.LockControl)
+            if (Win32.LockControl || !Win32.IsAdmin)
                 return;
 
             // The wheel is marked handled so the parent does not scroll as well. The value changes
