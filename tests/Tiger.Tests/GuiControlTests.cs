@@ -170,6 +170,25 @@ namespace Tiger.Tests
             }
         }
 
+        private class Texts : System.Resources.ResourceManager
+        {
+            public override string GetString(string name) { return name == "SearchForm_Search" ? "搜索" : null; }
+        }
+
+        // A language change on a form whose tool strip hosts a text box beside a button: the button is translated too.
+        [Fact]
+        public void LanguageChangeTranslatesTheButtonsOfAStripThatHostsATextBox()
+        {
+            var strip = new ToolStrip { Name = "toolStrip_Find" };
+            var button = new ToolStripButton { Name = "toolStripButton_Search", Text = "Search" };
+            strip.Items.Add(new ToolStripTextBox { Name = "toolStripTextBox_Address" });
+            strip.Items.Add(button);
+            var form = new Form { Name = "SearchForm" };
+            form.Controls.Add(strip);
+            Multilanguage.ChangeLanguage(new Texts(), form.Name, form);
+            Assert.Equal("搜索", button.Text);
+        }
+
         // A number too large for the setting is typed into the box: the box keeps the stored value.
         [Fact]
         public void UpdownBoxKeepsItsValueWhenAHugeNumberIsTyped()

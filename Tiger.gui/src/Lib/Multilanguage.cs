@@ -85,7 +85,7 @@ namespace Tiger.gui.Lib
 				}
 			}
 
-			// Items on a ToolStrip are handled only when the strip has no child controls.
+			// A ToolStrip's items are handled as well as the controls it hosts (text and combo boxes).
 			if (control.Controls.Count > 0)
             {
                 foreach (Control c in control.Controls)
@@ -93,16 +93,13 @@ namespace Tiger.gui.Lib
                     ChangeLanguage(resources, prefixText , c);
                 }
             }
-            else
-            {
-                //toolstrip
-                if (control is ToolStrip)
-                { //需要递归再处理
-                    var toolStrip = control as ToolStrip;
-                    foreach (var item in toolStrip.Items)
-                    {
-                        SetToolStripText(resources, prefixText, item as ToolStripItem);
-                    }
+            //toolstrip
+            if (control is ToolStrip)
+            { //需要递归再处理
+                var toolStrip = control as ToolStrip;
+                foreach (var item in toolStrip.Items)
+                {
+                    SetToolStripText(resources, prefixText, item as ToolStripItem);
                 }
             }
         }
