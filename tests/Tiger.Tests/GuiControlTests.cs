@@ -199,6 +199,28 @@ namespace Tiger.Tests
             Assert.Equal(5, value.Value);
         }
 
+        // A non-admin user may not type into a number box, nor step it with the arrow keys or its arrows; an admin may.
+        [Fact]
+        public void UpdownBoxStepsOnlyForAnAdmin()
+        {
+            Win32.LockControl = false;
+            var value = new NotifyValue<int>(-100, 100, 5);
+            var box = new MyUpdownControl { Value = value };
+            var number = (NumericUpDownEx)box.Controls[0];
+            Win32.IsAdmin = false;
+            try
+            {
+                number.UpButton();
+                Assert.Equal(5, value.Value);
+            }
+            finally
+            {
+                Win32.IsAdmin = true;
+            }
+            number.UpButton();
+            Assert.Equal(6, value.Value);
+        }
+
         // Two strips in a wide panel that centres them: the free space is split evenly on both sides.
         [Fact]
         public void FlowPanelCentresStripsThatFit()
