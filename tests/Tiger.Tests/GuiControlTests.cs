@@ -37,6 +37,8 @@ namespace Tiger.Tests
         {
             public void Down(int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 8, y, 0)); }
             public void Move(int y) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 8, y, 0)); }
+            public void Key(Keys key) { ProcessDialogKey(key); }
+            public void Wheel(int delta) { OnMouseWheel(new HandledMouseEventArgs(MouseButtons.None, 0, 8, 8, delta)); }
         }
 
         [Fact]
@@ -122,6 +124,39 @@ namespace Tiger.Tests
                 for (int y = 0; y < 150; y++)
                     for (int x = 0; x < 36; x++)
                         Assert.True(expected.GetPixel(x, y) == shown.GetPixel(x, y), "pixel " + x + "," + y);
+            }
+        }
+
+        // A non-admin user moves a focused fader with the arrow keys or the wheel only where the view lets him (IgnoreLock,
+        // the channel gain), as with the mouse.
+        [Fact]
+        public void FaderMovesByKeysAndWheelOfANonAdminOnlyWithIgnoreLock()
+        {
+            Win32.LockControl = false;
+            var value = new NotifyValue<int>(-1000, 1000, 0);
+            var track = new DragTrack { ButtonImage = new Bitmap(12, 20), Size = new Size(16, 170) };
+            track.Value = value;
+            using (var form = new Form())
+            {
+                form.Controls.Add(track);
+                form.Show();
+                track.Focus();
+                Win32.IsAdmin = false;
+                try
+                {
+                    track.Key(Keys.Up);
+                    track.Wheel(120);
+                    Assert.Equal(0, value.Value);
+                    track.IgnoreLock = true;
+                    Thread.Sleep(120);
+                    track.Key(Keys.Up);
+                    track.Wheel(120);
+                    Assert.Equal(100, value.Value);
+                }
+                finally
+                {
+                    Win32.IsAdmin = true;
+                }
             }
         }
 

@@ -641,8 +641,9 @@ namespace Tiger.gui.UserControls
         #region Override Function
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            // While Win32.LockControl is set, the wheel is ignored entirely.
-            if (Win32.LockControl)
+            // While Win32.LockControl is set, the wheel is ignored entirely; so it is for a non-admin user unless the
+            // view lets him move this fader (IgnoreLock), as with the mouse.
+            if (Win32.LockControl || (!Win32.IsAdmin && !IgnoreLock))
             {
                 return;
             }
@@ -774,6 +775,8 @@ namespace Tiger.gui.UserControls
             }
             else if (keyData == Keys.Up || keyData == Keys.Down || keyData == Keys.Left || keyData == Keys.Right)
             {
+                // As with the mouse, a non-admin user moves only a fader the view lets him move (IgnoreLock).
+                if (!Win32.IsAdmin && !IgnoreLock) return true;
                 if ((Environment.TickCount - tick_count) < 100) return true;
                 tick_count = Environment.TickCount;
                 if (keyData == Keys.Up)
