@@ -29,12 +29,16 @@ namespace Tiger.Tests
         {
             public void Down(int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 20, y, 0)); }
             public void Move(int y) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 20, y, 0)); }
+            public void Key(Keys key) { ProcessDialogKey(key); }
+            public void Wheel(int delta) { OnMouseWheel(new HandledMouseEventArgs(MouseButtons.None, 0, 20, 20, delta)); }
         }
 
         private class DragTrack : LevelTrackBar
         {
             public void Down(int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 8, y, 0)); }
             public void Move(int y) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 8, y, 0)); }
+            public void Key(Keys key) { ProcessDialogKey(key); }
+            public void Wheel(int delta) { OnMouseWheel(new HandledMouseEventArgs(MouseButtons.None, 0, 8, 8, delta)); }
         }
 
         [Fact]
@@ -123,6 +127,39 @@ namespace Tiger.Tests
             }
         }
 
+        // A non-admin user moves a focused fader with the arrow keys or the wheel only where the view lets him (IgnoreLock,
+        // the channel gain), as with the mouse.
+        [Fact]
+        public void FaderMovesByKeysAndWheelOfANonAdminOnlyWithIgnoreLock()
+        {
+            Win32.LockControl = false;
+            var value = new NotifyValue<int>(-1000, 1000, 0);
+            var track = new DragTrack { ButtonImage = new Bitmap(12, 20), Size = new Size(16, 170) };
+            track.Value = value;
+            using (var form = new Form())
+            {
+                form.Controls.Add(track);
+                form.Show();
+                track.Focus();
+                Win32.IsAdmin = false;
+                try
+                {
+                    track.Key(Keys.Up);
+                    track.Wheel(120);
+                    Assert.Equal(0, value.Value);
+                    track.IgnoreLock = true;
+                    Thread.Sleep(120);
+                    track.Key(Keys.Up);
+                    track.Wheel(120);
+                    Assert.Equal(100, value.Value);
+                }
+                finally
+                {
+                    Win32.IsAdmin = true;
+                }
+            }
+        }
+
         // A knob bound to a range narrower than its 60 steps still turns when dragged up.
         [Fact]
         public void KnobOnNarrowRangeTurnsWhenDragged()
@@ -138,6 +175,55 @@ namespace Tiger.Tests
             Assert.Equal(1, knob.CurrentValue);
         }
 
+        // A non-admin user (user/user) turns a focused knob neither with the arrow keys nor with the wheel, as with the
+        // mouse; an admin turns it with both.
+        [Fact]
+        public void KnobTurnsByKeysAndWheelOnlyForAnAdmin()
+        {
+            Win32.LockControl = false;
+            var value = new NotifyValue<int>(0, 50, 10);
+            var knob = new DragKnob { Value = value };
+            using (var form = new Form())
+            {
+                form.Controls.Add(knob);
+                form.Show();
+                knob.Focus();
+                Win32.IsAdmin = false;
+                try
+                {
+                    knob.Key(Keys.Up);
+                    knob.Wheel(120);
+                    Assert.Equal(10, value.Value);
+                }
+                finally
+                {
+                    Win32.IsAdmin = true;
+                }
+                knob.Key(Keys.Up);
+                knob.Wheel(120);
+                Assert.Equal(12, value.Value);
+            }
+        }
+
+        private class Texts : System.Resources.ResourceManager
+        {
+            public override string GetString(string name) { return name == "SearchForm_Search" ? "搜索" : null; }
+        }
+
+        // A language change on a form whose tool strip hosts a text box beside a button: the button is translated too.
+        [Fact]
+        public void LanguageChangeTranslatesTheButtonsOfAStripThatHostsATextBox()
+        {
+            var strip = new ToolStrip { Name = "toolStrip_Find" };
+            var button = new ToolStripButton { Name = "toolStripButton_Search", Text = "Search" };
+            strip.Items.Add(new ToolStripTextBox { Name = "toolStripTextBox_Address" });
+            strip.Items.Add(button);
+            var form = new Form { Name = "SearchForm" };
+            form.Controls.Add(strip);
+            Multilanguage.ChangeLanguage(new Texts(), form.Name, form);
+            Assert.Equal("搜索", button.Text);
+        }
+
         // A number too large for the setting is typed into the box: the box keeps the stored value.
         [Fact]
         public void UpdownBoxKeepsItsValueWhenAHugeNumberIsTyped()
@@ -146,6 +232,28 @@ namespace Tiger.Tests
             var box = new MyUpdownControl { Value = value };
             box.MyText = "99999999999";
             Assert.Equal(5, value.Value);
+        }
+
+        // A non-admin user may not type into a number box, nor step it with the arrow keys or its arrows; an admin may.
+        [Fact]
+        public void UpdownBoxStepsOnlyForAnAdmin()
+        {
+            Win32.LockControl = false;
+            var value = new NotifyValue<int>(-100, 100, 5);
+            var box = new MyUpdownControl { Value = value };
+            var number = (NumericUpDownEx)box.Controls[0];
+            Win32.IsAdmin = false;
+            try
+            {
+                number.UpButton();
+                Assert.Equal(5, value.Value);
+            }
+            finally
+            {
+                Win32.IsAdmin = true;
+            }
+            number.UpButton();
+            Assert.Equal(6, value.Value);
         }
 
         // Two strips in a wide panel that centres them: the free space is split evenly on both sides.
