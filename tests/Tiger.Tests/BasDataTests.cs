@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using Tiger.bas.Core;
 using Tiger.bas.Core.Topo_S;
@@ -114,6 +115,18 @@ namespace Tiger.Tests
             peq.FillParams(new ParamEqualizer_t(0) { PEQSectionNum = 5 });
             var copy = (Tiger.bas.DspParams.Equalizer_P)peq.Clone();
             Assert.Equal(5, ((ParamEqualizer_t)copy.FillAudioStruct()).PEQSectionNum);
+        }
+
+        [Fact]
+        public void SceneCommandWritesCrossoverTypeAndSlopeAtTheirOffsets()
+        {
+            var scene = new Protocal.SceneCmdData();
+            scene.initSceneCmd();
+            scene.xoverType[0] = 2;
+            scene.xoverSlope[0] = 3;
+            byte[] bytes = scene.ToBytes(scene);
+            Assert.Equal(2, bytes[(int)Marshal.OffsetOf(typeof(Protocal.SceneCmdData), "xoverType")]);
+            Assert.Equal(3, bytes[(int)Marshal.OffsetOf(typeof(Protocal.SceneCmdData), "xoverSlope")]);
         }
     }
 }

@@ -3689,10 +3689,10 @@ namespace Tiger.bas.Core
                     Array.ConstrainedCopy(tmp, 0, buff, position, tmp.Length);
                     position += tmp.Length;
                 }
-                Array.ConstrainedCopy(xoverSlope, 0, buff, position, xoverSlope.Length);
-                position += xoverSlope.Length;
                 Array.ConstrainedCopy(xoverType, 0, buff, position, xoverType.Length);
                 position += xoverType.Length;
+                Array.ConstrainedCopy(xoverSlope, 0, buff, position, xoverSlope.Length);
+                position += xoverSlope.Length;
                 for (int i = 0; i < delay.Length; i++)
                 {
                     byte[] tmp = BitConverter.GetBytes(delay[i]);
