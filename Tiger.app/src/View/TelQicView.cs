@@ -25,8 +25,8 @@ namespace Tiger.app.View
         public static event TelReq TelHandupEvent;
         public static event TelReq TelRejectEvent;
         /// <summary>
-        /// Starts non-null, so a click before the first status notification reads a default
-        /// CallInfo.
+        /// Starts non-null, so a click before the first status notification or reply reads a
+        /// default CallInfo.
         /// </summary>
         CallInfo curCallinfo = new CallInfo();
 
@@ -93,8 +93,8 @@ namespace Tiger.app.View
         {
             if (e.Result == strCode.CommandSucceed)
             {
-                // curCallinfo changes only on a successful notification. The accept and
-                // hang-up/reject clicks read its callState and sessionId.
+                // curCallinfo changes on a successful notification and on a status reply. The accept
+                // and hang-up/reject clicks read its callState and sessionId.
                 curCallinfo = (CallInfo)e.obj;
                 // TelView.TelCallState is static, so the state set here is shared with TelView.
                 TelView.TelCallState = curCallinfo.callState;
@@ -136,12 +136,13 @@ namespace Tiger.app.View
 
         private void TelGetStatusHandle(NetEventArgs e)
         {
-            // No Result check here. With several calls, the last array element decides the buttons
-            // and TelView.TelCallState. An empty array leaves everything unchanged. curCallinfo is
-            // not updated, so the button handlers keep acting on the last notified call.
+            // No Result check here. With several calls, the last array element decides the buttons,
+            // TelView.TelCallState and curCallinfo, which the button handlers act on. An empty array
+            // leaves everything unchanged.
             CallInfo[] info = (CallInfo[])e.obj;
             foreach (var calls in info)
             {
+                curCallinfo = calls;
                 TelView.TelCallState = calls.callState;
                 switch (calls.callState)
                 {
