@@ -291,6 +291,27 @@ namespace Tiger.Tests
         }
 
         [Fact]
+        public void TelQuickPanelRejectsCallRingingAtLogin()
+        {
+            var main = LogIn();
+            fx.Ui(() => main.OpenView("tel"));
+            var quick = ViewCollection.GetView<TelQicView>("TelQicView");
+            Control answer = Field<Control>(quick, "checkedButton2"), reject = Field<Control>(quick, "checkedButton3");
+            // the call rings while no one is logged in, so only the status reply after the login reports it
+            int seen = LogCount();
+            fx.Ui(DevManager.LoginOff);
+            Until(() => DevManager.CurrentDevice == null && Logged("logout admin", seen), "logoff");
+            fx.Line("ring 5550000");
+            Until(() => Logged("line: CallStateRing", seen), "ringing");
+            LogIn();
+            Until(() => TelView.TelCallState == CallState.CallStateRing && answer.Enabled && reject.Enabled, "ringing shown after login");
+            seen = LogCount();
+            fx.Ui(() => Click(reject, false));
+            Until(() => Logged("tel MsgTelRejectReq: MsgSubSuccess", seen), "reject");
+            Until(() => TelView.TelCallState == CallState.CallStateIdle && !reject.Enabled, "idle shown");
+        }
+
+        [Fact]
         public void ContactAddedAndDeletedInTelPanelReachDevice()
         {
             var main = LogIn();
