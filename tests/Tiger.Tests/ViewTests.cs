@@ -377,5 +377,21 @@ namespace Tiger.Tests
             Assert.Equal(3, to.SensitivityValue.Value);
             Assert.Equal(3, ((OutputSensitivityViewData)from.Clone()).SensitivityValue.Value);
         }
+
+        // Copy keeps a clone of the all-mixer's data, and Paste copies the clone's gains and routing into another one.
+        [Fact]
+        public void AllMixerCloneCarriesGainsAndRoutingToPaste()
+        {
+            Func<short, bool, AllMixerViewData> data = (gain, on) => new AllMixerViewData
+            {
+                Gain = new[] { new[] { new NotifyValue<short> { Value = gain } } },
+                MixerValues = new[] { new[] { new NotifyValue<bool> { Value = on } } },
+            };
+            var from = data(5, true);
+            var to = data(0, false);
+            to.Paste((IViewData)from.Clone());
+            Assert.Equal(5, to.Gain[0][0].Value);
+            Assert.True(to.MixerValues[0][0].Value);
+        }
     }
 }

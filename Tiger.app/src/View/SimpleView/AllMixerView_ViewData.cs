@@ -76,7 +76,13 @@ namespace Tiger.app.View.SimpleView
         }
         public override Object Clone()
         {
-            return new AllMixerViewData();
+            AllMixerViewData data = new AllMixerViewData();
+            // Paste writes into existing cells, so the clone first gets new cells in this
+            // instance's shape.
+            data.Gain = Array.ConvertAll(this.Gain, row => InitCloneData(row));
+            data.MixerValues = Array.ConvertAll(this.MixerValues, row => InitCloneData(row));
+            data.Paste(this);
+            return data;
         }
     }
 }
