@@ -82,23 +82,13 @@ namespace Tiger.app.View.SimpleView
             if (this._afcMixerData != null
                 && (this._afcMixerData.DuckerMixerValues.Value || this._afcMixerData.SplMixerValues.Value))
             {
-                // This loop runs once per network-audio input and indexes the ducker and
-                // noise-cancellation lists by that same index.
+                // This loop runs once per network-audio input. The ducker and noise-cancellation
+                // lists hold the analog inputs only, so a network-audio input is claimed only by
+                // its own auto-mixer selection.
                 for (int i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                 {
                     bool status = this._danteInBtnList[i].Enabled;
-                    if (this._afcMixerData.DuckerMixerValues.Value && this._afcMixerData.InDuckerMixerValues[i].Value)
-                    {
-                        if (status)
-                        {
-                            this._saveDanteStatus[i] = this._afcMixerData.DanteMixerValues[i].Value;
-                            this._afcMixerData.DanteMixerValues[i].Value = false;
-                        }
-                        this._danteInBtnList[i].Enabled = false;
-                    }
-                    else if (this._afcMixerData.SplMixerValues.Value 
-                        && this._afcMixerData.InAncMixerValues[i].Value 
-                        || BasicConfig.ModuleInfo.IsHaveAutoMixer
+                    if (BasicConfig.ModuleInfo.IsHaveAutoMixer
                         && this._afcMixerData.DuckerMixerValues.Value 
                         && this._afcMixerData.DanteInAutoMixerValues[i].Value)
                     {
