@@ -86,6 +86,22 @@ namespace Tiger.Tests
             Assert.InRange(shown.DbAt(1000), 5.4f, 6.4f);
         }
 
+        /// <summary>Painted one-band EQ chart whose band is a low shelf.</summary>
+        private class ShelfEq : PaintedEq
+        {
+            public ShelfEq() : base(6)
+            {
+                FilterParamList[0].SubType.Value = Tiger.bas.Core.Topo_S.EqFilterType.lowShelf;
+            }
+        }
+
+        [Fact]
+        public void EqChartPaintsWhenWiderThan2048Pixels()
+        {
+            Paint(new PaintedEq(6) { Size = new Size(2600, 260) });
+            Paint(new ShelfEq { Size = new Size(2600, 260) });
+        }
+
         [Fact]
         public void BiquadChartPaintsBeforeItsBandsAreSet()
         {

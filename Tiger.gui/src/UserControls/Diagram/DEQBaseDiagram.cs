@@ -550,12 +550,13 @@ namespace Tiger.gui.UserControls.Diagram
             int eqAddress = curveEqAdress;
             int referenceFre = 10;
             int maxReferenceFre = 20000;
-            int maxPointNumber = 2048; //表示输出点的个数
+            // At least one point per pixel of the 10 Hz to 20 kHz span below.
+            int maxPointNumber = Math.Max(2048, (int)GetX(maxReferenceFre) - (int)GetX(referenceFre)); //表示输出点的个数
 
             double[] h = new double[maxPointNumber]; //求解出的点的数组
 
             // w must stay non-zero for every entry that eq_freqz is expected to evaluate. Unused
-            // trailing entries stay 0, and the loop below stops at the first 0.
+            // trailing entries, if any, stay 0, and the loop below stops at the first 0.
             double[] w = new double[maxPointNumber]; //输入 要求出何值的频率数组，注意Win32.eq_freqz函数输入输入值必须非0 不然会奔溃
             double fs = 48000 * 2; //采样频率
             int start = (int)GetX(referenceFre); ;
@@ -564,8 +565,7 @@ namespace Tiger.gui.UserControls.Diagram
             //绘制区域,必须所有点必须首先在0dB线上
             int initalY = (int)GetY(0);
 
-            // One frequency per horizontal pixel between 10 Hz and 20 kHz. If the plot is wider
-            // than 2048 pixels, this overruns w.
+            // One frequency per horizontal pixel between 10 Hz and 20 kHz; w has a slot for each.
             for (int i = 0; i < end - start; i++)
             {
                 w[i] = GetF(start + i);
@@ -728,7 +728,8 @@ namespace Tiger.gui.UserControls.Diagram
             int eqAddress = curveEqAdress;
             int referenceFre = 10;
             int maxReferenceFre = 20000;
-            int maxPointNumber = 2048; //表示输出点的个数
+            // At least one point per pixel of the 10 Hz to 20 kHz span below.
+            int maxPointNumber = Math.Max(2048, (int)GetX(maxReferenceFre) - (int)GetX(referenceFre)); //表示输出点的个数
 
             double[] h = new double[maxPointNumber]; //求解出的点的数组
 
