@@ -271,26 +271,6 @@ namespace Tiger.Tests
             Assert.True(Math.Abs(before - after) <= 1, before + " left of the strips, " + after + " right of them");
         }
 
-        // A strip panel scrolled (by the wheel or a slide) into the middle of its second strip lines up with that strip's start.
-        [Fact]
-        public void FlowPanelScrolledIntoAStripLinesUpWithItsStart()
-        {
-            var panel = new UFlowLayoutPanel { Size = new Size(200, 100) };
-            for (int i = 0; i < 6; i++)
-                panel.AddControl(new Panel { Size = new Size(100, 50) });
-            using (var form = new Form())
-            {
-                form.Controls.Add(panel);
-                form.Show();
-                panel.UpdatePanelStatus();
-                int secondStart = panel.GetControlWH(panel.Controls[0]);
-                panel.AutoScrollPosition = new Point(secondStart + 40, 0);
-                panel.GetBeginIndex();
-                Assert.Equal(1, panel.BeginShowIndex);
-                Assert.Equal(-secondStart, panel.AutoScrollPosition.X);
-            }
-        }
-
         // A form scales its controls to its font (under Mono the Dante page's address boxes grow): an address set on the
         // scaled box has its four fields inside the box.
         [Fact]

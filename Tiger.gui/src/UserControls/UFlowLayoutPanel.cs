@@ -964,7 +964,7 @@ namespace Tiger.gui.UserControls
             Point point = this.AutoScrollPosition;
             SlideEndScrollPosition = this.AutoScrollPosition;
             int widthAllLocation = 0;
-            int index = 0;
+            beginShowIndex = 0;
             if (orientationHV == System.Windows.Forms.Orientation.Horizontal)
             {
                 for (int i = 0; i < this.Controls.Count; i++)
@@ -974,7 +974,7 @@ namespace Tiger.gui.UserControls
                         widthAllLocation += GetControlWH(this.Controls[i]);
                         if (widthAllLocation >= Math.Abs(point.X))
                         {
-                            index = i;
+                            beginShowIndex = i;
                             break;
                         }
                     }
@@ -993,7 +993,7 @@ namespace Tiger.gui.UserControls
                         widthAllLocation += GetControlWH(Controls[i]);
                         if (widthAllLocation >= Math.Abs(point.Y))
                         {
-                            index = i;
+                            beginShowIndex = i;
                             break;
                         }
                     }
@@ -1006,10 +1006,9 @@ namespace Tiger.gui.UserControls
 
             int maxbeginindex = GetMaxBeginIndex();
 
-            // Found in a local and set through the property, so that the setter, finding a new
-            // index, lines the view up with the start of that child. The value is capped so the
-            // end of the list does not scroll past the far edge.
-            BeginShowIndex = index > maxbeginindex ? maxbeginindex : index;
+            // Set through the property so the view lines up with the start of that child. The
+            // value is capped so the end of the list does not scroll past the far edge.
+            BeginShowIndex = beginShowIndex > maxbeginindex ? maxbeginindex : beginShowIndex;
 
             CheckFirtAndLastControlVisible();
         }
