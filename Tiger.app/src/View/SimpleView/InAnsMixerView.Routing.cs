@@ -149,17 +149,16 @@ namespace Tiger.app.View.SimpleView
                     _myCheckButtonList[i].Enabled = true;
                 }
             }
-            // Network-audio buttons follow the same save, lock and restore rules as the analog
-            // buttons above.
+            // Network-audio buttons follow the same save and restore rules as the analog buttons
+            // above. The ducking and noise-control lists hold the analog inputs only, so a
+            // network-audio input is locked only by its own automatic-mixing selection.
             if (_ansMixerViewData != null && (_ansMixerViewData.DuckerMixerValues.Value || _ansMixerViewData.SPLMixerValues.Value))
             {
                 for (var i = 0; i < BasicConfig.ModuleInfo.InDigitChnNum; i++)
                 {
                     var myBoolImgSwitch = _danteInBtnList[i].Enabled;
-                    var duck = _ansMixerViewData.DuckerMixerValues.Value && _ansMixerViewData.InDuckerMixerValues[i].Value;
-                    var spl = _ansMixerViewData.SPLMixerValues.Value && _ansMixerViewData.InANCMixerValues[i].Value;
                     var auto = BasicConfig.ModuleInfo.IsHaveAutoMixer && _ansMixerViewData.DuckerMixerValues.Value && _ansMixerViewData.DanteInAutoMixerValues[i].Value;
-                    if (duck || spl || auto)
+                    if (auto)
                     {
                         if (myBoolImgSwitch)
                         {
