@@ -367,6 +367,44 @@ namespace Tiger.Tests
             Until(() => { lock (fx.Log) return fx.Log.Skip(seen).Any(l => l != null && l.StartsWith("standin: set block " + block.CompileIndex + " item ")); }, "paste write");
         }
 
+        // On a device with network-audio inputs, analog input 1 given to the ducker with the ducker on leaves
+        // network-audio input 1 routed and its button enabled: only its own auto-mixer pick locks it.
+        [Fact]
+        public void AnsMixerDuckerOnAnalogInputLeavesNetworkInputRouted()
+        {
+            OpenFlow();
+            BaseView view = ViewCollection.BaseMainViewDic["InAnsMixerViewData"];
+            var data = (InAnsMixerViewData)view.ViewData;
+            var dante = (CheckedButton)view.Controls.Find("_checkedButtonIn1", true).First();
+            uint digital = BasicConfig.ModuleInfo.InDigitChnNum;
+            bool[] was = { data.DanteMixerValues[0].Value, data.InDuckerMixerValues[0].Value, data.DuckerMixerValues.Value };
+            bool enabled = false, routed = false;
+            BasicConfig.ModuleInfo.InDigitChnNum = 2;
+            try
+            {
+                fx.Ui(() =>
+                {
+                    data.DanteMixerValues[0].Value = true;
+                    data.InDuckerMixerValues[0].Value = true;
+                    data.DuckerMixerValues.Value = true;
+                    enabled = dante.Enabled;
+                    routed = data.DanteMixerValues[0].Value;
+                });
+            }
+            finally
+            {
+                fx.Ui(() =>
+                {
+                    data.DuckerMixerValues.Value = was[2];
+                    data.InDuckerMixerValues[0].Value = was[1];
+                    data.DanteMixerValues[0].Value = was[0];
+                });
+                BasicConfig.ModuleInfo.InDigitChnNum = digital;
+            }
+            Assert.True(enabled, "network-audio input 1 enabled");
+            Assert.True(routed, "network-audio input 1 routed");
+        }
+
         [Fact]
         public void OutputSensitivityPasteAndCloneCarryTheSensitivity()
         {
