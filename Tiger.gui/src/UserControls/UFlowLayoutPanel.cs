@@ -1006,8 +1006,9 @@ namespace Tiger.gui.UserControls
 
             int maxbeginindex = GetMaxBeginIndex();
 
-            // Set through the property so the view lines up with the start of that child. The
-            // value is capped so the end of the list does not scroll past the far edge.
+            // The field already holds the index, so the setter moves the view only when the cap
+            // applies: otherwise it stays where the scroll left it (MainForm's page buttons rest
+            // on that to reach the exact end).
             BeginShowIndex = beginShowIndex > maxbeginindex ? maxbeginindex : beginShowIndex;
 
             CheckFirtAndLastControlVisible();
